@@ -1,0 +1,18 @@
+using PostSharp.Patterns.Model;
+using SolteLio.Management;
+using SolteLio.SafeZone.Messages.Service;
+using SolteLio.Threading.Tasks;
+using SolteLio.UI;
+using SolteLio.Xamarin.Forms.Extensions;
+
+namespace SolteLio.Applications.Services {
+    /// <summary>
+    /// Holds the message server host name; it is settable, so readers may see it change.
+    /// </summary>
+    [Model]
+    [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
+    public interface IMessageServerService : IService {
+
+        string HostName { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using PostSharp.Patterns.Model;
+using SolteLio.Threading.Tasks;
+using SolteLio.UI;
+
+namespace SolteLio.Applications.Services {
+    /// <summary>
+    /// Persists the push token last registered with the server.
+    /// </summary>
+    [Model]
+    [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
+    public interface IPushConfigService : IService {
+
+        string RegisteredPushToken { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using SolteLio.UI;
+
+namespace SolteLio.Applications.Services
+{
+	/// <summary>
+	/// Torch control; setting IsOn is only meaningful when IsAvailable is true.
+	/// </summary>
+	public interface ITorchService : IService
+	{
+		#region Properties
+
+		bool IsAvailable { get; }
+		bool IsOn { get; set; }
+
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+using SolteLio.Threading.Tasks;
+
+namespace SolteLio.Applications.Services
+{
+    /// <summary>
+    /// Gathers the services the push service depends on; every constructor argument is checked for
+    /// null.
+    /// </summary>
+    public class PushServiceSettings : Settings
+    {
+        #region Constructors
+
+        public PushServiceSettings(
+            [NotNull] IApplicationIdService applicationIdService,
+            [NotNull] IPushClientService pushClientService,
+            [NotNull] IClientChannelService clientChannelService,
+            [NotNull] ISignInService signInService,
+            [NotNull] ICultureService cultureService,
+            [NotNull] IPushConfigService configService,
+            [NotNull] IDevicePermissionsService devicePermissionsService)
+        {
+            applicationIdService.ThrowIfNull(nameof(applicationIdService));
+            // ThrowIfNull returns its argument here, so the check and the assignment happen in one
+            // step.
+            this.PushClientService = pushClientService.ThrowIfNull(nameof(pushClientService));
+            this.ClientChannelService = clientChannelService.ThrowIfNull(nameof(clientChannelService));
+            this.SignInService = signInService.ThrowIfNull(nameof(signInService));
+            cultureService.ThrowIfNull(nameof(cultureService));
+            configService.ThrowIfNull(nameof(configService));
+            devicePermissionsService.ThrowIfNull(nameof(devicePermissionsService));
+            
+            // These four arguments are checked above but assigned only afterwards, so no property
+            // is set before every argument has passed its null check.
+            this.ApplicationIdService = applicationIdService;
+            this.CultureService = cultureService;
+            this.ConfigService = configService;
+            this.DevicePermissionsService = devicePermissionsService;
+        }
+
+        #endregion
+
+        #region Properties
+        public IApplicationIdService ApplicationIdService { get; }
+        public IClientChannelService ClientChannelService { get; }
+        
+        public IPushConfigService ConfigService { get; }
+        public ICultureService CultureService { get; }
+        /// <summary>
+        /// The only property that can be set after construction.
+        /// </summary>
+        public bool IsGeotargetingSupported
+        {
+            get => this._isGeotargetingSupported;
+            set
+            {
+                // BeforeSet runs before the new value is stored, so any rule it enforces sees the
+                // old value still in place.
+                this.BeforeSet();
+                
+                this._isGeotargetingSupported = value;
+            }
+        }
+
+        public IPushClientService PushClientService { get; }
+        public ISignInService SignInService { get; }
+
+        public IDevicePermissionsService DevicePermissionsService { get; }
+
+        #endregion
+
+        #region Private Fields 
+        private bool _isGeotargetingSupported;
+
+        #endregion
+    }
+}

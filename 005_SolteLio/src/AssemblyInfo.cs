@@ -1,0 +1,16 @@
+using System.Reflection;
+using SolteLio;
+using SolteLio.Messaging.Channels;
+
+[assembly: AssemblyVersion(AssemblyInfo.MajorVersion + "." + AssemblyInfo.MinorVersion + "." + AssemblyInfo.Revision + "." + AssemblyInfo.BuildNumber)]
+[assembly: AssemblyFileVersion(AssemblyInfo.MajorVersion + "." + AssemblyInfo.MinorVersion + "." + AssemblyInfo.Revision + "." + AssemblyInfo.BuildNumber)]
+
+internal static class AssemblyInfo
+{
+  public const string BuildNumber = "0";
+  public const string MajorVersion = "1";
+  public const string MinorVersion = "0";
+  public const string Revision = "0";
+  public const string VcsRevision = "0";
+  internal const string Configuration = "Release";
+}

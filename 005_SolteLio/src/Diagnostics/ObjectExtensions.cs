@@ -1,0 +1,40 @@
+using System.Threading;
+using PostSharp.Patterns.Contracts;
+
+namespace SolteLio.Diagnostics;
+
+public static class ObjectExtensions
+{
+    /// <summary>
+    /// The lock is only probed and released immediately; it is not held on return, and the caller
+    /// is expected to lock the returned object itself.
+    /// </summary>
+    public static object CheckLock([NotNull] this object syncRoot)
+    {
+        if (!SolteLioDiagnostics.EnableLockTimeoutChecking)
+            return syncRoot;
+
+        bool entered = false;
+        try
+        {
+            // Waiting in several bounded slices keeps the wait from being unbounded, while a lock
+            // that frees up in time still stops the loop early.
+            for (int iteration = 0; iteration < SolteLioDiagnostics.LockIterations; iteration++)
+            {
+                // The ref overload sets entered even if an exception is raised after acquisition,
+                // so the finally block can always release it.
+                Monitor.TryEnter(syncRoot, SolteLioDiagnostics.LockTimeout, ref entered);
+                if (entered)
+                    break;
+            }
+            if (!entered)
+                SolteLioDiagnostics.OnLockTimeout(syncRoot);
+        }
+        finally
+        {
+            if (entered)
+                Monitor.Exit(syncRoot);
+        }
+        return syncRoot;
+    }
+}

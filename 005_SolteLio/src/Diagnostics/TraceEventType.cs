@@ -1,0 +1,18 @@
+namespace SolteLio.Diagnostics
+{
+	/// <summary>
+	/// Values line up with System.Diagnostics.TraceEventType, so the declaration order does not
+	/// follow the numbers.
+	/// </summary>
+	public enum TraceEventType
+	{
+		Critical = 1,
+		Error = 2,
+		Information = 8,
+		Start = 256,
+		Stop = 512,
+		Trace = 768,
+		Verbose = 16,
+		Warning = 4
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Main
+{
+	[GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+	[Serializable]
+	[XmlType("AbbreviationFallbackChoice", Namespace = "")]
+	public enum AbbreviationFallbackChoice
+	{
+		GMT,
+		[XmlEnum("standard")]
+		Standard
+	}
+}

@@ -1,0 +1,53 @@
+namespace SolteLio.Globalization.UnicodeOrg.Main {
+    using System.Xml.Serialization;
+    using System;
+    using System.Diagnostics;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("coordinateUnitPattern", Namespace="")]
+    [System.Xml.Serialization.XmlRootAttribute("coordinateUnitPattern", Namespace="", IsNullable=false)]
+    public class CoordinateUnitPattern {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute(DataType="string")]
+        public string Text { get; set; }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("type", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public CoordinateUnitPatternType Type { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("alt", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="NMTOKENS")]
+        public string[] Alt { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("draft", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public CoordinateUnitPatternDraft DraftValue { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public bool DraftValueSpecified { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public System.Nullable<CoordinateUnitPatternDraft> Draft {
+            get {
+                if (this.@DraftValueSpecified) {
+                    return new System.Nullable<CoordinateUnitPatternDraft>(DraftValue);
+                }
+                return new System.Nullable<CoordinateUnitPatternDraft>();
+            }
+            set {
+                this.@DraftValue = value.GetValueOrDefault();
+                this.@DraftValueSpecified = value.HasValue;
+            }
+        }
+    }
+}

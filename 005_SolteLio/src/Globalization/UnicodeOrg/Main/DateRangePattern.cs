@@ -1,0 +1,46 @@
+namespace SolteLio.Globalization.UnicodeOrg.Main {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("dateRangePattern", Namespace="")]
+    [System.Xml.Serialization.XmlRootAttribute("dateRangePattern", Namespace="")]
+    public class DateRangePattern {
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Text { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("alt", DataType="NMTOKENS")]
+        public string[] Alt { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("draft")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public DateRangePatternDraft DraftValue { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public bool DraftValueSpecified { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public DateRangePatternDraft? Draft {
+            get {
+                if ((this.DraftValueSpecified == true)) {
+                    return this.DraftValue;
+                }
+                return null;
+            }
+            set {
+                this.DraftValue = value.GetValueOrDefault();
+                this.DraftValueSpecified = value.HasValue;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("standard")]
+        public string Standard { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("references")]
+        public string References { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("validSubLocales")]
+        public string ValidSubLocales { get; set; }
+    }
+}

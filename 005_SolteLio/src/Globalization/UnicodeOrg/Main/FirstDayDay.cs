@@ -1,0 +1,33 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Main
+{
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("FirstDayDay", Namespace = "")]
+    public enum FirstDayDay
+    {
+        [XmlEnum("sun")]
+        Sun,
+
+        [XmlEnum("mon")]
+        Mon,
+
+        [XmlEnum("tue")]
+        Tue,
+
+        [XmlEnum("wed")]
+        Wed,
+
+        [XmlEnum("thu")]
+        Thu,
+
+        [XmlEnum("fri")]
+        Fri,
+
+        [XmlEnum("sat")]
+        Sat,
+    }
+}

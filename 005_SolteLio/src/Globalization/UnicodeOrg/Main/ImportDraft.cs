@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Main
+{
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("ImportDraft", Namespace = "")]
+    public enum ImportDraft
+    {
+        [XmlEnum("approved")]
+        Approved,
+
+        [XmlEnum("contributed")]
+        Contributed,
+
+        [XmlEnum("provisional")]
+        Provisional,
+
+        [XmlEnum("unconfirmed")]
+        Unconfirmed,
+    }
+}

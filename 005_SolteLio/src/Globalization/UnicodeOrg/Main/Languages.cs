@@ -1,0 +1,154 @@
+namespace SolteLio.Globalization.UnicodeOrg.Main {
+    using System.Collections.ObjectModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("languages", Namespace="", AnonymousType=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("languages", Namespace="")]
+    public class Languages {
+        
+        private Alias aliasField;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.Collections.ObjectModel.Collection<Language> _language;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.Collections.ObjectModel.Collection<Special> _special;
+        
+        private LanguagesDraft draftField;
+        
+        private bool draftFieldSpecified;
+        
+        private string standardField;
+        
+        private string referencesField;
+        
+        private string validSubLocalesField;
+        
+        public Languages() {
+            this._language = new System.Collections.ObjectModel.Collection<Language>();
+            this._special = new System.Collections.ObjectModel.Collection<Special>();
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("alias", Namespace="")]
+        public Alias Alias {
+            get {
+                return this.aliasField;
+            }
+            set {
+                this.aliasField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("language", Namespace="")]
+        public System.Collections.ObjectModel.Collection<Language> Language {
+            get {
+                return this._language;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LanguageSpecified {
+            get {
+                return (this.Language.Count != 0);
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("special", Namespace="")]
+        public System.Collections.ObjectModel.Collection<Special> Special {
+            get {
+                return this._special;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SpecialSpecified {
+            get {
+                return (this.Special.Count != 0);
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("draft", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public LanguagesDraft DraftValue {
+            get {
+                return this.draftField;
+            }
+            set {
+                this.draftField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public bool DraftValueSpecified {
+            get {
+                return this.draftFieldSpecified;
+            }
+            set {
+                this.draftFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public System.Nullable<LanguagesDraft> Draft {
+            get {
+                if ((this.DraftValueSpecified == true)) {
+                    return this.DraftValue;
+                }
+                else {
+                    return new System.Nullable<LanguagesDraft>();
+                }
+            }
+            set {
+                this.DraftValue = value.GetValueOrDefault();
+                this.DraftValueSpecified = value.HasValue;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("standard", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+        public string Standard {
+            get {
+                return this.standardField;
+            }
+            set {
+                this.standardField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("references", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+        public string References {
+            get {
+                return this.referencesField;
+            }
+            set {
+                this.referencesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("validSubLocales", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+        public string ValidSubLocales {
+            get {
+                return this.validSubLocalesField;
+            }
+            set {
+                this.validSubLocalesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+namespace SolteLio.Globalization.UnicodeOrg.Main {
+    using System.Xml.Serialization;
+    using System;
+    using System.Diagnostics;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("listPatternPart", Namespace="")]
+    [System.Xml.Serialization.XmlRootAttribute("listPatternPart", Namespace="", IsNullable=false)]
+    public class ListPatternPart {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute(DataType="string")]
+        public string Text { get; set; }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("type", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public ListPatternPartType Type { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("alt", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="NMTOKENS")]
+        public string[] Alt { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("draft", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public ListPatternPartDraft DraftValue { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        public bool DraftValueSpecified { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public System.Nullable<ListPatternPartDraft> Draft {
+            get {
+                if (this.@DraftValueSpecified) {
+                    return new System.Nullable<ListPatternPartDraft>(DraftValue);
+                }
+                return new System.Nullable<ListPatternPartDraft>();
+            }
+            set {
+                this.@DraftValue = value.GetValueOrDefault();
+                this.@DraftValueSpecified = value.HasValue;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("references", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+        public string References { get; set; }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("validSubLocales", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="string")]
+        public string ValidSubLocales { get; set; }
+    }
+}

@@ -1,0 +1,92 @@
+namespace SolteLio.Globalization.UnicodeOrg.Main {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute(
+        "XmlSchemaClassGenerator", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("transformNames", AnonymousType = true, Namespace = "")]
+    [System.Xml.Serialization.XmlRootAttribute("transformNames", Namespace = "")]
+    public class TransformNames {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.Collections.ObjectModel.Collection<
+            TransformName> _transformName;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.Collections.ObjectModel.Collection<Special> _special;
+
+        [System.Xml.Serialization.XmlElementAttribute("alias",
+            Namespace = "")]
+        public Alias Alias { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("transformName",
+            Namespace = "")]
+        public System.Collections.ObjectModel.Collection<TransformName>
+            TransformName {
+            get {
+                return this._transformName;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TransformNameSpecified {
+            get {
+                return this.TransformName.Count != 0;
+            }
+        }
+
+        public TransformNames() {
+            this._transformName = new System.Collections.ObjectModel.
+            Collection<TransformName>();
+            this._special = new System.Collections.ObjectModel.
+            Collection<Special>();
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("special",
+            Namespace = "")]
+        public System.Collections.ObjectModel.Collection<Special> Special {
+            get {
+                return this._special;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SpecialSpecified {
+            get {
+                return this.Special.Count != 0;
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.
+            EditorBrowsableState.Never)]
+        [System.Xml.Serialization.XmlAttributeAttribute("draft",
+            Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public TransformNamesDraft DraftValue { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.
+            EditorBrowsableState.Never)]
+        public bool DraftValueSpecified { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TransformNamesDraft? Draft {
+            get {
+                if (this.DraftValueSpecified) {
+                    return this.DraftValue;
+                }
+
+                return null;
+            }
+            set {
+                this.DraftValue = value.GetValueOrDefault();
+                this.DraftValueSpecified = value.HasValue;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(
+            "references",
+            Form = System.Xml.Schema.XmlSchemaForm.Unqualified,
+            DataType = "string")]
+        public string References { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Supplemental
+{
+
+    /// <remarks/>
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("DistinguishingItemsExclude", Namespace = "")]
+    public enum DistinguishingItemsExclude
+    {
+        /// <remarks/>
+        [XmlEnum("true")]
+        True,
+
+        /// <remarks/>
+        [XmlEnum("false")]
+        False,
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Supplemental
+{
+
+    /// <remarks/>
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("MeasurementSystemType", Namespace = "")]
+    public enum MeasurementSystemType
+    {
+        /// <remarks/>
+        [XmlEnum("metric")]
+        Metric,
+
+        /// <remarks/>
+        US,
+
+        /// <remarks/>
+        UK,
+    }
+}

@@ -1,0 +1,29 @@
+using System.Linq;
+using System.Xml.Linq;
+
+namespace SolteLio.Messaging.Stanzas.Errors
+{
+	/// <summary>
+	/// The requesting entity needs to subscribe before it is allowed to send a stanza.
+	/// </summary>
+	public class XStanzaSubscriptionRequired : XStanzaErrorCondition<XStanzaSubscriptionRequired>
+	{
+		/// <summary>
+		/// The root element name for this XML fragment. 
+		/// </summary>
+		public static readonly XName XName = XStanzaErrorNames.SubscriptionRequired;
+
+		/// <summary>
+		/// A cast from any <see cref="XElement"/>. 
+		/// </summary>
+		/// <param name="value">
+		/// An existing XML element. 
+		/// </param>
+		public static explicit operator XStanzaSubscriptionRequired(XElement value)
+		{
+			// All conversion goes through the shared base cast. This condition shares the 407
+			// mapping with registration-required.
+			return Cast(value);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace SolteLio.SafeZone.AlertDevices
+{
+    public enum SafeZoneIncapacityDetectionDeviceFeature
+    {
+        FallDetection,
+        HighGDetection
+    }
+}

@@ -1,0 +1,8 @@
+namespace SolteLio.SafeZone.AlertDevices
+{
+    public enum SafeZoneIncapacityDetectionEventSource
+    {
+        BuiltIn,
+        ExternalDevice
+    }
+}

@@ -1,0 +1,8 @@
+namespace SolteLio.SafeZone.AlertDevices
+{
+    public enum SafeZoneIncapacityDetectionEventType
+    {
+        Fall,
+        HighG
+    }
+}

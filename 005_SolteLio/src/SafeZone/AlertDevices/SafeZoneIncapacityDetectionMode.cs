@@ -1,0 +1,17 @@
+using System;
+
+namespace SolteLio.SafeZone.AlertDevices
+{
+    /// <summary>
+    /// Flags; both named combinations equal 3, so either name can be read back for the same value.
+    /// </summary>
+    [Flags]
+    public enum SafeZoneIncapacityDetectionMode
+    {
+        Disabled = 0,
+        HighGDetectionEnabled = 1 << 0,
+        FallDetectionEnabled = 1 << 1,
+        FallAndHighGDetectionEnabled = HighGDetectionEnabled | FallDetectionEnabled,
+        All = HighGDetectionEnabled | FallDetectionEnabled
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+using SolteLio.Messaging;
+using SolteLio.Messaging.Channels;
+using SolteLio.Messaging.Modules.ResultSetManagement.Application;
+using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
+using SolteLio.SafeZone.Assets.Protocol;
+using PostSharp.Patterns.Contracts;
+
+namespace SolteLio.SafeZone.Assets.Service;
+
+/// <summary>
+/// Pages through an asset-history query one result set at a time, sending it to the SafeZone server
+/// named in the request.
+/// </summary>
+public class GetAssetHistoryPageable : RsmPageable<XSafeZoneAsset>
+{
+	private readonly XSafeZoneAssetHistory _request;
+
+	public GetAssetHistoryPageable([NotNull] XSafeZoneAssetHistory request, IXQueryable queryable)
+		: base(queryable, request.SafeZoneId, null)
+	{
+		// Sealed so later edits to the caller's request cannot leak into pages that have not been
+		// fetched yet.
+		_request = request.AsSealed();
+	}
+
+	protected override XElement CreateRequest(XRsmSet rsmSet)
+	{
+		// Each page request is a fresh deep clone carrying only that page's result-set window, so
+		// the stored request is never changed.
+		return (XElement)(XFragment)_request.DeepClone(x => x.RsmSet = rsmSet);
+	}
+
+	protected override IEnumerable<XSafeZoneAsset> GetItems([NotNull] XElement response)
+	{
+		return ((XSafeZoneAssetHistory)response).Assets;
+	}
+}

@@ -1,0 +1,18 @@
+namespace SolteLio.Applications.SafeZoneApp.Screens.Welcome;
+
+using SolteLio.Net;
+using SolteLio.Threading.Tasks;
+
+/// <summary>
+/// Outcome for an address that is already registered; carries only that address.
+/// </summary>
+[CancelAsync]
+public sealed class WelcomeEmailRegistered
+{
+    public WelcomeEmailRegistered([NotNull] EmailAddress emailAddress)
+    {
+        EmailAddress = emailAddress;
+    }
+
+    public EmailAddress EmailAddress { get; }
+}

@@ -1,0 +1,10 @@
+#pragma warning disable 1591
+namespace SolteLio.Applications.SafeZoneApp {
+    public partial class Resource {
+        public partial class Style {
+            private Style() {
+            }
+        }
+    }
+}
+#pragma warning restore 1591
