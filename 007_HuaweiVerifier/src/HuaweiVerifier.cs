@@ -27,7 +27,7 @@ namespace HuaweiVerifier
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.talsatix.huawei.verifier']/class[@name='LoadedApkHuaWei']/constructor[@name='LoadedApkHuaWei' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public HuaweiVerifier () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe HuaweiVerifier () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived managed type may already have been given a handle by the base constructor;
 			// creating a second Java instance would orphan the first.

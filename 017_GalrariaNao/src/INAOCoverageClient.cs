@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Service.QuickSettings;
 using Android.Views;
 using Android.Widget;
-using Com.Galraria.Naosdk.Api.External;
+using Galraria.Nao;
 using Java.Interop;
 using Java.Lang;
 using Object = Java.Lang.Object;
@@ -126,7 +126,7 @@ namespace Galraria.Nao
 		static void n_OnError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			INAOCoverageClient __this = global::Java.Lang.Object.GetObject<INAOCoverageClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? p0 = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.NAOErrorCode> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Galraria.Nao.NAOErrorCode? p0 = global::Java.Lang.Object.GetObject<global::Galraria.Nao.NAOErrorCode> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.OnError (p0, p1);
 		}
@@ -137,7 +137,7 @@ namespace Galraria.Nao
 		/// or the two resolve different methods.
 		/// </summary>
 		[global::Android.Runtime.Register ("onError", "(Lcom/galraria/naosdk/api/external/NAOERRORCODE;Ljava/lang/String;)V", "GetOnError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_Handler")]
-		public abstract void OnError (global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? p0, string? p1);
+		public abstract void OnError (global::Galraria.Nao.NAOErrorCode? p0, string? p1);
 
 		static Delegate cb_setEnterEventTimeout_I;
 #pragma warning disable 0169
@@ -198,7 +198,7 @@ namespace Galraria.Nao
 		}
 
 		[global::Android.Runtime.Register ("onError", "(Lcom/galraria/naosdk/api/external/NAOERRORCODE;Ljava/lang/String;)V", "GetOnError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_Handler")]
-		public override unsafe void OnError (global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? p0, string? p1)
+		public override unsafe void OnError (global::Galraria.Nao.NAOErrorCode? p0, string? p1)
 		{
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			try {

@@ -1,6 +1,6 @@
 using System;
 using Android.Runtime;
-using Com.Galraria.Naosdk.Api.External;
+using Galraria.Nao;
 using Java.Interop;
 using Object = Java.Lang.Object;
 

@@ -3,9 +3,12 @@ using Android.Runtime;
 
 namespace Galraria.Nao {
 
+	/// <summary>
+	/// Base of INAOGeofenceListener. The Java NaoAlert parameter maps to the managed NAOAlert.
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galraria.naosdk.api.external']/interface[@name='NAOGeofencingListener']"
 	[Register ("com/galraria/naosdk/api/external/NAOGeofencingListener", "", "Galraria.Nao.INAOGeofencingListenerInvoker")]
-	public partial interface INAOGeofencingListener : global::Galraria.Nao.INAOErrorListener {
+	public partial interface INAOGeofencingListener : global::Galraria.Nao.INAOErrorListener, global::Android.Runtime.IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galraria.naosdk.api.external']/interface[@name='NAOGeofencingListener']/method[@name='onFireNaoAlert' and count(parameter)=1 and parameter[1][@type='com.galraria.naosdk.api.external.NaoAlert']]"
 		[Register ("onFireNaoAlert", "(Lcom/galraria/naosdk/api/external/NaoAlert;)V", "GetOnFireNaoAlert_Lcom_galraria_naosdk_api_external_NaoAlert_Handler:Galraria.Nao.INAOGeofencingListenerInvoker, Galraria.Nao")]

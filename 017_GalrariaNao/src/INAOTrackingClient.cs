@@ -20,7 +20,7 @@ namespace Galraria.Nao {
 		
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.galraria.naosdk.api']/class[@name='NAOTrackingClient']/constructor[@name='NAOTrackingClient' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public INAOTrackingClient () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe INAOTrackingClient () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a Java object is already bound, so no second one is created.
 			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)

@@ -33,9 +33,13 @@ namespace Galraria.Nao {
 
 namespace Galraria.Nao {
 
+	/// <summary>
+	/// Does not extend INAOErrorListener. Registration failures reach the app only as error
+	/// statuses through OnStatusChanged.
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galraria.naosdk.api.external']/interface[@name='NAOWakeUpRegistrationListener']"
 	[Register ("com/galraria/naosdk/api/external/NAOWakeUpRegistrationListener", "", "Galraria.Nao.INAOWakeUpRegistrationListenerInvoker")]
-	public partial interface INAOWakeUpRegistrationListener {
+	public partial interface INAOWakeUpRegistrationListener : global::Android.Runtime.IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galraria.naosdk.api.external']/interface[@name='NAOWakeUpRegistrationListener']/method[@name='onStatusChanged' and count(parameter)=2 and parameter[1][@type='com.galraria.naosdk.api.external.TNAOWAKEUP_REGISTER_STATUS'] and parameter[2][@type='java.lang.String']]"
 		[Register ("onStatusChanged", "(Lcom/galraria/naosdk/api/external/TNAOWAKEUP_REGISTER_STATUS;Ljava/lang/String;)V", "GetOnStatusChanged_Lcom_galraria_naosdk_api_external_TNAOWAKEUP_REGISTER_STATUS_Ljava_lang_String_Handler:Galraria.Nao.INAOWakeUpRegistrationListenerInvoker, Galraria.Nao")]

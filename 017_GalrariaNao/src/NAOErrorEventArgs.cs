@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Service.QuickSettings;
 using Android.Views;
 using Android.Widget;
-using Com.Galraria.Naosdk.Api.External;
+using Galraria.Nao;
 using Java.Interop;
 using Java.Lang;
 using Object = Java.Lang.Object;

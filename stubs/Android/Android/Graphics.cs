@@ -1,0 +1,45 @@
+// Stand-in for android.graphics as the code calls it: points, rectangles, matrices and drawables as plain values.
+using System;
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+	[Register ("android/graphics/PointF", DoNotGenerateAcw = true)]
+	public class PointF : Java.Lang.Object
+	{
+		public PointF () { }
+		public PointF (float x, float y) { X = x; Y = y; }
+		public PointF (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public float X { get; set; }
+		public float Y { get; set; }
+	}
+
+	[Register ("android/graphics/RectF", DoNotGenerateAcw = true)]
+	public class RectF : Java.Lang.Object
+	{
+		public RectF () { }
+		public RectF (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+		public RectF (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public float Left { get; set; }
+		public float Top { get; set; }
+		public float Right { get; set; }
+		public float Bottom { get; set; }
+	}
+
+	[Register ("android/graphics/Matrix", DoNotGenerateAcw = true)]
+	public class Matrix : Java.Lang.Object
+	{
+		public Matrix () { }
+		public Matrix (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Android.Graphics.Drawables
+{
+	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
+	public abstract class Drawable : Java.Lang.Object
+	{
+		protected Drawable () { }
+		protected Drawable (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
