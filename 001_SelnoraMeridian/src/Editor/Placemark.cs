@@ -1,3 +1,5 @@
+using System;
+
 namespace Selnora.Meridian.Editor {
 	/// <summary>
 	/// DoNotGenerateAcw=true: the Java class already exists, so no Java wrapper type is produced

@@ -20,7 +20,7 @@ namespace Selnora.Meridian.Maps {
 		/// </summary>
 		internal static IntPtr class_ref {
 			get {
-				return JniPeerMembers.JniPeerType.PeerReference.Handle;
+				return _members.JniPeerType.PeerReference.Handle;
 			}
 		}
 
@@ -471,6 +471,13 @@ namespace Selnora.Meridian.Maps {
 		{
 			// This belongs to the level picker listener contract and forwards straight to Java.
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("onLevelsLoaded.()V", this, null);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.sysanex.meridian.maps']/class[@name='MapControls']/method[@name='onCurrentLevelReselected' and count(parameter)=0]"
+		[Register ("onCurrentLevelReselected", "()V", "")]
+		public virtual unsafe void OnCurrentLevelReselected ()
+		{
+			_members.InstanceMethods.InvokeVirtualVoidMethod ("onCurrentLevelReselected.()V", this, null);
 		}
 
 		static Delegate cb_setCalloutVisible_ZZ;

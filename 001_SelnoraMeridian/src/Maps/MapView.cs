@@ -10,7 +10,7 @@ using Android.Widget;
 using Java.Interop;
 using Selnora.Meridian.Editor;
 using Selnora.Meridian.Location;
-using MapControls;
+using static Selnora.Meridian.Maps.MapControls;
 using Selnora.Meridian.Maps.Directions;
 using Selnora.Meridian.Maps.LevelPicker;
 
@@ -24,7 +24,7 @@ namespace Selnora.Meridian.Maps
 	/// connector to the override.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/sysanex/meridian/maps/MapView", DoNotGenerateAcw=true)]
-	public class MapView : global::Android.Widget.FrameLayout, global::Selnora.Meridian.Location.MeridianLocationManager.ILocationUpdateListener, global::MapControls.IMapControlsListener, global::Selnora.Meridian.Maps.Directions.Directions.IDirectionsRequestListener {
+	public class MapView : global::Android.Widget.FrameLayout, global::Selnora.Meridian.Location.MeridianLocationManager.ILocationUpdateListener, global::Selnora.Meridian.Maps.MapControls.IMapControlsListener, global::Selnora.Meridian.Maps.Directions.Directions.IDirectionsRequestListener {
 		/// <summary>
 		/// Caches the Java class and method IDs for this type. Each "__id" string below is looked
 		/// up here by exact Java name and JNI signature. A typo, or a signature that no longer

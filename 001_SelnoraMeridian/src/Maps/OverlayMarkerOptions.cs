@@ -132,7 +132,7 @@ namespace Selnora.Meridian.Maps {
 			get {
 				// TransferLocalRef hands the returned local reference to the wrapper. A null Java
 				// result gives null here.
-				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Maps.MapInfo.ZoomLevel> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getMaxZoomLevel.()Lcom/sysanex/meridian/maps/MapInfo$ZoomLevel;", this, null), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Maps.MapInfo.ZoomLevel> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getMaxZoomLevel.()Lcom/sysanex/meridian/maps/MapInfo$ZoomLevel;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace Selnora.Meridian.Maps {
 		public virtual unsafe global::Selnora.Meridian.Maps.MapInfo.ZoomLevel? MinZoomLevel {
 			[Register ("getMinZoomLevel", "()Lcom/sysanex/meridian/maps/MapInfo$ZoomLevel;", "GetGetMinZoomLevelHandler")]
 			get {
-				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Maps.MapInfo.ZoomLevel> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getMinZoomLevel.()Lcom/sysanex/meridian/maps/MapInfo$ZoomLevel;", this, null), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Maps.MapInfo.ZoomLevel> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getMinZoomLevel.()Lcom/sysanex/meridian/maps/MapInfo$ZoomLevel;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace Selnora.Meridian.Maps {
 		public virtual unsafe global::Selnora.Meridian.Editor.Placemark? Placemark {
 			[Register ("getPlacemark", "()Lcom/sysanex/meridian/editor/Placemark;", "GetGetPlacemarkHandler")]
 			get {
-				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Editor.Placemark> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getPlacemark.()Lcom/sysanex/meridian/editor/Placemark;", this, null), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Selnora.Meridian.Editor.Placemark> (_members.InstanceMethods.InvokeVirtualObjectMethod ("getPlacemark.()Lcom/sysanex/meridian/editor/Placemark;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace Selnora.Meridian.Maps {
 			// The returned float[] is a managed copy. Writing to it does not change the points
 			// held on the Java side, so call SetPoints to change them. Each call builds a new
 			// array.
-			return (float[]) JNIEnv.GetArray (_members.InstanceMethods.InvokeVirtualObjectMethod ("getPoints.()[F", this, null), JniHandleOwnership.TransferLocalRef, typeof (float));
+			return (float[]) JNIEnv.GetArray (_members.InstanceMethods.InvokeVirtualObjectMethod ("getPoints.()[F", this, null).Handle, JniHandleOwnership.TransferLocalRef, typeof (float));
 		}
 
 		static Delegate? cb_getX;

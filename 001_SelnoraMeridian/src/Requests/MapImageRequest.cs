@@ -85,7 +85,7 @@ namespace Selnora.Meridian.Requests {
 				try {
 					// Same layout as stackalloc JniArgumentValue[1]: one argument slot on the
 					// stack.
-					JniArgumentValue* __args = (JniArgumentValue*) stackalloc byte[1 * sizeof (JniArgumentValue)];
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_name);
 					var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Lcom/arubanetworks/meridian/requests/MapImageRequest$Type;", __args);
 					// The local reference returned by valueOf is released once the managed peer is

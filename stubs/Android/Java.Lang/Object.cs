@@ -37,7 +37,8 @@ namespace Java.Lang
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
 			Handle = value;
-			JNIEnv.Register (value, this);
+			if ((transfer & JniHandleOwnership.DoNotRegister) == 0)
+				JNIEnv.Register (value, this);
 		}
 
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
@@ -65,5 +66,8 @@ namespace Java.Lang
 		public static implicit operator Object (bool value) => new Boolean (value);
 		public static implicit operator Object (double value) => new Double (value);
 		public static explicit operator string (Object value) => value?.ToString ();
+
+		// A Java throwable is a Java object too; the view shares its handle and stays out of the peer table.
+		public static explicit operator Object (Throwable value) => value == null ? null : new Object (value.Handle, JniHandleOwnership.DoNotRegister);
 	}
 }
