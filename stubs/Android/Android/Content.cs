@@ -45,3 +45,15 @@ namespace Android.Content
 		public bool GetBooleanExtra (string name, bool defaultValue) => Extras.ContainsKey (name) ? Extras.GetBoolean (name) : defaultValue;
 	}
 }
+
+namespace Android.Content
+{
+	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
+	public abstract class BroadcastReceiver : Java.Lang.Object
+	{
+		protected BroadcastReceiver () { }
+		protected BroadcastReceiver (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public abstract void OnReceive (Context context, Intent intent);
+	}
+}
