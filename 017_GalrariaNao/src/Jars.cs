@@ -1,6 +1,6 @@
 using Android.Runtime;
-using Com.Galraria.Naosdk.Api;
-using Com.Galraria.Naosdk.Api.External;
+using Galraria.Nao;
+using Galraria.Nao;
 using Java.Interop;
 using Java.Lang;
 using System;
@@ -13,7 +13,7 @@ namespace Galraria.Nao
 	/// onError. With DoNotGenerateAcw, no Java class is generated for this type.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute("com/galraria/naosdk/api/external/NAOBeaconReportingListener", DoNotGenerateAcw = true)]
-	internal class INAOBeaconReportingListenerInvoker : global::Java.Lang.Object, global::Com.Galraria.Naosdk.Api.External.INAOBeaconReportingListener, global::Com.Galraria.Naosdk.Api.External.INAOErrorListener
+	internal class INAOBeaconReportingListenerInvoker : global::Java.Lang.Object, global::Galraria.Nao.INAOBeaconReportingListener, global::Galraria.Nao.INAOErrorListener
 	{
 		/// <summary>
 		/// This Java type name must match the registered interface, or peer lookups resolve to the
@@ -43,9 +43,9 @@ namespace Galraria.Nao
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static global::Com.Galraria.Naosdk.Api.External.INAOBeaconReportingListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Galraria.Nao.INAOBeaconReportingListener GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOBeaconReportingListener> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOBeaconReportingListener> (handle, transfer);
 		}
 
 		/// <summary>
@@ -102,8 +102,8 @@ namespace Galraria.Nao
 		/// </summary>
 		static void n_OnError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_errCode, IntPtr native_message)
 		{
-			global::Com.Galraria.Naosdk.Api.External.INAOBeaconReportingListener __this = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOBeaconReportingListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? errCode = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.NAOErrorCode> (native_errCode, JniHandleOwnership.DoNotTransfer);
+			global::Galraria.Nao.INAOBeaconReportingListener __this = global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOBeaconReportingListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Galraria.Nao.NAOErrorCode? errCode = global::Java.Lang.Object.GetObject<global::Galraria.Nao.NAOErrorCode> (native_errCode, JniHandleOwnership.DoNotTransfer);
 			string? message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			__this.OnError (errCode, message);
 		}
@@ -114,7 +114,7 @@ namespace Galraria.Nao
 		/// descriptor must match the Java method exactly, or GetMethodID fails.
 		/// </summary>
 		IntPtr id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_;
-		public unsafe void OnError (global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? errCode, string? message)
+		public unsafe void OnError (global::Galraria.Nao.NAOErrorCode? errCode, string? message)
 		{
 			if (id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ == IntPtr.Zero)
 				id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onError", "(Lcom/galraria/naosdk/api/external/NAOERRORCODE;Ljava/lang/String;)V");
@@ -156,9 +156,9 @@ namespace Galraria.Nao
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Galraria.Nao.INAOGeofenceListener? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOGeofenceListener> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -200,7 +200,7 @@ namespace Galraria.Nao
 		/// </summary>
 		static void n_OnEnterGeofence_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int regionId, IntPtr native_regionName)
 		{
-			global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Galraria.Nao.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? regionName = JNIEnv.GetString (native_regionName, JniHandleOwnership.DoNotTransfer);
 			__this.OnEnterGeofence (regionId, regionName);
 		}
@@ -232,7 +232,7 @@ namespace Galraria.Nao
 
 		static void n_OnExitGeofence_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int regionId, IntPtr native_regionName)
 		{
-			global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Galraria.Nao.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? regionName = JNIEnv.GetString (native_regionName, JniHandleOwnership.DoNotTransfer);
 			__this.OnExitGeofence (regionId, regionName);
 		}
@@ -262,14 +262,14 @@ namespace Galraria.Nao
 
 		static void n_OnFireNaoAlert_Lcom_galraria_naosdk_api_external_NaoAlert_ (IntPtr jnienv, IntPtr native__this, IntPtr native_alert)
 		{
-			global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener __this = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Galraria.Naosdk.Api.External.NAOAlert? alert = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.NAOAlert> (native_alert, JniHandleOwnership.DoNotTransfer);
+			global::Galraria.Nao.INAOGeofenceListener __this = global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Galraria.Nao.NAOAlert? alert = global::Java.Lang.Object.GetObject<global::Galraria.Nao.NAOAlert> (native_alert, JniHandleOwnership.DoNotTransfer);
 			__this.OnFireNaoAlert (alert);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_onFireNaoAlert_Lcom_galraria_naosdk_api_external_NaoAlert_;
-		public unsafe void OnFireNaoAlert (global::Com.Galraria.Naosdk.Api.External.NAOAlert? alert)
+		public unsafe void OnFireNaoAlert (global::Galraria.Nao.NAOAlert? alert)
 		{
 			if (id_onFireNaoAlert_Lcom_galraria_naosdk_api_external_NaoAlert_ == IntPtr.Zero)
 				id_onFireNaoAlert_Lcom_galraria_naosdk_api_external_NaoAlert_ = JNIEnv.GetMethodID (class_ref, "onFireNaoAlert", "(Lcom/galraria/naosdk/api/external/NaoAlert;)V");
@@ -295,15 +295,15 @@ namespace Galraria.Nao
 
 		static void n_OnError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_errCode, IntPtr native_message)
 		{
-			global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? errCode = global::Java.Lang.Object.GetObject<global::Com.Galraria.Naosdk.Api.External.NAOErrorCode> (native_errCode, JniHandleOwnership.DoNotTransfer);
+			global::Galraria.Nao.INAOGeofenceListener? __this = global::Java.Lang.Object.GetObject<global::Galraria.Nao.INAOGeofenceListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Galraria.Nao.NAOErrorCode? errCode = global::Java.Lang.Object.GetObject<global::Galraria.Nao.NAOErrorCode> (native_errCode, JniHandleOwnership.DoNotTransfer);
 			string? message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			__this.OnError (errCode, message);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_;
-		public unsafe void OnError (global::Com.Galraria.Naosdk.Api.External.NAOErrorCode? errCode, string? message)
+		public unsafe void OnError (global::Galraria.Nao.NAOErrorCode? errCode, string? message)
 		{
 			if (id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ == IntPtr.Zero)
 				id_onError_Lcom_galraria_naosdk_api_external_NAOERRORCODE_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onError", "(Lcom/galraria/naosdk/api/external/NAOERRORCODE;Ljava/lang/String;)V");
