@@ -21,7 +21,6 @@ namespace AndroidX.Fragment.App
 		public Fragment () { }
 		public Fragment (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public virtual Bundle Arguments { get; set; }
 		public virtual View View { get; protected set; }
 
 		public virtual void OnCreate (Bundle savedInstanceState) { }
@@ -47,7 +46,5 @@ namespace AndroidX.ViewPager.Widget
 		public ViewPager (Context context) : base (context) { }
 		public ViewPager (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ViewPager (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-
-		public virtual int CurrentItem { get; set; }
 	}
 }

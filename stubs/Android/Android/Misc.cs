@@ -7,14 +7,6 @@ namespace Android.Util
 	public interface IAttributeSet : IJavaObject
 	{
 	}
-
-	public static class Log
-	{
-		public static int Debug (string tag, string msg) { Console.Error.WriteLine ("D/" + tag + ": " + msg); return 0; }
-		public static int Info (string tag, string msg) { Console.Error.WriteLine ("I/" + tag + ": " + msg); return 0; }
-		public static int Warn (string tag, string msg) { Console.Error.WriteLine ("W/" + tag + ": " + msg); return 0; }
-		public static int Error (string tag, string msg) { Console.Error.WriteLine ("E/" + tag + ": " + msg); return 0; }
-	}
 }
 
 namespace Android.Net

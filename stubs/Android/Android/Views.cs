@@ -59,9 +59,6 @@ namespace Android.Views
 		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected ViewGroup (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public int ChildCount => children.Count;
-		public View GetChildAt (int index) => children [index];
-
 		public virtual void AddView (View child)
 		{
 			children.Add (child);

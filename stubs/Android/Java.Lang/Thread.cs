@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Java.Lang
 {
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
-	public class Thread : Object, IRunnable
+	public class Thread : Object
 	{
 		[ThreadStatic]
 		static Thread current;

@@ -33,7 +33,6 @@ namespace Java.Lang
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => typeof (Throwable);
-		public virtual string LocalizedMessage => Message;
 		public Throwable Cause => InnerException as Throwable;
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
