@@ -38,7 +38,8 @@ namespace Android.Runtime
 		public static IntPtr NewString (Java.Lang.ICharSequence text) => Register (text?.ToString ());
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => Lookup (value) as string ?? Lookup (value)?.ToString ();
 
-		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
+		// A local reference is a second number for the same peer, so deleting it leaves the peer registered.
+		public static IntPtr ToLocalJniHandle (IJavaObject value) => Register (value);
 		public static IntPtr ToLocalJniHandle (string value) => NewString (value);
 
 		public static IntPtr NewArray<T> (T [] array) => Register (array);
@@ -55,10 +56,10 @@ namespace Android.Runtime
 				Array.Copy (from, destination, Math.Min (from.Length, destination.Length));
 		}
 
-		public static void DeleteLocalRef (IntPtr handle) { }
+		public static void DeleteLocalRef (IntPtr handle) => Forget (handle);
 		public static void DeleteGlobalRef (IntPtr handle) { }
 		public static IntPtr NewGlobalRef (IntPtr handle) => handle;
-		public static IntPtr GetObjectClass (IntPtr handle) => handle == IntPtr.Zero ? IntPtr.Zero : Register (Lookup (handle)?.GetType ());
+		public static IntPtr GetObjectClass (IntPtr handle) => handle == IntPtr.Zero ? IntPtr.Zero : NewPeerHandle ();
 		public static bool IsInstanceOf (IntPtr handle, IntPtr klass) => true;
 		public static string GetClassNameFromInstance (IntPtr handle) => Lookup (handle)?.GetType ().FullName;
 		public static string GetJniName (Type type) => type?.FullName?.Replace ('.', '/');

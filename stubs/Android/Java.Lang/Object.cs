@@ -41,11 +41,12 @@ namespace Java.Lang
 				JNIEnv.Register (value, this);
 		}
 
+		// A string passed in as a Java object comes back as a java.lang.String peer.
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
-			=> JNIEnv.Lookup (handle) as T;
+			=> JNIEnv.Lookup (handle) is string text ? new String (text) as T : JNIEnv.Lookup (handle) as T;
 
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
-			=> JNIEnv.Lookup (handle) as T;
+			=> GetObject<T> (handle, transfer);
 
 		public static Object GetObject (IntPtr handle, JniHandleOwnership transfer, Type type)
 			=> JNIEnv.Lookup (handle) as Object;
@@ -53,6 +54,7 @@ namespace Java.Lang
 		public void Dispose ()
 		{
 			Dispose (true);
+			JNIEnv.Forget (Handle);
 			GC.SuppressFinalize (this);
 		}
 
