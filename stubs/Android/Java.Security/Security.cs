@@ -1,17 +1,6 @@
-// Stand-in for java.security and java.lang.reflect as the bindings name them: certificates and type markers.
+// Stand-in for java.security.cert and java.lang.reflect as the bindings name them: certificates and type markers.
 using System;
 using Android.Runtime;
-
-namespace Java.Security
-{
-	public interface IKey : IJavaObject
-	{
-	}
-
-	public interface IPublicKey : IKey
-	{
-	}
-}
 
 namespace Java.Security.Cert
 {
