@@ -1,5 +1,4 @@
 using SolteLio.IO;
-using SolteLio.Validate;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections;

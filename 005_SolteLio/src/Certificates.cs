@@ -12,7 +12,6 @@ namespace SolteLio
 	using ICSharpCode.SharpZipLib.Zip;
 
 	using SolteLio.Annotations;
-	using SolteLio.Platform.Android;
 	using SolteLio.Reflection;
 
 	public static class Certificates

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Reflection;
-using SolteLio.DependencyInjection;
 using SolteLio.Diagnostics;
 using SolteLio.Threading;
 

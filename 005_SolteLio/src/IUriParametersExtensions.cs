@@ -1,4 +1,3 @@
-using SolteLio.Web;
 
 namespace SolteLio
 {

@@ -4,13 +4,15 @@ using SolteLio.Validation;
 using PostSharp.Aspects;
 using PostSharp.Reflection;
 
+namespace SolteLio;
+
 /// <summary>
 /// Rejects null for any reference type. A boxed value type is never null, so value types always
 /// pass.
 /// </summary>
 [DebuggerStepThrough]
 [CLSCompliant(false)]
-[AttributeUsage(AttributeTargets.Property | AttributeTargets.Parameter)]
+[AttributeUsage(AttributeTargets.Property | AttributeTargets.Parameter | AttributeTargets.Field | AttributeTargets.Method | AttributeTargets.ReturnValue | AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Delegate)]
 public sealed class NotNullAttribute : ArgumentValidatorAttribute, ILocationValidationAspect<object>
 {
     #region ILocationValidationAspect<object> Members

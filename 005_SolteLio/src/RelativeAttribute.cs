@@ -12,6 +12,12 @@ using PostSharp.Reflection;
 [AttributeUsage(AttributeTargets.Property | AttributeTargets.Parameter)]
 public sealed class RelativeAttribute : ArgumentValidatorAttribute, ILocationValidationAspect<Uri>
 {
+    public RelativeAttribute() { }
+
+    public RelativeAttribute(bool allowNull) => AllowNull = allowNull;
+
+    private bool AllowNull { get; }
+
     /// <summary>
     /// Gets the error message core.
     /// </summary>
@@ -36,7 +42,7 @@ public sealed class RelativeAttribute : ArgumentValidatorAttribute, ILocationVal
     {
         // The null check has to come first, because IsAbsoluteUri would throw on a null reference.
         if (value == null)
-            return CreateArgumentNullException(locationName, locationKind);
+            return AllowNull ? null : CreateArgumentNullException(locationName, locationKind);
 
         // A URI built with UriKind.RelativeOrAbsolute that parsed as absolute is also rejected
         // here.

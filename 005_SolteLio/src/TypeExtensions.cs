@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using NotNull = PostSharp.Patterns.Contracts.NotNullAttribute;
-using Clay.Specialized;
 using System.Collections.Generic;
 
 namespace SolteLio

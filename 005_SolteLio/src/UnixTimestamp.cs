@@ -1,6 +1,4 @@
 using System;
-using Clay;
-using Clay.Specialized;
 
 namespace SolteLio
 {

@@ -1,7 +1,5 @@
 using SolteLio.Net.Http;
-using SolteLio.Primitives;
 using SolteLio.Threading.Tasks;
-using SolteLio.Web;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reactive.Linq;
-using SolteLio.Data.Bindings.Converters;
 using SolteLio.Extensions;
 using SolteLio.Reactive.ComponentModel;
 using PostSharp.Patterns.Contracts;

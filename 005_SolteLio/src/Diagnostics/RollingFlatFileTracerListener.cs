@@ -104,7 +104,7 @@ namespace SolteLio.Diagnostics
         /// </param>
         public RollingFlatFileTracerListener([NotNull] RollingFlatFileTracerListenerSettings settings)
         {
-            Guard.Requires.NotNull(settings, nameof(settings));
+            Requires.NotNull(settings, nameof(settings));
 
             _settings = settings.AsSealed();
 
@@ -280,9 +280,9 @@ namespace SolteLio.Diagnostics
             [NotNull] TraceEvent traceEvent,
             [NotEmpty] string formattedMessage)
         {
-            Guard.Requires.NotEmpty(source, nameof(source));
-            Guard.Requires.NotNull(traceEvent, nameof(traceEvent));
-            Guard.Requires.NotEmpty(formattedMessage, nameof(formattedMessage));
+            Requires.NotEmpty(source, nameof(source));
+            Requires.NotNull(traceEvent, nameof(traceEvent));
+            Requires.NotEmpty(formattedMessage, nameof(formattedMessage));
 
             // The lock serializes threads in this process; the mutex then serializes other
             // processes, and rolling must happen inside both so only one writer renames the file.

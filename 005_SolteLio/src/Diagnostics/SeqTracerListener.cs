@@ -38,7 +38,7 @@ namespace SolteLio.Diagnostics
         /// </param>
         public SeqTracerListenerSettings([NotNull] Uri serverUrl)
         {
-            Guard.Requires.NotNull(serverUrl, nameof(serverUrl));
+            Requires.NotNull(serverUrl, nameof(serverUrl));
 
             ServerUrl = serverUrl;
         }
@@ -99,7 +99,7 @@ namespace SolteLio.Diagnostics
             get => _properties;
             set
             {
-                Guard.Requires.NotNull(value, nameof(Properties));
+                Requires.NotNull(value, nameof(Properties));
 
                 VerifyNotSealed();
                 _properties = value;
@@ -190,7 +190,7 @@ namespace SolteLio.Diagnostics
         /// </param>
         public SeqTracerListener([NotNull] SeqTracerListenerSettings settings)
         {
-            Guard.Requires.NotNull(settings, nameof(settings));
+            Requires.NotNull(settings, nameof(settings));
 
             _settings = settings.AsSealed();
 
@@ -296,8 +296,8 @@ namespace SolteLio.Diagnostics
             [NotEmpty] string source,
             [NotNull] TraceEvent traceEvent)
         {
-            Guard.Requires.NotEmpty(source, nameof(source));
-            Guard.Requires.NotNull(traceEvent, nameof(traceEvent));
+            Requires.NotEmpty(source, nameof(source));
+            Requires.NotNull(traceEvent, nameof(traceEvent));
 
             var eventLevel = GetEventLevel(traceEvent.EventType);
             var template = GetMessageTemplate(traceEvent);

@@ -46,9 +46,9 @@ namespace SolteLio.Diagnostics
             [NotNull] TraceEvent traceEvent,
             [NotEmpty] string formattedMessage)
         {
-            Guard.Requires.NotEmpty(source, nameof(source));
-            Guard.Requires.NotNull(traceEvent, nameof(traceEvent));
-            Guard.Requires.NotEmpty(formattedMessage, nameof(formattedMessage));
+            Requires.NotEmpty(source, nameof(source));
+            Requires.NotNull(traceEvent, nameof(traceEvent));
+            Requires.NotEmpty(formattedMessage, nameof(formattedMessage));
 
             // A fresh cache supplies the per-call process and thread details to the listener.
             var traceEventCache = new TraceEventCache();

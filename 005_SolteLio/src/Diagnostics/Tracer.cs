@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using PostSharp.Patterns.Contracts;
-using SolteLio.Serialization;
 using UsedImplicitlyAttribute = SolteLio.Annotations.UsedImplicitlyAttribute;
 
 namespace SolteLio.Diagnostics

@@ -3,7 +3,6 @@ using System.Reactive.Concurrency;
 using System.Threading;
 using System.Threading.Tasks;
 using SolteLio.Diagnostics;
-using SolteLio.Diagnostics.Abstract;
 using SolteLio.Threading.Tasks;
 using JetBrains.Annotations;
 using PostSharp.Patterns.Model;

@@ -1,4 +1,3 @@
-using SolteLio.NullGuard;
 
 using System;
 using System.Threading.Tasks;

@@ -5,6 +5,7 @@ namespace SolteLio.Validation
 	using JetBrains.Annotations;
 	using PostSharp.Patterns.Contracts;
 	using PostSharp.Reflection;
+	using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
 	/// <summary>
 	/// Base for the validators below. It exposes the library's message and exception helpers under

@@ -1,7 +1,6 @@
 using System;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
-using SolteLio.Threading.Aspects;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Threading.Tasks

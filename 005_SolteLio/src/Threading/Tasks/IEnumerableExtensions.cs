@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SolteLio.Diagnostics;
-using SolteLio.Diagnostics.Aspects.PostSharp;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Threading.Tasks

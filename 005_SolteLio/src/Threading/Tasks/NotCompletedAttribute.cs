@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using PostSharp.Aspects;
 using PostSharp.Reflection;
 using SolteLio.Validation;
-using SolteLio.Resources;
 using PostSharp.Serialization;
 
 namespace SolteLio.Threading.Tasks

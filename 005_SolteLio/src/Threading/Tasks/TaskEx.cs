@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using SolteLio.Threading.Tasks.Schedulers;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Threading.Tasks

@@ -1,5 +1,3 @@
-using SolteLio.ExceptionResults;
-using SolteLio.ResultInterfaces;
 using JetBrains.Annotations;
 using PostSharp.Aspects;
 using PostSharp.Aspects.Dependencies;

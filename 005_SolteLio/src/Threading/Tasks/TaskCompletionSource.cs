@@ -1,0 +1,25 @@
+using System.Threading.Tasks;
+
+namespace SolteLio.Threading.Tasks
+{
+    /// <summary>
+    /// The producer side of a Task without a result: the code's own name for the non-generic
+    /// completion source, so that files of this namespace and its aliases refer to one type.
+    /// </summary>
+    public class TaskCompletionSource : System.Threading.Tasks.TaskCompletionSource
+    {
+        public TaskCompletionSource()
+        {
+        }
+
+        public TaskCompletionSource(object state)
+            : base(state)
+        {
+        }
+
+        public TaskCompletionSource(TaskCreationOptions creationOptions)
+            : base(creationOptions)
+        {
+        }
+    }
+}
