@@ -1,4 +1,5 @@
 using PostSharp.Patterns.Contracts;
+using System.Threading;
 
 namespace SolteLio;
 

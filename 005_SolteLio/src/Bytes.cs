@@ -1,4 +1,5 @@
 using SolteLio.IO;
+using static Validate;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections;

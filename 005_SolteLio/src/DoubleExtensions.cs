@@ -34,5 +34,16 @@ namespace SolteLio
         /// <returns>If the values are within the tolerance.</returns>
         public static bool TolerantEquals(this double d, double value, double tolerance) =>
             Math.Abs(d - value) <= tolerance;
+
+        /// <summary>
+        /// Checks if the value is equals to a value within <see cref="DefaultTolerance"/>.
+        /// </summary>
+        public static bool TolerantEquals(this double d, double value) =>
+            TolerantEquals(d, value, DefaultTolerance);
+
+        /// <summary>
+        /// The tolerance of <see cref="TolerantEquals(double, double)"/>.
+        /// </summary>
+        public const double DefaultTolerance = 1e-9;
     }
 }

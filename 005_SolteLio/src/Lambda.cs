@@ -1,4 +1,5 @@
 using System;
+using SolteLio.Annotations;
 using System.Collections.Generic;
 using System.Linq;
 

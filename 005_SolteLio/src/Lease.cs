@@ -1,4 +1,5 @@
 using System;
+using SolteLio.Annotations;
 
 namespace SolteLio
 {

@@ -17,7 +17,7 @@ namespace SolteLio
 		/// <returns><see langword="true"/> if <paramref name="x"/> contains the <paramref name="y"/>,
 		/// or the values of <paramref name="x"/> and <paramref name="y"/> are the same object;
 		/// otherwise, <see langword="false"/>.</returns>
-		[CanBeNull, Contract("null, _ -> halt; _, null -> false")]
+		[CanBeNull, ContractAnnotation("null, _ -> halt; _, null -> false")]
 		[PublicAPI]
 		public static bool Contains([NotNull] this StringComparer comparer, string x, string y) =>
 			y != null && x != null && (ReferenceEquals(x, y) || x.Contains(y, comparer.ToComparisonType()));
@@ -31,7 +31,7 @@ namespace SolteLio
 		/// <returns><see langword="true"/> if <paramref name="x"/> ends with the <paramref name="y"/>,
 		/// or the values of <paramref name="x"/> and <paramref name="y"/> are the same object;
 		/// otherwise, <see langword="false"/>.</returns>
-		[CanBeNull, Contract("null, _ -> halt; _, null -> false")]
+		[CanBeNull, ContractAnnotation("null, _ -> halt; _, null -> false")]
 		[PublicAPI]
 		public static bool EndsWith([NotNull] this StringComparer comparer, string x, string y) =>
 			y != null && x != null && (ReferenceEquals(x, y) || x.EndsWith(y, comparer.ToComparisonType()));
@@ -45,7 +45,7 @@ namespace SolteLio
 		/// <returns><see langword="true"/> if <paramref name="x"/> starts with the <paramref name="y"/>,
 		/// or the values of <paramref name="x"/> and <paramref name="y"/> are the same object;
 		/// otherwise, <see langword="false"/>.</returns>
-		[CanBeNull, Contract("null, _ -> halt; _, null -> false")]
+		[CanBeNull, ContractAnnotation("null, _ -> halt; _, null -> false")]
 		[PublicAPI]
 		public static bool StartsWith([NotNull] this StringComparer comparer, string x, string y) =>
 			y != null && x != null && (ReferenceEquals(x, y) || x.StartsWith(y, comparer.ToComparisonType()));

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using NotNull = PostSharp.Patterns.Contracts.NotNullAttribute;
 using System.Collections.Generic;
 
 namespace SolteLio

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using SolteLio.Annotations;
 
 namespace SolteLio
 {

@@ -56,7 +56,7 @@ namespace SolteLio.Diagnostics
             get => _apiKey;
             set
             {
-                VerifyNotSealed();
+                ThrowIfSealed();
                 _apiKey = value;
             }
         }
@@ -69,7 +69,7 @@ namespace SolteLio.Diagnostics
             get => _bufferBaseFilename;
             set
             {
-                VerifyNotSealed();
+                ThrowIfSealed();
                 _bufferBaseFilename = value;
             }
         }
@@ -85,7 +85,7 @@ namespace SolteLio.Diagnostics
             get => _bufferSizeLimitBytes;
             set
             {
-                VerifyNotSealed();
+                ThrowIfSealed();
                 _bufferSizeLimitBytes = value;
             }
         }
@@ -101,7 +101,7 @@ namespace SolteLio.Diagnostics
             {
                 Requires.NotNull(value, nameof(Properties));
 
-                VerifyNotSealed();
+                ThrowIfSealed();
                 _properties = value;
             }
         }

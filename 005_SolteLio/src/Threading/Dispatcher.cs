@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using SolteLio.Diagnostics;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 using JetBrains.Annotations;
 using PostSharp.Patterns.Model;
 

@@ -37,5 +37,7 @@ namespace SolteLio.Threading
         public int CompareExchange(int replacement, int comparand) => Interlocked.CompareExchange(ref _value, replacement, comparand);
 
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture);
+
+        public static implicit operator int(InterlockedInt32 value) => value.Value;
     }
 }

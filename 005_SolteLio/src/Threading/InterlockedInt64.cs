@@ -37,5 +37,7 @@ namespace SolteLio.Threading
         public long CompareExchange(long replacement, long comparand) => Interlocked.CompareExchange(ref _value, replacement, comparand);
 
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture);
+
+        public static implicit operator long(InterlockedInt64 value) => value.Value;
     }
 }

@@ -31,5 +31,7 @@ namespace SolteLio.Threading
         public T CompareExchange(T replacement, T comparand) => Interlocked.CompareExchange(ref _value, replacement, comparand);
 
         public override string ToString() => Value?.ToString() ?? string.Empty;
+
+        public static implicit operator T(InterlockedReference<T> reference) => reference.Value;
     }
 }

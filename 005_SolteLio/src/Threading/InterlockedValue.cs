@@ -27,5 +27,7 @@ namespace SolteLio.Threading
         public T Exchange(T value) => (T)Interlocked.Exchange(ref _value, value);
 
         public override string ToString() => Value.ToString();
+
+        public static implicit operator T(InterlockedValue<T> value) => value.Value;
     }
 }

@@ -121,6 +121,23 @@ namespace SolteLio.Validation
 			return value;
 		}
 
+		public T IsGreaterThanOrEqualTo<T>(string name, T value, string limitName, T limit)
+			where T : IComparable<T>
+		{
+			if (value.CompareTo(limit) < 0)
+				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be greater than or equal to '{limitName}'."));
+
+			return value;
+		}
+
+		public T IsNotEqualTo<T>(string name, T value, T other)
+		{
+			if (EqualityComparer<T>.Default.Equals(value, other))
+				throw CreateArgumentException(Culture.Current($"'{name}' must not be equal to {other}."), name);
+
+			return value;
+		}
+
 		public T IsLessThan<T>(string name, T value, T limit)
 			where T : IComparable<T>
 		{

@@ -63,6 +63,11 @@ namespace SolteLio.Threading.Tasks
         /// progress is reported to this instance's progress when it takes <typeparamref name="T"/>.
         /// </summary>
         public AsyncOptions<T> To<T>() => this as AsyncOptions<T> ?? new AsyncOptions<T>(this);
+
+        /// <summary>
+        /// Options are passed where only their cancellation token is taken.
+        /// </summary>
+        public static implicit operator CancellationToken(AsyncOptions asyncOptions) => asyncOptions?.CancellationToken ?? CancellationToken.None;
     }
 
     /// <summary>

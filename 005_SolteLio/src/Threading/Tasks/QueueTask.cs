@@ -7,7 +7,7 @@ namespace SolteLio.Threading.Tasks
     /// </summary>
     public static class QueueTask
     {
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction)
         {
             // TaskCore.DefaultSchedulerFunction is invoked on each call, so the scheduler is
             // chosen at creation time rather than cached when this class loads.
@@ -16,7 +16,7 @@ namespace SolteLio.Threading.Tasks
                 .Get();
         }
 
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, [SolteLio.NotNull] SolteLio.Faultable faultable)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, [SolteLio.NotNull] SolteLio.Faultable faultable)
         {
             // The Faultable is linked before Start so that a failure raised as soon as the queue
             // begins running is already reported to the owner; starting first would leave a window
@@ -32,14 +32,14 @@ namespace SolteLio.Threading.Tasks
         /// one at a time. The size is passed straight to the QueueTask constructor without any
         /// check here.
         /// </summary>
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, int maxBatchSize)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, int maxBatchSize)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, TaskCore.DefaultSchedulerFunction(), maxBatchSize))
                 .Do(x => x.Start())
                 .Get();
         }
 
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, int maxBatchSize, [SolteLio.NotNull] SolteLio.Faultable faultable)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, int maxBatchSize, [SolteLio.NotNull] SolteLio.Faultable faultable)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, TaskCore.DefaultSchedulerFunction(), maxBatchSize))
                 .Do(faultable.TryFaultWith)
@@ -84,7 +84,7 @@ namespace SolteLio.Threading.Tasks
         /// A null taskScheduler is not rejected; it falls back to the default scheduler, so passing
         /// null behaves the same as the overload without a scheduler.
         /// </summary>
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, taskScheduler ?? TaskCore.DefaultSchedulerFunction()))
                 .Do(x => x.Start())
@@ -95,7 +95,7 @@ namespace SolteLio.Threading.Tasks
         /// faultable is marked NotNull, whereas taskScheduler may be null and is replaced with the
         /// default.
         /// </summary>
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, [SolteLio.NotNull] SolteLio.Faultable faultable)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<T, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, [SolteLio.NotNull] SolteLio.Faultable faultable)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, taskScheduler ?? TaskCore.DefaultSchedulerFunction()))
                 .Do(faultable.TryFaultWith)
@@ -103,14 +103,14 @@ namespace SolteLio.Threading.Tasks
                 .Get();
         }
 
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, int maxBatchSize)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, int maxBatchSize)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, taskScheduler ?? TaskCore.DefaultSchedulerFunction(), maxBatchSize))
                 .Do(x => x.Start())
                 .Get();
         }
 
-        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, int maxBatchSize, [SolteLio.NotNull] SolteLio.Faultable faultable)
+        public static SolteLio.Threading.Tasks.QueueTask<T> StartNew<T>(System.Func<System.Collections.Generic.IEnumerable<T>, SolteLio.Threading.Tasks.AsyncOptions, System.Threading.Tasks.Task> taskFunction, System.Threading.Tasks.TaskScheduler taskScheduler, int maxBatchSize, [SolteLio.NotNull] SolteLio.Faultable faultable)
         {
             return Guard.New(() => new QueueTask<T>(taskFunction, taskScheduler ?? TaskCore.DefaultSchedulerFunction(), maxBatchSize))
                 .Do(faultable.TryFaultWith)

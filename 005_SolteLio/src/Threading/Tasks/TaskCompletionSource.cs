@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
 namespace SolteLio.Threading.Tasks
@@ -21,5 +22,10 @@ namespace SolteLio.Threading.Tasks
             : base(creationOptions)
         {
         }
+
+        /// <summary>
+        /// Lets the source itself be awaited: awaiting it awaits its Task.
+        /// </summary>
+        public TaskAwaiter GetAwaiter() => Task.GetAwaiter();
     }
 }

@@ -16,7 +16,7 @@ namespace SolteLio.Threading.Tasks
             TaskScheduler.UnobservedTaskException += OnUnobservedTaskException;
         }
 
-        public static TaskScheduler FromSynchronizationContext([@NotNull] SynchronizationContext context)
+        public static TaskScheduler FromSynchronizationContext([NotNull] SynchronizationContext context)
         {
             // FromCurrentSynchronizationContext only reads the ambient context, so the given
             // context is swapped in briefly and the caller's context is always put back, even when

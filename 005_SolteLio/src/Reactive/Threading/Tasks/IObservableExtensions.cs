@@ -1,5 +1,6 @@
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections.Concurrent;

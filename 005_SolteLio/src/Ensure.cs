@@ -1,0 +1,17 @@
+using System;
+using System.Diagnostics;
+
+namespace SolteLio;
+
+/// <summary>
+/// Checks on arguments that hold whatever the aspects weave.
+/// </summary>
+[DebuggerStepThrough]
+public static class Ensure
+{
+    public static void NotNull<T>(T value, string parameterName)
+    {
+        if (value == null)
+            throw new ArgumentNullException(parameterName);
+    }
+}

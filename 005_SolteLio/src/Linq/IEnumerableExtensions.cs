@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PostSharp.Patterns.Contracts;
+
+namespace SolteLio.Linq
+{
+    public static class IEnumerableExtensions
+    {
+        /// <summary>
+        /// True when the sequence has no element; only the first element is looked at.
+        /// </summary>
+        public static bool IsEmpty<TSource>([NotNull] this IEnumerable<TSource> source) => !source.Any();
+
+        /// <summary>
+        /// True when the sequence has fewer than <paramref name="count"/> elements; at most that many are read.
+        /// </summary>
+        public static bool IsCountLessThan<TSource>([NotNull] this IEnumerable<TSource> source, int count) => source.Take(count).Count() < count;
+
+        /// <summary>
+        /// True when the sequence has more than <paramref name="count"/> elements; at most one more is read.
+        /// </summary>
+        public static bool IsCountGreaterThan<TSource>([NotNull] this IEnumerable<TSource> source, int count) => source.Take(count + 1).Count() > count;
+
+        public static void ForEach<TSource>([NotNull] this IEnumerable<TSource> source, [NotNull] Action<TSource> action)
+        {
+            foreach (var item in source)
+                action(item);
+        }
+
+        /// <summary>
+        /// True when both sequences hold the same distinct elements, in any order.
+        /// </summary>
+        public static bool SetEquals<TSource>([NotNull] this IEnumerable<TSource> source, [NotNull] IEnumerable<TSource> other)
+            => new HashSet<TSource>(source).SetEquals(other);
+
+        /// <summary>
+        /// The elements of the list from <paramref name="index"/> on, read by index rather than by
+        /// enumerating the skipped ones.
+        /// </summary>
+        public static IEnumerable<TSource> SkipFast<TSource>([NotNull] this IList<TSource> source, int index)
+        {
+            for (int i = index; i < source.Count; i++)
+                yield return source[i];
+        }
+    }
+}
