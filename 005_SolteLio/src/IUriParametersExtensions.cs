@@ -1,3 +1,4 @@
+using SolteLio.Web;
 
 namespace SolteLio
 {

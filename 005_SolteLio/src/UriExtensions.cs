@@ -1,5 +1,6 @@
 using SolteLio.Net.Http;
 using SolteLio.Threading.Tasks;
+using SolteLio.Web;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections.Generic;

@@ -28,7 +28,7 @@ namespace SolteLio.Linq
         /// <summary>
         /// Used with a closure such as () =&gt; this.Name, and returns "Name".
         /// </summary>
-        public static String GetPropertyName<T>([NotNull] Expression<Func<T>> propertyExpression)
+        public static String GetPropertyName<T>([NotNull] this Expression<Func<T>> propertyExpression)
         {
             var memberExpression = propertyExpression.Body as MemberExpression;
             if (!(memberExpression?.Member is PropertyInfo))

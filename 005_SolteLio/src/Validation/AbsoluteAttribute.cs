@@ -4,8 +4,9 @@ using JetBrains.Annotations;
 using PostSharp.Aspects;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Reflection;
+using SolteLio.Validation;
 
-namespace SolteLio.Validation
+namespace SolteLio
 {
 	/// <summary>
 	/// Rejects a null Uri and any Uri that is relative.

@@ -104,27 +104,24 @@ namespace SolteLio.Validation
 		}
 
 		public T IsGreaterThan<T>(string name, T value, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) <= 0)
+			if (Comparer<T>.Default.Compare(value, limit) <= 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be greater than {limit}."));
 
 			return value;
 		}
 
 		public T IsGreaterThanOrEqualTo<T>(string name, T value, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) < 0)
+			if (Comparer<T>.Default.Compare(value, limit) < 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be greater than or equal to {limit}."));
 
 			return value;
 		}
 
 		public T IsGreaterThanOrEqualTo<T>(string name, T value, string limitName, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) < 0)
+			if (Comparer<T>.Default.Compare(value, limit) < 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be greater than or equal to '{limitName}'."));
 
 			return value;
@@ -139,27 +136,24 @@ namespace SolteLio.Validation
 		}
 
 		public T IsLessThan<T>(string name, T value, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) >= 0)
+			if (Comparer<T>.Default.Compare(value, limit) >= 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be less than {limit}."));
 
 			return value;
 		}
 
 		public T IsLessThanOrEqualTo<T>(string name, T value, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) > 0)
+			if (Comparer<T>.Default.Compare(value, limit) > 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be less than or equal to {limit}."));
 
 			return value;
 		}
 
 		public T IsLessThanOrEqualTo<T>(string name, T value, string limitName, T limit)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(limit) > 0)
+			if (Comparer<T>.Default.Compare(value, limit) > 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be less than or equal to '{limitName}'."));
 
 			return value;
@@ -169,9 +163,8 @@ namespace SolteLio.Validation
 		/// The bounds themselves are accepted.
 		/// </summary>
 		public T IsInsideInclusiveBounds<T>(string name, T value, T lowerBound, T upperBound)
-			where T : IComparable<T>
 		{
-			if (value.CompareTo(lowerBound) < 0 || value.CompareTo(upperBound) > 0)
+			if (Comparer<T>.Default.Compare(value, lowerBound) < 0 || Comparer<T>.Default.Compare(value, upperBound) > 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be between {lowerBound} and {upperBound}."));
 
 			return value;

@@ -7,10 +7,11 @@ using JetBrains.Annotations;
 using PostSharp.Aspects;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Reflection;
+using SolteLio.Validation;
 
 #endregion
 
-namespace SolteLio.Validation
+namespace SolteLio
 {
 	/// <summary>
 	/// Rejects null. Accepts a Type only if it is assignable to the given type, and any other

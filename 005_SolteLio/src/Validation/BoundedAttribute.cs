@@ -8,10 +8,11 @@ using JetBrains.Annotations;
 using PostSharp.Aspects;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Reflection;
+using SolteLio.Validation;
 
 #endregion
 
-namespace SolteLio.Validation
+namespace SolteLio
 {
 	/// <summary>
 	/// Checks a number against two long bounds. The four Bounding modes choose inside or outside

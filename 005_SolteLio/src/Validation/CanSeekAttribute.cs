@@ -7,10 +7,11 @@ using JetBrains.Annotations;
 using PostSharp.Aspects;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Reflection;
+using SolteLio.Validation;
 
 #endregion
 
-namespace SolteLio.Validation
+namespace SolteLio
 {
 	/// <summary>
 	/// Rejects a null stream and any stream whose CanSeek is false.
