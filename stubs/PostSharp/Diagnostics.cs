@@ -16,6 +16,12 @@ namespace PostSharp.Patterns.Diagnostics
     {
     }
 
+    /// <summary>Hides the marked method from the call stacks the logging shows.</summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Class)]
+    public sealed class HideInCallstackAttribute : Attribute
+    {
+    }
+
     /// <summary>Asks for the asynchronous target methods to be logged when their task ends.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class LogAsyncAttribute : MulticastAttribute

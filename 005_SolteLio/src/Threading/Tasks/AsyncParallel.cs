@@ -51,7 +51,7 @@ namespace SolteLio.Threading.Tasks
         /// <returns>   The loop result. </returns>
         #region ConsumeAsync
 
-        public static async Task<AsyncParallelLoopResult> ConsumeAsync<TSource>([NotNull] AsyncConcurrentQueue<TSource> source, [NotNull] AsyncParallelOptions parallelOptions, [NotNull] Func<TSource, Task> body)
+        public static async Task<AsyncParallelLoopResult> ConsumeAsync<TSource>([NotNull] this AsyncConcurrentQueue<TSource> source, [NotNull] AsyncParallelOptions parallelOptions, [NotNull] Func<TSource, Task> body)
         {
             // Tasks are kept in two lists: runningTasks holds what still occupies a concurrency
             // slot, and finishedTasks holds only the ones that faulted or were cancelled, so the
