@@ -16,7 +16,7 @@ namespace SolteLio
         /// <returns>Returns the closest value larger than or equal to <paramref name="value"/> that aligned to the a manitude o <paramref name="alignment"/>.</returns>
         /// <exception cref="System.ArgumentOutOfRangeException">value - Alignment value is invalid.</exception>
         /// <exception cref="System.ArgumentOutOfRangeException">value - Alignment value is invalid.</exception>
-        public static int Align([GreaterThanOrEqualTo(0)] int value, [GreaterThan(0)] int alignment)
+        public static int Align([GreaterThanOrEqualTo(0)] this int value, [GreaterThan(0)] int alignment)
         {
             Requires.GreaterThanOrEqualTo(value, 0, nameof(value));
             Requires.GreaterThan(alignment, 0, nameof(alignment));

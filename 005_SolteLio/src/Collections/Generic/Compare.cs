@@ -19,7 +19,7 @@ namespace SolteLio.Collections.Generic
         /// <returns><pararef name="lower"/> if <paramref name="value"/> is lower than <paramref name="lower"/>,
         /// <pararef name="upper"/> if <paramref name="value"/> is greater than <paramref name="upper"/>,
         /// or otherwise <paramref name="value"/>.</returns>
-        public static T Bound<T>(T value, T lower, T upper)
+        public static T Bound<T>(this T value, T lower, T upper)
         {
             return Bound(value, lower, upper, Comparer<T>.Default);
         }
