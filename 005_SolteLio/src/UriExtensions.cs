@@ -1,5 +1,6 @@
 using SolteLio.Net.Http;
 using SolteLio.Threading.Tasks;
+using SolteLio.Web;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Collections.Generic;
@@ -8,6 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using SolteLio.Annotations;
 
 namespace SolteLio
 {
