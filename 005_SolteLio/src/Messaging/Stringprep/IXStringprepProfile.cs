@@ -1,3 +1,5 @@
+using System;
+
 namespace SolteLio.Messaging.Stringprep;
 
 public interface IXStringprepProfile

@@ -1,0 +1,87 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+
+namespace SolteLio.Messaging
+{
+	/// <summary>
+	/// An identifier carried as a string (stanza ids, item ids, feature names): one or more characters
+	/// and no white space. A new instance made with the parameterless constructor is a fresh unique id.
+	/// </summary>
+	public class XStringId : IEquatable<XStringId>
+	{
+		/// <summary>
+		/// The pattern every id matches, for forms that take an id as text.
+		/// </summary>
+		public const string RegexPattern = @"^\S+$";
+
+		private static readonly Regex Pattern = new Regex(RegexPattern, RegexOptions.CultureInvariant);
+
+		private readonly string _value;
+
+		public XStringId()
+			: this(Guid.NewGuid().ToString("N"))
+		{
+		}
+
+		/// <exception cref="FormatException"><paramref name="value"/> is empty or holds white space.</exception>
+		public XStringId(string value)
+		{
+			if (value == null)
+				throw new ArgumentNullException(nameof(value));
+			if (!Pattern.IsMatch(value))
+				throw new FormatException($"'{value}' is not a valid id.");
+			_value = value;
+		}
+
+		public static implicit operator XStringId(string value)
+		{
+			return value == null ? null : new XStringId(value);
+		}
+
+		public static explicit operator XStringId(XNamespace value)
+		{
+			return value == null ? null : new XStringId(value.NamespaceName);
+		}
+
+		public static explicit operator XStringId(XElement value)
+		{
+			return value == null ? null : new XStringId(value.Value);
+		}
+
+		public static explicit operator string(XStringId value)
+		{
+			return value?._value;
+		}
+
+		public static bool operator ==(XStringId left, XStringId right)
+		{
+			return Equals(left, right);
+		}
+
+		public static bool operator !=(XStringId left, XStringId right)
+		{
+			return !Equals(left, right);
+		}
+
+		public override bool Equals(object obj)
+		{
+			return Equals(obj as XStringId);
+		}
+
+		public bool Equals(XStringId other)
+		{
+			return !ReferenceEquals(other, null) && string.Equals(_value, other._value, StringComparison.Ordinal);
+		}
+
+		public override int GetHashCode()
+		{
+			return StringComparer.Ordinal.GetHashCode(_value);
+		}
+
+		public override string ToString()
+		{
+			return _value;
+		}
+	}
+}
