@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
-using SolteLio.Messaging.Stanzas.Payloads;
 
 namespace SolteLio.Messaging.Channels
 {

@@ -7,7 +7,6 @@ namespace SolteLio.Messaging.Client
     using System.Threading.Tasks;
     using SolteLio.Diagnostics;
     using SolteLio.Messaging.Channels;
-    using SolteLio.Messaging.Sessions;
     using SolteLio.Messaging.Streams;
     using SolteLio.Messaging.Stanzas;
     using SolteLio.Net;

@@ -1,6 +1,5 @@
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Channels;
-using SolteLio.Messaging.Serialization;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
 using SolteLio.Messaging.Streams;

@@ -18,7 +18,6 @@ namespace SolteLio.Messaging.Client
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
     using SolteLio.Diagnostics;
-    using SolteLio.Diagnostics.Aspects;
     using SolteLio.Messaging.Channels;
     using SolteLio.Messaging.Stanzas;
     using SolteLio.Messaging.Streams;

@@ -3,8 +3,6 @@ namespace SolteLio.Messaging.Client
     using SolteLio.Collections.Generic;
     using SolteLio.Diagnostics;
     using SolteLio.Messaging.Channels;
-    using SolteLio.Messaging.Federation;
-    using SolteLio.Messaging.Negotiation;
     using SolteLio.Messaging.Stanzas;
     using SolteLio.Messaging.Streams;
     using SolteLio.Net.Security.Tls;

@@ -5,17 +5,12 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using SolteLio.Diagnostics;
-using SolteLio.Diagnostics.Aspects;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Streams;
 using SolteLio.Messaging.Streams.WebSockets;
 using SolteLio.Messaging.Streams.Errors;
-using SolteLio.Primitives;
-using SolteLio.Primitives.Aspects;
-using SolteLio.Primitives.Diagnostics;
 using SolteLio.Threading;
-using SolteLio.Threading.Aspects;
 using SolteLio.Threading.Tasks;
 
 namespace SolteLio.Messaging.Connectors

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
-using SolteLio.Device;
-using SolteLio.Messaging.Media;
 using SolteLio.Net.Http;
 
 namespace SolteLio.Messaging.Http

@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 
 using SolteLio.Annotations;
 using SolteLio.Threading.Tasks;
-using SolteLio.Messaging.Protocols.Tls.Client;
-using SolteLio.Messaging.Protocols.Sasl.Client;
 using SolteLio.Messaging.Streams;
 
 namespace SolteLio.Messaging.Protocols

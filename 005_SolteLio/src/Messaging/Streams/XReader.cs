@@ -4,7 +4,6 @@ namespace SolteLio.Messaging.Streams
     using System.IO;
     using System.Xml;
     using System.Xml.Linq;
-    using SolteLio.Library.CodingStandards;
     using PostSharp.Patterns.Contracts;
 
     /// <summary>

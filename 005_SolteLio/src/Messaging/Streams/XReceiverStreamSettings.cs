@@ -8,7 +8,6 @@ namespace SolteLio.Messaging.Streams
     using SolteLio.Messaging.Modules.ResourceBinding.Protocol;
     using SolteLio.Messaging.Modules.Sasl.Protocol;
     using SolteLio.Messaging.Protocols;
-    using SolteLio.Library.CodingStandards;
     using PostSharp.Patterns.Contracts;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using SolteLio.Linq;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.DataForms.Protocol.Extensions;
 using SolteLio.Messaging.Modules.DataForms.Protocol.Validation;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;

@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using SolteLio.Messaging.Protocol.Entities;
 using SolteLio.Net;
 using Newtonsoft.Json;
 

@@ -1,6 +1,5 @@
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Modules.Hosting.Protocol;
-using SolteLio.Messaging.Stanzas.Service;
 using SolteLio.Net;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;

@@ -1,5 +1,4 @@
 using SolteLio.Messaging.Stanzas;
-using SolteLio.Messaging.Stanzas.Service;
 using SolteLio.Net;
 using PostSharp.Patterns.Contracts;
 using System.Linq;

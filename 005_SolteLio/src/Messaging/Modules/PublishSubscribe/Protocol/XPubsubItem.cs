@@ -1,8 +1,6 @@
 using System.Xml.Linq;
 using SolteLio.Annotations;
 using SolteLio.Json;
-using SolteLio.Json.Serialization;
-using SolteLio.Json.Serialization.Converters;
 using SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.Net;

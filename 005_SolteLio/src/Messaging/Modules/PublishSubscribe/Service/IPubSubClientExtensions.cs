@@ -1,11 +1,6 @@
 using System.Threading.Tasks;
 using SolteLio.Collections.Generic;
 using SolteLio.Messaging.Modules.PublishSubscribe.Protocol;
-using SolteLio.Messaging.Modules.Stanzas;
-using SolteLio.Messaging.XmlProtocol.Exceptions;
-using SolteLio.Messaging.XmlProtocol.Service;
-using SolteLio.Messaging.XmlStanza.Client;
-using SolteLio.PostSharp.Extensions;
 using SolteLio.Threading.Tasks;
 using SolteLio.Xml.Linq;
 using PostSharp.Patterns.Contracts;

@@ -3,7 +3,6 @@ using System.Linq;
 using SolteLio.Annotations;
 using SolteLio.Collections.Generic;
 using SolteLio.Messaging.Channels;
-using SolteLio.Messaging.Modules.Disco.Protocol.Queries.Items;
 using SolteLio.Messaging.Modules.PublishSubscribe.Protocol;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Stanzas;

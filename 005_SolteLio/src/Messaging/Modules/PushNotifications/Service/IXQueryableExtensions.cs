@@ -1,13 +1,9 @@
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Modules.PushNotifications.Protocol;
 using SolteLio.Messaging.Stanzas;
-using SolteLio.Messaging.Titanium.Observables;
-using SolteLio.Messaging.Titanium.Observables.Pipelines;
-using SolteLio.Reactive.Observables;
 using System.Threading.Tasks;
 using System.Collections.Immutable;
 using System.Reactive.Threading.Tasks;
-using SolteLio.Reactive.Observables.Pipelines;
 using SolteLio.Threading.Tasks;
 
 namespace SolteLio.Messaging.Modules.PushNotifications.Service

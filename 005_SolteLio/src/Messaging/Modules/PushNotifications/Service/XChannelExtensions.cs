@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using SolteLio.Diagnostics.Aspects;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.PushNotifications.Protocol;
 using SolteLio.Messaging.Modules.Tasks.Protocol;

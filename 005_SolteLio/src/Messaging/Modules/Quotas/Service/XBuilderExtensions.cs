@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using SolteLio.Diagnostics.Aspects;
 using SolteLio.Messaging.Modules.Quotas.Protocol;
 using SolteLio.Messaging.Stanzas;
 

@@ -1,4 +1,3 @@
-using SolteLio.Messaging.Properties;
 
 namespace SolteLio.Messaging.Modules.Scar.Protocol;
 

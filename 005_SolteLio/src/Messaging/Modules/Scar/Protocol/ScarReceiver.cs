@@ -10,12 +10,10 @@ using SolteLio.Messaging.Modules.Sasl.Protocol.Errors;
 using SolteLio.Messaging.Modules.Starttls.Protocol;
 using SolteLio.Messaging.Modules.StreamCompression.Protocol;
 using SolteLio.Messaging.Protocols;
-using SolteLio.Messaging.Serialization.Primitives;
 using SolteLio.Messaging.Streams;
 using SolteLio.Messaging.Streams.Errors;
 using SolteLio.Threading.Tasks;
 using SolteLio.Xml.Linq;
-using SolteLio.Xml.Linq.Xrl;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Messaging.Modules.Scar.Protocol

@@ -1,10 +1,8 @@
-using SolteLio.Extensions.System.Linq;
 using SolteLio.IO;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Modules.SoftwareInformation.Service;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Streams;
-using SolteLio.Tasks;
 using SolteLio.Threading.Tasks;
 using SolteLio.Xml.Linq;
 using PostSharp.Patterns.Contracts;

@@ -4,7 +4,6 @@ using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.SoftwareInformation.Protocol;
 using SolteLio.Messaging.Stanzas;
-using SolteLio.Threading.Channels;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 

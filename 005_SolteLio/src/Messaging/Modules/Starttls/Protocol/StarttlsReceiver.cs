@@ -1,12 +1,9 @@
-using SolteLio.Extensions.System;
-using SolteLio.Extensions.System.Linq;
 using SolteLio.IO;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Modules.Sasl.Protocol;
 using SolteLio.Messaging.Streams;
 using SolteLio.Messaging.Streams.Errors;
 using SolteLio.Net;
-using SolteLio.Tasks;
 using SolteLio.Threading.Tasks;
 using SolteLio.Xml.Linq;
 using PostSharp.Patterns.Contracts;

@@ -1,4 +1,3 @@
-using SolteLio.Extensions.System;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Xml.Linq;
 using System.Xml.Linq;

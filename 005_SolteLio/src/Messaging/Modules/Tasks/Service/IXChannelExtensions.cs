@@ -1,6 +1,5 @@
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Tasks.Protocol;
-using SolteLio.Messaging.Reports.XChannels;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
 using SolteLio.Reactive;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Linq;
 using SolteLio.Annotations;
-using SolteLio.Messaging.Modules.ServiceDiscovery.Protocol;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Messaging.Modules.Workflows.Protocol {

@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Linq;
 using SolteLio.Annotations;
-using SolteLio.Messaging.Modules.ServiceDiscovery.Protocol;
 
 namespace SolteLio.Messaging.Modules.Workflows.Protocol {
 	/// <summary>

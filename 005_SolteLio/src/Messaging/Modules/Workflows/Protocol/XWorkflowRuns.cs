@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Linq;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
-using SolteLio.Messaging.Modules.ServiceDiscovery.Protocol;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Messaging.Modules.Workflows.Protocol {

@@ -6,7 +6,6 @@ using SolteLio.Linq;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Workflows.Protocol;
 using SolteLio.Messaging.Stanzas;
-using SolteLio.Text.RegularExpressions;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using SolteLio.Validation;

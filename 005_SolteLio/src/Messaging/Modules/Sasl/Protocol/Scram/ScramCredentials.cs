@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Modules.Sasl.Protocol.Errors;
-using SolteLio.Messaging.XmppFx;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Patterns.Diagnostics;

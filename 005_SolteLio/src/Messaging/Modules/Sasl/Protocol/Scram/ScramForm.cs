@@ -1,7 +1,5 @@
 using System.Xml.Linq;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.StanzaErrors.Protocol;
-using SolteLio.Messaging.XmppFx;
 using Newtonsoft.Json;
 
 namespace SolteLio.Messaging.Modules.Sasl.Protocol.Scram
