@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Generic;
 using System.Xml.Linq;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Stanzas;

@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Generic;
 using System.Threading.Tasks;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Stanzas;

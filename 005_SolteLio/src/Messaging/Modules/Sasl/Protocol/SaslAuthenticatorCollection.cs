@@ -5,7 +5,6 @@ using SolteLio.Messaging.Modules.Sasl.Protocol.Errors;
 using SolteLio.Xml.Linq;
 
 namespace SolteLio.Messaging.Modules.Sasl.Protocol {
-    using Schemae;
 
     /// <summary> Represents a collection of SASL authenticators. </summary>
     public class SaslAuthenticatorCollection: ISaslAuthenticator {
