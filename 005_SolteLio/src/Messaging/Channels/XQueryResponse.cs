@@ -1,10 +1,8 @@
 using System;
-using System.Threading.Generic;
 using System.Xml.Linq;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
-using SolteLio.Messaging.Stanzas.Payloads;
 
 namespace SolteLio.Messaging.Channels
 {
