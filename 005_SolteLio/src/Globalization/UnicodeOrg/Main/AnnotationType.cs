@@ -1,0 +1,15 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Main
+{
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("AnnotationType", Namespace = "")]
+    public enum AnnotationType
+    {
+        [XmlEnum("tts")]
+        Tts,
+    }
+}

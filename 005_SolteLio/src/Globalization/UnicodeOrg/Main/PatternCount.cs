@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace SolteLio.Globalization.UnicodeOrg.Main
+{
+    [GeneratedCode("XmlSchemaClassGenerator", "1.0.0.0")]
+    [Serializable]
+    [XmlType("PatternCount", Namespace = "")]
+    public enum PatternCount
+    {
+        [XmlEnum("zero")]
+        Zero,
+        [XmlEnum("one")]
+        One,
+        [XmlEnum("two")]
+        Two,
+        [XmlEnum("few")]
+        Few,
+        [XmlEnum("many")]
+        Many,
+        [XmlEnum("other")]
+        Other,
+    }
+}
