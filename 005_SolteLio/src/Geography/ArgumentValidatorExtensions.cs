@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using SolteLio.Validation;
 
 namespace SolteLio.Geography;

@@ -63,7 +63,7 @@ public class SmppClientSession : SmppSession, ISmppQueryable
     var response = await _channel.ReceiveAsync(asyncOptions);
 
     // A non-Ok status aborts the bind with the status carried in the exception.
-    if (response.CommandStatus != SmppCommandStatus.Ok)
+    if (response.CommandStatus != SmppCommandStatus.Success)
     {
       throw new SmppCommandException(response.CommandStatus);
     }
@@ -89,7 +89,7 @@ public class SmppClientSession : SmppSession, ISmppQueryable
     // Waiting through the disposable lets disposal end the wait instead of leaving it hanging.
     response = await Disposable.WaitAsync(this, completionSource.Task);
 
-    if (response.CommandStatus != SmppCommandStatus.Ok)
+    if (response.CommandStatus != SmppCommandStatus.Success)
     {
       throw new SmppCommandException(response.CommandStatus);
     }

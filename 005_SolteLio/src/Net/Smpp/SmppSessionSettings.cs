@@ -1,5 +1,4 @@
 using SolteLio.ComponentModel;
-using SolteLio.ComponentModel.DataAnnotations;
 using PostSharp.Patterns.Contracts;
 using System;
 

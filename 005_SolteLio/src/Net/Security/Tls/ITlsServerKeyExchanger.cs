@@ -1,3 +1,5 @@
+using System.Security.Cryptography.X509Certificates;
+
 namespace SolteLio.Net.Security.Tls;
 
 public interface ITlsServerKeyExchanger

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using ExceptionExtensions = SolteLio.Extensions.ExceptionExtensions;
+using ExceptionExtensions = SolteLio.ExceptionExtensions;
 
 namespace SolteLio.Net.Security.Tls
 {

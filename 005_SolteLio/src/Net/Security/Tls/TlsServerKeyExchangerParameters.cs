@@ -6,6 +6,9 @@ namespace SolteLio.Net.Security.Tls
 	/// Adds the server certificate, whose private key is needed for RSA decryption, to the shared
 	/// exchanger inputs.
 	/// </summary>
+	/// <remarks>
+	/// Server side of the key exchange: adds the certificate the server presents.
+	/// </remarks>
 	public class TlsServerKeyExchangerParameters : TlsKeyExchangerParameters
 	{
 		public TlsServerKeyExchangerParameters(X509Certificate2 serverCertificate,
@@ -18,6 +21,9 @@ namespace SolteLio.Net.Security.Tls
 			this.ServerCertificate = serverCertificate;
 		}
 
+		/// <summary>
+		/// Gets the server certificate.
+		/// </summary>
 		public X509Certificate2 ServerCertificate { get; }
 	}
 }

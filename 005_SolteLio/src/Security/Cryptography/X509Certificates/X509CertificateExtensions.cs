@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
+using X509Certificate = System.Security.Cryptography.X509Certificates.X509Certificate;
 
 namespace SolteLio.Security.Cryptography.X509Certificates {
 

@@ -1,0 +1,33 @@
+using System.Threading;
+using PostSharp.Patterns.Contracts;
+
+namespace SolteLio.Geography
+{
+	/// <summary>
+	/// Keeps the last location the wrapped filter accepted and stands it in for a missing old
+	/// location, so a caller without one is still held to the rules for later updates.
+	/// </summary>
+	public class StickyGeoLocationFilter : IGeoLocationFilter
+	{
+		private readonly IGeoLocationFilter _filter;
+		private GeoLocation _lastAccepted;
+
+		public StickyGeoLocationFilter([NotNull] IGeoLocationFilter filter)
+		{
+			_filter = filter;
+		}
+
+		/// <summary>
+		/// Null until a location was accepted.
+		/// </summary>
+		public GeoLocation LastAccepted => Volatile.Read(ref _lastAccepted);
+
+		public GeoLocationFilterResult Filter(GeoLocation oldLocation, GeoLocation newLocation)
+		{
+			var result = _filter.Filter(oldLocation ?? LastAccepted, newLocation);
+			if (result.HasFlag(GeoLocationFilterResult.Accept))
+				Volatile.Write(ref _lastAccepted, newLocation);
+			return result;
+		}
+	}
+}
