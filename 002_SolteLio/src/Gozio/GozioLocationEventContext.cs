@@ -5,14 +5,16 @@ namespace SolteLio.Gozio
 {
     /// <summary>
     /// Resolved position data. CreateGeoLocation dereferences Floor, so it must not be null.
+    /// Location details resolved for one positioning event; site, building and floor are never
+    /// null, so consumers can read them without checks.
     /// </summary>
     public class GozioLocationEventContext
     {
         public GozioLocationEventContext([NotNull] GozioSite site, [NotNull] GozioBuilding building, [NotNull] GozioFloor floor, double latitude, double longitude)
         {
-            Site = site;
-            Building = building;
-            Floor = floor;
+            Site = site ?? throw new System.ArgumentNullException(nameof(site));
+            Building = building ?? throw new System.ArgumentNullException(nameof(building));
+            Floor = floor ?? throw new System.ArgumentNullException(nameof(floor));
             Latitude = latitude;
             Longitude = longitude;
         }

@@ -67,4 +67,11 @@ namespace SolteLio.UI
         /// </summary>
         Prism.Ioc.IContainerExtension AsContainerExtension();
     }
+
+    /// <summary>
+    /// The root container: it registers, resolves and opens child scopes.
+    /// </summary>
+    public interface IUIContainer : IUIContainerScope, IUIContainerRegistrar
+    {
+    }
 }
