@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using SolteLio.Annotations;
 using SolteLio.IncapacityDetection.Detector;
-using SolteLio.IncapacityDetection.Detector.MultiEventDetector;
+using static SolteLio.IncapacityDetection.Detector.MultiEventDetector;
 using SolteLio.UI;
 using PostSharp.Patterns.Model;
 

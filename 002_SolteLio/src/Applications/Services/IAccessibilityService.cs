@@ -13,9 +13,6 @@ namespace SolteLio.Applications.Services {
 
     using SolteLio.Reactive.Add_Properties;
     using SolteLio.Reactive.Properties;
-    using SolteLio.Platform.Add_Properties;
-    using SolteLio.Platform.Properties;
-    using SolteLio.Platform;
 
     #region Types 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SolteLio.IncapacityDetection.Detector;
-using SolteLio.IncapacityDetection.Detector.MultiEventDetector;
+using static SolteLio.IncapacityDetection.Detector.MultiEventDetector;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;

@@ -1,4 +1,3 @@
-using SolteLio.UI.Settings;
 using System.ComponentModel.DataAnnotations;
 using PostSharp.Patterns.Model;
 

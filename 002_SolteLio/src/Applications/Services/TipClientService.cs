@@ -1,6 +1,5 @@
 using SolteLio.Messaging.Stanzas.Errors;
 using SolteLio.SafeZone.Tips.Service;
-using SolteLio.Settings;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;

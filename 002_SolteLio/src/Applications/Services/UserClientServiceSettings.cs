@@ -1,4 +1,3 @@
-using SolteLio.Settings;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 

@@ -1,4 +1,3 @@
-using SolteLio.Applications.Settings;
 using SolteLio.Diagnostics;
 using SolteLio.Diagnostics.Core;
 using SolteLio.Messaging.Modules.PublishSubscribe.Service;
