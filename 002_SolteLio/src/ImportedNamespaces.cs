@@ -69,4 +69,5 @@ namespace SolteLio.UI.Events { }
 namespace SolteLio.UI.Services { }
 namespace SolteLio.Utilities.Security { }
 namespace SolteLio.Value { }
-namespace SolteLio.Xamarin.Forms.Extensions { }
+namespace Traverse.Core.TransmissionModel.Messages.Protocol { }
+namespace Traverse.Core.TransmissionModel.Messages.Protocol.Properties { }

@@ -4,7 +4,6 @@ using SolteLio.Messaging;
 using SolteLio.SafeZone.Messages.Application;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
-using SolteLio.Xamarin.Forms.Extensions;
 
 namespace SolteLio.Applications.Services {
     /// <summary>

@@ -3,7 +3,6 @@ using SolteLio.Management;
 using SolteLio.Messaging.Modules.PublishSubscribe.Service;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
-using SolteLio.Xamarin.Forms.Extensions;
 
 namespace SolteLio.Applications.Services {
     /// <summary>

@@ -5,7 +5,6 @@ using SolteLio.Management;
 using SolteLio.Messaging;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
-using SolteLio.Xamarin.Forms.Extensions;
 
 namespace SolteLio.Applications.Services {
 

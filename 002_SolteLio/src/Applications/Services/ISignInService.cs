@@ -8,7 +8,6 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Sasl.Protocol;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
-using SolteLio.Xamarin.Forms.Extensions;
 
 namespace SolteLio.Applications.Services {
 
