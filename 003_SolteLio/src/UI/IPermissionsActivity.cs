@@ -1,5 +1,7 @@
 namespace SolteLio.UI;
 
+using System;
+using System.Collections.Generic;
 using Android.Content.PM;
 
 /// <summary>

@@ -24,6 +24,8 @@ namespace Java.Lang
 
 		public IntPtr Handle { get; private set; }
 
+		public Class Class => Class.FromType (GetType ());
+
 		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 
 		public virtual JniPeerMembers JniPeerMembers => _members;

@@ -8,7 +8,6 @@ using SolteLio.SafeZone.CheckIns.Protocol;
 using SolteLio.SafeZone.Core.Application;
 using SolteLio.SafeZone.Core.Protocol;
 using SolteLio.UI;
-using Selnora.Iot.Utils;
 using System.Linq;
 
 namespace SolteLio.Applications.Services.Android

@@ -1,7 +1,6 @@
 using System.Globalization;
 using Android.App;
 using Android.Content;
-using Selnora.Iot.Utils;
 using SolteLio.UI;
 using Java.Util;
 using SolteLio.Content;

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using AndroidX.Core.App;
 using Android.Content;
-using Selnora.Iot.Utils;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services.Android

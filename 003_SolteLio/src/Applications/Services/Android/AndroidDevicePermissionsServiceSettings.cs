@@ -8,7 +8,6 @@ using AndroidX.Core.App;
 using SolteLio.Reactive.ComponentModel;
 using AndroidX.Core.Content;
 using Java.Lang;
-using Selnora.Iot.Utils;
 using SolteLio.Content;
 
 namespace SolteLio.Applications.Services.Android
