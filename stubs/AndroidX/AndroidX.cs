@@ -16,7 +16,7 @@ namespace AndroidX.Fragment.App
 	}
 
 	[Register ("androidx/fragment/app/Fragment", DoNotGenerateAcw = true)]
-	public class Fragment : Java.Lang.Object
+	public partial class Fragment : Java.Lang.Object
 	{
 		public Fragment () { }
 		public Fragment (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -31,7 +31,7 @@ namespace AndroidX.Fragment.App
 namespace AndroidX.AppCompat.App
 {
 	[Register ("androidx/appcompat/app/AppCompatActivity", DoNotGenerateAcw = true)]
-	public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+	public partial class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
 	{
 		public AppCompatActivity () { }
 		public AppCompatActivity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -40,5 +40,5 @@ public interface IPermissionsActivity
     /// This callback will be called on the main thread
     /// once the request has been fulfilled.
     /// </param>
-    void RequestPermissions(string[] permissions, Action<IEnumerable<(string name, Permission permission)>> callback);
+    void RequestPermissions(string[] permissions, Action<IEnumerable<(string Permission, Permission GrantResult)>> callback);
 }

@@ -18,7 +18,7 @@ namespace Android.App
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : ContextWrapper
+	public partial class Activity : ContextWrapper
 	{
 		public Activity () { }
 		public Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -55,7 +55,7 @@ namespace Android.App
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
-	public abstract class Service : ContextWrapper
+	public abstract partial class Service : ContextWrapper
 	{
 		protected Service () { }
 		protected Service (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -66,7 +66,7 @@ namespace Android.App
 	}
 
 	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
-	public class Notification : Java.Lang.Object
+	public partial class Notification : Java.Lang.Object
 	{
 		public Notification () { }
 		public Notification (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Content
 {
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public abstract class Context : Java.Lang.Object
+	public abstract partial class Context : Java.Lang.Object
 	{
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -26,7 +26,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 		public Intent () { }
 		public Intent (string action) { Action = action; }

@@ -31,7 +31,7 @@ namespace Android.Net
 namespace Android.Locations
 {
 	[Register ("android/location/Location", DoNotGenerateAcw = true)]
-	public class Location : Java.Lang.Object
+	public partial class Location : Java.Lang.Object
 	{
 		public Location (string provider) { Provider = provider; }
 		public Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

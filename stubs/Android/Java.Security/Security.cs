@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Java.Security.Cert
 {
 	[Register ("java/security/cert/Certificate", DoNotGenerateAcw = true)]
-	public abstract class Certificate : Java.Lang.Object
+	public abstract partial class Certificate : Java.Lang.Object
 	{
 		protected Certificate () { }
 		protected Certificate (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -1,0 +1,310 @@
+// Stand-in for more of android.content and android.content.pm/res as the library calls them: system services by name, receivers kept in a list, services started in-process, shared preferences in a file under the app's data folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Content
+{
+	public enum FileCreationMode { Private = 0 }
+
+	[Flags]
+	public enum ActivityFlags { ClearTop = 0x04000000, NewTask = 0x10000000 }
+
+	public abstract partial class Context
+	{
+		public const string BluetoothService = "bluetooth";
+		public const string ConnectivityService = "connectivity";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string TelecomService = "telecom";
+		public const string TelephonyService = "phone";
+		public const string WifiService = "wifi";
+
+		static readonly Dictionary<string, Java.Lang.Object> systemServices = new Dictionary<string, Java.Lang.Object> ();
+		static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)> ();
+		static readonly Dictionary<Type, Android.App.Service> runningServices = new Dictionary<Type, Android.App.Service> ();
+
+		// One manager per name for the whole process, as the platform hands out.
+		public virtual Java.Lang.Object GetSystemService (string name)
+		{
+			lock (systemServices) {
+				if (!systemServices.TryGetValue (name, out var service)) {
+					service = CreateSystemService (name);
+					if (service != null)
+						systemServices [name] = service;
+				}
+				return service;
+			}
+		}
+
+		static Java.Lang.Object CreateSystemService (string name)
+		{
+			switch (name) {
+			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
+			case ConnectivityService: return new Android.Net.ConnectivityManager ();
+			case NotificationService: return new NotificationManager ();
+			case PowerService: return new PowerManager ();
+			case TelecomService: return new Android.Telecom.TelecomManager ();
+			case TelephonyService: return new Android.Telephony.TelephonyManager ();
+			case WifiService: return new Android.Net.Wifi.WifiManager ();
+			case "jobscheduler": return new Android.App.Job.JobScheduler ();
+			default: return null;
+			}
+		}
+
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
+		{
+			lock (receivers)
+				receivers.Add ((receiver, filter));
+			return null;
+		}
+
+		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
+		{
+			lock (receivers)
+				receivers.RemoveAll (r => r.receiver == receiver);
+		}
+
+		// Delivers the intent to each registered receiver whose filter names its action.
+		public virtual void SendBroadcast (Intent intent)
+		{
+			List<BroadcastReceiver> matching;
+			lock (receivers)
+				matching = receivers.FindAll (r => r.filter.Action == intent.Action).ConvertAll (r => r.receiver);
+			foreach (var receiver in matching)
+				receiver.OnReceive (this, intent);
+		}
+
+		// Creates the service the intent names once, then hands it each start command.
+		public virtual ComponentName StartService (Intent intent)
+		{
+			if (intent?.Component == null || !typeof (Android.App.Service).IsAssignableFrom (intent.Component))
+				return null;
+			Android.App.Service service;
+			bool created = false;
+			lock (runningServices) {
+				if (!runningServices.TryGetValue (intent.Component, out service)) {
+					service = (Android.App.Service) Activator.CreateInstance (intent.Component);
+					runningServices [intent.Component] = service;
+					created = true;
+				}
+			}
+			if (created)
+				service.OnCreate ();
+			service.OnStartCommand (intent, 0, 1);
+			return new ComponentName (this, Java.Lang.Class.FromType (intent.Component));
+		}
+
+		public virtual ComponentName StartForegroundService (Intent intent) => StartService (intent);
+
+		public virtual bool StopService (Intent intent)
+		{
+			Android.App.Service service;
+			lock (runningServices) {
+				if (intent?.Component == null || !runningServices.Remove (intent.Component, out service))
+					return false;
+			}
+			service.OnDestroy ();
+			return true;
+		}
+
+		public virtual Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources ();
+
+		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
+
+		public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager ();
+
+		public virtual string GetString (int resId) => resId.ToString (System.Globalization.CultureInfo.InvariantCulture);
+
+		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => SharedPreferences.Open (name);
+	}
+
+	public partial class Intent
+	{
+		public const string ActionCall = "android.intent.action.CALL";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionLocaleChanged = "android.intent.action.LOCALE_CHANGED";
+		public const string ActionPhoneStateChanged = "android.intent.action.PHONE_STATE";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+		public const string ActionView = "android.intent.action.VIEW";
+
+		public Intent (string action, Android.Net.Uri uri) : this (action) { Data = uri; }
+
+		public Android.Net.Uri Data { get; set; }
+		public ActivityFlags Flags { get; set; }
+
+		public Intent SetAction (string action) { Action = action; return this; }
+		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
+		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
+		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
+		public Intent SetClass (Context packageContext, Type type) { Component = type; return this; }
+	}
+
+	[Register ("android/content/IntentFilter", DoNotGenerateAcw = true)]
+	public class IntentFilter : Java.Lang.Object
+	{
+		public IntentFilter (string action) { Action = action; }
+		public string Action { get; }
+	}
+
+	[Register ("android/content/ComponentName", DoNotGenerateAcw = true)]
+	public sealed class ComponentName : Java.Lang.Object
+	{
+		public ComponentName (Context context, Java.Lang.Class cls) { PackageName = context?.PackageName; Class = cls; }
+		public string PackageName { get; }
+		public new Java.Lang.Class Class { get; }
+	}
+
+	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
+	public class ContentResolver : Java.Lang.Object
+	{
+		// Nothing is stored here: queries find no rows.
+		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) => null;
+		public int Delete (Android.Net.Uri url, string where, string [] selectionArgs) => 0;
+	}
+
+	public static class ContentUris
+	{
+		public static Android.Net.Uri WithAppendedId (Android.Net.Uri contentUri, long id) => Android.Net.Uri.Parse (contentUri + "/" + id);
+	}
+
+	public interface ISharedPreferences : IJavaObject
+	{
+		bool Contains (string key);
+		string GetString (string key, string defValue);
+		ISharedPreferencesEditor Edit ();
+	}
+
+	public interface ISharedPreferencesEditor : IJavaObject
+	{
+		ISharedPreferencesEditor PutString (string key, string value);
+		ISharedPreferencesEditor Remove (string key);
+		void Apply ();
+		bool Commit ();
+	}
+
+	// One JSON file per preferences name; edits are written when applied or committed.
+	sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+	{
+		static readonly Dictionary<string, SharedPreferences> open = new Dictionary<string, SharedPreferences> ();
+		readonly string path;
+		readonly Dictionary<string, string> values;
+
+		SharedPreferences (string path)
+		{
+			this.path = path;
+			values = File.Exists (path) ? JsonSerializer.Deserialize<Dictionary<string, string>> (File.ReadAllText (path)) : new Dictionary<string, string> ();
+		}
+
+		internal static SharedPreferences Open (string name)
+		{
+			lock (open) {
+				if (!open.TryGetValue (name, out var preferences)) {
+					var folder = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), Application.Context?.PackageName ?? "app", "shared_prefs");
+					open [name] = preferences = new SharedPreferences (Path.Combine (folder, name + ".json"));
+				}
+				return preferences;
+			}
+		}
+
+		public bool Contains (string key) { lock (values) return values.ContainsKey (key); }
+		public string GetString (string key, string defValue) { lock (values) return values.TryGetValue (key, out var v) ? v : defValue; }
+		public ISharedPreferencesEditor Edit () => new Editor (this);
+
+		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+		{
+			readonly SharedPreferences owner;
+			readonly List<(string key, string value, bool remove)> edits = new List<(string, string, bool)> ();
+
+			public Editor (SharedPreferences owner) { this.owner = owner; }
+			public ISharedPreferencesEditor PutString (string key, string value) { edits.Add ((key, value, false)); return this; }
+			public ISharedPreferencesEditor Remove (string key) { edits.Add ((key, null, true)); return this; }
+			public void Apply () => Commit ();
+
+			public bool Commit ()
+			{
+				lock (owner.values) {
+					foreach (var (key, value, remove) in edits) {
+						if (remove)
+							owner.values.Remove (key);
+						else
+							owner.values [key] = value;
+					}
+					Directory.CreateDirectory (Path.GetDirectoryName (owner.path));
+					File.WriteAllText (owner.path, JsonSerializer.Serialize (owner.values));
+				}
+				edits.Clear ();
+				return true;
+			}
+		}
+	}
+}
+
+namespace Android.Preferences
+{
+	using Android.Content;
+
+	public static class PreferenceManager
+	{
+		public static ISharedPreferences GetDefaultSharedPreferences (Context context) => context.GetSharedPreferences (context.PackageName + "_preferences", FileCreationMode.Private);
+	}
+}
+
+namespace Android.Database
+{
+	public interface ICursor : IJavaObject
+	{
+		bool IsAfterLast { get; }
+		bool MoveToFirst ();
+		bool MoveToNext ();
+		int GetColumnIndex (string columnName);
+		string GetString (int columnIndex);
+		int GetInt (int columnIndex);
+		void Close ();
+	}
+}
+
+namespace Android.Content.Res
+{
+	[Flags]
+	public enum ScreenLayout { SizeSmall = 1, SizeNormal = 2, SizeLarge = 3, SizeXlarge = 4, SizeMask = 15 }
+
+	[Register ("android/content/res/Configuration", DoNotGenerateAcw = true)]
+	public sealed class Configuration : Java.Lang.Object
+	{
+		public ScreenLayout ScreenLayout { get; set; } = ScreenLayout.SizeNormal;
+	}
+
+	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
+	public class Resources : Java.Lang.Object
+	{
+		public Configuration Configuration { get; } = new Configuration ();
+	}
+}
+
+namespace Android.Content.PM
+{
+	public enum Permission { Denied = -1, Granted = 0 }
+
+	[Flags]
+	public enum PackageInfoFlags { MatchDefaultOnly = 0x00010000 }
+
+	public enum ForegroundService { Location = 8, TypeLocation = 8 }
+
+	[Register ("android/content/pm/ResolveInfo", DoNotGenerateAcw = true)]
+	public class ResolveInfo : Java.Lang.Object
+	{
+	}
+
+	// No other app is installed: no activity answers an intent.
+	[Register ("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
+	public class PackageManager : Java.Lang.Object
+	{
+		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
+		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
+	}
+}

@@ -1,0 +1,144 @@
+// Stand-in for the AndroidX parts the library calls (core compat helpers, notifications, app-compat toolbar and dialog, dialog fragments, work and futures): permissions are granted when requested, as a consenting user would.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace AndroidX.Core.Content
+{
+	public static class ContextCompat
+	{
+		static readonly HashSet<string> granted = new HashSet<string> ();
+
+		public static Permission CheckSelfPermission (Context context, string permission)
+		{
+			lock (granted)
+				return granted.Contains (permission) ? Permission.Granted : Permission.Denied;
+		}
+
+		internal static void Grant (IEnumerable<string> permissions)
+		{
+			lock (granted)
+				granted.UnionWith (permissions);
+		}
+	}
+}
+
+namespace AndroidX.Core.App
+{
+	using AndroidX.Core.Content;
+
+	public static class ActivityCompat
+	{
+		public static bool ShouldShowRequestPermissionRationale (Activity activity, string permission) => false;
+
+		// The user grants what is asked; the result reaches the activity on the main looper, as on a device.
+		public static void RequestPermissions (Activity activity, string [] permissions, int requestCode)
+		{
+			ContextCompat.Grant (permissions);
+			var results = permissions.Select (p => Permission.Granted).ToArray ();
+			new Handler (Looper.MainLooper).Post (() => activity.OnRequestPermissionsResult (requestCode, permissions, results));
+		}
+	}
+
+	public static class NotificationCompat
+	{
+		public abstract class Style : Java.Lang.Object
+		{
+		}
+
+		public class BigTextStyle : Style
+		{
+			public string Text { get; private set; }
+			public BigTextStyle BigText (string cs) { Text = cs; return this; }
+		}
+
+		// Collects what the notification shows; Build hands it over as a Notification.
+		public class Builder : Java.Lang.Object
+		{
+			readonly Notification notification = new Notification ();
+
+			public Builder (Context context, string channelId) { notification.ChannelId = channelId; }
+
+			public Builder SetSmallIcon (int icon) => this;
+			public Builder SetAutoCancel (bool autoCancel) => this;
+			public Builder SetOngoing (bool ongoing) => this;
+			public Builder SetPriority (int pri) => this;
+			public Builder SetTicker (string tickerText) => this;
+			public Builder SetStyle (Style style) => this;
+			public Builder SetContentTitle (string title) { notification.Title = title; return this; }
+			public Builder SetContentText (string text) { notification.Text = text; return this; }
+			public Builder SetContentIntent (PendingIntent intent) { notification.ContentIntent = intent; return this; }
+			public Notification Build () => notification;
+		}
+	}
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+	using Android.Util;
+
+	[Register ("androidx/appcompat/widget/Toolbar", DoNotGenerateAcw = true)]
+	public class Toolbar : ViewGroup
+	{
+		public Toolbar (Context context) : base (context) { }
+		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public Toolbar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace AndroidX.AppCompat.App
+{
+	public partial class AppCompatActivity
+	{
+		public AndroidX.AppCompat.Widget.Toolbar SupportToolbar { get; private set; }
+
+		public virtual void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportToolbar = toolbar;
+	}
+
+	[Register ("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
+	public class AlertDialog : Java.Lang.Object, IDialogInterface
+	{
+		protected AlertDialog (Context context) { Context = context; }
+		protected AlertDialog (Context context, int themeResId) : this (context) { }
+		protected AlertDialog (Context context, bool cancelable, EventHandler cancelHandler) : this (context) { }
+		protected AlertDialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : this (context) { }
+		protected AlertDialog (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public Context Context { get; }
+	}
+}
+
+namespace AndroidX.Fragment.App
+{
+	public partial class Fragment
+	{
+		public FragmentActivity Activity { get; internal set; }
+		public Context Context => Activity;
+
+		public virtual void OnStart () { }
+		public virtual void OnResume () { }
+		public virtual void OnStop () { }
+		public virtual void OnDestroyView () { }
+		public virtual void OnDestroy () { }
+
+		public void StartActivity (Intent intent) => Activity.StartActivity (intent);
+	}
+
+	[Register ("androidx/fragment/app/DialogFragment", DoNotGenerateAcw = true)]
+	public class DialogFragment : Fragment
+	{
+		public DialogFragment () { }
+		public DialogFragment (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public int Style { get; private set; }
+		public int Theme { get; private set; }
+
+		public void SetStyle (int style, int theme) { Style = style; Theme = theme; }
+	}
+}

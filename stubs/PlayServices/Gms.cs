@@ -1,0 +1,127 @@
+// Stand-in for Google Play services (android.gms common, location and activity recognition) as the library calls them: services are available, and no location or activity update ever arrives.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Gms.Common
+{
+	public static class ConnectionResult
+	{
+		public const int Success = 0;
+		public const int ServiceMissing = 1;
+		public const int ServiceVersionUpdateRequired = 2;
+		public const int ServiceDisabled = 3;
+	}
+
+	[Register ("com/google/android/gms/common/GoogleApiAvailability", DoNotGenerateAcw = true)]
+	public class GoogleApiAvailability : Java.Lang.Object
+	{
+		public static GoogleApiAvailability Instance { get; } = new GoogleApiAvailability ();
+
+		public int IsGooglePlayServicesAvailable (Context context) => ConnectionResult.Success;
+		public bool IsUserResolvableError (int errorCode) => errorCode == ConnectionResult.ServiceMissing || errorCode == ConnectionResult.ServiceVersionUpdateRequired || errorCode == ConnectionResult.ServiceDisabled;
+		public bool ShowErrorDialogFragmentWithNegativeButton (Activity activity, int errorCode, int requestCode) => false;
+	}
+}
+
+namespace Android.Gms.Location
+{
+	using Android.Locations;
+
+	[Register ("com/google/android/gms/location/LocationRequest", DoNotGenerateAcw = true)]
+	public sealed class LocationRequest : Java.Lang.Object
+	{
+		public const int PriorityHighAccuracy = 100;
+
+		public static LocationRequest Create () => new LocationRequest ();
+
+		public int Priority { get; private set; }
+		public long Interval { get; private set; }
+
+		public LocationRequest SetPriority (int priority) { Priority = priority; return this; }
+		public LocationRequest SetSmallestDisplacement (float smallestDisplacementMeters) => this;
+		public LocationRequest SetInterval (long millis) { Interval = millis; return this; }
+		public LocationRequest SetFastestInterval (long millis) => this;
+		public LocationRequest SetMaxWaitTime (long millis) => this;
+	}
+
+	[Register ("com/google/android/gms/location/LocationResult", DoNotGenerateAcw = true)]
+	public sealed class LocationResult : Java.Lang.Object
+	{
+		public const string ExtraKey = "com.google.android.gms.location.EXTRA_LOCATION_RESULT";
+
+		public LocationResult (IList<Location> locations) { Locations = locations; }
+
+		public IList<Location> Locations { get; }
+
+		public static LocationResult ExtractResult (Intent intent) => intent.GetParcelableExtra (ExtraKey) as LocationResult;
+	}
+
+	[Register ("com/google/android/gms/location/LocationCallback", DoNotGenerateAcw = true)]
+	public class LocationCallback : Java.Lang.Object
+	{
+		public virtual void OnLocationResult (LocationResult result) { }
+	}
+
+	[Register ("com/google/android/gms/location/FusedLocationProviderClient", DoNotGenerateAcw = true)]
+	public class FusedLocationProviderClient : Java.Lang.Object
+	{
+		public Task<Location> GetLastLocationAsync () => Task.FromResult<Location> (null);
+		public Task RequestLocationUpdatesAsync (LocationRequest request, LocationCallback callback, Looper looper) => Task.CompletedTask;
+		public Task RequestLocationUpdatesAsync (LocationRequest request, PendingIntent callbackIntent) => Task.CompletedTask;
+		public Task RemoveLocationUpdatesAsync (LocationCallback callback) => Task.CompletedTask;
+		public Task RemoveLocationUpdatesAsync (PendingIntent callbackIntent) => Task.CompletedTask;
+	}
+
+	public static class LocationServices
+	{
+		public static FusedLocationProviderClient GetFusedLocationProviderClient (Context context) => new FusedLocationProviderClient ();
+	}
+
+	[Register ("com/google/android/gms/location/DetectedActivity", DoNotGenerateAcw = true)]
+	public class DetectedActivity : Java.Lang.Object
+	{
+		public const int InVehicle = 0;
+		public const int OnBicycle = 1;
+		public const int OnFoot = 2;
+		public const int Still = 3;
+		public const int Unknown = 4;
+		public const int Tilting = 5;
+		public const int Walking = 7;
+		public const int Running = 8;
+
+		public DetectedActivity (int activityType, int confidence) { Type = activityType; Confidence = confidence; }
+
+		public int Type { get; }
+		public int Confidence { get; }
+	}
+
+	[Register ("com/google/android/gms/location/ActivityRecognitionResult", DoNotGenerateAcw = true)]
+	public class ActivityRecognitionResult : Java.Lang.Object
+	{
+		public const string ExtraKey = "com.google.android.location.internal.EXTRA_ACTIVITY_RESULT";
+
+		public ActivityRecognitionResult (DetectedActivity mostProbableActivity) { MostProbableActivity = mostProbableActivity; }
+
+		public DetectedActivity MostProbableActivity { get; }
+
+		public static bool HasResult (Intent intent) => intent.GetParcelableExtra (ExtraKey) is ActivityRecognitionResult;
+		public static ActivityRecognitionResult ExtractResult (Intent intent) => intent.GetParcelableExtra (ExtraKey) as ActivityRecognitionResult;
+	}
+
+	[Register ("com/google/android/gms/location/ActivityRecognitionClient", DoNotGenerateAcw = true)]
+	public class ActivityRecognitionClient : Java.Lang.Object
+	{
+		public Task RequestActivityUpdatesAsync (long detectionIntervalMillis, PendingIntent callbackIntent) => Task.CompletedTask;
+		public Task RemoveActivityUpdatesAsync (PendingIntent callbackIntent) => Task.CompletedTask;
+	}
+
+	public static class ActivityRecognition
+	{
+		public static ActivityRecognitionClient GetClient (Context context) => new ActivityRecognitionClient ();
+	}
+}
