@@ -101,16 +101,45 @@ namespace AndroidX.AppCompat.App
 		public virtual void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportToolbar = toolbar;
 	}
 
+	// Same as the platform dialog: a built dialog keeps its title, message and button handlers.
 	[Register ("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
-	public class AlertDialog : Java.Lang.Object, IDialogInterface
+	public class AlertDialog : Android.App.Dialog
 	{
-		protected AlertDialog (Context context) { Context = context; }
-		protected AlertDialog (Context context, int themeResId) : this (context) { }
-		protected AlertDialog (Context context, bool cancelable, EventHandler cancelHandler) : this (context) { }
-		protected AlertDialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : this (context) { }
+		protected AlertDialog (Context context) : base (context) { }
+		protected AlertDialog (Context context, int themeResId) : base (context) { }
+		protected AlertDialog (Context context, bool cancelable, EventHandler cancelHandler) : base (context) { Cancelable = cancelable; }
+		protected AlertDialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : base (context) { Cancelable = cancelable; }
 		protected AlertDialog (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public Context Context { get; }
+		public string Title { get; set; }
+		public string Message { get; set; }
+		public EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
+		public EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly AlertDialog dialog;
+
+			public Builder (Context context) { dialog = new AlertDialog (context); }
+
+			public Builder SetTitle (string title) { dialog.Title = title; return this; }
+			public Builder SetMessage (string message) { dialog.Message = message; return this; }
+			public Builder SetCancelable (bool cancelable) { dialog.Cancelable = cancelable; return this; }
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; return this; }
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; return this; }
+			public AlertDialog Create () => dialog;
+			public AlertDialog Show () { dialog.Show (); return dialog; }
+		}
+	}
+}
+
+namespace AndroidX.AppCompat.View
+{
+	[Register ("androidx/appcompat/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
+	public class ContextThemeWrapper : ContextWrapper
+	{
+		public ContextThemeWrapper (Context @base, int themeResId) { BaseContext = @base; }
+		public Context BaseContext { get; }
 	}
 }
 

@@ -1,5 +1,4 @@
 using System;
-using Android.App.Job;
 using Android.Content;
 using Android.Content.Res;
 
@@ -21,7 +20,7 @@ namespace SolteLio.Content
             return receiver;
         }
 
-        public static ComponentName GetComponentNameForJob<T>([NotNull] this Context context) where T : JobService
+        public static ComponentName GetComponentNameForJob<T>([NotNull] this Context context) where T : Android.App.Service
         {
             return context.GetComponentNameForJob(typeof(T));
         }

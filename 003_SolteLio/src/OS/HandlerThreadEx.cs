@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using Android.OS;
 using SolteLio.Threading;
 

@@ -1,3 +1,4 @@
+using System;
 using Android.OS;
 
 namespace SolteLio.OS;

@@ -15,6 +15,8 @@ namespace Android.App
 	[Flags]
 	public enum PendingIntentFlags { UpdateCurrent = 0x08000000, Immutable = 0x04000000, Mutable = 0x02000000 }
 
+	public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+
 	public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
 
 	[AttributeUsage (AttributeTargets.Class)]

@@ -37,7 +37,7 @@ namespace Android.Graphics
 namespace Android.Graphics.Drawables
 {
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-	public abstract class Drawable : Java.Lang.Object
+	public abstract partial class Drawable : Java.Lang.Object
 	{
 		protected Drawable () { }
 		protected Drawable (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

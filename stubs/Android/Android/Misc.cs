@@ -12,7 +12,7 @@ namespace Android.Util
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	public abstract partial class Uri : Java.Lang.Object
 	{
 		protected Uri () { }
 		protected Uri (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

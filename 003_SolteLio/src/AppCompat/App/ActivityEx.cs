@@ -1,5 +1,6 @@
 namespace SolteLio.AppCompat.App;
 
+using System;
 using AndroidX.AppCompat.App;
 using SolteLio.Data;
 using SolteLio.Fragment.App;

@@ -1,5 +1,6 @@
 namespace SolteLio.AppCompat.App;
 
+using System;
 using Android.Content;
 using AndroidX.AppCompat.App;
 using SolteLio.UI;

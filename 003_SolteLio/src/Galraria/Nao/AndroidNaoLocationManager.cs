@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Locations;
 using SolteLio.Annotations;

@@ -1,0 +1,136 @@
+// Stand-in for android.webkit and android.net.http's SSL error as the library calls them: a web view that records the page it is asked to load and tells its client the page started and finished.
+using System;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+
+namespace Android.Net
+{
+	public abstract partial class Uri
+	{
+		public virtual string Scheme => System.Uri.TryCreate (ToString (), UriKind.Absolute, out var u) ? u.Scheme : null;
+		public virtual string Path => System.Uri.TryCreate (ToString (), UriKind.Absolute, out var u) ? u.AbsolutePath : null;
+	}
+}
+
+namespace Android.Net.Http
+{
+	public enum SslErrorType { Notyetvalid = 0, Expired = 1, Idmismatch = 2, Untrusted = 3, DateInvalid = 4, Invalid = 5 }
+
+	[Register ("android/net/http/SslError", DoNotGenerateAcw = true)]
+	public class SslError : Java.Lang.Object
+	{
+		public SslError (SslErrorType error) { PrimaryError = error; }
+		public SslErrorType PrimaryError { get; }
+	}
+}
+
+namespace Android.Content
+{
+	[Register ("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]
+	public class ActivityNotFoundException : Java.Lang.RuntimeException
+	{
+		public ActivityNotFoundException (string message) : base (message) { }
+	}
+}
+
+namespace Android.Webkit
+{
+	using Android.Net.Http;
+	using Android.Views;
+
+	public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
+
+	public interface IWebResourceRequest : IJavaObject
+	{
+		Android.Net.Uri Url { get; }
+	}
+
+	[Register ("android/webkit/WebResourceError", DoNotGenerateAcw = true)]
+	public class WebResourceError : Java.Lang.Object
+	{
+		public WebResourceError (ClientError errorCode) { ErrorCode = errorCode; }
+		public ClientError ErrorCode { get; }
+	}
+
+	[Register ("android/webkit/SslErrorHandler", DoNotGenerateAcw = true)]
+	public class SslErrorHandler : Java.Lang.Object
+	{
+		public bool Proceeded { get; private set; }
+		public void Proceed () => Proceeded = true;
+	}
+
+	[Register ("android/webkit/WebSettings", DoNotGenerateAcw = true)]
+	public class WebSettings : Java.Lang.Object
+	{
+		public bool AllowUniversalAccessFromFileURLs { get; set; }
+		public bool AllowFileAccessFromFileURLs { get; set; }
+		public bool JavaScriptEnabled { get; set; }
+		public bool UseWideViewPort { get; set; }
+		public bool LoadWithOverviewMode { get; set; }
+		public bool DomStorageEnabled { get; set; }
+		public bool DatabaseEnabled { get; set; }
+		public bool DisplayZoomControls { get; set; }
+		public bool SupportMultipleWindows { get; private set; }
+		public void SetSupportMultipleWindows (bool support) => SupportMultipleWindows = support;
+	}
+
+	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
+	public class WebViewClient : Java.Lang.Object
+	{
+		public virtual void OnPageStarted (WebView view, string url, Bitmap favicon) { }
+		public virtual void OnPageFinished (WebView view, string url) { }
+		public virtual void OnReceivedError (WebView view, IWebResourceRequest request, WebResourceError error) { }
+		public virtual void OnReceivedSslError (WebView view, SslErrorHandler handler, SslError error) { }
+		public virtual bool ShouldOverrideUrlLoading (WebView view, IWebResourceRequest request) => false;
+	}
+
+	// Nothing is fetched: loading a page tells the client it started and finished.
+	[Register ("android/webkit/WebView", DoNotGenerateAcw = true)]
+	public class WebView : ViewGroup
+	{
+		WebViewClient client;
+
+		public WebView (Context context) : base (context) { }
+		public WebView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public WebSettings Settings { get; } = new WebSettings ();
+		public string Url { get; private set; }
+		public string Title { get; private set; }
+
+		public void SetWebViewClient (WebViewClient client) => this.client = client;
+		public void ClearCache (bool includeDiskFiles) { }
+
+		public void LoadUrl (string url)
+		{
+			Url = url;
+			client?.OnPageStarted (this, url, null);
+			client?.OnPageFinished (this, url);
+		}
+	}
+}
+
+namespace Android.Graphics
+{
+	// A bitmap keeps the encoded bytes it was decoded from and writes them back unchanged.
+	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
+	public sealed class Bitmap : Java.Lang.Object
+	{
+		readonly byte [] data;
+
+		internal Bitmap (byte [] data) { this.data = data; }
+
+		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream)
+		{
+			stream.Write (data, 0, data.Length);
+			return true;
+		}
+
+		public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
+	}
+
+	public static class BitmapFactory
+	{
+		public static Bitmap DecodeByteArray (byte [] data, int offset, int length) => length == 0 ? null : new Bitmap (data [offset..(offset + length)]);
+	}
+}
