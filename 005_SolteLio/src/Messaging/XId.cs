@@ -56,6 +56,11 @@ namespace SolteLio.Messaging
 			return value == null ? null : Parse(value);
 		}
 
+		public static implicit operator string(XId value)
+		{
+			return value?.ToString();
+		}
+
 		public static bool operator ==(XId left, XId right)
 		{
 			return Equals(left, right);
