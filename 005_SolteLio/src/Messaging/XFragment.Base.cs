@@ -283,6 +283,16 @@ namespace SolteLio.Messaging
 			Set(name, ToElements(name, value));
 		}
 
+		/// <summary>
+		/// Replaces all the children with <paramref name="elements"/>, in the given order; nulls are
+		/// skipped, and a present child may be passed to keep it.
+		/// </summary>
+		protected void Set(params XElement[] elements)
+		{
+			CheckSealed();
+			_element.ReplaceNodes(elements.Where(x => x != null).ToArray());
+		}
+
 		protected virtual void Set(XName name, params XElement[] elements)
 		{
 			Set(name, (IEnumerable<XElement>)elements);

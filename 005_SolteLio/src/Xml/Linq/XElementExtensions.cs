@@ -21,6 +21,14 @@ namespace SolteLio.Xml.Linq
 		}
 
 		/// <summary>
+		/// Replaces the content of the element with <paramref name="elements" />; the attributes stay.
+		/// </summary>
+		public static void Replace(this XElement element, IEnumerable<XElement> elements)
+		{
+			element.ReplaceNodes(elements ?? Enumerable.Empty<XElement>());
+		}
+
+		/// <summary>
 		/// Replaces the children of the group <paramref name="name" /> with <paramref name="elements" />,
 		/// in the place of the first old one, or at the end when there was none.
 		/// </summary>

@@ -32,7 +32,7 @@ namespace SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events
 		public XStringId NodeId
 		{
 			get { return Get<XStringId>(NodeIdName); }
-			set { Set(NodeIdName, value); }
+			set { base.Set(NodeIdName, value); }
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events
 		public string Version
 		{
 			get { return Get<string>(VersionName); }
-			set { Set(VersionName, value); }
+			set { base.Set(VersionName, value); }
 		}
 
 		/// <summary>
