@@ -25,7 +25,16 @@ namespace SolteLio.Xml.Linq
 		/// </summary>
 		public static void Replace(this XElement element, IEnumerable<XElement> elements)
 		{
-			element.ReplaceNodes(elements ?? Enumerable.Empty<XElement>());
+			element.ReplaceNodes((elements ?? Enumerable.Empty<XElement>()).Where(x => x != null).ToArray());
+		}
+
+		/// <summary>
+		/// Replaces the content of the element with <paramref name="elements" />, in order; nulls are
+		/// skipped.
+		/// </summary>
+		public static void Replace(this XElement element, params XElement[] elements)
+		{
+			Replace(element, (IEnumerable<XElement>)elements);
 		}
 
 		/// <summary>
