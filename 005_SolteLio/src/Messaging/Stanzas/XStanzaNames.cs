@@ -19,11 +19,19 @@ namespace SolteLio.Messaging.Stanzas
 		public static readonly XNamespace Namespace = XNamespace.Get("jabber:client");
 
 		/// <summary>
+		/// Tells whether <paramref name="ns"/> is the namespace of the stanzas.
+		/// </summary>
+		public static bool IsStanzaNamespace(XNamespace ns)
+		{
+			return ns == Namespace;
+		}
+
+		/// <summary>
 		/// Tells whether <paramref name="name"/> is a stanza this library handles: a message or a query.
 		/// </summary>
 		public static bool IsStanzaName(XName name)
 		{
-			return name == XMessage.XName || name == XQuery.XName;
+			return name == Namespace.GetName("message") || name == Namespace.GetName("iq");
 		}
 	}
 }
