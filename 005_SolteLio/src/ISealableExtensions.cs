@@ -37,5 +37,18 @@ namespace SolteLio
             // return value.
             return sealable.IsSealed ? sealable.DeepClone() : sealable;
         } // AsUnsealed
+
+        /// <summary>
+        /// Throws an <see cref="InvalidOperationException"/> when the object has been sealed; setters
+        /// of sealable settings call it before a change.
+        /// </summary>
+        /// <param name="sealable">The sealable.</param>
+        public static void RequireUnsealed([NotNull] this ISealable sealable)
+        {
+            if (sealable.IsSealed)
+            {
+                throw new System.InvalidOperationException("This instance has been sealed.");
+            }
+        } // RequireUnsealed
     } // ISealableExtensions
 } // namespace SolteLio

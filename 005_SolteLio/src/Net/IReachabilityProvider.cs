@@ -1,3 +1,5 @@
+using SolteLio.Threading.Tasks;
+
 namespace SolteLio.Net;
 
 public interface IReachabilityProvider : IDisposable

@@ -1,3 +1,5 @@
+using SolteLio.Threading.Tasks;
+
 namespace SolteLio.Net.Http;
 
 public interface IHttpSerializer<T>

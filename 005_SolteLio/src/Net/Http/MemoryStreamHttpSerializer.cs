@@ -11,6 +11,7 @@ namespace SolteLio.Net.Http
 	using SolteLio.Threading.Tasks;
 	using Newtonsoft.Json;
 	using PostSharp.Patterns.Contracts;
+	using NotNullAttribute = SolteLio.NotNullAttribute;
 
 	/// <summary>
 	/// Sends and receives bodies as raw bytes. With no content type it accepts any response type.

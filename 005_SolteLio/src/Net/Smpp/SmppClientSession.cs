@@ -4,6 +4,7 @@ using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Net.Smpp;
 

@@ -24,7 +24,7 @@ namespace SolteLio.Security.Cryptography.X509Certificates {
 			// alternative names.
 			var bouncyCastleCertificate = parser.ReadCertificate (certificate.Export (X509ContentType.Cert));
 			// A certificate without the extension yields null, which becomes an empty sequence.
-			var subjectAlternativeNames = bouncyCastleCertificate.GetSubjectAlternativeNames () ?? Array.Empty<string> ();
+			var subjectAlternativeNames = bouncyCastleCertificate.GetSubjectAlternativeNames () ?? Array.Empty<IList<object>> ();
 			foreach (IList altName in subjectAlternativeNames) {
 				// Each entry is a list holding the name type first and its value second.
 				var type = (int) altName [0];
@@ -43,7 +43,7 @@ namespace SolteLio.Security.Cryptography.X509Certificates {
 			// Parsing happens lazily, on the first enumeration, because this is an iterator
 			// method.
 			var bouncyCastleCertificate = parser.ReadCertificate (certificate.Export (X509ContentType.Cert));
-			var subjectAlternativeNames = bouncyCastleCertificate.GetSubjectAlternativeNames () ?? Array.Empty<string> ();
+			var subjectAlternativeNames = bouncyCastleCertificate.GetSubjectAlternativeNames () ?? Array.Empty<IList<object>> ();
 			foreach (IList altName in subjectAlternativeNames) {
 				var type = (int) altName [0];
 				if (type == subjectAlternativeNamesType_ip)
