@@ -19,8 +19,8 @@ namespace SolteLio.Messaging.Stanzas
 			set => Set(value);
 		}
 
-		public bool IsMessage => Element.Name == XMessage.XName;
+		public bool IsMessage => Element.Name == XStanzaNames.Namespace.GetName("message");
 
-		public bool IsQuery => Element.Name == XQuery.XName;
+		public bool IsQuery => Element.Name == XStanzaNames.Namespace.GetName("iq");
 	}
 }
