@@ -32,7 +32,7 @@ namespace SolteLio
 
         private static string ReadOrCreateVendorId(Android.Content.Context context)
         {
-            var id = Settings.Secure.GetString(context.ContentResolver, Settings.Secure.AndroidId);
+            var id = Android.Provider.Settings.Secure.GetString(context.ContentResolver, Android.Provider.Settings.Secure.AndroidId);
 
             // An empty ID, or the one value known to repeat across emulators, is not unique, so it
             // falls back to a stored random ID.

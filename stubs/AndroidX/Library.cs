@@ -171,3 +171,11 @@ namespace AndroidX.Fragment.App
 		public void SetStyle (int style, int theme) { Style = style; Theme = theme; }
 	}
 }
+
+namespace AndroidX.Core.Location
+{
+	// Only named by a using line; nothing is called.
+	public static class LocationManagerCompat
+	{
+	}
+}

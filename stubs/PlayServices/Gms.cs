@@ -125,3 +125,25 @@ namespace Android.Gms.Location
 		public static ActivityRecognitionClient GetClient (Context context) => new ActivityRecognitionClient ();
 	}
 }
+
+namespace Android.Gms.Maps.Model
+{
+	public interface ITileProvider : IJavaObject
+	{
+		Tile GetTile (int x, int y, int zoom);
+	}
+
+	[Register ("com/google/android/gms/maps/model/Tile", DoNotGenerateAcw = true)]
+	public sealed class Tile : Java.Lang.Object
+	{
+		public Tile (int width, int height, byte [] data) { Width = width; Height = height; Data = data; }
+		public int Width { get; }
+		public int Height { get; }
+		public byte [] Data { get; }
+	}
+
+	public static class TileProvider
+	{
+		public static readonly Tile NoTile = new Tile (-1, -1, null);
+	}
+}

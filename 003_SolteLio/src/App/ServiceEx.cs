@@ -5,7 +5,6 @@ using Android.Content.PM;
 using Android.OS;
 
 using SolteLio.Globalization;
-using SolteLio.Resources;
 using SolteLio.UI;
 
 using Java.Interop;

@@ -45,7 +45,7 @@ namespace SolteLio.Applications
         public int? Level => Data.GetValueOrDefault("geo_level")?.To(d => int.Parse(d, CultureInfo.InvariantCulture));
         public string? Mode => Data.GetValueOrDefault("mode");
         public string? Priority => Data.GetValueOrDefault("priority");
-        public XServerId ServiceId => Data.GetValueOrDefault("service")!;
+        public XServerId ServiceId => (XServerId)Data.GetValueOrDefault("service")!;
         public bool? Receipt => Data.GetValueOrDefault("receipt")?.To(d => bool.TryParse(d, out var result) && result);
         public string? Sound => Data.GetValueOrDefault("sound");
         public string? Task => Data.GetValueOrDefault("task");

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using SolteLio.Diagnostics;
 using SolteLio.Geography;
 using SolteLio.Geography.Maps;
-using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.Net.Http;
 using SolteLio.Threading.Tasks;
 using SolteLio.SafeZone.Core.Protocol;

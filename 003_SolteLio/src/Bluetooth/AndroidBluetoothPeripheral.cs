@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using SolteLio.Diagnostics;
-using SolteLio.Primitives;
 using SolteLio.Reactive;
 using SolteLio.Reactive.Subjects;
 using SolteLio.Threading;

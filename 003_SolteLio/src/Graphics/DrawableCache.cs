@@ -49,7 +49,7 @@ namespace SolteLio.Graphics
 				return path;
 			}
 
-			using (var request = new HttpRequestMessage(HttpMethod.Get, url))
+			using (var request = new HttpRequestMessage(System.Net.Http.HttpMethod.Get, url))
 			{
 				_credentialsProvider.GetCredentials(url)?.Apply(request);
 				using (var response = await Client.SendAsync(request, asyncOptions.CancellationToken).ConfigureAwait(false))

@@ -61,3 +61,22 @@ namespace Android.Locations
 		public Bundle Extras { get; set; } = new Bundle ();
 	}
 }
+
+namespace Android.App
+{
+	public partial class Activity
+	{
+		public virtual bool OnOptionsItemSelected (Android.Views.IMenuItem item) => false;
+
+		// Back leaves the activity, as on a device with nothing else to go back to.
+		public virtual void OnBackPressed () => Finish ();
+	}
+}
+
+namespace Android.Text.Style
+{
+	// Only named by a using line; nothing is called.
+	public class StyleSpan : Java.Lang.Object
+	{
+	}
+}

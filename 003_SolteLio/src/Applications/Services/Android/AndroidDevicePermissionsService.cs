@@ -22,7 +22,6 @@ using SolteLio.Configuration;
 using SolteLio.Data;
 using SolteLio.Diagnostics;
 using SolteLio.Drawing;
-using SolteLio.I18n;
 using SolteLio.Linq;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading.Tasks;
