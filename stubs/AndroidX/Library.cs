@@ -179,3 +179,11 @@ namespace AndroidX.Core.Location
 	{
 	}
 }
+
+namespace AndroidX.Lifecycle
+{
+	// Only named by a using line; nothing is called.
+	public interface ILifecycleOwner : IJavaObject
+	{
+	}
+}
