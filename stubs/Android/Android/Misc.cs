@@ -12,7 +12,7 @@ namespace Android.Util
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	public abstract partial class Uri : Java.Lang.Object
 	{
 		protected Uri () { }
 		protected Uri (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -31,7 +31,7 @@ namespace Android.Net
 namespace Android.Locations
 {
 	[Register ("android/location/Location", DoNotGenerateAcw = true)]
-	public class Location : Java.Lang.Object
+	public partial class Location : Java.Lang.Object
 	{
 		public Location (string provider) { Provider = provider; }
 		public Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
