@@ -46,11 +46,11 @@ namespace SolteLio.Messaging.Streams
 		/// <summary>
 		/// The local identity: the configured one until resource binding gives the bound id.
 		/// </summary>
-		public override XId From => SyncRoot.Get(ref _from);
+		public override XId From => Sync.Get(SyncRoot, ref _from);
 		internal XId FromInternal
 		{
-			get => SyncRoot.Get(ref _from);
-			set => SyncRoot.Set(ref _from, value);
+			get => Sync.Get(SyncRoot, ref _from);
+			set => Sync.Set(SyncRoot, ref _from, value);
 		}
 		public override string Id
 		{

@@ -299,9 +299,8 @@ namespace SolteLio.Messaging.Streams
             {
                 switch (State)
                 {
-                    case XStreamState.Built:
-                    case XStreamState.Reading:
-                    case XStreamState.Writing:
+                    case XStreamState.Opening:
+                    case XStreamState.Open:
                     case XStreamState.Closing:
                         break;
                     default:
@@ -322,9 +321,8 @@ namespace SolteLio.Messaging.Streams
                 {
                     // Closing is deliberately absent here. Any state other than these three
                     // throws.
-                    case XStreamState.Built:
-                    case XStreamState.Reading:
-                    case XStreamState.Writing:
+                    case XStreamState.Opening:
+                    case XStreamState.Open:
                         break;
                     default:
                         throw new InvalidOperationException("XProtocolStream is not in a writable state.");

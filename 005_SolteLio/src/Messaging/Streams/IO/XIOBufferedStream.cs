@@ -7,6 +7,7 @@ using SolteLio.IO;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
+using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {

@@ -5,6 +5,7 @@ using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Clustering.Protocol;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Threading.Tasks;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Clustering.Service
 {

@@ -5,6 +5,7 @@ using SolteLio.Xml.Linq;
 using Newtonsoft.Json;
 using PostSharp.Patterns.Contracts;
 using System.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 {
