@@ -1,6 +1,5 @@
 using System.IO;
 using PostSharp.Patterns.Contracts;
-using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams
 {

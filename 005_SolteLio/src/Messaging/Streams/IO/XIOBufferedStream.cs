@@ -7,7 +7,6 @@ using SolteLio.IO;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
-using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {

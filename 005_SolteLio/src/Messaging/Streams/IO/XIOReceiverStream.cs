@@ -7,7 +7,6 @@ using System.Xml.Linq;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
-using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {
