@@ -88,7 +88,7 @@ namespace SolteLio.Messaging.Modules.WhitespaceKeepalives.Protocol
             // A null element means the stream closed before any reply arrived.
             if (element == null)
             {
-                throw new XStreamErrorException(XStreamErrors.Closed, restart: true);
+                throw new XStreamErrorException(XStreamErrors.Closed, isRemote: true);
             }
 
             var stanza = (XStanza) XValidate.Stream.IsStanza(element);
