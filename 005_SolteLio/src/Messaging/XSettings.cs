@@ -17,5 +17,13 @@ namespace SolteLio.Messaging
 		{
 			_isSealed = true;
 		}
+
+		/// <summary>
+		/// Lets a fresh copy of sealed settings be configured again.
+		/// </summary>
+		protected void Unseal()
+		{
+			_isSealed = false;
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Threading;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Threading.Tasks;
+using SolteLio.Annotations;
 
 namespace SolteLio.Messaging.Channels;
 

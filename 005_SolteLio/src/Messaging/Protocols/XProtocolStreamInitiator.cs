@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using SolteLio.Annotations;
 using SolteLio.Threading.Tasks;
 using SolteLio.Messaging.Streams;
+using static Validate;
 
 namespace SolteLio.Messaging.Protocols
 {

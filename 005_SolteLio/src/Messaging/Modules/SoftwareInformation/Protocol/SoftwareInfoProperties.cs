@@ -1,5 +1,6 @@
 using SolteLio.Messaging.Modules.SoftwareInformation.Protocol;
 using SolteLio.Messaging.Diagnostics;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 {

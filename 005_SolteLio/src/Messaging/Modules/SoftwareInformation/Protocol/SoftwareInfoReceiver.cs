@@ -9,6 +9,7 @@ using PostSharp.Patterns.Contracts;
 using System;
 using System.Threading.Tasks;
 using System.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 {

@@ -14,6 +14,7 @@ using System.Security;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.Starttls.Protocol
 {

@@ -1,6 +1,7 @@
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Xml.Linq;
 using System.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.Starttls.Protocol
 {

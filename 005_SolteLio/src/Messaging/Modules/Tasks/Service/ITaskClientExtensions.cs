@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.Tasks.Protocol;
 using SolteLio.Threading.Tasks;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Tasks.Service
 {

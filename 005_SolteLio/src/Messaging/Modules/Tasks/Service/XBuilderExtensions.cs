@@ -2,6 +2,7 @@ using System.Xml.Linq;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.Tasks.Protocol;
 using SolteLio.Messaging.Stanzas;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Tasks.Service
 {

@@ -1,3 +1,5 @@
+using static Validate;
+
 namespace SolteLio.Messaging.Modules.Sasl.Protocol.Scram
 {
     public static class IScramHashAlgorithmExtensions
