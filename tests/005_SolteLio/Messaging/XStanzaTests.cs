@@ -10,6 +10,42 @@ namespace SolteLio.Tests.Messaging
     public class XStanzaTests
     {
         [Fact]
+        public void MessageRoundTripsThroughXmlWithItsError()
+        {
+            var message = new XMessage
+            {
+                To = (XId)"bob@example.com",
+                From = (XId)"alice@example.com/phone",
+                Type = "chat",
+                Bodies = new[] { new XBody { Text = "hello" } }
+            };
+            var error = message.ToError(XStanzaErrors.ItemNotFound.WithDescription("no such user"));
+
+            var back = (XMessage)(XStanza)XElement.Parse(error.ToString());
+
+            Assert.True(back.IsError);
+            Assert.IsType<XAccountId>(back.From);
+            Assert.IsType<XAccountResourceId>(back.To);
+            Assert.True(back.Error.ConditionEquals(XStanzaErrors.ItemNotFound));
+            Assert.False(back.Error.ConditionEquals(XStanzaErrors.BadRequest));
+            Assert.Equal("cancel", back.Error.Type);
+            Assert.Equal("no such user", back.Error.Description);
+        }
+
+        [Fact]
+        public void MessageKeepsItsChildrenInOrderAndNormalIsTheDefaultType()
+        {
+            var message = new XMessage { Type = "normal" };
+            message.Error = XStanzaErrors.Conflict;
+            message.Bodies = new[] { new XBody { Text = "a" } };
+            message.Subjects = new[] { new XSubject() };
+
+            Assert.Null(message.Element.Attribute("type"));
+            Assert.Equal("normal", message.Type);
+            Assert.Equal(new[] { "subject", "body", "error" }, message.Element.Elements().Select(x => x.Name.LocalName));
+        }
+
+        [Fact]
         public void QueryErrorRoundTripsWithItsApplicationCondition()
         {
             var query = new XQuery

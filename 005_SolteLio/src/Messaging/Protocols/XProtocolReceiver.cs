@@ -6,6 +6,7 @@ using SolteLio.Messaging;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Streams;
 using SolteLio.Threading.Tasks;
+using static Validate;
 
 namespace SolteLio.Messaging.Protocols
 {

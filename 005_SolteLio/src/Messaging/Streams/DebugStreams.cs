@@ -1,5 +1,6 @@
 using System.IO;
 using PostSharp.Patterns.Contracts;
+using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams
 {

@@ -5,6 +5,7 @@ using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Streams.Errors;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
+using PostSharp.Patterns.Diagnostics;
 
 namespace SolteLio.Messaging.Streams
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using System.Xml.Linq;
+using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {

@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
+using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {

@@ -20,6 +20,7 @@ using SolteLio.Threading.Tasks;
 using SolteLio.Xml;
 using SolteLio.Xml.Linq;
 using PostSharp.Patterns.Contracts;
+using SolteLio.Validation;
 
 namespace SolteLio.Messaging.Streams.IO
 {

@@ -1,6 +1,7 @@
 using System;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.Tags.Protocol;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Auditing.Protocol
 {

@@ -2,6 +2,7 @@ using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Stanzas;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Auditing.Protocol
 {

@@ -5,6 +5,7 @@ using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Auditing.Protocol;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Auditing.Service
 {

@@ -4,6 +4,7 @@ using SolteLio.Messaging.Modules.Auditing.Protocol;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.Messaging.Stanzas;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Auditing.Service
 {

@@ -5,6 +5,7 @@ using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.Hosting.Service
 {

@@ -12,6 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 {

@@ -3,6 +3,7 @@ using System.Reactive.Linq;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Modules.Tasks.Protocol;
 using SolteLio.Messaging.Stanzas;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Tasks.Service
 {
