@@ -90,5 +90,20 @@ public static class ArgumentValidatorExtensions
         return value.Value;
     }
 
+    /// <summary>
+    ///     The bounds check for a nullable value: a value that is present must lie inside the inclusive bounds; null
+    ///     passes, as the null check is separate.
+    /// </summary>
+    private static T? IsInsideInclusiveBounds<T>(this ArgumentValidator validator, String name, T? value, T lowerBound, T upperBound)
+        where T : struct, IComparable<T>
+    {
+        if (value.HasValue)
+        {
+            validator.IsInsideInclusiveBounds(name, value.Value, lowerBound, upperBound);
+        }
+
+        return value;
+    }
+
     #endregion
 }
