@@ -66,7 +66,7 @@ namespace SolteLio.UI
                 source.ToObservable<TSource, TProperty>(
                     sourcePropertyNameFunction,
                     sourcePropertyFunction,
-                    initialize: true).Subscribe(
+                    observeCurrent: true).Subscribe(
                     value =>
                     {
                         var invoke = false;
