@@ -56,7 +56,7 @@ namespace SolteLio.Net.Ntp
 
         public static NtpShortTimestamp operator -(NtpShortTimestamp left, TimeSpan right) => left.Subtract(right);
 
-        public static NtpShortTimestamp UtcNow => new(Net.Time.UtcNow);
+        public static NtpShortTimestamp UtcNow => new(Time.UtcNow);
 
         public static NtpShortTimestamp Read([NotNull] BinaryReader reader) => new(reader);
 

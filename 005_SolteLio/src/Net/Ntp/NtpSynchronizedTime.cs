@@ -22,7 +22,7 @@ namespace SolteLio.Net.Ntp
                 while (true)
                 {
                     var referencePoint = TimePoint.Now;
-                    var referenceTime = Net.Time.UtcNow;
+                    var referenceTime = Time.UtcNow;
                     if (TimePoint.Now - referencePoint <= MaxSpinDelta)
                     {
                         return new NtpSynchronizedTime(referenceTime, referencePoint);

@@ -16,9 +16,9 @@ namespace SolteLio.Net.Security.Tls
 	{
 		private readonly InterlockedInt64 _decryptorSequenceNumber = new InterlockedInt64();
 		private readonly InterlockedInt64 _encryptorSequenceNumber = new InterlockedInt64();
-		private readonly byte[] _receiveBuffer = new byte[TlsRecord.MaximumRecordLength];
+		private readonly byte[] _receiveBuffer = new byte[TlsRecord.MaxRecordLength];
 		private readonly InterlockedTask<IEnumerable<TlsRecord>> _receiveTask = new InterlockedTask<IEnumerable<TlsRecord>>();
-		private readonly byte[] _sendBuffer = new byte[TlsRecord.MaximumRecordLength];
+		private readonly byte[] _sendBuffer = new byte[TlsRecord.MaxRecordLength];
 		private readonly InterlockedTask _sendTask = new InterlockedTask();
 
 		private volatile ITlsCompressor _compressor = TlsCompressor.Null;
@@ -226,7 +226,7 @@ namespace SolteLio.Net.Security.Tls
 				// Rejecting bodies longer than MaximumRecordLength - HeaderLength keeps header
 				// plus body inside _receiveBuffer, since the body is read in at offset
 				// HeaderLength.
-				if (length > TlsRecord.MaximumRecordLength - TlsRecord.HeaderLength)
+				if (length > TlsRecord.MaxRecordLength - TlsRecord.HeaderLength)
 					throw new TlsAlertException(TlsAlert.RecordOverflow);
 
 				remaining = length;
@@ -248,10 +248,10 @@ namespace SolteLio.Net.Security.Tls
 				var compressed = _decryptor.Decrypt(_decryptorSequenceNumber.Increment(), ciphertext);
 				// Compressed data may exceed the plaintext limit by at most 1024 bytes. After
 				// decompression the plaintext limit itself applies.
-				if (compressed.Fragment.Length > (TlsRecord.MaximumFragmentLength + 1024))
+				if (compressed.Fragment.Length > (TlsRecord.MaxPlaintextFragmentLength + 1024))
 					throw new TlsAlertException(TlsAlert.RecordOverflow);
 				var plaintext = _decompressor.Decompress(compressed);
-				if (plaintext.Fragment.Length > TlsRecord.MaximumFragmentLength)
+				if (plaintext.Fragment.Length > TlsRecord.MaxPlaintextFragmentLength)
 					throw new TlsAlertException(TlsAlert.RecordOverflow);
 				return plaintext;
 			}
@@ -290,7 +290,7 @@ namespace SolteLio.Net.Security.Tls
 		{
 			// A fragment that already fits is passed through as the same record, without being
 			// copied.
-			if (plaintext.Fragment.Length <= TlsRecord.MaximumFragmentLength)
+			if (plaintext.Fragment.Length <= TlsRecord.MaxPlaintextFragmentLength)
 			{
 				yield return plaintext;
 
@@ -303,10 +303,10 @@ namespace SolteLio.Net.Security.Tls
 			// which ends the loop.
 			while (remainingLength > 0)
 			{
-				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, TlsRecord.MaximumFragmentLength));
+				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, TlsRecord.MaxPlaintextFragmentLength));
 
-				offset += TlsRecord.MaximumFragmentLength;
-				remainingLength -= TlsRecord.MaximumFragmentLength;
+				offset += TlsRecord.MaxPlaintextFragmentLength;
+				remainingLength -= TlsRecord.MaxPlaintextFragmentLength;
 
 				yield return output;
 			}
@@ -324,12 +324,12 @@ namespace SolteLio.Net.Security.Tls
 				var compressed = _compressor.Compress(plaintext);
 				// Compression output is held to the same 1024-byte allowance that receive
 				// enforces.
-				if (compressed.Fragment.Length > (TlsRecord.MaximumFragmentLength + 1024))
+				if (compressed.Fragment.Length > (TlsRecord.MaxPlaintextFragmentLength + 1024))
 					throw new TlsAlertException(TlsAlert.RecordOverflow);
 
 				var ciphertext = _encryptor.Encrypt(_encryptorSequenceNumber.Increment(), compressed);
 				// The record must fit in _sendBuffer together with its header.
-				if (ciphertext.Fragment.Length > TlsRecord.MaximumRecordLength - TlsRecord.HeaderLength)
+				if (ciphertext.Fragment.Length > TlsRecord.MaxRecordLength - TlsRecord.HeaderLength)
 					throw new TlsAlertException(TlsAlert.RecordOverflow);
 
 				ciphertext.Write(_sendBuffer);
