@@ -121,7 +121,7 @@ namespace SolteLio.Geography
             {
                 // Tolerance in radians: one over the WGS84 semi-major axis, about a metre of arc
                 // at that radius.
-                var distTolerance = 1.0 / Geodesy.Ellipsoid.WGS84.SemiMajorAxis;
+                var distTolerance = 1.0 / global::Geodesy.Ellipsoid.WGS84.SemiMajorAxis;
 
                 // Works on copies because AssignFrom overwrites in place, so the caller's points
                 // are never changed.
