@@ -37,6 +37,7 @@ namespace PostSharp.Extensibility
     public abstract class MulticastAttribute : Attribute
     {
         public bool AttributeExclude { get; set; }
+        public long AttributeId { get; set; }
         public int AttributePriority { get; set; }
         public string AttributeTargetMembers { get; set; }
         public string AttributeTargetParameters { get; set; }

@@ -32,6 +32,24 @@ namespace PostSharp.Patterns.Model
     public sealed class SafeForDependencyAnalysisAttribute : Attribute
     {
     }
+
+    /// <summary>Marks a class whose aspects the derived classes inherit.</summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
+    public sealed class InheritableAttribute : Attribute
+    {
+    }
+
+    /// <summary>Asks for the observable-object behaviour (property-change notification) on the class.</summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public sealed class ObservableObjectAttribute : Attribute
+    {
+    }
+
+    /// <summary>Asks for properties to be provided on the class.</summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public sealed class ProvidePropertiesAttribute : Attribute
+    {
+    }
 }
 
 namespace PostSharp.Patterns.Model.Advices

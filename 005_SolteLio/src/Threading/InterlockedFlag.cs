@@ -10,6 +10,15 @@ namespace SolteLio.Threading
     {
         private int _value;
 
+        public InterlockedFlag()
+        {
+        }
+
+        public InterlockedFlag(bool isSet)
+        {
+            _value = isSet ? 1 : 0;
+        }
+
         public bool IsSet => Volatile.Read(ref _value) != 0;
 
         /// <summary>

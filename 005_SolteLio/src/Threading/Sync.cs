@@ -13,7 +13,7 @@ namespace SolteLio.Threading
 	/// </summary>
 	public static class Sync
 	{
-		public static T Get<T>([NotNull] object syncRoot, ref T source)
+		public static T Get<T>([NotNull] this object syncRoot, ref T source)
 		{
 			T value;
 			lock (syncRoot.CheckLock())
@@ -24,7 +24,7 @@ namespace SolteLio.Threading
 			return value;
 		}
 
-		public static void Set<T>([NotNull] object syncRoot, ref T source, T value)
+		public static void Set<T>([NotNull] this object syncRoot, ref T source, T value)
 		{
 			lock (syncRoot.CheckLock())
 			{

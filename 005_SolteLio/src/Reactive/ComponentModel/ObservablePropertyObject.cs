@@ -44,6 +44,17 @@ namespace SolteLio.Reactive.ComponentModel
             PropertyChangedEvent.Raise(this, propertyName);
         }
 
+        /// <summary>
+        /// Reads <paramref name="member"/> under the lock of <paramref name="syncRoot"/>, pairing with the locked Set.
+        /// </summary>
+        protected TProperty Get<TProperty>([NotNull] object syncRoot, ref TProperty member)
+        {
+            lock (syncRoot)
+            {
+                return member;
+            }
+        }
+
         protected bool Set<TProperty>(ref TProperty member, TProperty value, [CallerMemberName] string propertyName = null)
         {
             if (EqualityComparer<TProperty>.Default.Equals(member, value))

@@ -7,7 +7,7 @@ namespace SolteLio.Threading.Tasks
     /// Put on a type, asks for its asynchronous members (by default the ones whose name ends in
     /// Async) to be cancelled through their cancellationToken/asyncOptions parameter.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Parameter,
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Parameter,
         AllowMultiple = false, Inherited = true)]
     public sealed class CancelAsyncAttribute : MulticastAttribute
     {
@@ -20,6 +20,16 @@ namespace SolteLio.Threading.Tasks
         /// The parameters that carry the cancellation ("regex:" pattern or name).
         /// </summary>
         public string TargetParameters { get; set; }
+
+        /// <summary>
+        /// Members matched, as a regular expression on their name.
+        /// </summary>
+        public string RegularExpression { get; set; }
+
+        /// <summary>
+        /// The parameters that carry the cancellation, as a regular expression on their name.
+        /// </summary>
+        public string CancellationTokenParameter { get; set; }
 
         public AsyncPriority Priority { get; set; }
     }
