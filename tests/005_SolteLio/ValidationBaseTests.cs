@@ -15,6 +15,7 @@ namespace SolteLio.Tests.Validation
 			Assert.Equal("x", Validate.Argument.IsNotNull("value", "x"));
 			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsWithinBuffer("b", new byte[4], "o", 2, "c", 3));
 			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsInsideInclusiveBounds("v", 91.0, -90.0, 90.0));
+			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsPositive32("count", 0));
 		}
 
 		[Fact]

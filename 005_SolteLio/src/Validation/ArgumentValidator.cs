@@ -76,6 +76,10 @@ namespace SolteLio.Validation
 			return value;
 		}
 
+		public string IsNotNullOrEmpty(string name, [ValidatedNotNull] string value) => IsNotEmpty(name, value);
+
+		public T ValidateIsNotNull<T>([ValidatedNotNull] T value, string name) => IsNotNull(value, name);
+
 		/// <summary>
 		/// The values are accepted unchecked; the call only marks them as deliberately unused.
 		/// </summary>
@@ -174,6 +178,14 @@ namespace SolteLio.Validation
 		{
 			if (value < 0)
 				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' cannot be negative."));
+
+			return value;
+		}
+
+		public int IsPositive32(string name, int value)
+		{
+			if (value <= 0)
+				throw new ArgumentOutOfRangeException(name, value, Culture.Current($"'{name}' must be positive."));
 
 			return value;
 		}

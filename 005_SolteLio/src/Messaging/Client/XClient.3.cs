@@ -11,6 +11,7 @@ namespace SolteLio.Messaging.Client
     using SolteLio.Messaging.Stanzas;
     using SolteLio.Net;
     using SolteLio.Threading.Tasks;
+    using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
     public sealed partial class XClient : FaultableDisposableObject, IXChannel
     {

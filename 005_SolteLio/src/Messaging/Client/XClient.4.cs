@@ -13,6 +13,7 @@ using SolteLio.Messaging.Streams;
 using SolteLio.Net;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Messaging.Client
 {

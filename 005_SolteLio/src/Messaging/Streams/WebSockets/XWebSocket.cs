@@ -24,6 +24,7 @@ using SolteLio.Net.WebSockets;
 using SolteLio.Security.Cryptography;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Messaging.Streams.WebSockets
 {
