@@ -35,6 +35,11 @@ namespace SolteLio.Linq
             => new HashSet<TSource>(source).SetEquals(other);
 
         /// <summary>
+        /// Null items are dropped and order is kept.
+        /// </summary>
+        public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
+
+        /// <summary>
         /// The elements of the list from <paramref name="index"/> on, read by index rather than by
         /// enumerating the skipped ones.
         /// </summary>

@@ -1,3 +1,5 @@
+using System.Reactive;
+
 namespace SolteLio.Reactive;
 
 public static class IObservableExtensions
@@ -11,4 +13,9 @@ public static class IObservableExtensions
     /// The observable seen through a <see cref="SafeObservable{T}"/> and then a <see cref="WeakObservable{T}"/>.
     /// </summary>
     public static WeakObservable<T> AsSafeWeak<T>([NotNull] this IObservable<T> source) => new WeakObservable<T>(new SafeObservable<T>(source));
+
+    /// <summary>
+    /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
+    /// </summary>
+    public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());
 }
