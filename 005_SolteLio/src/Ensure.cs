@@ -9,9 +9,5 @@ namespace SolteLio;
 [DebuggerStepThrough]
 public static class Ensure
 {
-    public static void NotNull<T>(T value, string parameterName)
-    {
-        if (value == null)
-            throw new ArgumentNullException(parameterName);
-    }
+    public static void NotNull<T>(T value, string parameterName) => Validate.Argument.IsNotNull(value, parameterName);
 }

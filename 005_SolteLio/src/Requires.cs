@@ -12,10 +12,7 @@ public static class Requires
 {
     public static void NotNull<T>(T value, string parameterName)
         where T : class
-    {
-        if (value == null)
-            throw new ArgumentNullException(parameterName);
-    }
+        => Validate.Argument.IsNotNull(value, parameterName);
 
     public static void NotEmpty(string value, string parameterName)
     {

@@ -30,13 +30,7 @@ namespace SolteLio.Validation
 			return value;
 		}
 
-		public T IsNotNull<T>(string name, [ValidatedNotNull] T value)
-		{
-			if (value == null)
-				throw new ArgumentNullException(name);
-
-			return value;
-		}
+		public T IsNotNull<T>(string name, [ValidatedNotNull] T value) => IsNotNull(value, name);
 
 		public T IsNotNull<T>([ValidatedNotNull] T value, string name)
 		{
