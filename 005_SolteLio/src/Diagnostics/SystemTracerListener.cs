@@ -69,7 +69,7 @@ namespace SolteLio.Diagnostics
                     formattedMessage);
 
                 // Flushing follows the global Trace.AutoFlush setting.
-                if (Trace.AutoFlush)
+                if (System.Diagnostics.Trace.AutoFlush)
                 {
                     _listener.Flush();
                 }

@@ -15,6 +15,12 @@ public static class NetworkInterfaceEx
     }
 
     /// <summary>
+    /// The function that lists the interfaces; a platform where the framework's own listing does
+    /// not work sets its own.
+    /// </summary>
+    public static Func<NetworkInterface[]> GetAllNetworkInterfacesFunction { get; set; } = NetworkInterface.GetAllNetworkInterfaces;
+
+    /// <summary>
     /// Gets a value indicating whether to always use
     /// <see cref="CachedNetworkInterfaces"/> instead of
     /// <see cref="NetworkInterface.GetAllNetworkInterfaces"/> method.
@@ -50,6 +56,6 @@ public static class NetworkInterfaceEx
         // all.
         if (AlwaysUseCachedNetworkInterfaces)
             return CachedNetworkInterfaces;
-        return NetworkInterface.GetAllNetworkInterfaces();
+        return GetAllNetworkInterfacesFunction();
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections.Concurrent;
 using System.Reactive;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
 
 namespace SolteLio.Reactive;
 
@@ -13,6 +16,37 @@ public static class IObservableExtensions
     /// The observable seen through a <see cref="SafeObservable{T}"/> and then a <see cref="WeakObservable{T}"/>.
     /// </summary>
     public static WeakObservable<T> AsSafeWeak<T>([NotNull] this IObservable<T> source) => new WeakObservable<T>(new SafeObservable<T>(source));
+
+    /// <summary>
+    /// Subscriptions made through <see cref="AsStrong{T}"/>, each with its observer, until disposed.
+    /// </summary>
+    private static readonly ConcurrentDictionary<IDisposable, object> StrongSubscriptions = new();
+
+    /// <summary>
+    /// The observable with each subscription and its observer held reachable until the subscription
+    /// is disposed or the source ends, so a source that holds its observers weakly (a
+    /// <see cref="WeakObservable{T}"/>) keeps one whose subscriber holds no reference to it.
+    /// </summary>
+    public static IObservable<T> AsStrong<T>([NotNull] this IObservable<T> source) =>
+        Observable.Create<T>(observer =>
+        {
+            var subscription = new SingleAssignmentDisposable();
+            StrongSubscriptions[subscription] = observer;
+            subscription.Disposable = source.Subscribe(observer);
+
+            // Observable.Create disposes this also when the source completes or fails.
+            return Disposable.Delegate(() =>
+            {
+                StrongSubscriptions.TryRemove(subscription, out _);
+                subscription.Dispose();
+            });
+        });
+
+    /// <summary>
+    /// The values of <paramref name="source"/> that are not null, unwrapped.
+    /// </summary>
+    public static IObservable<T> WhereStructIsNotNull<T>([NotNull] this IObservable<T?> source) where T : struct =>
+        source.Where(x => x.HasValue).Select(x => x.Value);
 
     /// <summary>
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.

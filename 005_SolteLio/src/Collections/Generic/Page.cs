@@ -31,7 +31,7 @@ namespace SolteLio.Collections.Generic
 	/// </summary>
 	public class Page<T> : IEnumerable<T>
 	{
-		public Page([NotNull] IEnumerable<T> items, string continuationToken)
+		public Page([NotNull] IEnumerable<T> items, string continuationToken = null)
 		{
 			Items = items;
 			ContinuationToken = continuationToken;

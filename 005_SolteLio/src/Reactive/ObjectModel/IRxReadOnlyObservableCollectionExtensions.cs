@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using SolteLio.Collections.Generic;
+using SolteLio.Annotations;
 
 namespace SolteLio.Reactive.ObjectModel;
 

@@ -26,7 +26,7 @@ public struct AsyncParallelLoopResult : IEquatableEx<AsyncParallelLoopResult>
 
     public bool Equals(AsyncParallelLoopResult other)
     {
-        return this.Equals<AsyncParallelLoopResult>(other);
+        return Equatable.Equals(this, other);
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ public struct AsyncParallelLoopResult : IEquatableEx<AsyncParallelLoopResult>
 
     public override bool Equals(object obj)
     {
-        return this.Equals<AsyncParallelLoopResult>(obj);
+        return Equatable.Equals(this, obj);
     }
 
     /// <summary>

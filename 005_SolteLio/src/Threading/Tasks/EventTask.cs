@@ -58,10 +58,12 @@ namespace SolteLio.Threading.Tasks
 
         protected override void OnDisposing()
         {
+            // The run is cancelled before the event is released, so it ends as cancelled rather
+            // than faulted by the disposed event.
+            base.OnDisposing();
             using (_event)
             {
             }
-            base.OnDisposing();
         }
 
         protected override async Task ExecuteAsyncCore(AsyncOptions asyncOptions)
