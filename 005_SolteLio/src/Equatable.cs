@@ -33,7 +33,7 @@ namespace SolteLio
         /// <param name="right">The object to compare to the current instance.</param>
         /// <returns><c>true</c> if both objects are equal; otherwise, <c>false</c>.</returns>
         public static bool Equals<T>(
-            T left,
+            this T left,
             object? right)
             where T : IEquatable<T>
         {
@@ -71,7 +71,7 @@ namespace SolteLio
         /// <param name="right">The object to compare to the current instance.</param>
         /// <returns><c>true</c> if both objects are equal; otherwise, <c>false</c>.</returns>
         public static bool Equals<T>(
-            T left,
+            this T left,
             T? right)
             where T : IEquatableEx<T>
         {

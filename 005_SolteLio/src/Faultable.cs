@@ -128,6 +128,18 @@ public sealed class Faultable : IFaultable
         faultable.OnFaulted(x => TryFault(x));
     }
 
+    /// <summary>
+    /// Faults when <paramref name="source"/> faults, if it is faultable; a plain stream has no
+    /// fault to follow.
+    /// </summary>
+    public void TryFaultWith([NotNull] object source)
+    {
+        Validate.Argument.IsNotNull(nameof(source), source);
+
+        if (source is IFaultable faultable)
+            TryFaultWith(faultable);
+    }
+
     private bool TryFault(AggregateException exception)
     {
         if (!_canFault)

@@ -40,6 +40,12 @@ namespace SolteLio.Linq
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
 
         /// <summary>
+        /// The distinct elements of the sequence other than <paramref name="item"/>, as the set
+        /// difference with that one element.
+        /// </summary>
+        public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item) => Enumerable.Except(source, new[] { item });
+
+        /// <summary>
         /// The elements of the list from <paramref name="index"/> on, read by index rather than by
         /// enumerating the skipped ones.
         /// </summary>

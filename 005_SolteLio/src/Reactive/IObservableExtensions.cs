@@ -15,6 +15,21 @@ public static class IObservableExtensions
     public static WeakObservable<T> AsSafeWeak<T>([NotNull] this IObservable<T> source) => new WeakObservable<T>(new SafeObservable<T>(source));
 
     /// <summary>
+    /// The observable whose subscriptions hold their observer strongly, so an observer passed to a
+    /// weak source lives as long as its subscription is kept.
+    /// </summary>
+    public static IObservable<T> AsStrong<T>([NotNull] this IObservable<T> source) =>
+        System.Reactive.Linq.Observable.Create<T>(observer =>
+        {
+            var subscription = source.Subscribe(observer);
+            return System.Reactive.Disposables.Disposable.Create(() =>
+            {
+                subscription.Dispose();
+                GC.KeepAlive(observer);
+            });
+        });
+
+    /// <summary>
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
     /// </summary>
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -45,6 +46,11 @@ namespace SolteLio.Threading.Tasks
         public Task WaitAsync(CancellationToken cancellationToken) => _taskSource.Task.WaitAsync(cancellationToken);
 
         public Task WaitAsync(AsyncOptions asyncOptions) => WaitAsync(asyncOptions.CancellationToken);
+
+        /// <summary>
+        /// Lets the event be awaited: awaiting it awaits <see cref="WaitAsync()"/>.
+        /// </summary>
+        public TaskAwaiter GetAwaiter() => WaitAsync().GetAwaiter();
 
         /// <summary>
         /// Releases the waiters with a cancellation.

@@ -12,6 +12,19 @@ namespace SolteLio.Threading.Tasks
   /// </summary>
   public static class IWaitStrategyExtensions
   {
+    /// <summary>
+    /// Caps each period of <paramref name="strategy"/> at <paramref name="maxPeriod"/>; a negative
+    /// period (stop) passes through.
+    /// </summary>
+    public static IWaitStrategy SetMaxPeriod([NotNull] this IWaitStrategy strategy, TimeSpan maxPeriod)
+    {
+      return WaitStrategy.Delegate(state =>
+      {
+        var period = strategy.GetNextPeriod(state);
+        return period > maxPeriod ? maxPeriod : period;
+      });
+    }
+
     public static Task<bool> WaitUntilAsync([NotNull] this IWaitStrategy strategy, [NotNull] Func<Task<bool>> condition, AsyncOptions asyncOptions)
     {
       return WaitUntilAsync(strategy, condition, false, asyncOptions.CancellationToken);
