@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SolteLio.Extensions.System.Linq;
 
 namespace SolteLio.Geography
 {

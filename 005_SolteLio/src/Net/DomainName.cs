@@ -1,5 +1,6 @@
 using PostSharp.Patterns.Contracts;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace SolteLio.Net
@@ -32,6 +33,11 @@ namespace SolteLio.Net
         /// The name in lower case, international labels in their Unicode form.
         /// </summary>
         public string Unicode { get; }
+
+        /// <summary>
+        /// The labels of <see cref="Ascii"/>, from the host label to the top-level one.
+        /// </summary>
+        public IEnumerable<string> AsciiLabels => Ascii.Split('.');
 
         public static DomainName Parse([NotNull] string value)
         {

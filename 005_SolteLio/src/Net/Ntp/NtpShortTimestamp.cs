@@ -34,7 +34,7 @@ namespace SolteLio.Net.Ntp
 
         public static explicit operator NtpShortTimestamp(DateTimeOffset? value) => value.HasValue ? new NtpShortTimestamp(value.Value) : MinValue;
 
-        public static explicit operator TimeSpan(NtpShortTimestamp value) => value.ToTimeSpan();
+        public static implicit operator TimeSpan(NtpShortTimestamp value) => value.ToTimeSpan();
 
         public static explicit operator DateTimeOffset(NtpShortTimestamp value) => value.ToDateTimeOffset();
 

@@ -25,14 +25,14 @@ namespace SolteLio.Net.Ntp
 
         public static explicit operator DateTimeOffset(NtpTimestamp value) { return value.ToDateTimeOffset(); }
 
-        public static explicit operator DateTimeOffset?(NtpTimestamp value)
+        public static implicit operator DateTimeOffset?(NtpTimestamp value)
         {
             // Zero doubles as the "no time" marker. It maps to null and null maps back to
             // MinValue, so a real 1900-01-01 00:00:00 also reads as null.
             return value != MinValue ? value.ToDateTimeOffset() : (DateTimeOffset?) null;
         }
 
-        public static explicit operator NtpTimestamp(DateTimeOffset? value)
+        public static implicit operator NtpTimestamp(DateTimeOffset? value)
         {
             return value != null ? new NtpTimestamp(value.Value) : MinValue;
         }

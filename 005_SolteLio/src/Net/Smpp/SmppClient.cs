@@ -9,6 +9,7 @@ using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Patterns.Diagnostics;
 using PostSharp.Patterns.Threading;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Net.Smpp
 {
