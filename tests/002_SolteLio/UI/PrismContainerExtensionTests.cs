@@ -1,6 +1,7 @@
 namespace SolteLio.Tests.UI
 {
 	using System;
+	using Prism.Ioc;
 	using SolteLio.UI.Container;
 	using Xunit;
 
@@ -18,6 +19,17 @@ namespace SolteLio.Tests.UI
 
 			Assert.True(first.Disposed);
 			Assert.False(second.Disposed);
+		}
+
+		[Fact]
+		public void APlainRegistrationResolvesANewInstanceEachTime()
+		{
+			using var container = new Container();
+			IContainerRegistry registry = container.AsContainerExtension();
+			registry.Register(typeof(Tracked), typeof(Tracked));
+			var extension = (IContainerProvider)registry;
+
+			Assert.NotSame(extension.Resolve(typeof(Tracked)), extension.Resolve(typeof(Tracked)));
 		}
 
 		public class Tracked : IDisposable

@@ -232,14 +232,15 @@ namespace SolteLio.UI.Container
 
         /// <summary>
         /// A transient scope hands the lookup to its parent, so resolved-container lifetimes are
-        /// built in the nearest non-transient scope. A transient scope with no parent would fail on
-        /// the null parent.
+        /// built in the nearest non-transient scope; that scope's own registrations count too. A
+        /// transient scope with no parent would fail on the null parent.
         /// </summary>
         private bool TryResolveParentResolvedContainerLifetime(Type type, string? name, out object? value, List<ResolutionFailure> resolutionFailures)
         {
             var parent = Parent;
             if (Transient)
-                return parent!.TryResolveParentResolvedContainerLifetime(type, name, out value, resolutionFailures);
+                return parent!.TryResolveThisContainer(type, name, out value, resolutionFailures) ||
+                       parent.TryResolveParentResolvedContainerLifetime(type, name, out value, resolutionFailures);
 
             while (parent != null)
             {

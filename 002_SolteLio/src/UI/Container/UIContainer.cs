@@ -4,6 +4,7 @@ using Prism.Ioc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 
 namespace SolteLio.UI.Container

@@ -1,0 +1,68 @@
+namespace SolteLio.Tests.IncapacityDetection
+{
+	using System;
+	using System.Collections.Generic;
+	using SolteLio.IncapacityDetection.Accelerometer;
+	using SolteLio.IncapacityDetection.Detector;
+	using Xunit;
+
+	public class DetectorTests
+	{
+		private static AccelerationVector At(int hundredths, double z) => new AccelerationVector(0, 0, z, hundredths / 100.0);
+
+		// Calibration at rest, then free fall from 0.01 s to 0.15 s, then level readings up to the impact.
+		private static List<AccelerationVector> Fall(int impactAt)
+		{
+			var p = DetectorParameters.Defaults;
+			var falls = new List<AccelerationVector>();
+			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
+			using var subscription = detector.FallDetected.Subscribe(falls.Add);
+			detector.ReadingChanged(At(0, 1));
+			for (var t = 1; t <= 15; t++) detector.ReadingChanged(At(t, 0.1));
+			for (var t = 16; t < impactAt; t++) detector.ReadingChanged(At(t, 1));
+			detector.ReadingChanged(At(impactAt, 3.5));
+			detector.ReadingChanged(At(impactAt + 1, 1));
+			return falls;
+		}
+
+		[Fact]
+		public void AFallIsAFreeFallWithAnImpactWithinTheDelayReportedOnTheNextReading()
+		{
+			Assert.Equal(new[] { At(21, 1) }, Fall(20));
+		}
+
+		[Fact]
+		public void AnImpactAfterTheDelayIsNoFall()
+		{
+			Assert.Empty(Fall(45));
+		}
+
+		[Fact]
+		public void ReadingsTooFarApartAreDropped()
+		{
+			var p = DetectorParameters.Defaults;
+			var falls = new List<AccelerationVector>();
+			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
+			using var subscription = detector.FallDetected.Subscribe(falls.Add);
+			detector.ReadingChanged(At(0, 1));
+			detector.ReadingChanged(At(1, 0.1));
+			detector.ReadingChanged(At(20, 0.1));
+			detector.ReadingChanged(At(21, 3.5));
+			detector.ReadingChanged(At(22, 1));
+			Assert.Empty(falls);
+		}
+
+		[Fact]
+		public void HighGReportsOncePerCoolOffPeriod()
+		{
+			var events = new List<AccelerationVector>();
+			var detector = new HighGDetector(18.5);
+			using var subscription = detector.HighGDetected.Subscribe(events.Add);
+			detector.ReadingChanged(new AccelerationVector(0, 0, 18.5, 0));
+			detector.ReadingChanged(new AccelerationVector(0, 0, 30, 0.5));
+			detector.ReadingChanged(new AccelerationVector(0, 0, 18, 1.2));
+			detector.ReadingChanged(new AccelerationVector(0, 0, 20, 1.3));
+			Assert.Equal(new[] { 0.0, 1.3 }, events.ConvertAll(x => x.Timestamp));
+		}
+	}
+}
