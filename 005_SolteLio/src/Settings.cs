@@ -7,5 +7,13 @@ namespace SolteLio
 	/// </summary>
 	public abstract class Settings : Sealable
 	{
+		/// <summary>
+		/// Stores a property's new value; a sealed instance refuses the change.
+		/// </summary>
+		protected void Set<T>(ref T member, T value)
+		{
+			ThrowIfSealed();
+			member = value;
+		}
 	}
 }

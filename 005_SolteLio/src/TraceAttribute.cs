@@ -23,6 +23,12 @@ namespace SolteLio
             Levels = levels;
         }
 
+        public TraceAttribute(string category)
+            : this(Levels.Default)
+        {
+            Category = category;
+        }
+
         /// <summary>
         /// The levels at which entry and exit are traced.
         /// </summary>

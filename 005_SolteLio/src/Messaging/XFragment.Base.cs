@@ -146,6 +146,11 @@ namespace SolteLio.Messaging
 			return _element?.ToString(SaveOptions.DisableFormatting);
 		}
 
+		public string ToString(SaveOptions options)
+		{
+			return _element?.ToString(options);
+		}
+
 		#region Get
 
 		/// <summary>

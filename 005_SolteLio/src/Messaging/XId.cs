@@ -95,6 +95,11 @@ namespace SolteLio.Messaging
 		}
 
 		/// <summary>
+		/// Gets the id of a string form (as <see cref="Parse(string)"/>).
+		/// </summary>
+		public static XId Get(string value) => Parse(value);
+
+		/// <summary>
 		/// Creates the subtype that matches the parts, which are already prepared.
 		/// </summary>
 		internal static XId Create(string localPart, string domainPart, string resourcePart)

@@ -34,10 +34,10 @@ namespace SolteLio
 		/// <summary>
 		/// Defaults to InsideInclusive. For example, Bounded(1, 10) accepts 1 through 10.
 		/// </summary>
-		public BoundedAttribute(long value1, long value2)
+		public BoundedAttribute(long min, long max)
 		{
-			this.Value1 = value1;
-			this.Value2 = value2;
+			this.Value1 = min;
+			this.Value2 = max;
 			this.Bounding = Bounding.InsideInclusive;
 		}
 

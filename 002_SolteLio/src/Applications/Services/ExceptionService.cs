@@ -39,11 +39,11 @@ namespace SolteLio.Applications.Services
             // the code stands.
             if (!e.IsTerminating)
             {
-                Trace.For<Source>().With((Exception)e.ExceptionObject).Critical($"Unhandled exception.");
+                Tracer.For<Source>().With((Exception)e.ExceptionObject).Critical($"Unhandled exception.");
             }
             else
             {
-                Trace.For<Source>().With((Exception)e.ExceptionObject).Error($"Unhandled exception.");
+                Tracer.For<Source>().With((Exception)e.ExceptionObject).Error($"Unhandled exception.");
             }
         }
 
@@ -52,7 +52,7 @@ namespace SolteLio.Applications.Services
             if (!e.Observed)
             {
                 var task = (Task)sender;
-                Trace.For<Source>().With(e.Exception).Critical($"Unobserved task exception for {task.Id}.");
+                Tracer.For<Source>().With(e.Exception).Critical($"Unobserved task exception for {task.Id}.");
                 // Marking the exception observed stops it escalating after it is logged.
                 e.SetObserved();
             }

@@ -1,9 +1,10 @@
 using System;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
 {
-	public interface IVersionService : IService
+	public interface IVersionService : IService, IObservablePropertyChanged
 	{
 		#region Methods
 

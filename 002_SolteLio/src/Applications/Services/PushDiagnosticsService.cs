@@ -7,6 +7,7 @@ using SolteLio.Threading.Tasks;
 using SolteLio.Threading.Tasks.Aspects;
 using SolteLio.UI.Events;
 using SolteLio.UI.Services;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Applications.Services
 {

@@ -7,7 +7,7 @@ namespace SolteLio.Applications.Services
   /// Represents the settings for <see cref="ITipClientService"/>.
   /// </summary>
   [CancelAsync]
-  public class TipServiceSettings : Settings.Settings
+  public class TipServiceSettings : SolteLio.Settings
   {
     #region Constructors
 

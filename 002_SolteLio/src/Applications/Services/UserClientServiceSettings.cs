@@ -7,7 +7,7 @@ namespace SolteLio.Applications.Services
   /// Represents the settings for <see cref="IUserClientService"/>.
   /// </summary>
   [CancelAsync]
-  public class UserClientServiceSettings : Settings.Settings
+  public class UserClientServiceSettings : SolteLio.Settings
   {
     #region Constructors
 

@@ -45,6 +45,14 @@ namespace SolteLio.Reactive.ComponentModel
         }
 
         /// <summary>
+        /// Tells that every property may have changed (a null property name).
+        /// </summary>
+        protected void OnPropertiesChanged()
+        {
+            OnPropertyChanged(null);
+        }
+
+        /// <summary>
         /// Reads <paramref name="member"/> under the lock of <paramref name="syncRoot"/>, pairing with the locked Set.
         /// </summary>
         protected TProperty Get<TProperty>([NotNull] object syncRoot, ref TProperty member)

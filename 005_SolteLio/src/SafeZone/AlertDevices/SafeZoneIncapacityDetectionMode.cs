@@ -12,6 +12,16 @@ namespace SolteLio.SafeZone.AlertDevices
         HighGDetectionEnabled = 1 << 0,
         FallDetectionEnabled = 1 << 1,
         FallAndHighGDetectionEnabled = HighGDetectionEnabled | FallDetectionEnabled,
-        All = HighGDetectionEnabled | FallDetectionEnabled
+        All = HighGDetectionEnabled | FallDetectionEnabled,
+
+        // The names the application services use for the same bits: a fall, and a crash (high g,
+        // "motion"), as an event or as the detection of it.
+        None = Disabled,
+        Fall = FallDetectionEnabled,
+        Crash = HighGDetectionEnabled,
+        IncapacitatedFromFall = Fall,
+        IncapacitatedFromCrash = Crash,
+        FallDetection = Fall,
+        FallAndMotionDetection = Fall | Crash
     }
 }

@@ -10,7 +10,7 @@ namespace SolteLio.Applications.Common.Screens.Live
 {
     [Log(LogLevel.Diagnostics, LogLevel.Trace)]
     [CancelAsync]
-    public class LiveModelSettings : Settings.Settings
+    public class LiveModelSettings : SolteLio.Settings
     {
         /// <summary>
         /// All four clients must be non-null. The properties are get-only, so this bundle cannot be
