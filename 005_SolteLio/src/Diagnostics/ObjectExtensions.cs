@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Threading;
 using PostSharp.Patterns.Contracts;
 
@@ -5,6 +6,15 @@ namespace SolteLio.Diagnostics;
 
 public static class ObjectExtensions
 {
+    /// <summary>
+    /// The tracer of an instance, as <see cref="Tracer.For{T}(T, string, string, int)"/> gives it.
+    /// </summary>
+    public static Tracer For<T>(this T instance, [CallerMemberName] string memberName = null, [CallerFilePath] string filePath = null,
+        [CallerLineNumber] int lineNumber = 0)
+    {
+        return Tracer.For(instance, memberName, filePath, lineNumber);
+    }
+
     /// <summary>
     /// The lock is only probed and released immediately; it is not held on return, and the caller
     /// is expected to lock the returned object itself.

@@ -100,6 +100,18 @@ namespace SolteLio.Messaging
 		public static XId Get(string value) => Parse(value);
 
 		/// <summary>
+		/// Gets the server id of a string form; another kind of id is refused.
+		/// </summary>
+		/// <exception cref="XIdFormatException">The string is not a server id.</exception>
+		public static XServerId GetServer(string value) => Parse<XServerId>(value);
+
+		/// <summary>
+		/// Gets the account id of a string form; another kind of id is refused.
+		/// </summary>
+		/// <exception cref="XIdFormatException">The string is not an account id.</exception>
+		public static XAccountId GetAccount(string value) => Parse<XAccountId>(value);
+
+		/// <summary>
 		/// Creates the subtype that matches the parts, which are already prepared.
 		/// </summary>
 		internal static XId Create(string localPart, string domainPart, string resourcePart)

@@ -11,7 +11,11 @@ namespace SolteLio.Telephony
         Disconnected,
         Initiated,
         Dialing,
-        Connected
+        Connected,
+
+        // The phone's own names: no call (idle) and a call going on (off hook).
+        Idle = Disconnected,
+        Offhook = Connected
     }
 
     public enum PhoneNumberType

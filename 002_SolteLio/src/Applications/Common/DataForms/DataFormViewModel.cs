@@ -16,7 +16,7 @@ namespace SolteLio.Applications.Common.DataForms
     /// <summary>
     /// <c><see cref="ViewModel"/></c> to used by the application to show and collect data related to an <see cref="XDataForm"/> aKa, "Data Form"
     /// </summary>
-    [DefaultLifetime(Container.Lifetime.ResolvedContainer)]
+    [DefaultLifetime(UI.Container.Lifetime.ResolvedContainer)]
     public sealed class DataFormViewModel : ViewModel
     {
         private readonly DataFormViewModelSettings _settings;
