@@ -18,7 +18,6 @@ namespace SolteLio.Applications.ViewModels { }
 namespace SolteLio.Coordinates { }
 namespace SolteLio.Diagnostics.Annotations { }
 namespace SolteLio.Diagnostics.ComponentModel { }
-namespace SolteLio.Diagnostics.Core { }
 namespace SolteLio.Diagnostics.Metrics { }
 namespace SolteLio.Gozio.Models { }
 namespace SolteLio.Logging.Aspects { }
