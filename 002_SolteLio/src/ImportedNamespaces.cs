@@ -47,6 +47,7 @@ namespace SolteLio.Reactive.Data { }
 namespace SolteLio.Reactive.Events { }
 namespace SolteLio.Reactive.Operators { }
 namespace SolteLio.Reactive.Properties { }
+namespace SolteLio.Reactive.Property { }
 namespace SolteLio.Reactive.Subscribing { }
 namespace SolteLio.Realtime { }
 namespace SolteLio.SafeZone.Annotations.Service.Entities { }
@@ -58,6 +59,7 @@ namespace SolteLio.SafeZone.General.Service { }
 namespace SolteLio.SafeZone.Messages.Infrastructure { }
 namespace SolteLio.SafeZone.Messages.Properties { }
 namespace SolteLio.Security.ComponentModel { }
+namespace SolteLio.Serialization { }
 namespace SolteLio.Services { }
 namespace SolteLio.Threading.Add_Properties { }
 namespace SolteLio.Threading.Probing { }
