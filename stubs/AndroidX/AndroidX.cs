@@ -9,7 +9,7 @@ using Android.Views;
 namespace AndroidX.Fragment.App
 {
 	[Register ("androidx/fragment/app/FragmentActivity", DoNotGenerateAcw = true)]
-	public class FragmentActivity : Android.App.Activity
+	public partial class FragmentActivity : Android.App.Activity
 	{
 		public FragmentActivity () { }
 		public FragmentActivity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

@@ -98,7 +98,11 @@ namespace AndroidX.AppCompat.App
 	{
 		public AndroidX.AppCompat.Widget.Toolbar SupportToolbar { get; private set; }
 
-		public virtual void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportToolbar = toolbar;
+		public virtual void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar)
+		{
+			SupportToolbar = toolbar;
+			SupportActionBar = toolbar == null ? null : new ActionBar (toolbar);
+		}
 	}
 
 	// Same as the platform dialog: a built dialog keeps its title, message and button handlers.
@@ -116,17 +120,65 @@ namespace AndroidX.AppCompat.App
 		public EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
 		public EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
 
+		// The dialog's window: the custom view above its buttons.
+		Android.Widget.LinearLayout window;
+		readonly Dictionary<int, Android.Widget.Button> buttons = new Dictionary<int, Android.Widget.Button> ();
+
+		Android.Widget.LinearLayout Window ()
+		{
+			if (window == null)
+				SetContentView (window = new Android.Widget.LinearLayout (Context));
+			return window;
+		}
+
+		public override void SetTitle (string title) => Title = title;
+
+		public void SetView (Android.Views.View view) => Window ().AddView (view);
+
+		// A button tap calls its handler and dismisses the dialog, unless the code puts its own click handler on the button.
+		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			var button = new Android.Widget.Button (Context) { Text = text };
+			button.SetOnClickListener (new ButtonListener (this, whichButton, handler));
+			buttons [whichButton] = button;
+			Window ().AddView (button);
+		}
+
+		public Android.Widget.Button GetButton (int whichButton) => buttons.TryGetValue (whichButton, out var button) ? button : null;
+
+		sealed class ButtonListener : Java.Lang.Object, Android.Views.View.IOnClickListener
+		{
+			readonly AlertDialog dialog;
+			readonly int which;
+			readonly EventHandler<DialogClickEventArgs> handler;
+
+			public ButtonListener (AlertDialog dialog, int which, EventHandler<DialogClickEventArgs> handler) { this.dialog = dialog; this.which = which; this.handler = handler; }
+
+			public void OnClick (Android.Views.View v)
+			{
+				handler?.Invoke (dialog, new DialogClickEventArgs (which));
+				dialog.Dismiss ();
+			}
+		}
+
 		public class Builder : Java.Lang.Object
 		{
 			readonly AlertDialog dialog;
 
-			public Builder (Context context) { dialog = new AlertDialog (context); }
+			readonly Context context;
+
+			public Builder (Context context) { this.context = context; dialog = new AlertDialog (context); }
 
 			public Builder SetTitle (string title) { dialog.Title = title; return this; }
+			public Builder SetTitle (int titleId) => SetTitle (context.GetString (titleId));
 			public Builder SetMessage (string message) { dialog.Message = message; return this; }
+			public Builder SetMessage (int messageId) => SetMessage (context.GetString (messageId));
 			public Builder SetCancelable (bool cancelable) { dialog.Cancelable = cancelable; return this; }
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; return this; }
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; return this; }
+			public Builder SetView (Android.Views.View view) { dialog.SetView (view); return this; }
+			public Builder SetView (int layoutResId) => SetView (LayoutInflater.From (context).Inflate (layoutResId, null));
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; dialog.SetButton ((int) DialogButtonType.Positive, text, handler); return this; }
+			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (context.GetString (textId), handler);
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; dialog.SetButton ((int) DialogButtonType.Negative, text, handler); return this; }
 			public AlertDialog Create () => dialog;
 			public AlertDialog Show () { dialog.Show (); return dialog; }
 		}
@@ -138,8 +190,7 @@ namespace AndroidX.AppCompat.View
 	[Register ("androidx/appcompat/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
 	public class ContextThemeWrapper : ContextWrapper
 	{
-		public ContextThemeWrapper (Context @base, int themeResId) { BaseContext = @base; }
-		public Context BaseContext { get; }
+		public ContextThemeWrapper (Context @base, int themeResId) : base (@base) { }
 	}
 }
 
@@ -159,9 +210,28 @@ namespace AndroidX.Fragment.App
 		public void StartActivity (Intent intent) => Activity.StartActivity (intent);
 	}
 
+	// Show creates the dialog and shows it; the dialog's dismissal, by a button or by Dismiss, reaches OnDismiss.
 	[Register ("androidx/fragment/app/DialogFragment", DoNotGenerateAcw = true)]
-	public class DialogFragment : Fragment
+	public class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
 	{
+		public Android.App.Dialog Dialog { get; private set; }
+
+		public virtual Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new Android.App.Dialog (Activity);
+
+		public void Show (FragmentManager manager, string tag)
+		{
+			Activity = manager.Activity;
+			Tag = tag;
+			OnCreate (null);
+			Dialog = OnCreateDialog (null);
+			Dialog.SetOnDismissListener (this);
+			Dialog.Show ();
+		}
+
+		public virtual void Dismiss () => Dialog?.Dismiss ();
+
+		public virtual void OnDismiss (IDialogInterface dialog) { }
+
 		public DialogFragment () { }
 		public DialogFragment (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 

@@ -22,7 +22,10 @@ namespace Android.Content
 	public class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
+		public ContextWrapper (Context @base) { BaseContext = @base; }
 		public ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public Context BaseContext { get; }
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]

@@ -112,13 +112,15 @@ namespace Android.Content
 			return true;
 		}
 
-		public virtual Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources ();
+		Android.Content.Res.Resources resources;
+
+		public virtual Android.Content.Res.Resources Resources => resources ??= new Android.Content.Res.Resources (this);
 
 		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
 
 		public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager ();
 
-		public virtual string GetString (int resId) => resId.ToString (System.Globalization.CultureInfo.InvariantCulture);
+		public virtual string GetString (int resId) => Android.Content.Res.AppResources.GetString (this, resId);
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => SharedPreferences.Open (name);
 	}
@@ -282,7 +284,14 @@ namespace Android.Content.Res
 	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
 	public class Resources : Java.Lang.Object
 	{
+		readonly Context context;
+
+		internal Resources (Context context) { this.context = context; }
+
 		public Configuration Configuration { get; } = new Configuration ();
+
+		// The app's strings, as the context's own GetString reads them.
+		public string GetString (int id) => AppResources.GetString (context, id);
 	}
 }
 

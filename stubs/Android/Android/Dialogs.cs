@@ -5,6 +5,8 @@ using Android.Runtime;
 
 namespace Android.Content
 {
+	public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
+
 	public class DialogClickEventArgs : EventArgs
 	{
 		public DialogClickEventArgs (int which) { Which = which; }
@@ -17,8 +19,7 @@ namespace Android.Views
 	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
 	public class ContextThemeWrapper : ContextWrapper
 	{
-		public ContextThemeWrapper (Context @base, int themeResId) { BaseContext = @base; }
-		public Context BaseContext { get; }
+		public ContextThemeWrapper (Context @base, int themeResId) : base (@base) { }
 	}
 }
 
@@ -37,8 +38,58 @@ namespace Android.App
 		public bool CanceledOnTouchOutside { get; private set; } = true;
 
 		public void SetCanceledOnTouchOutside (bool cancel) => CanceledOnTouchOutside = cancel;
-		public virtual void Show () => IsShowing = true;
-		public virtual void Dismiss () => IsShowing = false;
+		public void SetCancelable (bool flag) => Cancelable = flag;
+		public virtual void SetTitle (string title) { }
+
+		bool created;
+		Android.Views.View contentView;
+
+		// The first Show creates the dialog; each Show starts it and each Dismiss stops it, as on a device.
+		public virtual void Show ()
+		{
+			if (IsShowing)
+				return;
+			if (!created) {
+				created = true;
+				OnCreate (null);
+			}
+			IsShowing = true;
+			OnStart ();
+		}
+
+		IDialogInterfaceOnDismissListener dismissListener;
+
+		public void SetOnDismissListener (IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
+
+		public virtual void Dismiss ()
+		{
+			if (!IsShowing)
+				return;
+			IsShowing = false;
+			OnStop ();
+			dismissListener?.OnDismiss (this);
+		}
+
+		public void Cancel () => Dismiss ();
+
+		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
+		protected virtual void OnStart () { }
+		protected virtual void OnStop () { }
+
+		// Back cancels a cancelable dialog.
+		public virtual void OnBackPressed ()
+		{
+			if (Cancelable)
+				Cancel ();
+		}
+
+		public Android.Views.LayoutInflater LayoutInflater => Android.Views.LayoutInflater.From (Context);
+
+		public virtual void SetContentView (Android.Views.View view) => contentView = view;
+
+		public virtual Android.Views.View FindViewById (int id) => contentView?.FindViewById (id);
+
+		public T FindViewById<T> (int id) where T : Android.Views.View => FindViewById (id) as T;
 	}
 
 	[Register ("android/app/AlertDialog", DoNotGenerateAcw = true)]

@@ -37,6 +37,11 @@ namespace Android.Content
 		void OnCancel (IDialogInterface dialog);
 	}
 
+	public interface IDialogInterfaceOnDismissListener : IJavaObject
+	{
+		void OnDismiss (IDialogInterface dialog);
+	}
+
 	public partial class Intent
 	{
 		public Intent PutExtra (string name, Java.Lang.Object value) { Extras.PutParcelable (name, value); return this; }

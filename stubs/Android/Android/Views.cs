@@ -24,7 +24,13 @@ namespace Android.Views
 		public Java.Lang.Object Tag { get; set; }
 		public ViewGroup Parent { get; internal set; }
 
-		public event EventHandler Click;
+		// As in the bindings, the Click event is the view's click listener: adding a handler replaces a listener set before, and setting a listener drops the handlers.
+		EventHandler click;
+
+		public event EventHandler Click {
+			add { click += value; clickListener = null; }
+			remove { click -= value; }
+		}
 
 		public interface IOnClickListener : IJavaObject
 		{
@@ -33,13 +39,17 @@ namespace Android.Views
 
 		IOnClickListener clickListener;
 
-		public virtual void SetOnClickListener (IOnClickListener l) => clickListener = l;
+		public virtual void SetOnClickListener (IOnClickListener l)
+		{
+			clickListener = l;
+			click = null;
+		}
 
 		public virtual bool PerformClick ()
 		{
-			if (Click == null && clickListener == null)
+			if (click == null && clickListener == null)
 				return false;
-			Click?.Invoke (this, EventArgs.Empty);
+			click?.Invoke (this, EventArgs.Empty);
 			clickListener?.OnClick (this);
 			return true;
 		}
@@ -114,7 +124,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
-	public class TextView : View
+	public partial class TextView : View
 	{
 		string text = "";
 
@@ -135,7 +145,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
-	public class ImageView : View
+	public partial class ImageView : View
 	{
 		public ImageView (Context context) : base (context) { }
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -159,7 +169,7 @@ namespace Android.Widget
 namespace Android.Views
 {
 	[Register ("android/view/LayoutInflater", DoNotGenerateAcw = true)]
-	public abstract class LayoutInflater : Java.Lang.Object
+	public abstract partial class LayoutInflater : Java.Lang.Object
 	{
 		protected LayoutInflater (Context context) { Context = context; }
 		protected LayoutInflater (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }

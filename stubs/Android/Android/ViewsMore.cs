@@ -18,6 +18,63 @@ namespace Android.Widget
 		public void SetSelection (int index) => SelectionEnd = index;
 	}
 
+	public enum ToastLength { Short = 0, Long = 1 }
+
+	// A toast shows its text for a while; one is on screen at a time, the last shown.
+	[Register ("android/widget/Toast", DoNotGenerateAcw = true)]
+	public class Toast : Java.Lang.Object
+	{
+		Toast (string text, ToastLength duration) { Text = text; Duration = duration; }
+
+		public string Text { get; }
+		public ToastLength Duration { get; }
+
+		public static Toast Showing { get; private set; }
+
+		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text, duration);
+		public static Toast MakeText (Context context, int resId, ToastLength duration) => new Toast (context.GetString (resId), duration);
+
+		public virtual void Show () => Showing = this;
+	}
+
+	public partial class TextView
+	{
+		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+
+		public void SetText (string text, BufferType type) => Text = text;
+		public void SetText (int resid) => Text = Context.GetString (resid);
+	}
+
+	public partial class ImageView
+	{
+		public int ImageResource { get; private set; }
+		public void SetImageResource (int resId) => ImageResource = resId;
+	}
+
+	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
+	public class Button : TextView
+	{
+		public Button (Context context) : base (context) { }
+		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public Button (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
+	public class LinearLayout : Android.Views.ViewGroup
+	{
+		public LinearLayout (Context context) : base (context) { }
+		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public LinearLayout (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
+	public class ProgressBar : Android.Views.View
+	{
+		public ProgressBar (Context context) : base (context) { }
+		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ProgressBar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
 	public abstract class BaseAdapter : Java.Lang.Object
 	{
@@ -66,6 +123,7 @@ namespace Android
 		public static class Id
 		{
 			public const int Home = 16908332;
+			public const int Progress = 16908301;
 		}
 	}
 }

@@ -14,10 +14,16 @@ namespace Java.Util
 	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
 	public sealed class Locale : Java.Lang.Object
 	{
-		Locale (string language) { Language = language; }
+		Locale (string language, string country) { Language = language; Country = country; }
 		public Locale (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static Locale Default => new Locale (System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
+		public static Locale Default => new Locale (System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName, Region (System.Globalization.CultureInfo.CurrentCulture));
 		public string Language { get; }
+		public string Country { get; }
+
+		static string Region (System.Globalization.CultureInfo culture)
+		{
+			try { return culture.Name.Length == 0 ? "" : new System.Globalization.RegionInfo (culture.Name).TwoLetterISORegionName; } catch (ArgumentException) { return ""; }
+		}
 		public override string ToString () => Language;
 	}
 }
