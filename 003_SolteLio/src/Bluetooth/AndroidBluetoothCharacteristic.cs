@@ -21,5 +21,21 @@ namespace SolteLio.Bluetooth
         public bool CanWrite => Characteristic.Properties.HasFlag(GattProperty.WriteNoResponse) || Characteristic.Properties.HasFlag(GattProperty.Write);
 
         public Guid Id => Guid.Parse(Characteristic.Uuid.ToString());
+
+        /// <summary>
+        /// The value is kept by the GATT characteristic itself, so a value read or notified
+        /// through it is seen here too.
+        /// </summary>
+        public Bytes Value
+        {
+            get => Characteristic.GetValue() is byte[] value ? new Bytes(value) : null;
+            set => Characteristic.SetValue(value?.ToArray());
+        }
+
+        public IBluetoothCharacteristic WithValue(Bytes value)
+        {
+            Value = value;
+            return this;
+        }
     }
 }

@@ -32,11 +32,15 @@ namespace SolteLio.Configuration
 		public override void ClearValue([NotEmpty] string name)
 		{
 			_preferences.Edit().Remove(name).Apply();
+			// Each setting is observed under its own name, as the services that forward these
+			// notifications expect.
+			OnPropertyChanged(name);
 		}
 
 		public override void SetValue([NotEmpty] string name, string value)
 		{
 			_preferences.Edit().PutString(name, value).Apply();
+			OnPropertyChanged(name);
 		}
 
 		public override bool TryGetValue([NotEmpty] string name, out string value)

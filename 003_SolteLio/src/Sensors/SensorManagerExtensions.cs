@@ -2,7 +2,7 @@ using System;
 using Android.Hardware;
 using Android.Runtime;
 using Java.Lang;
-using Validate;
+using static Validate;
 
 namespace SolteLio.Sensors
 {

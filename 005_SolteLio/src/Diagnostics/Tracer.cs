@@ -841,6 +841,18 @@ namespace SolteLio.Diagnostics
 
 	public static class TracerExtensions
 	{
+		/// <summary>
+		/// Creates a typed tracer for <paramref name="instance"/>, as <see cref="Diagnostics.Tracer.For{T}(T, string, string, int)"/> does.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.AggressiveInlining)]
+		public static Tracer Tracer<T>(this T instance,
+			[CallerMemberName] string memberName = null,
+			[CallerFilePath] string filePath = null,
+			[CallerLineNumber] int lineNumber = 0)
+		{
+			return Diagnostics.Tracer.For(instance, memberName, filePath, lineNumber);
+		}
+
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public static Tracer Here([NotNull] this Tracer tracer,
 			[CallerMemberName] string memberName = null,

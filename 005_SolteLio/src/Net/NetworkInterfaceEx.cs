@@ -1,3 +1,4 @@
+using System;
 using System.Net.NetworkInformation;
 
 namespace SolteLio.Net;
@@ -11,8 +12,14 @@ public static class NetworkInterfaceEx
     {
         // The snapshot is taken once, when the type is first used. The property has no setter, so
         // later adapter changes never appear in it.
-        CachedNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
+        CachedNetworkInterfaces = GetAllNetworkInterfacesFunction();
     }
+
+    /// <summary>
+    /// Gets or sets the function that lists the interfaces; a platform whose runtime cannot list
+    /// them sets its own at startup.
+    /// </summary>
+    public static Func<NetworkInterface[]> GetAllNetworkInterfacesFunction { get; set; } = NetworkInterface.GetAllNetworkInterfaces;
 
     /// <summary>
     /// Gets a value indicating whether to always use
@@ -50,6 +57,6 @@ public static class NetworkInterfaceEx
         // all.
         if (AlwaysUseCachedNetworkInterfaces)
             return CachedNetworkInterfaces;
-        return NetworkInterface.GetAllNetworkInterfaces();
+        return GetAllNetworkInterfacesFunction();
     }
 }

@@ -133,6 +133,8 @@ namespace SolteLio.Validation
 			return value;
 		}
 
+		public IntPtr IsNotZero(string name, IntPtr value) => IsNotEqualTo(name, value, IntPtr.Zero);
+
 		public T IsLessThan<T>(string name, T value, T limit)
 		{
 			if (Comparer<T>.Default.Compare(value, limit) >= 0)

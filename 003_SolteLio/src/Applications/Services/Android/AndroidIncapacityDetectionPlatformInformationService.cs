@@ -9,7 +9,7 @@ namespace SolteLio.Applications.Services.Android
 		/// Tells the shared code which detection method this platform uses, and the name of the
 		/// profile to load for it.
 		/// </summary>
-		public SafeZoneIncapacityDetectionMethod PlatformFlag => SafeZoneIncapacityDetectionMethod.AndroidDevice;
+		public SafeZoneIncapacityDetectionMethod PlatformFlag => SafeZoneIncapacityDetectionMethod.AndroidBuiltIn;
 
 		public string IncapacityDetectionProfileName => "Defaults";
 	}
