@@ -3,10 +3,9 @@
 namespace SafeTrans {
 	
 	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.3.99.76")]
 	public partial class Resource {
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f100048
 			public const int abc_action_bar_home_description = 2131755080;
