@@ -129,7 +129,7 @@ namespace SafeZoneApp
 			// shown.
 			Disposable.Add( Services.ActivityTrackingService.Bind( x => nameof( x.TopActivity ), x => x.TopActivity, x =>
 			{
-				if ( x != null && x.GetType() != typeof( SafeZoneApp.UI.Welcome.SplashActivity ) )
+				if ( x != null && x.GetType() != typeof( SafeZoneApp.UI.SplashActivity ) )
 				{
 					ResolveServices();
 				}

@@ -14,7 +14,6 @@ namespace SolteLio.Applications.SafeZoneApp.Services
         IErrorI18nService,
         IAlertDeviceConnectivityI18nService,
         ICheckInNotificationI18nService,
-        ISmsI18nService,
         ISmsProviderStrings,
         IDataFormI18nService,
         IDevicePermissionsI18nService,

@@ -81,6 +81,6 @@ namespace SolteLio.Applications.SafeZoneApp.Services
         /// Gets a preselected tip which makes code which uses this service consider a safe zone to have tip reporting
         /// enabled.
         /// </summary>
-        (XServerId server, XStringId category, string address)? ActionButton1PreselectedTip { get; } 
+        (XServerId Server, XStringId Category, string CategoryText)? ActionButton1PreselectedTip { get; } 
     }
 }

@@ -11,7 +11,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
     /// property changes which image is loaded. The attribute keeps members whose only callers are
     /// found by name, which a linker could otherwise strip as unused.
     /// </summary>
-    [PreserveMembers]
+    [Preserve(AllMembers = true)]
     public abstract class SafeZoneAppImageService : Service, ISafeZoneAppImageService
     {
         /// <summary>

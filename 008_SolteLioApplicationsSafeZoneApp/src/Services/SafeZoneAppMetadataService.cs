@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace SolteLio.Applications.SafeZoneApp.Services
 {
-    [PreserveMembers]
+    [Preserve(AllMembers = true)]
     public class SafeZoneAppMetadataService : Service, ISafeZoneAppMetadataService
     {
         public SafeZoneAppMetadataService() : base()

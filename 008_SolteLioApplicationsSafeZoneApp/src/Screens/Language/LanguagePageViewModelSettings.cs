@@ -12,7 +12,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Language
     /// </summary>
     [BasePriority(AsyncThreading.DefaultAspectPriority_Base)]
     [CancelAsync]
-    public class LanguagePageViewModelSettings : Settings
+    public class LanguagePageViewModelSettings : SolteLio.Settings
     {
         /// <summary>
         /// Preserved so the constructor is kept when it is reached only through dependency

@@ -2370,17 +2370,17 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Main
             // already succeeded or are pending stay as they are.
             if (_settings.AlertService.State == AlertServiceState.Error)
             {
-                if (AlertGettingLocationIconState == AlertProgressIconState.InProgress)
+                if (AlertGettingLocationIconState == AlertProgressIconState.Process)
                 {
-                    AlertGettingLocationIconState = AlertProgressIconState.Failed;
+                    AlertGettingLocationIconState = AlertProgressIconState.PartDoneFail;
                 }
-                if (AlertSendingLocationIconState == AlertProgressIconState.InProgress)
+                if (AlertSendingLocationIconState == AlertProgressIconState.Process)
                 {
-                    AlertSendingLocationIconState = AlertProgressIconState.Failed;
+                    AlertSendingLocationIconState = AlertProgressIconState.PartDoneFail;
                 }
-                if (AlertAwaitingAcknowledgementIconState == AlertProgressIconState.InProgress)
+                if (AlertAwaitingAcknowledgementIconState == AlertProgressIconState.Process)
                 {
-                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.Failed;
+                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.PartDoneFail;
                 }
 
                 return;
@@ -2391,25 +2391,25 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Main
                 case SafeZoneAlertState.Getting:
                     // The location stage fails on the send timeout, not on LocationTimeout. The
                     // progress label uses LocationTimeout.
-                    AlertGettingLocationIconState = AlertSendTimedOut ? AlertProgressIconState.Failed : AlertProgressIconState.InProgress;
-                    AlertSendingLocationIconState = AlertProgressIconState.Pending;
-                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.Pending;
+                    AlertGettingLocationIconState = AlertSendTimedOut ? AlertProgressIconState.PartDoneFail : AlertProgressIconState.Process;
+                    AlertSendingLocationIconState = AlertProgressIconState.BeforeProcess;
+                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.BeforeProcess;
                     break;
                 case SafeZoneAlertState.Sending:
-                    AlertGettingLocationIconState = AlertProgressIconState.Succeeded;
-                    AlertSendingLocationIconState = AlertSendTimedOut ? AlertProgressIconState.Failed : AlertProgressIconState.InProgress;
-                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.Pending;
+                    AlertGettingLocationIconState = AlertProgressIconState.PartDoneSuccess;
+                    AlertSendingLocationIconState = AlertSendTimedOut ? AlertProgressIconState.PartDoneFail : AlertProgressIconState.Process;
+                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.BeforeProcess;
                     break;
                 case SafeZoneAlertState.Sent:
-                    AlertGettingLocationIconState = AlertProgressIconState.Succeeded;
-                    AlertSendingLocationIconState = AlertProgressIconState.Succeeded;
-                    AlertAwaitingAcknowledgementIconState = AlertAcknowledgeTimedOut ? AlertProgressIconState.Failed : AlertProgressIconState.InProgress;
+                    AlertGettingLocationIconState = AlertProgressIconState.PartDoneSuccess;
+                    AlertSendingLocationIconState = AlertProgressIconState.PartDoneSuccess;
+                    AlertAwaitingAcknowledgementIconState = AlertAcknowledgeTimedOut ? AlertProgressIconState.PartDoneFail : AlertProgressIconState.Process;
                     break;
                 case SafeZoneAlertState.Acknowledged:
                 case SafeZoneAlertState.Resolved:
-                    AlertGettingLocationIconState = AlertProgressIconState.Succeeded;
-                    AlertSendingLocationIconState = AlertProgressIconState.Succeeded;
-                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.Succeeded;
+                    AlertGettingLocationIconState = AlertProgressIconState.PartDoneSuccess;
+                    AlertSendingLocationIconState = AlertProgressIconState.PartDoneSuccess;
+                    AlertAwaitingAcknowledgementIconState = AlertProgressIconState.PartDoneSuccess;
                     break;
             }
         }

@@ -11,7 +11,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Main
 	/// argument instead of the whole list. Adding a service means a new property, a constructor
 	/// parameter and an assignment here.
 	/// </summary>
-	public class MainViewModelSettings : Settings
+	public class MainViewModelSettings : SolteLio.Settings
 	{
 		/// <summary>
 		/// All properties are get-only and set only in the constructor, so the screen cannot swap a

@@ -39,7 +39,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Main
         /// Null when no preselected tip is configured; the null-conditional keeps this from
         /// throwing in that case.
         /// </summary>
-        public string Text => _safeZoneAppSafeZoneFeatureService.ActionButton1PreselectedTip?.name;
+        public string Text => _safeZoneAppSafeZoneFeatureService.ActionButton1PreselectedTip?.CategoryText;
 
         public NColor TextColor => _colorService.ActionButtonTextEnabled;
         /// <summary>

@@ -11,7 +11,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Messages
     /// Groups every service a chat room screen needs into one constructor argument, so adding a
     /// service changes only this class and its registration.
     /// </summary>
-    public class MessageRoomViewModelSettings : Settings
+    public class MessageRoomViewModelSettings : SolteLio.Settings
     {
         /// <summary>
         /// Each service is assigned once here and exposed read-only, so the set cannot change after

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 namespace SolteLio.Applications.SafeZoneApp.Screens.Notifications
 {
     [CancelAsync]
-    public class HistoricalNotificationsViewModelSettings : Settings
+    public class HistoricalNotificationsViewModelSettings : SolteLio.Settings
     {
         [Preserve]
         public HistoricalNotificationsViewModelSettings(

@@ -10,7 +10,7 @@ using System.Linq;
 namespace SolteLio.Applications.SafeZoneApp.Screens.Notifications
 {
     [CancelAsync]
-    public class PushNotificationViewModelSettings : Settings
+    public class PushNotificationViewModelSettings : SolteLio.Settings
     {
         public PushNotificationViewModelSettings(
             [NotEmpty] String id,

@@ -17,7 +17,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Welcome
     /// Bundles the services the welcome screen needs so they can be supplied as a single
     /// dependency.
     /// </summary>
-    public class WelcomeViewModelSettings : Settings
+    public class WelcomeViewModelSettings : SolteLio.Settings
     {
         [Preserve]
         public WelcomeViewModelSettings([NotNull] ISignInService signInService, [NotNull] ICredentialsProviderService credentialsProviderService, [NotNull] IUserClientService userClientService, [NotNull] IHostClientService hostClientService, [NotNull] ISafeZoneAppI18nService i18nService, [NotNull] ISafeZoneAppTelemetryService telemetryService, [NotNull] IHardwareInfoService hardwareInfoService)

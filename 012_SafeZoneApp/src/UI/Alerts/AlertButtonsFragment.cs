@@ -45,13 +45,13 @@ namespace SafeZoneApp.UI.Alerts
             ArcViewAnimation animation;
             switch (buttonType)
             {
-                case AlertButton.HelpButton:
+                case AlertButton.Help:
                     animation = _helpButtonAnimation;
                     break;
-                case AlertButton.FirstAidButton:
+                case AlertButton.FirstAid:
                     animation = _firstAidButtonAnimation;
                     break;
-                case AlertButton.EmergencyButton:
+                case AlertButton.Emergency:
                     animation = _emergencyButtonAnimation;
                     break;
                 default:
@@ -107,35 +107,35 @@ namespace SafeZoneApp.UI.Alerts
 
             UIHelper.Bind(ViewModel, x => nameof(x.HelpButtonImage), x => x.HelpButtonImage, x => _helpButtonIcon.SetImageDrawable(x.GetDrawable()));
             UIHelper.Bind(ViewModel, x => nameof(x.HelpButtonText), x => x.HelpButtonText, x => _helpButtonLabel.Text = x);
-            UIHelper.Bind(ViewModel, x => nameof(x.HelpButtonState), x => x.HelpButtonState, x => AlertButtonStateChanged(x, AlertButton.HelpButton));
+            UIHelper.Bind(ViewModel, x => nameof(x.HelpButtonState), x => x.HelpButtonState, x => AlertButtonStateChanged(x, AlertButton.Help));
 
             UIHelper.Bind(ViewModel, x => nameof(x.FirstAidButtonImage), x => x.FirstAidButtonImage, x => _firstAidButtonIcon.SetImageDrawable(x.GetDrawable()));
             UIHelper.Bind(ViewModel, x => nameof(x.FirstAidButtonText), x => x.FirstAidButtonText, x => _firstAidButtonLabel.Text = x);
-            UIHelper.Bind(ViewModel, x => nameof(x.FirstAidButtonState), x => x.FirstAidButtonState, x => AlertButtonStateChanged(x, AlertButton.FirstAidButton));
+            UIHelper.Bind(ViewModel, x => nameof(x.FirstAidButtonState), x => x.FirstAidButtonState, x => AlertButtonStateChanged(x, AlertButton.FirstAid));
 
             UIHelper.Bind(ViewModel, x => nameof(x.EmergencyButtonImage), x => x.EmergencyButtonImage, x => _emergencyButtonIcon.SetImageDrawable(x.GetDrawable()));
             UIHelper.Bind(ViewModel, x => nameof(x.EmergencyButtonText), x => x.EmergencyButtonText, x => _emergencyButtonLabel.Text = x);
-            UIHelper.Bind(ViewModel, x => nameof(x.EmergencyButtonState), x => x.EmergencyButtonState, x => AlertButtonStateChanged(x, AlertButton.EmergencyButton));
+            UIHelper.Bind(ViewModel, x => nameof(x.EmergencyButtonState), x => x.EmergencyButtonState, x => AlertButtonStateChanged(x, AlertButton.Emergency));
 
             // Subscribe takes the add and remove delegates so the handler can be detached again
             // when the binding ends.
             UIHelper.Subscribe(x => _helpButton.Touch += x, x => _helpButton.Touch -= x,
-                               (sender, args) => AlertButtonTouched(args, AlertButton.HelpButton));
+                               (sender, args) => AlertButtonTouched(args, AlertButton.Help));
 
             UIHelper.Subscribe(x => _firstAidButton.Touch += x, x => _firstAidButton.Touch -= x,
-                               (sender, args) => AlertButtonTouched(args, AlertButton.FirstAidButton));
+                               (sender, args) => AlertButtonTouched(args, AlertButton.FirstAid));
 
             UIHelper.Subscribe(x => _emergencyButton.Touch += x, x => _emergencyButton.Touch -= x,
-                               (sender, args) => AlertButtonTouched(args, AlertButton.EmergencyButton));
+                               (sender, args) => AlertButtonTouched(args, AlertButton.Emergency));
 
             // Screen-reader activation goes through the same view model call as a touch, but
             // without the Down filter.
             SetupAccessibilityDelegate(_firstAidButton, () => ViewModel.FirstAidButtonState,
-                                       () => AlertButtonTouched(AlertButton.FirstAidButton));
+                                       () => AlertButtonTouched(AlertButton.FirstAid));
             SetupAccessibilityDelegate(_helpButton, () => ViewModel.HelpButtonState,
-                                       () => AlertButtonTouched(AlertButton.HelpButton));
+                                       () => AlertButtonTouched(AlertButton.Help));
             SetupAccessibilityDelegate(_emergencyButton, () => ViewModel.EmergencyButtonState,
-                                       () => AlertButtonTouched(AlertButton.EmergencyButton));
+                                       () => AlertButtonTouched(AlertButton.Emergency));
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -302,11 +302,11 @@ namespace SafeZoneApp.UI.Main
                     _bannerView.SetImageDrawable(x.GetDrawable()));
 
             UIHelper.Bind(ViewModel, x => x.CheckInButtonState, x =>
-                    _checkInButtonProgress.Visibility = (x == CheckInButtonState.InProgress || x == CheckInButtonState.AlarmInProgress) ? ViewStates.Visible : ViewStates.Gone
+                    _checkInButtonProgress.Visibility = (x == CheckInButtonState.CheckingIn || x == CheckInButtonState.CheckingOut) ? ViewStates.Visible : ViewStates.Gone
             );
 
             UIHelper.Bind(ViewModel, x => x.CheckInButtonState, x =>
-                    _checkInButtonIcon.Visibility = (x == CheckInButtonState.InProgress || x == CheckInButtonState.AlarmInProgress) ? ViewStates.Gone : ViewStates.Visible
+                    _checkInButtonIcon.Visibility = (x == CheckInButtonState.CheckingIn || x == CheckInButtonState.CheckingOut) ? ViewStates.Gone : ViewStates.Visible
             );
 
             UIHelper.Bind(ViewModel, x => x.CheckInButtonImage, x =>
@@ -458,7 +458,7 @@ namespace SafeZoneApp.UI.Main
         {
             switch (view)
             {
-                case InformationPanelView.CheckinCountdown:
+                case InformationPanelView.CheckInTimerCountDown:
                     _safeZonePanel.Visibility = ViewStates.Gone;
                     _checkInTimerCountDownPanel.Visibility = ViewStates.Visible;
                     break;
@@ -583,7 +583,7 @@ namespace SafeZoneApp.UI.Main
             {
                 HideInput();
             }
-            ViewModel.OnCheckInTimerNoteExpander(CheckInTimerExpanderAction.Default);
+            ViewModel.OnCheckInTimerNoteExpander(CheckInTimerExpanderAction.ToggleNote);
         }
 
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
@@ -691,16 +691,16 @@ namespace SafeZoneApp.UI.Main
             // start alert fragment
             switch (type)
             {
-                case MainAlertView.AlertButtons:
+                case MainAlertView.Buttons:
                     TransitionToAlertButtonFragment();
                     break;
-                case MainAlertView.Confirmation:
+                case MainAlertView.Alert:
                     TransitionToAlertFragment();
                     break;
                 case MainAlertView.RecommendEmergency:
                     TransitionToRecommendEmergencyFragment();
                     break;
-                case MainAlertView.Failed:
+                case MainAlertView.AlertFailed:
                     TransitionToAlertFailedFragment();
                     break;
                 default:
@@ -963,7 +963,7 @@ namespace SafeZoneApp.UI.Main
         {
             // Sign-out is refused while any alert view other than the buttons is shown, then while
             // check-in is in alarm state.
-            if (ViewModel.MainAlertView != MainAlertView.AlertButtons)
+            if (ViewModel.MainAlertView != MainAlertView.Buttons)
             {
                 var alert1 = new AlertDialog.Builder(this);
                 alert1.SetTitle(Resources.GetString(Resource.String.SignoutInAlertTitle));
@@ -976,7 +976,7 @@ namespace SafeZoneApp.UI.Main
                 return;
             }
 
-            if (ViewModel.CheckInButtonState == CheckInButtonState.Alarm)
+            if (ViewModel.CheckInButtonState == CheckInButtonState.CheckedIn)
             {
                 var alert1 = new AlertDialog.Builder(this);
                 alert1.SetTitle(Resources.GetString(Resource.String.SignoutInAlertTitle));
