@@ -106,6 +106,148 @@ namespace SafeZoneApp {
 			public const int validation_success = 2131230760;
 			
 			public const int validation_error = 2131230761;
+			
+			public const int AckErrorIcon = 2131230762;
+			
+			public const int AckInactiveIcon = 2131230763;
+			
+			public const int AckReceivedIcon = 2131230764;
+			
+			public const int AckWaitingIcon1 = 2131230765;
+			
+			public const int AckWaitingIcon2 = 2131230766;
+			
+			public const int AddTimeIcon = 2131230767;
+			
+			public const int AlertAvailableTileIcon = 2131230768;
+			
+			public const int AlertErrorIcon = 2131230769;
+			
+			public const int AlertInactiveIcon = 2131230770;
+			
+			public const int AlertSendingIcon1 = 2131230771;
+			
+			public const int AlertSendingIcon2 = 2131230772;
+			
+			public const int AlertSendingIcon3 = 2131230773;
+			
+			public const int AlertSentIcon = 2131230774;
+			
+			public const int AlertUnavailableTileIcon = 2131230775;
+			
+			public const int BatteryIndicatorEmptyIcon = 2131230776;
+			
+			public const int BatteryIndicatorFullIcon = 2131230777;
+			
+			public const int BatteryIndicatorHalfIcon = 2131230778;
+			
+			public const int BatteryIndicatorLowIcon = 2131230779;
+			
+			public const int BluetoothSignalStrengthEmptyIcon = 2131230780;
+			
+			public const int BluetoothSignalStrengthFullIcon = 2131230781;
+			
+			public const int BluetoothSignalStrengthHalfIcon = 2131230782;
+			
+			public const int BluetoothSignalStrengthLowIcon = 2131230783;
+			
+			public const int BusesActionButtonEnabled = 2131230784;
+			
+			public const int CheckInDisabledIcon = 2131230785;
+			
+			public const int CheckInEnabledIcon = 2131230786;
+			
+			public const int CheckInTimerIcon = 2131230787;
+			
+			public const int ChevronRight = 2131230788;
+			
+			public const int CircleWithCross = 2131230789;
+			
+			public const int CircleWithTick = 2131230790;
+			
+			public const int CircleWithoutTick = 2131230791;
+			
+			public const int Cross = 2131230792;
+			
+			public const int DownArrowBlack = 2131230793;
+			
+			public const int EmergencyActivatingIcon = 2131230794;
+			
+			public const int EmergencyIcon = 2131230795;
+			
+			public const int FirstAidActivatingIcon = 2131230796;
+			
+			public const int FirstAidIcon = 2131230797;
+			
+			public const int GenericProfilePhoto = 2131230798;
+			
+			public const int HelpActivatingIcon = 2131230799;
+			
+			public const int HelpIcon = 2131230800;
+			
+			public const int IdlePresenceIcon = 2131230801;
+			
+			public const int InfoActionButtonDisabled = 2131230802;
+			
+			public const int InfoActionButtonEnabled = 2131230803;
+			
+			public const int LaunchImage = 2131230804;
+			
+			public const int LocationErrorIcon = 2131230805;
+			
+			public const int LocationFoundIcon = 2131230806;
+			
+			public const int LocationInactiveIcon = 2131230807;
+			
+			public const int LocationSearchingIcon1 = 2131230808;
+			
+			public const int LocationSearchingIcon2 = 2131230809;
+			
+			public const int MapTypeHybridIcon = 2131230810;
+			
+			public const int MapTypeSatelliteIcon = 2131230811;
+			
+			public const int MapTypeStandardIcon = 2131230812;
+			
+			public const int NewVersionIcon = 2131230813;
+			
+			public const int OfflinePresenceIcon = 2131230814;
+			
+			public const int OnlinePresenceIcon = 2131230815;
+			
+			public const int PasswordStrengthFair = 2131230816;
+			
+			public const int PasswordStrengthStrong = 2131230817;
+			
+			public const int PasswordStrengthTooShort = 2131230818;
+			
+			public const int PasswordStrengthWeak = 2131230819;
+			
+			public const int SafeZoneNotifyIcon = 2131230820;
+			
+			public const int SafeZoneTitle = 2131230821;
+			
+			public const int SingleCategoryIcon = 2131230822;
+			
+			public const int Tick = 2131230823;
+			
+			public const int TipReportingActionButtonEnabled = 2131230824;
+			
+			public const int TorchDisabledIcon = 2131230825;
+			
+			public const int TorchEnabledIcon = 2131230826;
+			
+			public const int TorchUnavailableIcon = 2131230827;
+			
+			public const int UpArrowBlack = 2131230828;
+			
+			public const int UserTrackingModeFollowIcon = 2131230829;
+			
+			public const int UserTrackingModeFollowWithHeadingIcon = 2131230830;
+			
+			public const int UserTrackingModeNoneIcon = 2131230831;
+			
+			public const int VersionIcon = 2131230832;
 		}
 		
 		public partial class Id {
@@ -932,6 +1074,102 @@ namespace SafeZoneApp {
 			public const int validate_password_mismatch = 2131756024;
 			
 			public const int should_be_a_valid_mobile_phone_number = 2131756025;
+			
+			public const int AlertCallUzhFirstAidButton = 2131756026;
+			
+			public const int AlertCallUzhSecurityButton = 2131756027;
+			
+			public const int AlertDeviceConnectedNotificationAlertBody = 2131756028;
+			
+			public const int AlertDeviceDisconnectedNotificationAlertBody = 2131756029;
+			
+			public const int AlertDeviceLowBatteryWarningAlertBody = 2131756030;
+			
+			public const int AlertProgressCountdownText = 2131756031;
+			
+			public const int AlertTitleEmptyValidation = 2131756032;
+			
+			public const int AlertUnavailableButton = 2131756033;
+			
+			public const int BlockingOperationViewPleaseWaitLabelText = 2131756034;
+			
+			public const int ChatUserAvailable = 2131756035;
+			
+			public const int ChatUserIdle = 2131756036;
+			
+			public const int ChatUserOffline = 2131756037;
+			
+			public const int CheckInTimerCountDown = 2131756038;
+			
+			public const int ChoosePhotoCamera = 2131756039;
+			
+			public const int ChoosePhotoCameraRoll = 2131756040;
+			
+			public const int ChoosePhotoCancel = 2131756041;
+			
+			public const int ChoosePhotoPhotoLibrary = 2131756042;
+			
+			public const int ChoosePhotoPhotoSource = 2131756043;
+			
+			public const int ChoosePhotoSavedPhotos = 2131756044;
+			
+			public const int DataFormFalseLabel = 2131756045;
+			
+			public const int DataFormOptionalPlaceholder = 2131756046;
+			
+			public const int DataFormPasswordConfirmPlaceholder = 2131756047;
+			
+			public const int DataFormPasswordPlaceholder = 2131756048;
+			
+			public const int DataFormRequiredPlaceholder = 2131756049;
+			
+			public const int DataFormTrueLabel = 2131756050;
+			
+			public const int DataFormUnspecifiedLabel = 2131756051;
+			
+			public const int DeleteAccountAreYouSure = 2131756052;
+			
+			public const int DeleteAccountCancel = 2131756053;
+			
+			public const int DeleteAccountDelete = 2131756054;
+			
+			public const int DeleteAccountOk = 2131756055;
+			
+			public const int DeleteAccountRequestFailed = 2131756056;
+			
+			public const int DeleteAccountRequestSent = 2131756057;
+			
+			public const int DeleteAccountTitle = 2131756058;
+			
+			public const int PushDiagnosticsNoNetwork = 2131756059;
+			
+			public const int ResponderChatHeaderChatTitle = 2131756060;
+			
+			public const int ResponderChatHeaderReloadTitle = 2131756061;
+			
+			public const int SignInEmailLabelText = 2131756062;
+			
+			public const int SignInPasswordLabelText = 2131756063;
+			
+			public const int SignInPreRegisteredMessage1 = 2131756064;
+			
+			public const int SignInPreRegisteredMessage2 = 2131756065;
+			
+			public const int SignInPreRegisteredTitle = 2131756066;
+			
+			public const int SignInPrivacyPolicyButton = 2131756067;
+			
+			public const int SignInResetPasswordButton = 2131756068;
+			
+			public const int SignInSignInButton = 2131756069;
+			
+			public const int SignUpMobilePhoneConditions = 2131756070;
+			
+			public const int TestCallActivatingSafeZoneNameLabelText = 2131756071;
+			
+			public const int WelcomeEmailLabelText = 2131756072;
+			
+			public const int WelcomeNextButton = 2131756073;
 		}
 		
 		public partial class Style {
