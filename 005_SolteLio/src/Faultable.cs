@@ -81,6 +81,29 @@ public sealed class Faultable : IFaultable
         action(exception);
     }
 
+    /// <summary>
+    /// Waits for <paramref name="task"/>; when this faults first, throws the fault for
+    /// <paramref name="value"/> instead.
+    /// </summary>
+    public async Task WaitAsync([NotNull] object value, [NotNull] Task task)
+    {
+        var faulted = new System.Threading.Tasks.TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        Action<AggregateException> action = _ => faulted.TrySetResult();
+        OnFaulted(action);
+        try
+        {
+            if (await Task.WhenAny(task, faulted.Task).ConfigureAwait(false) != task)
+                ThrowIfFaulted(value);
+        }
+        finally
+        {
+            lock (_syncRoot)
+                _actions?.Remove(action);
+        }
+
+        await task.ConfigureAwait(false);
+    }
+
     public void ThrowIfFaulted(object owner)
     {
         var exception = Exception;
@@ -126,6 +149,18 @@ public sealed class Faultable : IFaultable
         Validate.Argument.IsNotNull(nameof(faultable), faultable);
 
         faultable.OnFaulted(x => TryFault(x));
+    }
+
+    /// <summary>
+    /// Faults when <paramref name="value"/> faults, if it is an object that can fault (such as a
+    /// stream over a faultable transport); any other object is ignored.
+    /// </summary>
+    public void TryFaultWith([NotNull] object value)
+    {
+        Validate.Argument.IsNotNull(nameof(value), value);
+
+        if (value is IFaultable faultable)
+            TryFaultWith(faultable);
     }
 
     private bool TryFault(AggregateException exception)

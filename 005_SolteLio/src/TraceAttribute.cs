@@ -23,6 +23,11 @@ namespace SolteLio
             Levels = levels;
         }
 
+        public TraceAttribute(SeverityLevel severity)
+            : this(severity == SeverityLevel.Debug ? Levels.Diagnostic : Levels.Default)
+        {
+        }
+
         /// <summary>
         /// The levels at which entry and exit are traced.
         /// </summary>
@@ -32,6 +37,16 @@ namespace SolteLio
         /// The category the trace events are written under; the declaring type's when null.
         /// </summary>
         public string Category { get; set; }
+
+        /// <summary>
+        /// The event type method entries are traced as.
+        /// </summary>
+        public SolteLio.Diagnostics.TraceEventType EntryLevel { get; set; }
+
+        /// <summary>
+        /// The duration below which a call is not traced.
+        /// </summary>
+        public ThresholdValue Threshold { get; set; }
     }
 
     /// <summary>
@@ -41,5 +56,23 @@ namespace SolteLio
     {
         Default = 0,
         Diagnostic = 1,
+    }
+
+    /// <summary>
+    /// The severity a <see cref="TraceAttribute"/> traces at; <see cref="Debug"/> is the diagnostic level.
+    /// </summary>
+    public enum SeverityLevel
+    {
+        Default = 0,
+        Debug = 1,
+    }
+
+    /// <summary>
+    /// The duration threshold of a <see cref="TraceAttribute"/>; <see cref="Zero"/> traces every call.
+    /// </summary>
+    public enum ThresholdValue
+    {
+        Default = 0,
+        Zero = 1,
     }
 }

@@ -10,7 +10,7 @@ namespace PostSharp.Patterns.Contracts
     /// message with {0} = the location name, {1} = the value, {2} = the location kind and {4}… = its own arguments.
     /// </summary>
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue, AllowMultiple = true)]
-    public abstract class LocationContractAttribute : Attribute, IAspect
+    public abstract class LocationContractAttribute : PostSharp.Extensibility.MulticastAttribute, IAspect
     {
         public string ErrorMessage { get; set; }
 

@@ -22,6 +22,11 @@ namespace PostSharp.Patterns.Diagnostics
     {
     }
 
+    /// <summary>Builds formatted log messages; the code imports it statically and calls nothing of it.</summary>
+    public static class FormattedMessageBuilder
+    {
+    }
+
     /// <summary>Asks for the asynchronous target methods to be logged when their task ends.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class LogAsyncAttribute : MulticastAttribute

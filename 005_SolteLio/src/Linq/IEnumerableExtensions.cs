@@ -40,6 +40,12 @@ namespace SolteLio.Linq
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
 
         /// <summary>
+        /// Every element equal to <paramref name="item"/> is dropped and order is kept.
+        /// </summary>
+        public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
+            => source.Where(x => !EqualityComparer<TSource>.Default.Equals(x, item));
+
+        /// <summary>
         /// The elements of the list from <paramref name="index"/> on, read by index rather than by
         /// enumerating the skipped ones.
         /// </summary>

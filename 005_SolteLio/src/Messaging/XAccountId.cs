@@ -20,6 +20,11 @@ namespace SolteLio.Messaging
 			return Parse<XAccountId>(value);
 		}
 
+		public static explicit operator XAccountId(System.Xml.Linq.XElement value)
+		{
+			return Parse<XAccountId>(value?.Value);
+		}
+
 		/// <summary>
 		/// Gets the id of the resource <paramref name="resourcePart"/> of this account.
 		/// </summary>

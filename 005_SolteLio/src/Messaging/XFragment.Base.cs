@@ -270,9 +270,17 @@ namespace SolteLio.Messaging
 			Set(XFragmentInfo<T1>.XName, (value as XFragment)?.Element);
 		}
 
+		/// <summary>
+		/// Replaces the children of the fragment kind <typeparamref name="T1"/>; a kind without one
+		/// root name (such as plain elements) replaces all the children.
+		/// </summary>
 		protected virtual void Set<T1>(IEnumerable<T1> value)
 		{
-			Set(XFragmentInfo<T1>.XName, value?.Select(x => (x as XFragment)?.Element));
+			var elements = value?.Select(x => x is XFragment fragment ? fragment.Element : x as XElement);
+			if (XFragmentInfo<T1>.XName == null)
+				Set((elements ?? Enumerable.Empty<XElement>()).ToArray());
+			else
+				Set(XFragmentInfo<T1>.XName, elements);
 		}
 
 		/// <summary>
@@ -316,6 +324,15 @@ namespace SolteLio.Messaging
 		/// <summary>
 		/// Adds the empty flag element <paramref name="name"/> in its ordered place, or removes it.
 		/// </summary>
+		/// <summary>
+		/// Adds the empty flag element <paramref name="name"/> last, or removes it.
+		/// </summary>
+		protected void SetExists(XName name, bool value)
+		{
+			if (value != GetExists(name))
+				Set(name, value ? new XElement(name) : null);
+		}
+
 		protected void SetExists(IEnumerable<XName> order, XName name, bool value)
 		{
 			if (value != GetExists(name))

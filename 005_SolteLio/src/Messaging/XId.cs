@@ -56,6 +56,11 @@ namespace SolteLio.Messaging
 			return value == null ? null : Parse(value);
 		}
 
+		public static explicit operator XId(System.Xml.Linq.XElement value)
+		{
+			return value == null ? null : Parse(value.Value);
+		}
+
 		public static implicit operator string(XId value)
 		{
 			return value?.ToString();

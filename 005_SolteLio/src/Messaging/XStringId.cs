@@ -83,5 +83,13 @@ namespace SolteLio.Messaging
 		{
 			return _value;
 		}
+
+		/// <summary>
+		/// True when this id's text begins with the text of <paramref name="value"/>, compared ordinally.
+		/// </summary>
+		public bool StartsWith(XStringId value)
+		{
+			return value != null && _value.StartsWith(value._value, StringComparison.Ordinal);
+		}
 	}
 }

@@ -55,7 +55,7 @@ namespace SolteLio.Net
             return GetHostAddressesAsync(hostNameOrAddress, false);
         }
 
-        public static async Task<IEnumerable<IPAddress>> GetHostAddressesAsync([NotNull] string hostNameOrAddress, bool preferIPv4)
+        public static async Task<IEnumerable<IPAddress>> GetHostAddressesAsync([NotNull] this string hostNameOrAddress, bool preferIPv4)
         {
             var adapters = GetNetworkInterfaces().ToArray();
             var supportsIPv4 = adapters.Any(x => x.Supports(NetworkInterfaceComponent.IPv4));

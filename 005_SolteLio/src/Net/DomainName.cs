@@ -29,9 +29,19 @@ namespace SolteLio.Net
         public string Ascii { get; }
 
         /// <summary>
+        /// The labels of the ASCII form, from the leftmost.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> AsciiLabels => Ascii.Split('.');
+
+        /// <summary>
         /// The name in lower case, international labels in their Unicode form.
         /// </summary>
         public string Unicode { get; }
+
+        public static explicit operator DomainName(System.Xml.Linq.XElement value)
+        {
+            return value == null ? null : Parse(value.Value);
+        }
 
         public static DomainName Parse([NotNull] string value)
         {

@@ -42,6 +42,11 @@ namespace SolteLio.Net
         /// </summary>
         public string Unicode => LocalPart + "@" + Domain.Unicode;
 
+        public static explicit operator EmailAddress(System.Xml.Linq.XElement value)
+        {
+            return value == null ? null : Parse(value.Value);
+        }
+
         public static EmailAddress Parse([NotNull] string value)
         {
             if (value == null)

@@ -31,6 +31,14 @@ namespace SolteLio.Collections.Generic
 	/// </summary>
 	public class Page<T> : IEnumerable<T>
 	{
+		/// <summary>
+		/// The last page: no continuation token follows it.
+		/// </summary>
+		public Page([NotNull] IEnumerable<T> items)
+			: this(items, null)
+		{
+		}
+
 		public Page([NotNull] IEnumerable<T> items, string continuationToken)
 		{
 			Items = items;

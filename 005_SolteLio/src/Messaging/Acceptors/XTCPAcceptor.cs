@@ -64,7 +64,7 @@ namespace SolteLio.Messaging.Acceptors
         {
             return Guard.New(() => new NetworkStream(socket, ownsSocket: true))
                 .New(x => x.AsThrowIfDisposed())
-                .Get(x => new XIOReceiverStream(x, isOwner: true, settings: settings));
+                .Get(x => new XIOReceiverStream(x, ownsStream: true, settings: settings));
         }
 
         private Func<XReceiverStreamSettings, Socket, IXStream> _streamFactory = DefaultStreamFactory;

@@ -13,6 +13,8 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
+using LogLevel = SolteLio.Diagnostics.TraceEventType;
 
 
 namespace SolteLio.Messaging.Client
@@ -98,7 +100,7 @@ namespace SolteLio.Messaging.Client
 
 				if (query.IsError)
 				{
-					queryItem.TaskCompletionSource.SetException(() => throw new XQueryException(queryItem.QueryResponse, userInitiated: true));
+					queryItem.TaskCompletionSource.SetException(new XQueryException(queryItem.QueryResponse, userInitiated: true));
 				}
 				else
 				{

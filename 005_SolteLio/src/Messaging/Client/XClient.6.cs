@@ -17,6 +17,7 @@ namespace SolteLio.Messaging.Client
     using System.Runtime.ExceptionServices;
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
+    using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
     using SolteLio.Diagnostics;
     using SolteLio.Messaging.Channels;
     using SolteLio.Messaging.Stanzas;

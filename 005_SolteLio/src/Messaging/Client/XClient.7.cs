@@ -125,51 +125,51 @@ namespace SolteLio.Messaging.Client
                 }
                 catch (ObjectFaultedException)
                 {
-                    this.Tracer.Error("Stream faulted while writing to the stream, retrying.");
+                    Tracer.For(this).Error("Stream faulted while writing to the stream, retrying.");
                 }
                 catch (InvalidOperationException)
                 {
-                    this.Tracer.Error("Stream not in the correct state to write, retrying.");
+                    Tracer.For(this).Error("Stream not in the correct state to write, retrying.");
                 }
                 catch (NotSupportedException)
                 {
-                    this.Tracer.Error("Stream not in the correct state to write, retrying.");
+                    Tracer.For(this).Error("Stream not in the correct state to write, retrying.");
                 }
                 catch (TimeoutException)
                 {
-                    this.Tracer.Error("Timeout writing to the stream, retrying.");
+                    Tracer.For(this).Error("Timeout writing to the stream, retrying.");
                 }
                 catch (XStreamErrorException ex)
                 {
-                    this.Tracer.Error($"Stream error writing to the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"Stream error writing to the stream, retrying. ({ex.Message})");
                 }
                 catch (CryptographicException ex)
                 {
-                    this.Tracer.Error($"Cryptographic error while writing to the server, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"Cryptographic error while writing to the server, retrying. ({ex.Message})");
                 }
                 catch (TlsAlertException ex)
                 {
-                    this.Tracer.Error($"TLS error while writing to the server, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"TLS error while writing to the server, retrying. ({ex.Message})");
                 }
                 catch (EndOfStreamException ex)
                 {
-                    this.Tracer.Error($"End of stream error writing to the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"End of stream error writing to the stream, retrying. ({ex.Message})");
                 }
                 catch (IOException ex)
                 {
-                    this.Tracer.Error($"IO error writing to the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"IO error writing to the stream, retrying. ({ex.Message})");
                 }
                 catch (SocketException ex)
                 {
-                    this.Tracer.Error($"Socket error writing to the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"Socket error writing to the stream, retrying. ({ex.Message})");
                 }
                 catch (WebSocketException ex)
                 {
-                    this.Tracer.Error($"WebSocket error writing to the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"WebSocket error writing to the stream, retrying. ({ex.Message})");
                 }
                 catch (ApplicationException ex)
                 {
-                    this.Tracer.Error($"Application error writing from the stream, retrying. ({ex.Message})");
+                    Tracer.For(this).Error($"Application error writing from the stream, retrying. ({ex.Message})");
                 }
                 catch (Exception ex)
                 {
@@ -177,11 +177,11 @@ namespace SolteLio.Messaging.Client
                     // them; the rest are fatal and end the write loop.
                     if (this.Settings.StreamExceptionHandler.Handle(ex))
                     {
-                        this.Tracer.With(ex).Error("An error occured while writing to the stream, retrying.");
+                        Tracer.For(this).With(ex).Error("An error occured while writing to the stream, retrying.");
                     }
                     else
                     {
-                        this.Tracer.With(ex).Critical("An error occured while writing to the stream.");
+                        Tracer.For(this).With(ex).Critical("An error occured while writing to the stream.");
 
                         throw;
                     }
@@ -271,7 +271,7 @@ namespace SolteLio.Messaging.Client
                     await writeOperation.WriteAsync(asyncOptions);
                 }
 
-                this.Tracer.Verbose($"Wrote {items.Length} stanzas.");
+                Tracer.For(this).Verbose($"Wrote {items.Length} stanzas.");
 
                 lock (this._syncRoot)
                 {

@@ -26,7 +26,7 @@ public class XFailoverConnector:
     /// Creates a failover connector that wraps the given connectors.
     /// </summary>
     public XFailoverConnector(IEnumerable<IXConnector> connectors):
-        this(new(connectors))
+        this(new XFailoverConnectorSettings(connectors))
     {
     }
 
@@ -35,7 +35,7 @@ public class XFailoverConnector:
     /// Creates a failover connector that wraps the given connectors.
     /// </summary>
     public XFailoverConnector(params IXConnector[] connectors):
-        this(new(connectors))
+        this(new XFailoverConnectorSettings(connectors))
     {
     }
 

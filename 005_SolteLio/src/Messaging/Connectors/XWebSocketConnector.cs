@@ -86,7 +86,7 @@ namespace SolteLio.Messaging.Connectors
                     {
                         if (!connectCancellationFlag.TrySet())
                             return;
-                        this.Tracer().Verbose("Disposing the websocket due to connect cancellation.");
+                        Tracer.For(this).Verbose("Disposing the websocket due to connect cancellation.");
                         socket.Dispose();
                     }))
                 {
@@ -109,7 +109,7 @@ namespace SolteLio.Messaging.Connectors
                     }
                     catch (Exception ex)
                     {
-                        this.Tracer().With(ex).Error($"Failed to connect to {Settings.Uri}.");
+                        Tracer.For(this).With(ex).Error($"Failed to connect to {Settings.Uri}.");
                         throw;
                     }
 
@@ -118,7 +118,7 @@ namespace SolteLio.Messaging.Connectors
                     // it, the outer catch disposes the socket.
                     if (!connectCancellationFlag.TrySet())
                         throw new OperationCanceledException();
-                    this.Tracer().Verbose($"Connected to {Settings.Uri}.");
+                    Tracer.For(this).Verbose($"Connected to {Settings.Uri}.");
 
                     // The websocket will already have been upgraded while connecting, no need 
                     // to run the initiator 'upgrade' dance from the stream itself.

@@ -115,6 +115,15 @@ namespace SolteLio.Messaging.Stanzas
 			return WithDescription(String.IsNullOrEmpty(path) ? description : path + ": " + description);
 		}
 
+		/// <summary>
+		/// As <see cref="WithDescription(string, string)"/>, with the path read from the member
+		/// expression the error is about.
+		/// </summary>
+		public XStanzaError WithDescription<T>(System.Linq.Expressions.Expression<Func<T>> pathExpression, string description)
+		{
+			return WithDescription(pathExpression == null ? null : XFragment.GetPath(pathExpression), description);
+		}
+
 		private XElement GetCondition()
 		{
 			foreach (var element in Element.Elements())

@@ -29,6 +29,11 @@ namespace SolteLio.Messaging.Stanzas
 			StanzaError = error.AsSealed();
 		}
 
+		public XStanzaErrorException(XStanzaError error, Exception innerException)
+			: this(error, null, innerException)
+		{
+		}
+
 		public XStanzaErrorException(XStanzaError error, string message, Exception innerException)
 			: base(message, innerException)
 		{

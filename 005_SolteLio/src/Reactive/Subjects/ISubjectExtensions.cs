@@ -36,6 +36,11 @@ public static class ISubjectExtensions
     public static void OnNext([NotNull] this ISubject<Unit> subject) => subject.OnNext(Unit.Default);
 
     /// <summary>
+    /// Raises a signal-only notification on a weak subject using the single Unit value.
+    /// </summary>
+    public static void OnNext([NotNull] this WeakSubject<Unit> subject) => subject.OnNext(Unit.Default);
+
+    /// <summary>
     /// Sends EventArgs.Empty, so observers never see a null args object.
     /// </summary>
     public static void OnNext<TSender>([NotNull] this ISubject<EventPattern<TSender, EventArgs>> subject,

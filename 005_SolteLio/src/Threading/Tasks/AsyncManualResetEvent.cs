@@ -47,6 +47,11 @@ namespace SolteLio.Threading.Tasks
         public Task WaitAsync(AsyncOptions asyncOptions) => WaitAsync(asyncOptions.CancellationToken);
 
         /// <summary>
+        /// Awaiting the event waits until it is set.
+        /// </summary>
+        public System.Runtime.CompilerServices.TaskAwaiter GetAwaiter() => WaitAsync().GetAwaiter();
+
+        /// <summary>
         /// Releases the waiters with a cancellation.
         /// </summary>
         public void Dispose() => _taskSource.TrySetCanceled();

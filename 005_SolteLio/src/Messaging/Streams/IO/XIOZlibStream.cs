@@ -17,6 +17,7 @@ namespace SolteLio.Messaging.Streams.IO
         private readonly ZLibStream _decompressor;
         private readonly Stream _innerStream;
         private readonly bool _leaveOpen;
+        private bool _isWritten;
 
         public XIOZlibStream(Stream innerStream, bool leaveOpen)
         {
@@ -36,15 +37,21 @@ namespace SolteLio.Messaging.Streams.IO
 
         public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 
+        /// <summary>
+        /// The compressor is flushed only after something was written: flushing it before the
+        /// first write would send the zlib header before the peer has switched to compression.
+        /// </summary>
         public override void Flush()
         {
-            _compressor.Flush();
+            if (_isWritten)
+                _compressor.Flush();
             _innerStream.Flush();
         }
 
         public override async Task FlushAsync(CancellationToken cancellationToken)
         {
-            await _compressor.FlushAsync(cancellationToken);
+            if (_isWritten)
+                await _compressor.FlushAsync(cancellationToken);
             await _innerStream.FlushAsync(cancellationToken);
         }
 
@@ -57,10 +64,17 @@ namespace SolteLio.Messaging.Streams.IO
 
         public override void SetLength(long value) => throw new NotSupportedException();
 
-        public override void Write(byte[] buffer, int offset, int count) => _compressor.Write(buffer, offset, count);
+        public override void Write(byte[] buffer, int offset, int count)
+        {
+            _isWritten = true;
+            _compressor.Write(buffer, offset, count);
+        }
 
         public override Task WriteAsync(byte[] buffer, int offset, int count, CancellationToken cancellationToken)
-            => _compressor.WriteAsync(buffer, offset, count, cancellationToken);
+        {
+            _isWritten = true;
+            return _compressor.WriteAsync(buffer, offset, count, cancellationToken);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -173,7 +173,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
 
                                 await socket.ConnectAsync(endPoint, asyncOptions);
 
-                                stream = disposeScope.Add(() => Guard.New(() => _settings.StreamFactory(socket)).New(x => new XIOPerformanceCounterStream(x, _settings.PerformanceCounterProvider)).Get());
+                                stream = disposeScope.Add(() => Guard.New(() => _settings.StreamFactory(socket)).New(x => new XIOPerformanceCounterStream(x, _settings.PerformanceCounterProvider, false)).Get());
 
                                 // Here the TLS session is with the first hop: the proxy when one
                                 // is used, otherwise the server. Its host name is used for
@@ -349,7 +349,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
                     cancellationToken.ThrowIfCancellationRequested();
 
                     // trim anything we have already read
-                    _receiveBufferStream.MoveRemainingBuffer();
+                    _receiveBufferStream.MoveRemainingBuffer(0);
 
                     // no frame payload left to read
                     if (_remaining == 0)

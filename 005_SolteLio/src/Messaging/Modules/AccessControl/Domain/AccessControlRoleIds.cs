@@ -16,7 +16,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Domain
         /// <summary>
         /// Null serviceId is rejected by the NotNull contract before ToAccount runs.
         /// </summary>
-        public static XAccountId CreateAdministratorRoleId([NotNull] XServerId serviceId)
+        public static XAccountId CreateAdministratorRoleId([NotNull] this XServerId serviceId)
         {
             return serviceId.ToAccount(AdministratorRoleAccount);
         }
@@ -26,7 +26,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Domain
             return serviceId.ToAccount(DisabledUserRoleAccount);
         }
 
-        public static XAccountId CreateUserRoleId([NotNull] XServerId serviceId)
+        public static XAccountId CreateUserRoleId([NotNull] this XServerId serviceId)
         {
             return serviceId.ToAccount(UserRoleAccount);
         }

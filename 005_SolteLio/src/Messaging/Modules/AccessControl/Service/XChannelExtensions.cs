@@ -13,7 +13,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
     {
         public static IAccessControlClient AsAccessControlClient([NotNull] this IXQueryable queryable)
         {
-            Validate.IsNotNull(queryable, nameof(queryable));
+            Validate.Argument.IsNotNull(queryable, nameof(queryable));
 
             // Each call wraps the queryable in a new XChannel, so separate calls get separate
             // state and fault tracking.
@@ -24,7 +24,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 
         public static IAccessControlClient AsAccessControlClient([NotNull] this IXChannel channel)
         {
-            Validate.IsNotNull(channel, nameof(channel));
+            Validate.Argument.IsNotNull(channel, nameof(channel));
 
             return new ChannelClient(channel);
         }
@@ -46,16 +46,16 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
             {
                 // Arguments are checked before the query starts, so a null throws at the call site
                 // rather than surfacing through the returned task.
-                Validate.IsNotNull(request, nameof(request));
-                Validate.IsNotNull(asyncOptions, nameof(asyncOptions));
+                Validate.Argument.IsNotNull(request, nameof(request));
+                Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
                 return _channel.QueryAsync(XFragment<XQuery>.Build.SetRequest(request), asyncOptions);
             }
 
             public Task<XAccessControlContains> ContainsAsync([NotNull] XAccessControlContains request, AsyncOptions asyncOptions)
             {
-                Validate.IsNotNull(request, nameof(request));
-                Validate.IsNotNull(asyncOptions, nameof(asyncOptions));
+                Validate.Argument.IsNotNull(request, nameof(request));
+                Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
                 // The reply payload is cast straight to XAccessControlContains, so a response of
                 // any other type throws InvalidCastException when the task completes instead of
@@ -65,8 +65,8 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 
             public Task RemoveAsync([NotNull] XAccessControlRemove request, AsyncOptions asyncOptions)
             {
-                Validate.IsNotNull(request, nameof(request));
-                Validate.IsNotNull(asyncOptions, nameof(asyncOptions));
+                Validate.Argument.IsNotNull(request, nameof(request));
+                Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
                 // Removal goes out as a set request, the same as AddAsync; only the payload type
                 // tells the two apart.
@@ -79,7 +79,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 
             public IDisposable SubscribeChannelState([NotNull] Action<XChannelState> action)
             {
-                Validate.IsNotNull(action, nameof(action));
+                Validate.Argument.IsNotNull(action, nameof(action));
 
                 // Disposing the returned handle ends only this subscription and leaves the channel
                 // untouched.
@@ -90,7 +90,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 
             public void OnFaulted([NotNull] Action<AggregateException> action)
             {
-                Validate.IsNotNull(action, nameof(action));
+                Validate.Argument.IsNotNull(action, nameof(action));
 
                 _channel.OnFaulted(action);
             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
+using static Validate;
 using SolteLio.Annotations;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Auditing.Protocol;

@@ -1,4 +1,5 @@
 using System;
+using static Validate;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;

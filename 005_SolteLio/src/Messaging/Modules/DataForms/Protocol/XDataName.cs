@@ -50,6 +50,16 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 			return StringComparer.Ordinal.GetHashCode(_value);
 		}
 
+		/// <summary>
+		/// The name's text as written in the form.
+		/// </summary>
+		public string Raw => _value;
+
+		public bool StartsWith(string value)
+		{
+			return _value.StartsWith(value, StringComparison.Ordinal);
+		}
+
 		public override string ToString()
 		{
 			return _value;

@@ -6,6 +6,7 @@ using PostSharp.Patterns.Contracts;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using PostSharp.Extensibility;
+using PostSharp.Patterns.Diagnostics;
 
 namespace SolteLio.Messaging.Modules.Hosting.Service
 {

@@ -17,7 +17,7 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 			Name = "apns_server",
 			Type = "text-single",
 			Label = "The Apple Push Notification Service server the device is registered with",
-			Converter = values => values.FirstOrDefault()
+			Converter = values => (string)values.FirstOrDefault()
 		}.AsSealed();
 
 		/// <summary>
@@ -28,7 +28,7 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 			Name = "apns_device_token",
 			Type = "text-single",
 			Label = "The device token given by the Apple Push Notification Service",
-			Converter = values => values.FirstOrDefault()
+			Converter = values => (string)values.FirstOrDefault()
 		}.AsSealed();
 
 		/// <summary>
@@ -39,7 +39,7 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 			Name = "fcm_registration_id",
 			Type = "text-single",
 			Label = "The registration id given by Firebase Cloud Messaging",
-			Converter = values => values.FirstOrDefault()
+			Converter = values => (string)values.FirstOrDefault()
 		}.AsSealed();
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 			Name = "gcm_registration_id",
 			Type = "text-single",
 			Label = "The registration id given by Google Cloud Messaging",
-			Converter = values => values.FirstOrDefault()
+			Converter = values => (string)values.FirstOrDefault()
 		}.AsSealed();
 	}
 }

@@ -41,7 +41,7 @@ namespace SolteLio.Messaging.Modules.ResultSetManagement.Application
         /// <summary>
         /// Null to or from leaves that address off the query.
         /// </summary>
-        protected RsmPageable([NotNull]IXQueryable queryable, XId to, XId from) 
+        protected RsmPageable([NotNull]IXQueryable queryable, XId to, XId from = null) 
         {
             _to = to;
             _from = from;

@@ -49,7 +49,7 @@ namespace SolteLio.Messaging.Modules.Saml.Protocol
 		[JsonProperty("x.fields")]
 		public XSamlIdentityProviderFormFields Fields
 		{
-			get { return this; }
+			get { return (XSamlIdentityProviderFormFields)this; }
 			set { Set<XDataForm>(value); }
 		}
 

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Saml.Protocol;

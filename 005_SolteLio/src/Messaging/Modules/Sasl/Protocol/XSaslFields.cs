@@ -19,7 +19,7 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol
             Name = "auth_mechanism",
             Type = "hidden",
             Description = "The authentication mechanism to use",
-            Converter = values => values.FirstOrDefault()
+            Converter = values => (string)values.FirstOrDefault()
         }.AsSealed();
 
 
@@ -33,7 +33,7 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol
             Type = "text-private",
             Label = "Password",
             Description = "Your password",
-            Converter = values => values.FirstOrDefault()
+            Converter = values => (string)values.FirstOrDefault()
         }.AsSealed();
     }
 }

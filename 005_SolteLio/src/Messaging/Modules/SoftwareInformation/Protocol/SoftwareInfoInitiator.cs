@@ -1,6 +1,7 @@
 using SolteLio.IO;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Modules.SoftwareInformation.Service;
+using SolteLio.Messaging.Protocols;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Streams;
 using SolteLio.Messaging.Streams.Errors;
@@ -71,12 +72,12 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
         /// <inheritdoc />
         protected override async Task<bool> NegotiateAsyncCore(XElement streamFeature, AsyncOptions asyncOptions)
         {
-            Validate.Argument("streamFeature", streamFeature).IsNamed(XSoftwareInfo.XName);
+            Validate.Argument.IsNamed("streamFeature", streamFeature, XSoftwareInfo.XName);
             // Cancellation is removed so the request and its reply are never separated, which
             // would leave an unread response on the stream.
             asyncOptions = asyncOptions.With(CancellationToken.None);
 
-            var request = XQuery.Build.PublishRequest(_softwareInfo);
+            var request = XSoftwareInfo.Build.PublishRequest(_softwareInfo);
             await Stream.WriteElementAsync(request, asyncOptions);
             // A null read means the peer closed the stream, so this is reported as a remote close
             // rather than as malformed data.

@@ -1,6 +1,7 @@
 using SolteLio.IO;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Modules.SoftwareInformation.Service;
+using SolteLio.Messaging.Protocols;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Streams;
 using SolteLio.Threading.Tasks;

@@ -1,4 +1,5 @@
 using System;
+using static Validate;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -131,15 +132,15 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				// Getters pass execute: false and setters pass execute: true. Reading should not
+				// Getters pass false and setters pass true. Reading should not
 				// create a form, and writing may need one.
-				return XSoftwareInfoFields.Hardware.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.Hardware.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
 				// Every setter passes the same two trailing false flags; keep them the same across
 				// all the properties.
-				XSoftwareInfoFields.Hardware.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.Hardware.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -148,11 +149,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.HardwareRevision.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.HardwareRevision.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.HardwareRevision.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.HardwareRevision.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -161,11 +162,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.OperatingSystem.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.OperatingSystem.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.OperatingSystem.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.OperatingSystem.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -174,11 +175,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.OperatingSystemVersion.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.OperatingSystemVersion.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.OperatingSystemVersion.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.OperatingSystemVersion.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -187,11 +188,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.Software.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.Software.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.Software.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.Software.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -200,11 +201,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.SoftwareId.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.SoftwareId.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.SoftwareId.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.SoftwareId.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 
@@ -213,11 +214,11 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 		{
 			get
 			{
-				return XSoftwareInfoFields.SoftwareVersion.GetValueOrDefault(GetDataForm(execute: false));
+				return XSoftwareInfoFields.SoftwareVersion.GetValueOrDefault(GetDataForm(false));
 			}
 			set
 			{
-				XSoftwareInfoFields.SoftwareVersion.SetValue(GetDataForm(execute: true), value, false, false);
+				XSoftwareInfoFields.SoftwareVersion.SetValue(GetDataForm(true), value, false, false);
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using SolteLio.IO;
 using SolteLio.Messaging.Diagnostics;
 using SolteLio.Messaging.Modules.Sasl.Protocol;
+using SolteLio.Messaging.Protocols;
 using SolteLio.Messaging.Streams;
 using SolteLio.Messaging.Streams.Errors;
 using SolteLio.Net;
@@ -94,7 +95,7 @@ namespace SolteLio.Messaging.Modules.Starttls.Protocol
         /// <inheritdoc />
         protected override async Task<bool> NegotiateAsyncCore(XElement element, AsyncOptions asyncOptions)
         {
-            Validate.Argument("element", element).IsNamed(XStarttls.XName);
+            Validate.Argument.IsNamed("element", element, XStarttls.XName);
             // Cancellation is dropped on purpose: once proceed has been written the peer expects a
             // TLS handshake, and stopping halfway would leave the stream in a state neither side
             // can read.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using static Validate;
 using System.Xml.Linq;
 
 using SolteLio.Annotations;

@@ -88,13 +88,13 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Jwt
          {
             // Reads take the form without write access, so a getter works on a sealed form such as
             // Empty.
-            return JwtFields.NotBefore.GetValueOrDefault(new [] { base.GetDataForm(hasWriteAccess: false) });
+            return JwtFields.NotBefore.GetValueOrDefault(new [] { base.GetDataForm(false) });
          }
          set
          {
             // Writes ask for write access, which a sealed form such as Empty is not expected to
             // grant.
-            JwtFields.NotBefore.SetValue(base.GetDataForm(hasWriteAccess: true), value);
+            JwtFields.NotBefore.SetValue(base.GetDataForm(true), value);
          }
       }
 
@@ -103,11 +103,11 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Jwt
       {
          get
          {
-            return JwtFields.RevokedApplicationId.GetValueOrDefault(new [] { base.GetDataForm(hasWriteAccess: false) });
+            return JwtFields.RevokedApplicationId.GetValueOrDefault(new [] { base.GetDataForm(false) });
          }
          set
          {
-            JwtFields.RevokedApplicationId.SetValue(base.GetDataForm(hasWriteAccess: true), value);
+            JwtFields.RevokedApplicationId.SetValue(base.GetDataForm(true), value);
          }
       }
 
@@ -116,11 +116,11 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Jwt
       {
          get
          {
-            return JwtFields.RevokedDeviceId.GetValueOrDefault(new [] { base.GetDataForm(hasWriteAccess: false) });
+            return JwtFields.RevokedDeviceId.GetValueOrDefault(new [] { base.GetDataForm(false) });
          }
          set
          {
-            JwtFields.RevokedDeviceId.SetValue(base.GetDataForm(hasWriteAccess: true), value);
+            JwtFields.RevokedDeviceId.SetValue(base.GetDataForm(true), value);
          }
       }
 
@@ -129,11 +129,11 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Jwt
       {
          get
          {
-            return JwtFields.RevokedUserId.GetValueOrDefault(new [] { base.GetDataForm(hasWriteAccess: false) });
+            return JwtFields.RevokedUserId.GetValueOrDefault(new [] { base.GetDataForm(false) });
          }
          set
          {
-            JwtFields.RevokedUserId.SetValue(base.GetDataForm(hasWriteAccess: true), value);
+            JwtFields.RevokedUserId.SetValue(base.GetDataForm(true), value);
          }
       }
 

@@ -1,4 +1,5 @@
 using SolteLio.Messaging.Modules.DataForms.Protocol;
+using static Validate;
 
 namespace SolteLio.Messaging.Modules.Sasl.Protocol.Token
 {

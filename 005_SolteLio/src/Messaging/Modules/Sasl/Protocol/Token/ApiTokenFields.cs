@@ -15,7 +15,7 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Token
             Type = "text-single",
             Label = "Name",
             Description = "The name given to this instance",
-            Converter = values => values.FirstOrDefault()
+            Converter = values => (string)values.FirstOrDefault()
         }.AsSealed();
 
         public static readonly XDataField<XStringId> Token = new XDataField<XStringId>
@@ -24,7 +24,7 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Token
             Type = "text-single",
             Label = "Token",
             Description = "An API Token",
-            Converter = values => values.FirstOrDefault()
+            Converter = values => (XStringId)values.FirstOrDefault()
         }.AsSealed();
     }
 }

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using static Validate;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 
 namespace SolteLio.Messaging.Modules.Sasl.Protocol.Token

@@ -1,0 +1,95 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using SolteLio.Messaging;
+using SolteLio.Messaging.Modules.ResourceBinding.Protocol;
+using SolteLio.Messaging.Modules.Sasl.Protocol.Anonymous;
+using SolteLio.Messaging.Stanzas;
+using SolteLio.Messaging.Streams;
+using SolteLio.Messaging.Streams.IO;
+using SolteLio.Threading.Tasks;
+using Xunit;
+
+namespace SolteLio.Tests.Messaging
+{
+    public class XIOStreamTests
+    {
+        private static readonly XName Ping = XName.Get("ping", "urn:test");
+
+        /// <summary>
+        /// The receiving side without STARTTLS, so the streams negotiate SASL, zlib compression and
+        /// binding in the clear over loopback.
+        /// </summary>
+        private class PlainReceiverStream : XIOReceiverStream
+        {
+            public PlainReceiverStream(Stream stream, XReceiverStreamSettings settings) : base(stream, settings)
+            {
+            }
+
+            public override bool SupportsStarttls => false;
+        }
+
+        private class BindProvider : IBindProvider
+        {
+            public Task<XAccountResourceId> BindAsync(XAccountResourceId id, XServerId applicationId, string deviceId, IPAddress ipAddress, AsyncOptions asyncOptions)
+                => Task.FromResult(id);
+
+            public Task<XAccountResourceId> BindAsync(XAccountId id, XServerId applicationId, string deviceId, IPAddress ipAddress, AsyncOptions asyncOptions)
+                => Task.FromResult(id.ToFull("phone"));
+        }
+
+        [Fact]
+        public async Task StreamsOpenOverTcpAndAQueryGetsItsResult()
+        {
+            var server = (XServerId)"example.com";
+            using var rsa = RSA.Create(2048);
+            using var certificate = new CertificateRequest("CN=example.com", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+                .CreateSelfSigned(System.DateTimeOffset.UtcNow.AddDays(-1), System.DateTimeOffset.UtcNow.AddDays(1));
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                using var client = new TcpClient();
+                var accept = listener.AcceptTcpClientAsync();
+                await client.ConnectAsync(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                using var accepted = await accept;
+
+                using var initiator = new XIOInitiatorStream(client.GetStream(), new XInitiatorStreamSettings(server, new AnonymousCredentials()));
+                using var receiver = new PlainReceiverStream(accepted.GetStream(),
+                    new XReceiverStreamSettings(server, certificate, new BindProvider(), new AnonymousAuthenticator(server)));
+
+                await Task.WhenAll(
+                    initiator.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)),
+                    receiver.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)))
+                    .WaitAsync(System.TimeSpan.FromSeconds(30));
+
+                Assert.Equal(XStreamState.Open, initiator.State);
+                Assert.True(initiator.From.IsFull);
+
+                var query = new XQuery { To = server, Id = new XStringId(), Type = "get", RequestOrResponse = new XElement(Ping) };
+                await initiator.WriteAsync(new XStanza[] { query }, AsyncOptions.None);
+
+                var received = (XQuery)(await receiver.ReadAsync(1, AsyncOptions.None)).Single();
+                Assert.Equal(Ping, received.RequestOrResponse.Name);
+                Assert.Equal(initiator.From, received.From);
+
+                await receiver.WriteAsync(new XStanza[] { received.ToResult(new XElement(XName.Get("pong", "urn:test"))) }, AsyncOptions.None);
+
+                var result = (XQuery)(await initiator.ReadAsync(1, AsyncOptions.None).WaitAsync(System.TimeSpan.FromSeconds(30))).Single();
+                Assert.True(result.IsResponse);
+                Assert.Equal(query.Id, result.Id);
+                Assert.Equal("pong", result.RequestOrResponse.Name.LocalName);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
