@@ -7,5 +7,13 @@ namespace SolteLio
 	/// </summary>
 	public abstract class Settings : Sealable
 	{
+		/// <summary>
+		/// Sets a member of these settings; a sealed instance refuses the change.
+		/// </summary>
+		protected void Set<T>(ref T member, T value)
+		{
+			ThrowIfSealed();
+			member = value;
+		}
 	}
 }

@@ -49,6 +49,12 @@ public static class IObservableExtensions
         source.Where(x => x.HasValue).Select(x => x.Value);
 
     /// <summary>
+    /// The values of <paramref name="source"/> equal to <paramref name="value"/>.
+    /// </summary>
+    public static IObservable<T> When<T>([NotNull] this IObservable<T> source, T value) =>
+        source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
+
+    /// <summary>
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
     /// </summary>
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());

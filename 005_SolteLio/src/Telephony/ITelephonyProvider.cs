@@ -11,7 +11,17 @@ namespace SolteLio.Telephony
         Disconnected,
         Initiated,
         Dialing,
-        Connected
+        Connected,
+
+        /// <summary>
+        /// No call: the name the services give <see cref="Disconnected"/>.
+        /// </summary>
+        Idle = Disconnected,
+
+        /// <summary>
+        /// A call is up: the name the screens give <see cref="Connected"/>.
+        /// </summary>
+        Offhook = Connected
     }
 
     public enum PhoneNumberType
