@@ -1,0 +1,25 @@
+using SolteLio.Telephony;
+using Xunit;
+
+namespace SolteLio.Tests.Telephony
+{
+    public class PhoneNumberTests
+    {
+        [Fact]
+        public void NationalNumberTakesTheRegionsCountryCode()
+        {
+            var number = PhoneNumber.Parse("044 668 18 00", "CH");
+
+            Assert.Equal("41", number.CountryCode);
+            Assert.Equal("CH", number.RegionCode);
+            Assert.Equal("+41446681800", number.International);
+            Assert.Equal(number, PhoneNumber.Parse("+41 44 668 18 00"));
+        }
+
+        [Fact]
+        public void TooShortANumberIsRefused()
+        {
+            Assert.False(PhoneNumber.TryParse("+41 12", out _));
+        }
+    }
+}
