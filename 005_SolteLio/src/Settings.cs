@@ -8,7 +8,7 @@ namespace SolteLio
 	public abstract class Settings : Sealable
 	{
 		/// <summary>
-		/// Sets a member of these settings; a sealed instance refuses the change.
+		/// Stores a property's new value; a sealed instance refuses the change.
 		/// </summary>
 		protected void Set<T>(ref T member, T value)
 		{

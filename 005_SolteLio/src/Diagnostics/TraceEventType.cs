@@ -2,10 +2,11 @@ namespace SolteLio.Diagnostics
 {
 	/// <summary>
 	/// Values line up with System.Diagnostics.TraceEventType, so the declaration order does not
-	/// follow the numbers.
+	/// follow the numbers. AssertionFailure has no counterpart there; it takes a free bit.
 	/// </summary>
 	public enum TraceEventType
 	{
+		AssertionFailure = 32,
 		Critical = 1,
 		Error = 2,
 		Information = 8,
@@ -13,10 +14,6 @@ namespace SolteLio.Diagnostics
 		Stop = 512,
 		Trace = 768,
 		Verbose = 16,
-		Warning = 4,
-		/// <summary>
-		/// A failed assertion; it has no counterpart in System.Diagnostics.TraceEventType.
-		/// </summary>
-		AssertionFailure = 0x8000
+		Warning = 4
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Net.NetworkInformation;
 
 namespace SolteLio.Net;
@@ -11,7 +12,7 @@ public static class NetworkInterfaceEx
     {
         // The snapshot is taken once, when the type is first used. The property has no setter, so
         // later adapter changes never appear in it.
-        CachedNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
+        CachedNetworkInterfaces = GetAllNetworkInterfacesFunction();
     }
 
     /// <summary>

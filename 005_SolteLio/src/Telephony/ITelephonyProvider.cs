@@ -13,14 +13,8 @@ namespace SolteLio.Telephony
         Dialing,
         Connected,
 
-        /// <summary>
-        /// No call: the name the services give <see cref="Disconnected"/>.
-        /// </summary>
+        // The phone's own names: no call (idle) and a call going on (off hook).
         Idle = Disconnected,
-
-        /// <summary>
-        /// A call is up: the name the screens give <see cref="Connected"/>.
-        /// </summary>
         Offhook = Connected
     }
 
