@@ -3,6 +3,7 @@ using System.Linq;
 using SolteLio.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
+using static Validate;
 
 namespace // ReSharper disable once CheckNamespace
     SolteLio.SafeZone.Alerts.Protocol

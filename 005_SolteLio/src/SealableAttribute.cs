@@ -18,6 +18,11 @@ namespace SolteLio
 	[AspectRoleDependency(AspectDependencyAction.Order, AspectDependencyPosition.Before, StandardRoles.DataBinding)]
 	public sealed class SealableAttribute : OnMethodBoundaryAspect
 	{
+		/// <summary>
+		/// The attributes whose aspects the class keeps out of the sealed check.
+		/// </summary>
+		public Type[] AttributeExclusions { get; set; }
+
 		/// <inheritdoc />
 		public override bool CompileTimeValidate(MethodBase method)
 		{

@@ -53,6 +53,16 @@ namespace PostSharp.Patterns.Contracts
             => value == null ? CreateArgumentNullException(value, locationName, locationKind) : null;
     }
 
+    /// <summary>Rejects null, and an empty or white-space string.</summary>
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue)]
+    public sealed class RequiredAttribute : LocationContractAttribute, ILocationValidationAspect<object>
+    {
+        protected override string GetErrorMessage() => "{0} is required.";
+
+        public Exception ValidateValue(object value, string locationName, LocationKind locationKind, LocationValidationContext context)
+            => value == null || (value is string text && string.IsNullOrWhiteSpace(text)) ? CreateArgumentNullException(value, locationName, locationKind) : null;
+    }
+
     /// <summary>Rejects values not greater than the bound.</summary>
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue)]
     public sealed class GreaterThanAttribute : LocationContractAttribute, ILocationValidationAspect<long>, ILocationValidationAspect<double>

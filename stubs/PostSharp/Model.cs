@@ -45,6 +45,18 @@ namespace PostSharp.Patterns.Model
     {
     }
 
+    /// <summary>Asks for value equality (Equals/GetHashCode over the fields) on the class.</summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public sealed class EqualityAttribute : Attribute
+    {
+    }
+
+    /// <summary>Asks for reference equality on the class.</summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public sealed class ReferenceEqualityAttribute : Attribute
+    {
+    }
+
     /// <summary>Asks for properties to be provided on the class.</summary>
     [AttributeUsage(AttributeTargets.Class, Inherited = true)]
     public sealed class ProvidePropertiesAttribute : Attribute

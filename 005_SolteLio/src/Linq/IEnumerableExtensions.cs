@@ -35,6 +35,12 @@ namespace SolteLio.Linq
             => new HashSet<TSource>(source).SetEquals(other);
 
         /// <summary>
+        /// The distinct elements other than <paramref name="item"/>, as the set difference with that one item.
+        /// </summary>
+        public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
+            => Enumerable.Except(source, new[] { item });
+
+        /// <summary>
         /// Null items are dropped and order is kept.
         /// </summary>
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);

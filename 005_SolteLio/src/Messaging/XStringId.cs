@@ -39,7 +39,7 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value);
 		}
 
-		public static explicit operator XStringId(XNamespace value)
+		public static implicit operator XStringId(XNamespace value)
 		{
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}

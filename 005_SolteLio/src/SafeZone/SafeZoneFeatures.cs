@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SolteLio.Linq;
 using System;
 using System.Linq;
-using SolteLio.Logging;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.SafeZone.SafeZoneApp.Protocol;

@@ -36,6 +36,11 @@ public static class ISubjectExtensions
     public static void OnNext([NotNull] this ISubject<Unit> subject) => subject.OnNext(Unit.Default);
 
     /// <summary>
+    /// The same signal for an observer that is not a subject (e.g. a WeakSubject).
+    /// </summary>
+    public static void OnNext([NotNull] this IObserver<Unit> observer) => observer.OnNext(Unit.Default);
+
+    /// <summary>
     /// Sends EventArgs.Empty, so observers never see a null args object.
     /// </summary>
     public static void OnNext<TSender>([NotNull] this ISubject<EventPattern<TSender, EventArgs>> subject,

@@ -13,6 +13,7 @@ using SolteLio.Reactive.Subjects;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.AlertDevices
 {

@@ -12,6 +12,15 @@ namespace SolteLio.SafeZone.AlertDevices
         HighGDetectionEnabled = 1 << 0,
         FallDetectionEnabled = 1 << 1,
         FallAndHighGDetectionEnabled = HighGDetectionEnabled | FallDetectionEnabled,
-        All = HighGDetectionEnabled | FallDetectionEnabled
+        All = HighGDetectionEnabled | FallDetectionEnabled,
+
+        // The names the application layer reads: a crash is what high-G detection reports.
+        None = Disabled,
+        Fall = FallDetectionEnabled,
+        FallDetection = FallDetectionEnabled,
+        IncapacitatedFromFall = FallDetectionEnabled,
+        Crash = HighGDetectionEnabled,
+        IncapacitatedFromCrash = HighGDetectionEnabled,
+        FallAndMotionDetection = FallAndHighGDetectionEnabled
     }
 }

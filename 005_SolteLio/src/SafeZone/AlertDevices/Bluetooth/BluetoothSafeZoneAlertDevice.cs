@@ -32,7 +32,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
             // that take it.
             _syncRoot = new object();
 
-            Code.NotNull(settings, nameof(settings));
+            Validate.Argument.IsNotNull(settings, nameof(settings));
 
             //
             // Ensure our settings are immutable
@@ -155,7 +155,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
         public override bool SupportsRenaming => _deviceNameCharacteristic?.CanWrite ?? false;
 
         protected Task ConfigureAsync(AsyncOptions asyncOptions) {
-            Code.NotNull(asyncOptions, nameof(asyncOptions));
+            Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
             return ConfigureAsyncCore(asyncOptions);
         }
@@ -260,7 +260,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
         }
 
         protected Task DiscoverAsync(AsyncOptions asyncOptions) {
-            Code.NotNull(asyncOptions, nameof(asyncOptions));
+            Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
             return DiscoverAsyncCore(asyncOptions);
         }
@@ -309,7 +309,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
         }
 
         protected virtual void OnCharacteristicChanged([NotNull] IBluetoothCharacteristic characteristic) {
-            Code.NotNull(characteristic, nameof(characteristic));
+            Validate.Argument.IsNotNull(characteristic, nameof(characteristic));
 
             if (characteristic.Id == BluetoothCharacteristics.BatteryLevel.Id) {
                 // The level is the first byte of the value, widened to int. A null value clears
@@ -375,7 +375,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
         }
 
         protected Task SubscribeAsync(AsyncOptions asyncOptions) {
-            Code.NotNull(asyncOptions, nameof(asyncOptions));
+            Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
             return SubscribeAsyncCore(asyncOptions);
         }
@@ -398,7 +398,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth {
         }
 
         protected Task UnsubscribeAsync(AsyncOptions asyncOptions) {
-            Code.NotNull(asyncOptions, nameof(asyncOptions));
+            Validate.Argument.IsNotNull(asyncOptions, nameof(asyncOptions));
 
             return UnsubscribeAsyncCore(asyncOptions);
         }

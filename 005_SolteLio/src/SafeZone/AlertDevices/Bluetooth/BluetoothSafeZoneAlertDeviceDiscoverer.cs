@@ -2,7 +2,6 @@ using SolteLio.Bluetooth;
 using SolteLio.Collections.Concurrent;
 using SolteLio.Configuration;
 using SolteLio.Diagnostics;
-using SolteLio.Diagnostics.Aspects;
 using SolteLio.Linq;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading;

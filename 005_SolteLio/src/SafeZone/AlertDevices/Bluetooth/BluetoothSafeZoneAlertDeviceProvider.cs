@@ -6,6 +6,7 @@ using SolteLio.Bluetooth;
 using SolteLio.Diagnostics;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
+using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.SafeZone.AlertDevices.Bluetooth
 {

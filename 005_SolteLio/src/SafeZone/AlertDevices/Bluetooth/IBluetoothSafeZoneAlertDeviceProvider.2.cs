@@ -12,20 +12,7 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth
     /// implementations.
     /// </summary>
     [HasInheritedAttribute]
-    public interface IBluetoothSafeZoneAlertDeviceProvider
+    public partial interface IBluetoothSafeZoneAlertDeviceProvider
     {
-        string DeviceType { get; }
-
-        /// <summary>
-        /// Bluetooth service identifiers used to recognise devices this provider handles.
-        /// </summary>
-        IEnumerable<Guid> ServiceIds { get; }
-
-        /// <summary>
-        /// The settings must not be null in both the synchronous and asynchronous form.
-        /// </summary>
-        ISafeZoneAlertDevice Create([NotNull] BluetoothSafeZoneAlertDeviceSettings settings);
-
-        Task<ISafeZoneAlertDevice> CreateAsync([NotNull] BluetoothSafeZoneAlertDeviceSettings settings, AsyncOptions asyncOptions);
     }
 }

@@ -9,13 +9,13 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth
     /// Implemented once per supported alert device kind; the discoverer picks one by stored
     /// DeviceType or by trying each in turn.
     /// </summary>
-    public interface IBluetoothSafeZoneAlertDeviceProvider
+    public partial interface IBluetoothSafeZoneAlertDeviceProvider
     {
         /// <summary>
         /// Gets the bluetooth service ids supported by <see cref="IBluetoothSafeZoneAlertDeviceProvider" />.
         /// </summary>
         /// <value>The bluetooth service ids.</value>
-        IReadOnlyList<Guid> ServiceIds { get; }
+        IEnumerable<Guid> ServiceIds { get; }
 
         string DeviceType { get; }
 

@@ -1,4 +1,3 @@
-using SolteLio.SafeZone.Alerts.Activation;
 
 namespace SolteLio.SafeZone.Alerts.Application
 {

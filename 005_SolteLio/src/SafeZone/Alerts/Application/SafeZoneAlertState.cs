@@ -12,6 +12,14 @@ namespace SolteLio.SafeZone.Alerts.Application
         AwaitingAcknowledgement,
         Acknowledged,
         Resolved,
-        Canceling
+        Canceling,
+
+        // The names the application layer reads for the same stages.
+        None = Inactive,
+        Getting = GettingLocation,
+        Locating = GettingLocation,
+        Sending = SendingLocation,
+        Sent = AwaitingAcknowledgement,
+        Acknowledging = AwaitingAcknowledgement
     }
 }

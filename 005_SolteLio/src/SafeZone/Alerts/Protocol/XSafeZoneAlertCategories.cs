@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Messaging;
+using SolteLio.Annotations;
 
 namespace SolteLio.SafeZone.Alerts.Protocol
 {

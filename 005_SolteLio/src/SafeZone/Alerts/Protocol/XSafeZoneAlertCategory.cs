@@ -1,6 +1,7 @@
 using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
+using SolteLio.Annotations;
 
 namespace SolteLio.SafeZone.Alerts.Protocol
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Core.Protocol;
+using SolteLio.Annotations;
 
 namespace SolteLio.SafeZone.Alerts.Protocol
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SolteLio.Diagnostics;
 using SolteLio.Collections.Generic;
 using SolteLio.Threading.Tasks;
-using SolteLio.Variables.Attributes;
 
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;

@@ -6,7 +6,6 @@ using SolteLio.Collections.Generic;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.DiscoInfo.Protocol;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Modules.UserLocation.Protocol;
 using SolteLio.SafeZone.Assets.Protocol;

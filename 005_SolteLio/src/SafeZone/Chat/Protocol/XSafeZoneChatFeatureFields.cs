@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SolteLio.Collections;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.DataLayouts.Protocol;
 
 namespace SolteLio.SafeZone.Chat.Protocol;
 

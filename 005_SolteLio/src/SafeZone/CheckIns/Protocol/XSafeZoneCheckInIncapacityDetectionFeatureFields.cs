@@ -1,8 +1,6 @@
 using System.Linq;
 using SolteLio.Messaging.Modules.DataForms;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.Feature.Protocol;
-using SolteLio.Messaging.Modules.Navigation.Protocol;
 
 namespace SolteLio.SafeZone.CheckIns.Protocol
 {

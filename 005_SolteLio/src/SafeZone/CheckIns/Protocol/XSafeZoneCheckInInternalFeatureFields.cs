@@ -2,8 +2,6 @@ using System.Linq;
 using SolteLio.Messaging.Modules.DataForms;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.DataForms.Protocol.Validation;
-using SolteLio.Messaging.Modules.Feature.Protocol;
-using SolteLio.Messaging.Modules.Navigation.Protocol;
 using NotNullAttribute = SolteLio.Annotations.NotNullAttribute;
 
 namespace SolteLio.SafeZone.CheckIns.Protocol

@@ -38,7 +38,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		/// </summary>
 		public static XQuery GetRequest(this XBuilder<XSafeZoneCheckInHistory> builder, XSafeZoneCheckInHistory history, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.GetRequest(history, to, from);
+			return XFragment<XQuery>.Build.GetRequest(history, to, from);
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		public static XQuery GetRequest(this XBuilder<XSafeZoneCheckInHistory> builder, XServerId safeZoneId,
 			DateTimeOffset startTimestamp, DateTimeOffset? endTimestamp, XTags tags, XRsmSet rsmSet, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.GetRequest(XBuilder<XSafeZoneCheckInHistory>.Build
+			return XFragment<XQuery>.Build.GetRequest(XFragment<XSafeZoneCheckInHistory>.Build
 				.Get(safeZoneId, startTimestamp, endTimestamp, tags, rsmSet), to, from);
 		}
 		#endregion
@@ -115,17 +115,17 @@ namespace SolteLio.SafeZone.CheckIns.Service
 
 		public static XQuery CheckInRequest(this XBuilder<XSafeZoneCheckIn> builder, XGeoLocation location, DateTimeOffset? escalateTimestamp, XStringId escalateId, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(XBuilder<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId), to, from);
+			return XFragment<XQuery>.Build.SetRequest(XFragment<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId), to, from);
 		}
 
 		public static XQuery CheckInRequest(this XBuilder<XSafeZoneCheckIn> builder, XGeoLocation location, DateTimeOffset? escalateTimestamp, XStringId escalateId, bool isAuto, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(XBuilder<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId, isAuto), to, from);
+			return XFragment<XQuery>.Build.SetRequest(XFragment<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId, isAuto), to, from);
 		}
 
 		public static XQuery CheckInRequest(this XBuilder<XSafeZoneCheckIn> builder, XGeoLocation location, DateTimeOffset? escalateTimestamp, XStringId escalateId, bool isAuto, string userNote, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(XBuilder<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId, isAuto, userNote), to, from);
+			return XFragment<XQuery>.Build.SetRequest(XFragment<XSafeZoneCheckIn>.Build.CheckIn(location, escalateTimestamp, escalateId, isAuto, userNote), to, from);
 		}
 
 		/// <summary>
@@ -134,12 +134,12 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		/// </summary>
 		public static XQuery CheckInRequest(this XBuilder<XSafeZoneCheckIn> builder, XSafeZoneCheckIn checkIn, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(checkIn, to, from);
+			return XFragment<XQuery>.Build.SetRequest(checkIn, to, from);
 		}
 
 		public static XQuery CheckInRequest(this XBuilder<XSafeZoneCheckIn> builder, XGeoLocation location, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(XBuilder<XSafeZoneCheckIn>.Build.CheckIn(location), to, from);
+			return XFragment<XQuery>.Build.SetRequest(XFragment<XSafeZoneCheckIn>.Build.CheckIn(location), to, from);
 		}
 		#endregion
 
@@ -163,7 +163,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		public static XQuery GetRequest(this XBuilder<XSafeZoneCheckInSessions> builder, XServerId safeZoneId,
 			DateTimeOffset startTimestamp, DateTimeOffset endTimestamp, XTags tags, XRsmSet rsmSet, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.GetRequest(XBuilder<XSafeZoneCheckInSessions>.Build
+			return XFragment<XQuery>.Build.GetRequest(XFragment<XSafeZoneCheckInSessions>.Build
 				.Get(safeZoneId, startTimestamp, endTimestamp, tags, rsmSet), to, from);
 		}
 		#endregion
@@ -191,12 +191,12 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		}
 		public static XQuery GetRequest(this XBuilder<XSafeZoneCheckIns> builder, XServerId safeZoneId, XRsmSet rsmSet, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.GetRequest(XBuilder<XSafeZoneCheckIns>.Build.Get(safeZoneId, rsmSet), to, from);
+			return XFragment<XQuery>.Build.GetRequest(XFragment<XSafeZoneCheckIns>.Build.Get(safeZoneId, rsmSet), to, from);
 		}
 
 		public static XQuery GetRequest(this XBuilder<XSafeZoneCheckIns> builder, XServerId safeZoneId, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.GetRequest(XBuilder<XSafeZoneCheckIns>.Build.Get(safeZoneId), to, from);
+			return XFragment<XQuery>.Build.GetRequest(XFragment<XSafeZoneCheckIns>.Build.Get(safeZoneId), to, from);
 		}
 		#endregion
 
@@ -214,7 +214,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 
 		public static XQuery CheckOutRequest(this XBuilder<XSafeZoneCheckOut> builder, XId to = null, XId from = null)
 		{
-			return XBuilder<XQuery>.Build.SetRequest(XBuilder<XSafeZoneCheckOut>.Build.CheckOut(), to, from);
+			return XFragment<XQuery>.Build.SetRequest(XFragment<XSafeZoneCheckOut>.Build.CheckOut(), to, from);
 		}
 		#endregion
 	}

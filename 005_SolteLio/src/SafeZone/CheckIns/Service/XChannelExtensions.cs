@@ -1,6 +1,5 @@
 using System;
 using SolteLio.Diagnostics;
-using SolteLio.Messaging.Binding;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Stanzas;
 using System.Reactive;

@@ -5,6 +5,7 @@ using SolteLio.Messaging;
 using SolteLio.SafeZone.Core.Protocol;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Patterns.Model;
+using SolteLio.Annotations;
 
 namespace SolteLio.SafeZone.Core.Application
 {

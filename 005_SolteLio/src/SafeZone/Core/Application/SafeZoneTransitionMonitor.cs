@@ -9,7 +9,6 @@ using SolteLio.Linq;
 using SolteLio.Messaging.Storage;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.Reactive.Subjects;
-using SolteLio.Reactive.Tasks;
 using SolteLio.SafeZone.Core.Protocol;
 using SolteLio.Threading.Tasks;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SolteLio.Core;
 using SolteLio.Linq;
 using SolteLio.SafeZone.Core.Protocol;
 using PostSharp.Patterns.Contracts;

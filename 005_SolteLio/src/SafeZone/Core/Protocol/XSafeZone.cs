@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.Core.Domain;
-using SolteLio.SafeZone.Core.Enums;
 using NotNullAttribute = PostSharp.Patterns.Contracts.NotNullAttribute;
 
 namespace SolteLio.SafeZone.Core.Protocol

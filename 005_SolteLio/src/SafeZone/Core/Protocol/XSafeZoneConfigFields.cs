@@ -21,10 +21,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a alliance type.
 	/// </summary>
-	public static readonly XDataField<string> AllianceType = new()
+	public static readonly XDataField<string> AllianceType = new XDataField<string>()
 	{
 		Name = "alliance_type",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Alliance Type",
 		Description = "The Alliance type (Open or Closed)",
 		Options = new[]
@@ -39,10 +39,10 @@ public static class XSafeZoneConfigFields
 	/// Gets the <see cref="XDataField{T}" /> containing a flag indicating if visitors should be allowed to authenticate
 	/// with any email address.
 	/// </summary>
-	public static readonly XDataField<bool?> AllowVisitorEmailDomains = new()
+	public static readonly XDataField<bool?> AllowVisitorEmailDomains = new XDataField<bool?>()
 	{
 		Name = "allow_visitor_email_domains",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Allow visitor email domains",
 		Description =
 			$"Whether to allow visitors to sign up with any email domain while inside this SafeZone",
@@ -52,10 +52,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a flag if the regions in this safezone are exclusive of other safezones.
 	/// </summary>
-	public static readonly XDataField<bool?> AreRegionsExclusive = new()
+	public static readonly XDataField<bool?> AreRegionsExclusive = new XDataField<bool?>()
 	{
 		Name = "exclusive_regions",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Exclusive Regions",
 		Description =
 			$"Do regions in this safezone allow alerts to also be raised in overlapping regions of lesser priority?",
@@ -65,10 +65,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the 3-letter ISO 4217 currency code for the organization.
 	/// </summary>
-	public static readonly XDataField<string> Currency = new()
+	public static readonly XDataField<string> Currency = new XDataField<string>()
 	{
 		Name = "currency",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Currency",
 		Description =
 			$"The ISO 4217 currency symbol to use for this SafeZone",
@@ -78,10 +78,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the default language for the SafeZone.
 	/// </summary>
-	public static readonly XDataField<string?> DefaultLanguage = new()
+	public static readonly XDataField<string?> DefaultLanguage = new XDataField<string?>()
 	{
 		Name = "default_language",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Default language",
 		Description =
 			$"The default language to use when for unspecified or incompatible language preferences",
@@ -91,10 +91,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a alliance display name.
 	/// </summary>
-	public static readonly XDataField<string> DisplayName = new()
+	public static readonly XDataField<string> DisplayName = new XDataField<string>()
 	{
 		Name = "display_name",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Display name",
 		Description = "The name of the SafeZone that is displayed in the user interface",
 		IsRequired = true,
@@ -104,10 +104,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the email domains this organization is restricted to.
 	/// </summary>
-	public static readonly XDataField<IEnumerable<DomainName>> EmailDomains = new()
+	public static readonly XDataField<IEnumerable<DomainName>> EmailDomains = new XDataField<IEnumerable<DomainName>>()
 	{
 		Name = "email_domains",
-		Type = XDataFormFieldType.TextMulti,
+		Type = XDataFieldTypes.TextMultiple,
 		Label = "Email domains",
 		Description =
 			$"The email domains to restrict new user access to this SafeZone",
@@ -125,10 +125,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the url of an end user license agreement for the organization.
 	/// </summary>
-	public static readonly XDataField<Uri?> EulaUrl = new()
+	public static readonly XDataField<Uri?> EulaUrl = new XDataField<Uri?>()
 	{
 		Name = "eula_url",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "EULA URL",
 		Description =
 			$"The URL of the end user license agreement for this SafeZone",
@@ -138,10 +138,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the safezone full name.
 	/// </summary>
-	public static readonly XDataField<string> FullName = new()
+	public static readonly XDataField<string> FullName = new XDataField<string>()
 	{
 		Name = "full_name",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Full name",
 		Description = "The full name of the organization",
 		Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
@@ -150,10 +150,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a flag if this SafeZone is disabled.
 	/// </summary>
-	public static readonly XDataField<bool?> IsDisabled = new()
+	public static readonly XDataField<bool?> IsDisabled = new XDataField<bool?>()
 	{
 		Name = "disabled",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Disabled",
 		Description = "Is this SafeZone disabled",
 		Converter = (IEnumerable<XDataValue> values) => (bool?)values.FirstOrDefault()
@@ -162,10 +162,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a flag if this SafeZone is hidden.
 	/// </summary>
-	public static readonly XDataField<bool?> IsHidden = new()
+	public static readonly XDataField<bool?> IsHidden = new XDataField<bool?>()
 	{
 		Name = "hidden",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Hidden",
 		Description = "Is this SafeZone hidden from unregistered users",
 		Converter = (IEnumerable<XDataValue> values) => (bool?)values.FirstOrDefault()
@@ -174,10 +174,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the maximum location accuracy allowed for this SafeZone.
 	/// </summary>
-	public static readonly XDataField<int?> MaxAccuracy = new()
+	public static readonly XDataField<int?> MaxAccuracy = new XDataField<int?>()
 	{
 		Name = "max_accuracy",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Max Accuracy",
 		Description = "The maximum location accuracy allowed when determining if a location is inside the SafeZone",
 		Validate = new XDataValidate() { Basic = new XDataValidateBasic() { }, DataType = "xs:int" },
@@ -187,10 +187,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a Medical Responder term.
 	/// </summary>
-	public static readonly XDataField<string> MedicalResponderTerm = new()
+	public static readonly XDataField<string> MedicalResponderTerm = new XDataField<string>()
 	{
 		Name = "medical_responder_term",
-		Type = XDataFormFieldType.ListSingle,
+		Type = XDataFieldTypes.ListSingle,
 		Label = "Medical Responder term",
 		Options = new[]
 		{
@@ -210,10 +210,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a alliance priority.
 	/// </summary>
-	public static readonly XDataField<int?> Priority = new()
+	public static readonly XDataField<int?> Priority = new XDataField<int?>()
 	{
 		Name = "priority",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Priority",
 		Description = "Determines the order in which overlapping SafeZones are processed (highest first)",
 		Validate = new XDataValidate() { Basic = new XDataValidateBasic() { }, DataType = "xs:int" },
@@ -223,10 +223,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a security responder term.
 	/// </summary>
-	public static readonly XDataField<string> SecurityResponderTerm = new()
+	public static readonly XDataField<string> SecurityResponderTerm = new XDataField<string>()
 	{
 		Name = "security_responder_term",
-		Type = XDataFormFieldType.ListSingle,
+		Type = XDataFieldTypes.ListSingle,
 		Label = "Security Responder term",
 		Options = new[]
 		{
@@ -246,10 +246,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the safezone short name.
 	/// </summary>
-	public static readonly XDataField<string> ShortName = new()
+	public static readonly XDataField<string> ShortName = new XDataField<string>()
 	{
 		Name = "short_name",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Short name",
 		Description = "The short name for the organization, such as an acronym or abbreviation",
 		Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
@@ -258,10 +258,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the subdomain value for this SafeZone.
 	/// </summary>
-	public static readonly XDataField<string> Subdomain = new()
+	public static readonly XDataField<string> Subdomain = new XDataField<string>()
 	{
 		Name = "subdomain",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Subdomain",
 		Description = "The subdomain this SafeZone is accessible from",
 		Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
@@ -270,10 +270,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the timezone property of the organization.
 	/// </summary>
-	public static readonly XDataField<string?> TimeZone = new()
+	public static readonly XDataField<string?> TimeZone = new XDataField<string?>()
 	{
 		Name = "timezone",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "TimeZone",
 		Description = "The default timezone for all regions within this safezone",
 		Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
@@ -282,10 +282,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing the language property of the organization.
 	/// </summary>
-	public static readonly XDataField<string?> Language = new()
+	public static readonly XDataField<string?> Language = new XDataField<string?>()
 	{
 		Name = "language",
-		Type = XDataFormFieldType.TextSingle,
+		Type = XDataFieldTypes.TextSingle,
 		Label = "Language",
 		Description = "The default language for all regions within this safezone",
 		Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
@@ -294,10 +294,10 @@ public static class XSafeZoneConfigFields
 	/// <summary>
 	/// Gets the <see cref="XDataField{T}" /> containing a flag indicating if the MobilePhoneConditions is required for this SafeZone.
 	/// </summary>
-	public static readonly XDataField<bool?> IsMobilePhoneConditionsRequired = new()
+	public static readonly XDataField<bool?> IsMobilePhoneConditionsRequired = new XDataField<bool?>()
 	{
 		Name = "is_mobile_phone_conditions_required",
-		Type = XDataFormFieldType.Boolean,
+		Type = XDataFieldTypes.Boolean,
 		Label = "Mobile phone conditions required",
 		Description =
 			$"Whether to display the mobile phone SMS conditions text (overrides data center configuration)",

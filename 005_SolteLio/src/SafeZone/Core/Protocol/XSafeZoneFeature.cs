@@ -6,7 +6,6 @@ namespace SolteLio.SafeZone.Core.Protocol
 	using SolteLio.Linq;
 	using SolteLio.Messaging;
 	using SolteLio.Messaging.Modules.DataForms.Protocol;
-	using SolteLio.Messaging.Security.Protocol;
 
 	/// <summary>
 	/// Base for named safe zone features. Each feature may hold one data form, overrides, and an

@@ -7,6 +7,7 @@ using SolteLio.Net;
 using SolteLio.Xml.Linq;
 using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.SafeZone.Core.Protocol;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.Core.Protocol
 {

@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.Xml.Linq;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.Core.Protocol
 {

@@ -8,6 +8,7 @@ using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.Tags.Domain;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.Core.Protocol;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.Core.Protocol
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
 using SolteLio.Messaging;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.Core.Protocol
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Core.Protocol;
+using PostSharp.Extensibility;
 
 namespace SolteLio.SafeZone.Core.Protocol
 {

@@ -1,6 +1,5 @@
 using PostSharp.Patterns.Contracts;
 using SolteLio.Messaging;
-using SolteLio.SafeZone.Domain;
 
 namespace SolteLio.SafeZone.Locations.Domain
 {

@@ -3,16 +3,13 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
-using SolteLio.AppFramework.Diagnostics;
 using SolteLio.Collections;
 using SolteLio.Collections.Concurrent;
 using SolteLio.Diagnostics;
-using SolteLio.Faults;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Reactive;
-using SolteLio.Reactive.Obtainables;
 using SolteLio.Reactive.Subjects;
 using SolteLio.SafeZone.Maps.Protocol;
 using SolteLio.SafeZone.Maps.Service;
@@ -20,7 +17,6 @@ using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using SolteLio.Geography;
 using SolteLio.Geography.Maps;
-using SolteLio.Protocol;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.SafeZone.Maps.Domain

@@ -1,6 +1,5 @@
 using System.Xml.Linq;
 using SolteLio.Messaging;
-using SolteLio.Messaging.Net.Directory.Protocol;
 
 namespace SolteLio.SafeZone.Maps.Protocol
 {

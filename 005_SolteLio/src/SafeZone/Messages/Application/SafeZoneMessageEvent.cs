@@ -1,7 +1,5 @@
 using System;
 using SolteLio.Messaging;
-using SolteLio.Messaging.IO;
-using SolteLio.Messaging.UserNotifications;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.SafeZone.Messages.Domain;
 using SolteLio.SafeZone.Messages.Protocol;

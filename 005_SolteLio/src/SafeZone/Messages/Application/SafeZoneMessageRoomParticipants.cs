@@ -12,6 +12,7 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
 using SolteLio.Threading.Tasks;
+using PostSharp.Patterns.Diagnostics;
 
 namespace SolteLio.SafeZone.Messages.Application {
 	/// <summary>

@@ -10,14 +10,11 @@ namespace SolteLio.SafeZone.Messages.Application
     using Collections.Generic;
     using Diagnostics;
     using Linq;
-    using Logging;
     using Messaging;
     using Messaging.Channels;
     using Messaging.Modules.PublishSubscribe.Protocol.Events;
     using Messaging.Stanzas;
     using Messaging.Stanzas.Errors;
-    using Messaging.Stanzas.Results.Protocol;
-    using Messaging.Stanzas.Results.Protocol.Conditions;
     using Net.Http;
     using PostSharp.Aspects;
     using PostSharp.Patterns.Contracts;
@@ -27,6 +24,7 @@ namespace SolteLio.SafeZone.Messages.Application
     using Service;
     using Threading;
     using Threading.Tasks;
+    using NotNullAttribute = PostSharp.Patterns.Contracts.NotNullAttribute;
 
     public class SafeZoneMessageRoomState : ObservablePropertyObject
     {

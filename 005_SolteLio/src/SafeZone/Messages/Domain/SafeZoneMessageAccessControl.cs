@@ -1,6 +1,5 @@
 using SolteLio.ComponentModel;
 using SolteLio.Messaging;
-using SolteLio.Messaging.IO;
 using SolteLio.Messaging.Modules.PublishSubscribe.Service;
 using PostSharp.Patterns.Contracts;
 

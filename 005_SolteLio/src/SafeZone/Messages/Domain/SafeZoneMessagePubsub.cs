@@ -1,7 +1,6 @@
 using SolteLio.ComponentModel;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Messages.Protocol;
-using SolteLio.Messaging.IO;
 using SolteLio.Messaging.Modules.PublishSubscribe.Service;
 using PostSharp.Patterns.Contracts;
 

@@ -4,7 +4,6 @@ namespace SolteLio.SafeZone.Messages.Protocol
     using SolteLio.Messaging.Modules.DataForms.Protocol;
     using SolteLio.Messaging.Modules.Tags.Protocol;
     using SolteLio.Messaging.Stanzas;
-    using SolteLio.Messaging.Streams.Xmpp.Stanzas;
     using SolteLio.SafeZone.Messages.Service;
     using System;
     using System.Xml.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using SolteLio.Messaging;
-using SolteLio.Messaging.IO;
 
 namespace SolteLio.SafeZone.Messages.Protocol
 {

@@ -7,6 +7,7 @@ using SolteLio.Messaging.Modules.ResultSetManagement.Application;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.SafeZone.Messages.Protocol;
 using SolteLio.Xml.Linq;
+using static Validate;
 
 namespace SolteLio.SafeZone.Messages.Service
 {

@@ -9,12 +9,10 @@ using SolteLio.Diagnostics;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Http;
-using SolteLio.Messaging.Linq;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Reflection;
 using SolteLio.SafeZone.Messages.Protocol;
 using SolteLio.Threading.Tasks;
-using SolteLio.Threading.Tasks.Linq;
 using Newtonsoft.Json;
 using IXChannel = SolteLio.Messaging.Channels.IXChannel;
 

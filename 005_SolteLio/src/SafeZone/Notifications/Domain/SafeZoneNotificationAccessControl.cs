@@ -1,5 +1,6 @@
 using SolteLio.Annotations;
 using SolteLio.Messaging;
+using static Validate;
 
 namespace SolteLio.SafeZone.Notifications.Domain
 {

@@ -1,5 +1,6 @@
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Notifications.Protocol;
+using static Validate;
 
 namespace SolteLio.SafeZone.Notifications.Domain
 {

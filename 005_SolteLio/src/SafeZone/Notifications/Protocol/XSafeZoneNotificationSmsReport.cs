@@ -1,6 +1,5 @@
 using System.Xml.Linq;
 using SolteLio.Messaging;
-using SolteLio.Messaging.Exceptions;
 
 namespace SolteLio.SafeZone.Notifications.Protocol
 {

@@ -5,7 +5,6 @@ using SolteLio.Annotations;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
-using SolteLio.Messaging.Modules.Templates.Protocol;
 using Newtonsoft.Json;
 using static SolteLio.SafeZone.Notifications.Protocol.XSafeZoneNotificationNames;
 using static SolteLio.SafeZone.Notifications.Protocol.XSafeZoneNotificationTags;

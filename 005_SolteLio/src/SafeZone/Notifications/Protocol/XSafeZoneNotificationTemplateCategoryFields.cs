@@ -6,6 +6,7 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Xml.Linq;
 using Newtonsoft.Json;
+using static Validate;
 
 namespace SolteLio.SafeZone.Notifications.Protocol
 {

@@ -28,7 +28,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             AcknowledgeTimeout = new XDataField<int?>
             {
                 Name = "acknowledge_timeout",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Acknowledge Timeout",
                 Description = "The amount of time (in seconds) to notify the user that there was a problem waiting for the alert to be acknowledged",
                 Validate = new XDataValidate
@@ -46,7 +46,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             AutoCall = new XDataField<bool?>
             {
                 Name = "auto_call",
-                Type = XDataType.Boolean,
+                Type = XDataFieldTypes.Boolean,
                 Label = "Auto Call",
                 Description = "Whether or not to automatically initiate a phone call to the configured security number, if available",
                 Converter = values => values.FirstOrDefault()
@@ -59,7 +59,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             AutoCallDelay = new XDataField<int?>
             {
                 Name = "auto_call_delay",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Auto Call",
                 Description = "The amount of time (in seconds) to wait after raising an alert before automatically calling the configured security number",
                 Validate = new XDataValidate
@@ -78,7 +78,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             ButtonTextShort = new XDataField<string>
             {
                 Name = "button_text_short",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Button Text (Short)",
                 Description = "The text to display on the alert button (no more than 10 characters)",
                 Validate = new XDataValidate
@@ -100,7 +100,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             DuressPhone = new XDataField<string>
             {
                 Name = "duress_phone",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Duress Phone",
                 Description = "The phone number used when the 'Call' button is used in DuressCall",
                 Converter = values => values.FirstOrDefault(),
@@ -118,7 +118,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             FirstAidPhone = new XDataField<string>
             {
                 Name = "firstaid_phone",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "FirstAid Phone",
                 Description = "The phone number used when the 'Call' button is used in FirstAidCall",
                 Converter = values => values.FirstOrDefault(),
@@ -136,7 +136,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             HelpPhone = new XDataField<string>
             {
                 Name = "help_phone",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Help Phone",
                 Description = "The phone number used when the 'Call' button is used in HelpCall",
                 Converter = values => values.FirstOrDefault(),
@@ -154,7 +154,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             LocationTimeout = new XDataField<int?>
             {
                 Name = "location_timeout",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Location Timeout",
                 Description = "The amount of time (in seconds) to notify the user that there was a problem obtaining the devices location",
                 Validate = new XDataValidate
@@ -173,7 +173,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             Mode = new XDataField<string>
             {
                 Name = "mode",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Button Mode",
                 Description = "The behaviour of the application when pressing a button.",
                 Converter = values => values.FirstOrDefault()
@@ -187,7 +187,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             RecommendEmergency = new XDataField<bool?>
             {
                 Name = "recommend_emergency",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Recommend Emergency",
                 Description = "Whether or not to display the prompt to recommend making a call to emergency services rather than raising an alert with security",
                 Converter = values => values.FirstOrDefault()
@@ -197,7 +197,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             RecommendEmergencyTimeout = new XDataField<int?>
             {
                 Name = "recommend_emergency_timeout",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Recommend Emergency Timeout",
                 Description = "The amount of time (in seconds) to display the recommendation to call emergency before automatically raising an alert to security",
                 Validate = new XDataValidate
@@ -212,7 +212,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             SendTimeout = new XDataField<int?>
             {
                 Name = "send_timeout",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Send Timeout",
                 Description = "The amount of time (in seconds) to notify the user that there was a problem sending the alert",
                 Validate = new XDataValidate

@@ -17,7 +17,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             Url = new XDataField<Uri>
             {
                 Name = "url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Url",
                 Description = "The url to the public bus tracking page",
                 Converter = values => values.FirstOrDefault()

@@ -19,7 +19,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             ActionButton1ModeId = new XDataField<XStringId>
             {
                 Name = "action_button_1_mode_id",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Action Button 1 Mode",
                 Description = "Mode for Action Button 1 in SafeZone app",
                 Converter = values => values.FirstOrDefault()
@@ -32,7 +32,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             ActionButton1PreselectedTipCategory = new XDataField<XStringId>
             {
                 Name = "action_button_1_preselected_tip_category",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Action Button 1 Preselected Tip Category",
                 Description = "The tip category to use when Action Button 1 is configured to have a preselected tip category",
                 Converter = values => values.FirstOrDefault()
@@ -42,7 +42,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             ActionButton1PreselectedTipCategoryText = new XDataField<string>
             {
                 Name = "action_button_1_preselected_tip_category_text",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Action Button 1 Preselected Tip Category Text",
                 Description = "The text to display on the Action Button 1 when it is configured to have a preselected tip category",
                 Converter = values => values.FirstOrDefault()
@@ -56,7 +56,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             ActionButton1WellBeingUrl = new XDataField<Uri>
             {
                 Name = "action_button_1_well_being_url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Action Button 1 Wellbeing Information URL",
                 Description = "The url the user is directed to from Action Button 1 when it is configured to show the Wellbeing button",
                 Converter = values => values.FirstOrDefault()

@@ -19,7 +19,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             InRegionUrl = new XDataField<Uri>
             {
                 Name = "url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Default SafeZone Information URL (in-region)",
                 Description = "The url to display under the information menu item in SafeZoneApp",
                 Converter = values => values.FirstOrDefault()
@@ -32,7 +32,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             OutOfRegionUrl = new XDataField<Uri>
             {
                 Name = "out_of_region_url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "SafeZone Information URL (out of Region)",
                 Description = "The url to display under the information menu item in SafeZoneApp",
                 Converter = values => values.FirstOrDefault()

@@ -17,7 +17,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             BannerUrl = new XDataField<Uri>
             {
                 Name = "banner_url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Banner Image Url",
                 Description = "A url to an image that is displayed in the banner on the main screen of SafeZoneApp",
                 Validate = new Messaging.Modules.DataForms.Protocol.Validation.XDataValidate
@@ -35,7 +35,7 @@ namespace SolteLio.SafeZone.SafeZoneApp.Protocol
             SplashUrl = new XDataField<Uri>
             {
                 Name = "splash_url",
-                Type = XDataType.TextSingle,
+                Type = XDataFieldTypes.TextSingle,
                 Label = "Splash Screen Image Url",
                 Description = "A url to an image that is displayed as the splash screen in SafeZoneApp",
                 Validate = new Messaging.Modules.DataForms.Protocol.Validation.XDataValidate

@@ -3,7 +3,6 @@ using System;
 using Newtonsoft.Json;
 
 using SolteLio.Messaging;
-using SolteLio.Messaging.Protocol;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.SafeZone.Sms.Protocol;
 

@@ -7,7 +7,6 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.SafeZone.Streams.Protocol;
 using System.Xml.Linq;
-using SolteLio.Messaging.Modules.RTLS.Protocol;
 
 namespace SolteLio.SafeZone.Streams.Protocol
 {

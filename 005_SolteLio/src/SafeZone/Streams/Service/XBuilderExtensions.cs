@@ -6,6 +6,7 @@ using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.SafeZone.Streams.Domain;
 using SolteLio.SafeZone.Streams.Protocol;
+using static Validate;
 
 namespace SolteLio.SafeZone.Streams.Service
 {

@@ -10,6 +10,7 @@ using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.Streams.Protocol;
 using SolteLio.Threading.Tasks;
+using static Validate;
 
 namespace SolteLio.SafeZone.Streams.Service
 {

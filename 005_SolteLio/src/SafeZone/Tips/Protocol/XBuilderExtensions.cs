@@ -3,7 +3,6 @@ using System.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
-using SolteLio.SafeZone.Core.Utilities;
 
 #pragma warning disable 612 // Method or field is obsolete
 

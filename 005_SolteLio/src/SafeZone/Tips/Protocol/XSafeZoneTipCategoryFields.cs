@@ -2,7 +2,6 @@ namespace SolteLio.SafeZone.Tips.Protocol
 {
 	using System.Linq;
 	using SolteLio.Messaging.Modules.DataForms.Protocol;
-	using SolteLio.Messaging.Stanzas.Protocol;
 
 	/// <summary>
 	/// Shared data form field definitions for tip categories. Both are sealed after they are built.

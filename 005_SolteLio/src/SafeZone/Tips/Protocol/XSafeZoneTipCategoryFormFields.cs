@@ -2,7 +2,6 @@ using System;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.SafeZone.Core.Utilities;
 using SolteLio.SafeZone.Users.Protocol;
 using Newtonsoft.Json;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Messaging;
-using SolteLio.Messaging.Ex;
-using SolteLio.Messaging.Modules.Jid.Protocol;
 using SolteLio.SafeZone.Core.Protocol;
 
 #pragma warning disable 612 // Method or field is obsolete

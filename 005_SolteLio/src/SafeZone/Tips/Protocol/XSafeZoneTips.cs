@@ -5,9 +5,7 @@ using SolteLio.Annotations;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
-using SolteLio.Messaging.Modules.Time.Protocol;
 using SolteLio.SafeZone.Core;
-using SolteLio.SafeZone.Core.Utilities;
 
 #pragma warning disable 612 // Method or field is obsolete
 

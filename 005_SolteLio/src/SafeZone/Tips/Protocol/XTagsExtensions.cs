@@ -6,6 +6,7 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.Tips.Domain;
+using static Validate;
 
 namespace SolteLio.SafeZone.Tips.Protocol
 {

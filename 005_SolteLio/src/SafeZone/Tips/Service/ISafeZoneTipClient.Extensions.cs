@@ -4,7 +4,6 @@ namespace SolteLio.SafeZone.Tips.Service
     using System.Threading.Tasks;
     using SolteLio.Collections.Generic;
     using SolteLio.Diagnostics;
-    using SolteLio.Diagnostics.Attributes;
     using SolteLio.Messaging;
     using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
     using SolteLio.Messaging.Modules.UserLocation.Protocol;

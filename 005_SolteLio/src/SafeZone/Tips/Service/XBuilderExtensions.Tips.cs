@@ -8,6 +8,7 @@ namespace SolteLio.SafeZone.Tips.Service
 	using SolteLio.Messaging.Modules.UserLocation.Protocol;
 	using SolteLio.Messaging.Stanzas;
 	using SolteLio.SafeZone.Tips.Protocol;
+	using static Validate;
 
 	/// <summary>
 	/// Factory methods for the tip messages, called through XFragment&lt;T&gt;.Build. Each query

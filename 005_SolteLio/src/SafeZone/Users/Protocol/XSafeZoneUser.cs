@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Annotations;
-using SolteLio.Applications;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.Saml.Protocol;

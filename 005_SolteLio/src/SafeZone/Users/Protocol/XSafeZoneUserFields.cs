@@ -16,7 +16,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Only the first submitted value is converted; any extra values are ignored. The Raw field
 		/// below shares the name "email" and reads the same value without conversion or validation.
 		/// </summary>
-		public static readonly XDataField<EmailAddress> EmailAddress = new()
+		public static readonly XDataField<EmailAddress> EmailAddress = new XDataField<EmailAddress>()
 		{
 			Name = "email",
 			Type = "text-single",
@@ -37,7 +37,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Same wire name as EmailAddress but with no label, description or validation. It reads
 		/// the submitted text as it stands, before any EmailAddress conversion.
 		/// </summary>
-		public static readonly XDataField<string> EmailAddressRaw = new()
+		public static readonly XDataField<string> EmailAddressRaw = new XDataField<string>()
 		{
 			Name = "email",
 			Type = "text-single",
@@ -48,7 +48,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// The pattern is not anchored, so any value with at least one character other than a
 		/// newline passes. This is the "not empty" rule the description states.
 		/// </summary>
-		public static readonly XDataField<string> DisplayName = new()
+		public static readonly XDataField<string> DisplayName = new XDataField<string>()
 		{
 			Name = "display_name",
 			Type = "text-single",
@@ -65,7 +65,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> GivenName = new()
+		public static readonly XDataField<string> GivenName = new XDataField<string>()
 		{
 			Name = "given_name",
 			Type = "text-single",
@@ -82,7 +82,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> FamilyName = new()
+		public static readonly XDataField<string> FamilyName = new XDataField<string>()
 		{
 			Name = "family_name",
 			Type = "text-single",
@@ -103,7 +103,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// The validation text shown to users must stay in step with PhoneNumber.BasicRegexPattern.
 		/// The same wording is repeated on every phone field below.
 		/// </summary>
-		public static readonly XDataField<PhoneNumber> MobilePhone = new()
+		public static readonly XDataField<PhoneNumber> MobilePhone = new XDataField<PhoneNumber>()
 		{
 			Name = "mobile_phone",
 			Type = "text-single",
@@ -124,14 +124,14 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Shares the name "mobile_phone" with MobilePhone so the unconverted text can be read from
 		/// the same form value.
 		/// </summary>
-		public static readonly XDataField<string> MobilePhoneRaw = new()
+		public static readonly XDataField<string> MobilePhoneRaw = new XDataField<string>()
 		{
 			Name = "mobile_phone",
 			Type = "text-single",
 			Converter = values => (string)values.FirstOrDefault(),
 		}.AsSealed();
 
-		public static readonly XDataField<PhoneNumber> AltMobilePhone = new()
+		public static readonly XDataField<PhoneNumber> AltMobilePhone = new XDataField<PhoneNumber>()
 		{
 			Name = "alt_mobile_phone",
 			Type = "text-single",
@@ -148,7 +148,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> AltMobilePhoneRaw = new()
+		public static readonly XDataField<string> AltMobilePhoneRaw = new XDataField<string>()
 		{
 			Name = "alt_mobile_phone",
 			Type = "text-single",
@@ -160,7 +160,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// phone fields, no validation is attached.
 		/// </summary>
 		[Obsolete("Remove post 3.117")]
-		public static readonly XDataField<PhoneNumber> DeviceMobileNumber = new()
+		public static readonly XDataField<PhoneNumber> DeviceMobileNumber = new XDataField<PhoneNumber>()
 		{
 			Name = "device_mobile_number",
 			Type = "text-single",
@@ -170,13 +170,13 @@ namespace SolteLio.SafeZone.Users.Protocol
 		}.AsSealed();
 
 		[Obsolete("Remove post 3.117")]
-		public static readonly XDataField<string> DeviceMobileNumberRaw = new()
+		public static readonly XDataField<string> DeviceMobileNumberRaw = new XDataField<string>()
 		{
 			Name = "device_mobile_number",
 			Type = "text-single",
 			Converter = values => (string)values.FirstOrDefault(),
 		}.AsSealed();
-		public static readonly XDataField<PhoneNumber> FixedPhone = new()
+		public static readonly XDataField<PhoneNumber> FixedPhone = new XDataField<PhoneNumber>()
 		{
 			Name = "fixed_phone",
 			Type = "text-single",
@@ -193,14 +193,14 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> FixedPhoneRaw = new()
+		public static readonly XDataField<string> FixedPhoneRaw = new XDataField<string>()
 		{
 			Name = "fixed_phone",
 			Type = "text-single",
 			Converter = values => (string)values.FirstOrDefault(),
 		}.AsSealed();
 
-		public static readonly XDataField<PhoneNumber> AltFixedPhone = new()
+		public static readonly XDataField<PhoneNumber> AltFixedPhone = new XDataField<PhoneNumber>()
 		{
 			Name = "alt_fixed_phone",
 			Type = "text-single",
@@ -217,7 +217,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> AltFixedPhoneRaw = new()
+		public static readonly XDataField<string> AltFixedPhoneRaw = new XDataField<string>()
 		{
 			Name = "alt_fixed_phone",
 			Type = "text-single",
@@ -228,7 +228,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// "text-private" marks the value as one to be masked on entry. The value is passed through
 		/// as a plain string.
 		/// </summary>
-		public static readonly XDataField<string> Password = new()
+		public static readonly XDataField<string> Password = new XDataField<string>()
 		{
 			Name = "password",
 			Type = "text-private",
@@ -240,7 +240,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// <summary>
 		/// Hidden from the form. It holds the hash of the file that is served as the photo URL.
 		/// </summary>
-		public static readonly XDataField<string> PhotoHash = new()
+		public static readonly XDataField<string> PhotoHash = new XDataField<string>()
 		{
 			Name = "photo_hash",
 			Type = "hidden",
@@ -253,7 +253,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Validation is by data type (xs:anyURI) instead of by regex. Unlike the other fields,
 		/// only the first value is converted, here to Uri.
 		/// </summary>
-		public static readonly XDataField<Uri> PhotoUrl = new()
+		public static readonly XDataField<Uri> PhotoUrl = new XDataField<Uri>()
 		{
 			Name = "photo_url",
 			Type = "text-single",
@@ -267,7 +267,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => (Uri)values.FirstOrDefault()
 		}.AsSealed();
 
-		public static readonly XDataField<string> PhotoUrlRaw = new()
+		public static readonly XDataField<string> PhotoUrlRaw = new XDataField<string>()
 		{
 			Name = "photo_url",
 			Type = "text-single",
@@ -280,7 +280,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// passes. The first alternative covers A, B and O with a sign; "AB+" and "AB-" match only
 		/// the second. The anchors reject extra text, so "A+x" fails.
 		/// </summary>
-		public static readonly XDataField<string> BloodType = new()
+		public static readonly XDataField<string> BloodType = new XDataField<string>()
 		{
 			Name = "blood_type",
 			Type = "text-single",
@@ -310,7 +310,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// <summary>
 		/// Nullable so that an unanswered question stays distinct from an explicit false.
 		/// </summary>
-		public static readonly XDataField<bool?> CarePlan = new()
+		public static readonly XDataField<bool?> CarePlan = new XDataField<bool?>()
 		{
 			Name = "care_plan",
 			Type = "boolean",
@@ -319,7 +319,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => (bool?)values.FirstOrDefault(),
 		}.AsSealed();
 
-		public static readonly XDataField<string> EscalationContactName = new()
+		public static readonly XDataField<string> EscalationContactName = new XDataField<string>()
 		{
 			Name = "escalation_contact_name",
 			Type = "text-single",
@@ -332,7 +332,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Validated with the phone pattern but kept as a string, not converted to PhoneNumber. The
 		/// same applies to NextOfKinPhone.
 		/// </summary>
-		public static readonly XDataField<string> EscalationContactPhone = new()
+		public static readonly XDataField<string> EscalationContactPhone = new XDataField<string>()
 		{
 			Name = "escalation_contact_phone",
 			Type = "text-single",
@@ -353,7 +353,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// Every submitted line is kept, one string per value. An empty submission gives an empty
 		/// sequence.
 		/// </summary>
-		public static readonly XDataField<IEnumerable<string>> MedicalConditions = new()
+		public static readonly XDataField<IEnumerable<string>> MedicalConditions = new XDataField<IEnumerable<string>>()
 		{
 			Name = "medical_conditions",
 			Type = "text-multi",
@@ -362,7 +362,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => values.Select(x => (string)x),
 		}.AsSealed();
 
-		public static readonly XDataField<IEnumerable<string>> MobilityNeeds = new()
+		public static readonly XDataField<IEnumerable<string>> MobilityNeeds = new XDataField<IEnumerable<string>>()
 		{
 			Name = "mobility_needs",
 			Type = "text-multi",
@@ -371,7 +371,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => values.Select(x => (string)x),
 		}.AsSealed();
 
-		public static readonly XDataField<string> NextOfKinName = new()
+		public static readonly XDataField<string> NextOfKinName = new XDataField<string>()
 		{
 			Name = "next_of_kin_name",
 			Type = "text-single",
@@ -380,7 +380,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => (string)values.FirstOrDefault(),
 		}.AsSealed();
 
-		public static readonly XDataField<string> NextOfKinPhone = new()
+		public static readonly XDataField<string> NextOfKinPhone = new XDataField<string>()
 		{
 			Name = "next_of_kin_phone",
 			Type = "text-single",
@@ -400,7 +400,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// <summary>
 		/// The form type is multi-line, but only the first value is taken.
 		/// </summary>
-		public static readonly XDataField<string> Department = new()
+		public static readonly XDataField<string> Department = new XDataField<string>()
 		{
 			Name = "department",
 			Type = "text-multi",
@@ -409,7 +409,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => (string)values.FirstOrDefault(),
 		}.AsSealed();
 
-		public static readonly XDataField<IEnumerable<string>> OfficeLocation = new()
+		public static readonly XDataField<IEnumerable<string>> OfficeLocation = new XDataField<IEnumerable<string>>()
 		{
 			Name = "office_location",
 			Type = "text-multi",
@@ -418,7 +418,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => values.Select(x => (string)x),
 		}.AsSealed();
 
-		public static readonly XDataField<IEnumerable<string>> OtherInformation = new()
+		public static readonly XDataField<IEnumerable<string>> OtherInformation = new XDataField<IEnumerable<string>>()
 		{
 			Name = "other",
 			Type = "text-multi",
@@ -430,7 +430,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// <summary>
 		/// Nullable for the same reason as CarePlan: no answer is kept apart from false.
 		/// </summary>
-		public static readonly XDataField<bool?> Peep = new()
+		public static readonly XDataField<bool?> Peep = new XDataField<bool?>()
 		{
 			Name = "peep",
 			Type = "boolean",
@@ -443,7 +443,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// The "privileged:" prefix is part of the wire name. This field is also listed in
 		/// DefaultPrivilegedFields, and the two must stay in step.
 		/// </summary>
-		public static readonly XDataField<IEnumerable<string>> SecurityNote = new()
+		public static readonly XDataField<IEnumerable<string>> SecurityNote = new XDataField<IEnumerable<string>>()
 		{
 			Name = "privileged:security_note",
 			Type = "text-multi",
@@ -452,7 +452,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			Converter = values => values.Select(x => (string)x),
 		}.AsSealed();
 
-		public static readonly XDataField<IEnumerable<string>> SpecialNeeds = new()
+		public static readonly XDataField<IEnumerable<string>> SpecialNeeds = new XDataField<IEnumerable<string>>()
 		{
 			Name = "special_needs",
 			Type = "text-multi",
@@ -465,7 +465,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// The pattern uses "*", so an empty value passes. Otherwise only ASCII letters and digits
 		/// are accepted: "ab12" passes and "ab-12" fails.
 		/// </summary>
-		public static readonly XDataField<string> UserId = new()
+		public static readonly XDataField<string> UserId = new XDataField<string>()
 		{
 			Name = "user_id",
 			Type = "text-single",
@@ -482,7 +482,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 			}
 		}.AsSealed();
 
-		public static readonly XDataField<string> BadgeNumber = new()
+		public static readonly XDataField<string> BadgeNumber = new XDataField<string>()
 		{
 			Name = "badge_number",
 			Type = "text-single",
@@ -492,7 +492,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		}.AsSealed();
 
 		[Obsolete("Remove when Device Management is implemented")]
-		public static readonly XDataField<string> Imei = new()
+		public static readonly XDataField<string> Imei = new XDataField<string>()
 		{
 			Name = "imei",
 			Type = "text-single",
@@ -504,7 +504,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		/// <summary>
 		/// The form type is multi-line, but only the first value is taken, as with Department.
 		/// </summary>
-		public static readonly XDataField<string> UserNote = new()
+		public static readonly XDataField<string> UserNote = new XDataField<string>()
 		{
 			Name = "user_note",
 			Type = "text-multi",

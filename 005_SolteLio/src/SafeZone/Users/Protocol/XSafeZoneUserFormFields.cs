@@ -9,7 +9,6 @@ namespace SolteLio.SafeZone.Users.Protocol
     using SolteLio.Net;
     using SolteLio.SafeZone.Integrations.AzurSoftPfig.Protocol;
     using SolteLio.SafeZone.Integrations.AzurSoftSia.Protocol;
-    using SolteLio.SafeZone.Integrations.CellAware.Protocol;
     using SolteLio.SafeZone.Integrations.Mastermind.Protocol;
     using SolteLio.Telephony;
     using PostSharp.Patterns.Contracts;

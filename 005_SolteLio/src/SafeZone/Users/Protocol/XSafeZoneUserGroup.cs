@@ -5,8 +5,6 @@ using SolteLio.Annotations;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
-using SolteLio.Messaging.Modules.Identities;
-using SolteLio.Serialization;
 using Newtonsoft.Json;
 using PostSharp.Patterns.Model;
 

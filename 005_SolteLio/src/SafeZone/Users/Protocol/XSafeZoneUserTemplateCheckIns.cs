@@ -1,5 +1,4 @@
 using SolteLio.Messaging;
-using SolteLio.Messaging.Modules.Pubsub.Protocol;
 using System.Xml.Linq;
 
 namespace SolteLio.SafeZone.Users.Protocol

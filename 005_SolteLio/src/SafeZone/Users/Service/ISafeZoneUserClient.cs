@@ -9,7 +9,6 @@ using SolteLio.Validation;
 using System.IO;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.SafeZone.Users.Protocol.SignUp;
-using SolteLio.Messaging.Attributes.Extensions;
 
 namespace SolteLio.SafeZone.Users.Service
 {

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using SolteLio.Collections.Generic;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
-using SolteLio.SafeZone.Common.Protocol;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Users.Protocol;
-using SolteLio.Sessions;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 

@@ -1,16 +1,11 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SolteLio.AssetTrack.Remoting.v2;
 using SolteLio.Diagnostics;
 using SolteLio.Messaging;
-using SolteLio.Messaging.Modules.Query.Remoting;
-using SolteLio.Messaging.Modules.Query.Remoting.v2;
 using SolteLio.Messaging.Modules.Tags;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.Users.Protocol;
-using SolteLio.Serialization.Formats;
 using SolteLio.Threading.Tasks;
-using SolteLio.Utility;
 using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.SafeZone.Users.Service {

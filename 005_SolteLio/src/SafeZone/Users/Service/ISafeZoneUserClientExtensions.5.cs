@@ -1,4 +1,3 @@
-using SolteLio.Diagnostics.Logger;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.Threading.Tasks;

@@ -1,10 +1,8 @@
 using System;
-using SolteLio.Http;
 using SolteLio.Messaging;
 using SolteLio.Reactive;
 using Newtonsoft.Json;
 using PostSharp.Patterns.Contracts;
-using JsonSerializer = SolteLio.Messaging.JsonSerializer;
 
 namespace SolteLio.SafeZone.Users.Service
 {

@@ -2,9 +2,6 @@ namespace SolteLio.SafeZone.Users.Service
 {
 	using SolteLio.Messaging.Stanzas;
 	using SolteLio.Messaging.Channels;
-	using SolteLio.Messaging.Routers;
-	using SolteLio.Messaging.Serialization;
-	using SolteLio.CodeGeneration;
 	using SolteLio.Threading.Tasks;
 	using System.Reactive.Disposables;
 	using System.Threading.Tasks;
@@ -24,7 +21,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// makes the cast throw an InvalidCastException inside the returned task. The NotNull
 			/// contract rejects a null request before request.SafeZoneId is read.
 			/// </summary>
-			public Task<XSafeZoneUserProfile> GetProfileAsync ( [NotNull] XSafeZoneUserProfile request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task<XSafeZoneUserProfile> GetProfileAsync ( [NotNull] XSafeZoneUserProfile request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserProfile.Build.GetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfile )x.RequestOrResponse );
 			}
@@ -33,7 +30,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// Unlike the others, this request is built without a SafeZoneId, so the zone comes
 			/// only from the request itself.
 			/// </summary>
-			public Task<XSafeZoneUserProfiles> GetProfilesAsync ( [NotNull] XSafeZoneUserProfiles request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task<XSafeZoneUserProfiles> GetProfilesAsync ( [NotNull] XSafeZoneUserProfiles request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserProfiles.Build.GetRequest ( request ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfiles )x.RequestOrResponse );
 			}
@@ -42,12 +39,12 @@ namespace SolteLio.SafeZone.Users.Service
 			/// Set queries with no expected reply: the task finishes when the channel completes the
 			/// query, and nothing from the reply is returned.
 			/// </summary>
-			public Task GrantRoleAsync ( [NotNull] XSafeZoneUserGrantRole request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task GrantRoleAsync ( [NotNull] XSafeZoneUserGrantRole request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserGrantRole.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
-			public Task GroupAddAsync ( [NotNull] XSafeZoneUserGroupAdd request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task GroupAddAsync ( [NotNull] XSafeZoneUserGroupAdd request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserGroupAdd.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
@@ -56,17 +53,17 @@ namespace SolteLio.SafeZone.Users.Service
 			/// The mass variants send the whole request as one query, so a failure faults one task
 			/// for the batch.
 			/// </summary>
-			public Task GroupMassAddAsync ( [NotNull] XSafeZoneUserGroupMassAdd request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task GroupMassAddAsync ( [NotNull] XSafeZoneUserGroupMassAdd request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserGroupMassAdd.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
-			public Task GroupMassRemoveAsync ( [NotNull] XSafeZoneUserGroupMassRemove request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task GroupMassRemoveAsync ( [NotNull] XSafeZoneUserGroupMassRemove request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserGroupMassRemove.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
-			public Task GroupRemoveAsync ( [NotNull] XSafeZoneUserGroupRemove request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task GroupRemoveAsync ( [NotNull] XSafeZoneUserGroupRemove request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserGroupRemove.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
@@ -74,7 +71,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// <summary>
 			/// Import is a set query that still returns a reply, cast to XSafeZoneUserImports.
 			/// </summary>
-			public Task<XSafeZoneUserImports> ImportAsync ( [NotNull] XSafeZoneUserImports request, AsyncOptions asyncOptions = AsyncOptions.Default )
+			public Task<XSafeZoneUserImports> ImportAsync ( [NotNull] XSafeZoneUserImports request, AsyncOptions asyncOptions = null )
 			{
 				return _channel.QueryAsync ( XSafeZoneUserImports.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserImports )x.RequestOrResponse );
 			}

@@ -1,13 +1,11 @@
 using System.Threading.Tasks;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
-using SolteLio.Messaging.Monitoring;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
 using PostSharp.Patterns.Threading;
-using HostInfo = SolteLio.Messaging.HostInfo;
 using XAttribute = System.Xml.Linq.XAttribute;
 using XCData = System.Xml.Linq.XCData;
 using XComment = System.Xml.Linq.XComment;

@@ -8,7 +8,6 @@ using SolteLio.Diagnostics;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.Tasks.Service;
-using SolteLio.Messaging.Predicates;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Modules.Tasks.Protocol;

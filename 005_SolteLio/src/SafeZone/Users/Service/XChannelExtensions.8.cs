@@ -6,8 +6,6 @@ using SolteLio.Diagnostics;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Http;
-using SolteLio.Messaging.Protocol;
-using SolteLio.Messaging.Query;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Reactive;
 using SolteLio.SafeZone.Users.Protocol;

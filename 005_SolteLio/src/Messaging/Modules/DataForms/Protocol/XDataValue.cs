@@ -66,7 +66,7 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 			return (int)value.Element;
 		}
 
-		public static explicit operator int?(XDataValue value)
+		public static implicit operator int?(XDataValue value)
 		{
 			if (value == null)
 				return null;
@@ -90,7 +90,7 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 			return (bool)value.Element;
 		}
 
-		public static explicit operator bool?(XDataValue value)
+		public static implicit operator bool?(XDataValue value)
 		{
 			if (value == null)
 				return null;
@@ -186,7 +186,7 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		/// <summary>
 		/// A null wrapper yields a null Uri; otherwise the text goes through XUri first.
 		/// </summary>
-		public static explicit operator Uri(XDataValue value)
+		public static implicit operator Uri(XDataValue value)
 		{
 			return (Uri)(value != null ? (XUri)value.Element : null);
 		}
@@ -212,14 +212,14 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 			return null;
 		}
 
-		public static explicit operator XStringId(XDataValue value)
+		public static implicit operator XStringId(XDataValue value)
 		{
 			if (value != null)
 				return (XStringId)value.Element;
 			return null;
 		}
 
-		public static explicit operator string(XDataValue value)
+		public static implicit operator string(XDataValue value)
 		{
 			if (value != null)
 				return (string)value.Element;

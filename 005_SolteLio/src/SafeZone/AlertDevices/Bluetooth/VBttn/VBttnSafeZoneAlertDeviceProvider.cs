@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using PostSharp.Patterns.Contracts;
 using SolteLio.Bluetooth;
-using SolteLio.Devices.Bluetooth.GarminGfdi;
-using SolteLio.SafeZone.Bluetooth;
 
 namespace SolteLio.SafeZone.AlertDevices.Bluetooth.VBttn
 {

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using SolteLio.Extern.ComponentModel.DataAnnotations;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.DataForms.Protocol.Validation;
 using SolteLio.Messaging.Modules.UserLocation.Protocol;
-using SolteLio.Messaging.ServiceModel.Hosting.Domain.DataForms.Protocol.Validation;
 
 using JetBrains.Annotations;
 

@@ -12,7 +12,7 @@ namespace SolteLio.SafeZone.Integrations.Alertus.Protocol
 		public static readonly XDataField<string> ApiUsername = new XDataField<string>
 		{
 			Name = "api_username",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "Username",
 			Description = "The Alertus API Username",
 			Converter = values => (string) values.FirstOrDefault()
@@ -24,7 +24,7 @@ namespace SolteLio.SafeZone.Integrations.Alertus.Protocol
 		public static readonly XDataField<string> ApiPassword = new XDataField<string>
 		{
 			Name = "api_password",
-			Type = XDataFieldType.TextPrivate,
+			Type = XDataFieldTypes.TextPrivate,
 			Label = "Password",
 			Description = "The Alertus API Password",
 			Converter = values => (string) values.FirstOrDefault()
@@ -36,7 +36,7 @@ namespace SolteLio.SafeZone.Integrations.Alertus.Protocol
 		public static readonly XDataField<Uri> ApiUrl = new XDataField<Uri>
 		{
 			Name = "api_url",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "URL",
 			Description = "The Alertus API Url",
 			Validate = new Messaging.Modules.DataForms.Protocol.Validation.XDataValidate

@@ -12,7 +12,7 @@ namespace SolteLio.SafeZone.Integrations.AzurSoftPfig.Protocol
 		public static readonly XDataField<string> TransmitterId = new XDataField<string>
 		{
 			Name = "trid",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "PFIG TRID",
 			Description = "The PFIG Transmitter ID used to identify the end user in the AzurSoft software. Can contain 6 to 12 alphanumeric characters.",
 			Converter = values => (string) values.FirstOrDefault(),

@@ -12,7 +12,7 @@ namespace SolteLio.SafeZone.Integrations.AzurSoftSia.Protocol
 		public static readonly XDataField<string> AccountNumber = new XDataField<string>
 		{
 			Name = "account_number",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "SIA Account Number",
 			Description = "The SIA Account Number used to identify the customer in the AzurSoft software. Can contain 3 to 16 alphanumeric characters.",
 			Converter = values => (string) values.FirstOrDefault(),

@@ -24,7 +24,7 @@ namespace SolteLio.SafeZone.Integrations.InReach.Protocol
 		public static readonly XDataField<string> InBoundApiUsername = new XDataField<string>
 		{
 			Name = "inbound_api_username",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "Username",
 			Description = "The InBound API Username",
 			Converter = values => (string) values.FirstOrDefault()
@@ -33,7 +33,7 @@ namespace SolteLio.SafeZone.Integrations.InReach.Protocol
 		public static readonly XDataField<string> InBoundApiPassword = new XDataField<string>
 		{
 			Name = "inbound_api_password",
-			Type = XDataFieldType.TextPrivate,
+			Type = XDataFieldTypes.TextPrivate,
 			Label = "Password",
 			Description = "The InBound API Password",
 			Converter = values => (string) values.FirstOrDefault()
@@ -46,7 +46,7 @@ namespace SolteLio.SafeZone.Integrations.InReach.Protocol
 		public static readonly XDataField<Uri> InBoundApiUrl = new XDataField<Uri>
 		{
 			Name = "inbound_api_url",
-			Type = XDataFieldType.TextPrivate,
+			Type = XDataFieldTypes.TextPrivate,
 			Label = "Inbound URL",
 			Description = "The InBound API Url",
 			Validate = new Messaging.Modules.DataForms.Protocol.Validation.XDataValidate

@@ -14,7 +14,7 @@ namespace SolteLio.SafeZone.Integrations.Teltavio.Protocol
 		public static readonly XDataField<int?> BaseAccountId = new XDataField<int?>
 		{
 			Name = "base_account_id",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "Teltavio base account id",
 			Description = "The base account id to increment from to distinguish concurrent alerts",
 			Converter = values => (int?)values.FirstOrDefault()
@@ -27,7 +27,7 @@ namespace SolteLio.SafeZone.Integrations.Teltavio.Protocol
 		public static readonly XDataField<int?> MaxAccountIds = new XDataField<int?>
 		{
 			Name = "max_account_ids",
-			Type = XDataFieldType.TextSingle,
+			Type = XDataFieldTypes.TextSingle,
 			Label = "Teltavio max account ids",
 			Description = "The maximum number of account ids to assign before cycling back to the base account id",
 			Converter = values => (int?)values.FirstOrDefault()
@@ -39,7 +39,7 @@ namespace SolteLio.SafeZone.Integrations.Teltavio.Protocol
 		public static readonly XDataField<bool?> IsGlobal = new XDataField<bool?>
 		{
 			Name = "global",
-			Type = XDataFieldType.Boolean,
+			Type = XDataFieldTypes.Boolean,
 			Label = "Global dispatch",
 			Description = "Should alerts for all regions (including outside regions) be dispatched to Teltavio",
 			Converter = values => (bool?)values.FirstOrDefault()
