@@ -35,15 +35,16 @@ namespace SolteLio.Linq
             => new HashSet<TSource>(source).SetEquals(other);
 
         /// <summary>
-        /// The distinct elements other than <paramref name="item"/>, as the set difference with that one item.
-        /// </summary>
-        public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
-            => Enumerable.Except(source, new[] { item });
-
-        /// <summary>
         /// Null items are dropped and order is kept.
         /// </summary>
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
+
+        /// <summary>
+        /// The elements other than <paramref name="item"/> (by default equality), in order; like the
+        /// set difference it stands for, each element comes once (the alert tag readers rely on it).
+        /// </summary>
+        public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
+            => Enumerable.Except(source, new[] { item });
 
         /// <summary>
         /// The elements of the list from <paramref name="index"/> on, read by index rather than by

@@ -79,6 +79,11 @@ namespace SolteLio.Messaging
 			return StringComparer.Ordinal.GetHashCode(_value);
 		}
 
+		/// <summary>
+		/// The id's text as it was given.
+		/// </summary>
+		public string Raw => _value;
+
 		public override string ToString()
 		{
 			return _value;

@@ -14,13 +14,14 @@ namespace SolteLio.SafeZone.AlertDevices
         FallAndHighGDetectionEnabled = HighGDetectionEnabled | FallDetectionEnabled,
         All = HighGDetectionEnabled | FallDetectionEnabled,
 
-        // The names the application layer reads: a crash is what high-G detection reports.
+        // The names the application services use for the same bits: a fall, and a crash (high g,
+        // "motion"), as an event or as the detection of it.
         None = Disabled,
         Fall = FallDetectionEnabled,
-        FallDetection = FallDetectionEnabled,
-        IncapacitatedFromFall = FallDetectionEnabled,
         Crash = HighGDetectionEnabled,
-        IncapacitatedFromCrash = HighGDetectionEnabled,
-        FallAndMotionDetection = FallAndHighGDetectionEnabled
+        IncapacitatedFromFall = Fall,
+        IncapacitatedFromCrash = Crash,
+        FallDetection = Fall,
+        FallAndMotionDetection = Fall | Crash
     }
 }
