@@ -39,7 +39,7 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value);
 		}
 
-		public static explicit operator XStringId(XNamespace value)
+		public static implicit operator XStringId(XNamespace value)
 		{
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}
@@ -78,6 +78,11 @@ namespace SolteLio.Messaging
 		{
 			return StringComparer.Ordinal.GetHashCode(_value);
 		}
+
+		/// <summary>
+		/// The id's text as it was given.
+		/// </summary>
+		public string Raw => _value;
 
 		public override string ToString()
 		{

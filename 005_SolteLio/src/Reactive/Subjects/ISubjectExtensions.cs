@@ -36,9 +36,9 @@ public static class ISubjectExtensions
     public static void OnNext([NotNull] this ISubject<Unit> subject) => subject.OnNext(Unit.Default);
 
     /// <summary>
-    /// Raises a signal-only notification on a weak subject using the single Unit value.
+    /// The same signal for an observer that is not a subject (e.g. a WeakSubject).
     /// </summary>
-    public static void OnNext([NotNull] this WeakSubject<Unit> subject) => subject.OnNext(Unit.Default);
+    public static void OnNext([NotNull] this IObserver<Unit> observer) => observer.OnNext(Unit.Default);
 
     /// <summary>
     /// Sends EventArgs.Empty, so observers never see a null args object.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Messaging.Modules.DataForms.Protocol
 {
