@@ -1,5 +1,6 @@
 using PostSharp.Patterns.Model;
 using SolteLio.Threading.Tasks;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services {
@@ -8,7 +9,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IPowerService : IService {
+    public interface IPowerService : IService, IObservablePropertyChanged {
 
         double? BatteryPercent { get; }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace SolteLio.Diagnostics.Battery;
 
@@ -23,9 +25,36 @@ public sealed class BatteryStatistics
     /// </summary>
     public TimeSpan TotalSuspendTime { get; set; }
 
-    public BatteryStatistics Clone() => (BatteryStatistics)MemberwiseClone();
+    /// <summary>
+    /// Whether the device is on external power; null when not known.
+    /// </summary>
+    public bool? IsPluggedIn { get; set; }
+
+    /// <summary>
+    /// The last battery level read; null when not known.
+    /// </summary>
+    public double? BatteryPercent { get; set; }
+
+    /// <summary>
+    /// The battery level lost during the session: the sum of the drops between readings.
+    /// </summary>
+    public double BatteryPercentUsed { get; set; }
+
+    /// <summary>
+    /// How many activations of each context key are open.
+    /// </summary>
+    public Dictionary<string, int> ActiveContexts { get; private set; } = new Dictionary<string, int>();
+
+    public BatteryStatistics Clone()
+    {
+        var clone = (BatteryStatistics)MemberwiseClone();
+        clone.ActiveContexts = new Dictionary<string, int>(ActiveContexts);
+        return clone;
+    }
 
     public override string ToString() =>
         $"{nameof(Hardware)}={Hardware}, {nameof(OperatingSystem)}={OperatingSystem} {OperatingSystemVersion}, " +
-        $"{nameof(Software)}={Software} {SoftwareVersion}, {nameof(TotalSuspendTime)}={TotalSuspendTime}";
+        $"{nameof(Software)}={Software} {SoftwareVersion}, {nameof(TotalSuspendTime)}={TotalSuspendTime}, " +
+        $"{nameof(IsPluggedIn)}={IsPluggedIn}, {nameof(BatteryPercent)}={BatteryPercent}, {nameof(BatteryPercentUsed)}={BatteryPercentUsed}, " +
+        $"{nameof(ActiveContexts)}={string.Join(" ", ActiveContexts.Select(x => x.Key + ":" + x.Value))}";
 }
