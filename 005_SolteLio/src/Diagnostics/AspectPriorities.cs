@@ -1,10 +1,11 @@
 namespace SolteLio.Diagnostics
 {
-	/// <summary>
-	/// Priorities that order the aspects on one member; PostSharp applies lower values first.
-	/// </summary>
-	public static class AspectPriorities
-	{
-		public const int TraceAsync = 268435456;
-	}
+    /// <summary>
+    /// The priorities given to aspects that stand together on one member, so they apply in a known
+    /// order (the services' CancelAsync uses 0x18000000).
+    /// </summary>
+    public static class AspectPriorities
+    {
+        public const int TraceAsync = 0x10000000;
+    }
 }

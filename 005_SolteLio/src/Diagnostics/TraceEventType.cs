@@ -2,11 +2,10 @@ namespace SolteLio.Diagnostics
 {
 	/// <summary>
 	/// Values line up with System.Diagnostics.TraceEventType, so the declaration order does not
-	/// follow the numbers. AssertionFailure has no counterpart there; it takes a free bit.
+	/// follow the numbers.
 	/// </summary>
 	public enum TraceEventType
 	{
-		AssertionFailure = 32,
 		Critical = 1,
 		Error = 2,
 		Information = 8,
@@ -14,6 +13,10 @@ namespace SolteLio.Diagnostics
 		Stop = 512,
 		Trace = 768,
 		Verbose = 16,
-		Warning = 4
+		Warning = 4,
+		/// <summary>
+		/// A failed assertion; it has no counterpart in System.Diagnostics.TraceEventType.
+		/// </summary>
+		AssertionFailure = 0x8000
 	}
 }

@@ -4,7 +4,7 @@ namespace SolteLio.Threading
 {
     /// <summary>
     /// Reports progress by calling the delegate at once on the reporting thread (unlike
-    /// <see cref="Progress{T}"/>, which posts to the captured context).
+    /// <see cref="Progress{T}"/>, which posts to the context it was created on).
     /// </summary>
     public sealed class DelegateProgress<T> : IProgress<T>
     {
@@ -15,9 +15,6 @@ namespace SolteLio.Threading
             _action = action;
         }
 
-        public void Report(T value)
-        {
-            _action(value);
-        }
+        public void Report(T value) => _action(value);
     }
 }

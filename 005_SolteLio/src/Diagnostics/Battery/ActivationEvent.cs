@@ -3,27 +3,34 @@ using PostSharp.Patterns.Contracts;
 namespace SolteLio.Diagnostics.Battery;
 
 /// <summary>
-/// A context was activated or released; <see cref="Count"/> is the number of its activations left
-/// open. A context with none open is no longer listed.
+/// A context was activated or deactivated; <see cref="ActiveCount"/> is the number of its
+/// activations open after the change. The time from the first open activation to the last close is
+/// added to the context's active time.
 /// </summary>
 public sealed class ActivationEvent : BatteryStatisticsEvent
 {
-    public ActivationEvent([NotEmpty] string key, int count)
+    public ActivationEvent([NotEmpty] string key, int activeCount)
     {
         Key = key;
-        Count = count;
+        ActiveCount = activeCount;
     }
 
     public string Key { get; }
 
-    public int Count { get; }
+    public int ActiveCount { get; }
 
     public override void Apply([NotNull] BatteryStatistics statistics)
     {
         base.Apply(statistics);
-        if (Count > 0)
-            statistics.ActiveContexts[Key] = Count;
-        else
-            statistics.ActiveContexts.Remove(Key);
+
+        if (!statistics.Contexts.TryGetValue(Key, out var context))
+            statistics.Contexts[Key] = context = new BatteryContextStatistics();
+
+        if (context.ActiveCount <= 0 && ActiveCount > 0)
+            context.ActiveSince = Time;
+        else if (context.ActiveCount > 0 && ActiveCount <= 0)
+            context.TotalActiveTime += Time - context.ActiveSince;
+
+        context.ActiveCount = ActiveCount;
     }
 }

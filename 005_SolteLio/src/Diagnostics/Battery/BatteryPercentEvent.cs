@@ -3,8 +3,8 @@ using PostSharp.Patterns.Contracts;
 namespace SolteLio.Diagnostics.Battery;
 
 /// <summary>
-/// A new battery level was read (null: not known). A drop from the last known level counts as
-/// battery used; a rise (charging) does not.
+/// The battery level changed (or became known): a drop from the last known level is added to the
+/// level used in the session.
 /// </summary>
 public sealed class BatteryPercentEvent : BatteryStatisticsEvent
 {
@@ -18,10 +18,10 @@ public sealed class BatteryPercentEvent : BatteryStatisticsEvent
     public override void Apply([NotNull] BatteryStatistics statistics)
     {
         base.Apply(statistics);
-        if (statistics.BatteryPercent is double last && BatteryPercent is double now && now < last)
-            statistics.BatteryPercentUsed += last - now;
-        // An unknown reading keeps the last known level, so the next drop is measured from it.
-        if (BatteryPercent != null)
-            statistics.BatteryPercent = BatteryPercent;
+
+        if (statistics.BatteryPercent > BatteryPercent)
+            statistics.BatteryPercentUsed += statistics.BatteryPercent.Value - BatteryPercent.Value;
+
+        statistics.BatteryPercent = BatteryPercent;
     }
 }

@@ -3,7 +3,8 @@ using PostSharp.Patterns.Contracts;
 namespace SolteLio.Diagnostics.Battery;
 
 /// <summary>
-/// The device was plugged in or unplugged (null: not known).
+/// The power source changed (or became known): the time since the last known state is added to
+/// the plugged-in or on-battery total.
 /// </summary>
 public sealed class PluggedInEvent : BatteryStatisticsEvent
 {
@@ -17,6 +18,13 @@ public sealed class PluggedInEvent : BatteryStatisticsEvent
     public override void Apply([NotNull] BatteryStatistics statistics)
     {
         base.Apply(statistics);
+
+        if (statistics.IsPluggedIn == true)
+            statistics.TotalPluggedInTime += Time - statistics.PowerStateTime;
+        else if (statistics.IsPluggedIn == false)
+            statistics.TotalOnBatteryTime += Time - statistics.PowerStateTime;
+
         statistics.IsPluggedIn = IsPluggedIn;
+        statistics.PowerStateTime = Time;
     }
 }
