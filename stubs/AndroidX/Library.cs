@@ -105,9 +105,9 @@ namespace AndroidX.AppCompat.App
 		}
 	}
 
-	// Same as the platform dialog: a built dialog keeps its title, message and button handlers.
+	// The platform dialog's behaviour: a built dialog keeps its title and message, its custom view above its buttons.
 	[Register ("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
-	public class AlertDialog : Android.App.Dialog
+	public class AlertDialog : Android.App.AlertDialog
 	{
 		protected AlertDialog (Context context) : base (context) { }
 		protected AlertDialog (Context context, int themeResId) : base (context) { }
@@ -115,53 +115,7 @@ namespace AndroidX.AppCompat.App
 		protected AlertDialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : base (context) { Cancelable = cancelable; }
 		protected AlertDialog (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public string Title { get; set; }
-		public string Message { get; set; }
-		public EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
-		public EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
-
-		// The dialog's window: the custom view above its buttons.
-		Android.Widget.LinearLayout window;
-		readonly Dictionary<int, Android.Widget.Button> buttons = new Dictionary<int, Android.Widget.Button> ();
-
-		Android.Widget.LinearLayout Window ()
-		{
-			if (window == null)
-				SetContentView (window = new Android.Widget.LinearLayout (Context));
-			return window;
-		}
-
-		public override void SetTitle (string title) => Title = title;
-
-		public void SetView (Android.Views.View view) => Window ().AddView (view);
-
-		// A button tap calls its handler and dismisses the dialog, unless the code puts its own click handler on the button.
-		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
-		{
-			var button = new Android.Widget.Button (Context) { Text = text };
-			button.SetOnClickListener (new ButtonListener (this, whichButton, handler));
-			buttons [whichButton] = button;
-			Window ().AddView (button);
-		}
-
-		public Android.Widget.Button GetButton (int whichButton) => buttons.TryGetValue (whichButton, out var button) ? button : null;
-
-		sealed class ButtonListener : Java.Lang.Object, Android.Views.View.IOnClickListener
-		{
-			readonly AlertDialog dialog;
-			readonly int which;
-			readonly EventHandler<DialogClickEventArgs> handler;
-
-			public ButtonListener (AlertDialog dialog, int which, EventHandler<DialogClickEventArgs> handler) { this.dialog = dialog; this.which = which; this.handler = handler; }
-
-			public void OnClick (Android.Views.View v)
-			{
-				handler?.Invoke (dialog, new DialogClickEventArgs (which));
-				dialog.Dismiss ();
-			}
-		}
-
-		public class Builder : Java.Lang.Object
+		public new class Builder : Java.Lang.Object
 		{
 			readonly AlertDialog dialog;
 

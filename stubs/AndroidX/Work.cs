@@ -61,6 +61,17 @@ namespace AndroidX.Work
 
 		public abstract Google.Common.Util.Concurrent.IListenableFuture StartWork ();
 
+		// Called when the work is stopped before it finished; IsStopped tells the work to end.
+		public bool IsStopped { get; private set; }
+
+		public virtual void OnStopped () { }
+
+		internal void Stop ()
+		{
+			IsStopped = true;
+			OnStopped ();
+		}
+
 		[Register ("androidx/work/ListenableWorker$Result", DoNotGenerateAcw = true)]
 		public class Result : Java.Lang.Object
 		{

@@ -19,6 +19,28 @@ namespace Android.App
 
 	public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
 
+	// What the manifest says of an activity; the app's own AndroidManifest.xml carries the same.
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string RoundIcon { get; set; }
+		public string Theme { get; set; }
+		public bool MainLauncher { get; set; }
+		public bool ExcludeFromRecents { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ApplicationAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+	}
+
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ServiceAttribute : Attribute
 	{
@@ -111,4 +133,15 @@ namespace Android.App.Job
 	public class JobScheduler : Java.Lang.Object
 	{
 	}
+}
+
+namespace Android.Content.PM
+{
+	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+}
+
+namespace Android.Views
+{
+	[Flags]
+	public enum SoftInput { StateAlwaysHidden = 3, AdjustPan = 0x20 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for android.app.AlertDialog, android.view.ContextThemeWrapper and android.content's dialog click arguments as the library calls them: a built dialog keeps its title, message and button handlers; Show marks it showing.
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
 
@@ -44,6 +45,11 @@ namespace Android.App
 		bool created;
 		Android.Views.View contentView;
 
+		static readonly List<Dialog> showing = new List<Dialog> ();
+
+		// The dialogs on screen, oldest first, as the user sees them.
+		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.ToArray (); } }
+
 		// The first Show creates the dialog; each Show starts it and each Dismiss stops it, as on a device.
 		public virtual void Show ()
 		{
@@ -54,8 +60,15 @@ namespace Android.App
 				OnCreate (null);
 			}
 			IsShowing = true;
+			lock (showing)
+				showing.Add (this);
 			OnStart ();
+			showListener?.OnShow (this);
 		}
+
+		IDialogInterfaceOnShowListener showListener;
+
+		public void SetOnShowListener (IDialogInterfaceOnShowListener listener) => showListener = listener;
 
 		IDialogInterfaceOnDismissListener dismissListener;
 
@@ -66,6 +79,8 @@ namespace Android.App
 			if (!IsShowing)
 				return;
 			IsShowing = false;
+			lock (showing)
+				showing.Remove (this);
 			OnStop ();
 			dismissListener?.OnDismiss (this);
 		}
@@ -103,17 +118,61 @@ namespace Android.App
 		public EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
 		public EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
 
+		// The dialog's window: the custom view above its buttons.
+		global::Android.Widget.LinearLayout window;
+		readonly Dictionary<int, global::Android.Widget.Button> buttons = new Dictionary<int, global::Android.Widget.Button> ();
+
+		global::Android.Widget.LinearLayout Window ()
+		{
+			if (window == null)
+				SetContentView (window = new global::Android.Widget.LinearLayout (Context));
+			return window;
+		}
+
+		public override void SetTitle (string title) => Title = title;
+
+		public void SetView (global::Android.Views.View view) => Window ().AddView (view);
+
+		// A button tap calls its handler and dismisses the dialog, unless the code puts its own click handler on the button.
+		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+		{
+			var button = new global::Android.Widget.Button (Context) { Text = text };
+			button.SetOnClickListener (new ButtonListener (this, whichButton, handler));
+			buttons [whichButton] = button;
+			Window ().AddView (button);
+		}
+
+		public global::Android.Widget.Button GetButton (int whichButton) => buttons.TryGetValue (whichButton, out var button) ? button : null;
+
+		sealed class ButtonListener : Java.Lang.Object, global::Android.Views.View.IOnClickListener
+		{
+			readonly AlertDialog dialog;
+			readonly int which;
+			readonly EventHandler<DialogClickEventArgs> handler;
+
+			public ButtonListener (AlertDialog dialog, int which, EventHandler<DialogClickEventArgs> handler) { this.dialog = dialog; this.which = which; this.handler = handler; }
+
+			public void OnClick (global::Android.Views.View v)
+			{
+				handler?.Invoke (dialog, new DialogClickEventArgs (which));
+				dialog.Dismiss ();
+			}
+		}
+
 		public class Builder : Java.Lang.Object
 		{
 			readonly AlertDialog dialog;
+			readonly Context context;
 
-			public Builder (Context context) { dialog = new AlertDialog (context); }
+			public Builder (Context context) { this.context = context; dialog = new AlertDialog (context); }
 
 			public Builder SetTitle (string title) { dialog.Title = title; return this; }
 			public Builder SetMessage (string message) { dialog.Message = message; return this; }
 			public Builder SetCancelable (bool cancelable) { dialog.Cancelable = cancelable; return this; }
-			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; return this; }
-			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; return this; }
+			public Builder SetView (global::Android.Views.View view) { dialog.SetView (view); return this; }
+			public Builder SetView (int layoutResId) => SetView (global::Android.Views.LayoutInflater.From (context).Inflate (layoutResId, null));
+			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; dialog.SetButton ((int) DialogButtonType.Positive, text, handler); return this; }
+			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; dialog.SetButton ((int) DialogButtonType.Negative, text, handler); return this; }
 			public AlertDialog Create () => dialog;
 			public AlertDialog Show () { dialog.Show (); return dialog; }
 		}

@@ -1,4 +1,4 @@
-// Stand-in for Android's resource lookup and layout inflation: the app's Resource designer class names each id; the app ships its Resources/layout/*.xml and Resources/values/strings.xml embedded as "layout/NAME.xml" and "values/strings.xml"; inflating builds the views those files name.
+// Stand-in for Android's resource lookup and layout inflation: the app's Resource designer class (that of the context, else of the application, else of an app that ships its resources) names each id; the app ships its Resources/layout/*.xml and Resources/values/strings.xml embedded as "layout/NAME.xml" and "values/strings.xml"; inflating builds the views those files name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +37,10 @@ namespace Android.Content.Res
 				yield return c.GetType ().Assembly;
 			if (Android.App.Application.Context != null)
 				yield return Android.App.Application.Context.GetType ().Assembly;
+			// A context that is no app component (a plain wrapper, say) reaches the apps that ship their resources.
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ())
+				if (!assembly.IsDynamic && assembly.GetManifestResourceNames ().Any (n => n.StartsWith ("layout/", StringComparison.Ordinal) || n == "values/strings.xml"))
+					yield return assembly;
 		}
 
 		static Type KindType (Assembly assembly, string kind) =>

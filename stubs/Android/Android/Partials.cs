@@ -37,6 +37,11 @@ namespace Android.Content
 		void OnCancel (IDialogInterface dialog);
 	}
 
+	public interface IDialogInterfaceOnShowListener : IJavaObject
+	{
+		void OnShow (IDialogInterface dialog);
+	}
+
 	public interface IDialogInterfaceOnDismissListener : IJavaObject
 	{
 		void OnDismiss (IDialogInterface dialog);

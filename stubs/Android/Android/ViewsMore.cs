@@ -73,6 +73,8 @@ namespace Android.Widget
 		public ProgressBar (Context context) : base (context) { }
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ProgressBar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual int Progress { get; set; }
 	}
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
