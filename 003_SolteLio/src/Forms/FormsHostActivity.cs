@@ -19,6 +19,7 @@ using Prism.Navigation;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Forms
 {
