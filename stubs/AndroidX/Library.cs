@@ -153,6 +153,7 @@ namespace AndroidX.Fragment.App
 	public partial class Fragment
 	{
 		public FragmentActivity Activity { get; internal set; }
+		public Bundle Arguments { get; set; }
 		public Context Context => Activity;
 
 		public virtual void OnStart () { }
@@ -200,6 +201,14 @@ namespace AndroidX.Core.Location
 {
 	// Only named by a using line; nothing is called.
 	public static class LocationManagerCompat
+	{
+	}
+}
+
+namespace AndroidX.Preference
+{
+	// Only named by a using line; nothing is called.
+	public static class PreferenceManager
 	{
 	}
 }
