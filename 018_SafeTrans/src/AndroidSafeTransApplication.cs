@@ -159,7 +159,7 @@ namespace SafeTrans
 
             // LongVersionCode exists only from API level 28; older devices fall back to the int
             // VersionCode.
-            this.Trace().Information($"Launched {appName} ({packageName}) VersionCode: {(SolteLio.AndroidVersion.ApiLevel >= 28 ? packageInfo.LongVersionCode : packageInfo.VersionCode)}, VersionName: {packageInfo.VersionName}.");
+            this.Tracer().Information($"Launched {appName} ({packageName}) VersionCode: {(SolteLio.AndroidVersion.ApiLevel >= 28 ? packageInfo.LongVersionCode : packageInfo.VersionCode)}, VersionName: {packageInfo.VersionName}.");
 
             Current = this;
 
@@ -172,7 +172,7 @@ namespace SafeTrans
 
         public override void OnTerminate()
         {
-            this.Trace().Information("Application OnTerminate");
+            this.Tracer().Information("Application OnTerminate");
 
             base.OnTerminate();
         }

@@ -23,9 +23,9 @@ namespace SafeTrans
 
             _services = new AndroidSafeTransServices(new SafeTransServicesSettings(container, messageServerHostName));
 
-            this.Trace().Verbose("Registering services...");
+            this.Tracer().Verbose("Registering services...");
             _services.Register();
-            this.Trace().Verbose("Services registered.");
+            this.Tracer().Verbose("Services registered.");
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace SafeTrans
                 return;
             }
 
-            this.Trace().Verbose($"Resolving services...");
+            this.Tracer().Verbose($"Resolving services...");
 
             try
             {
@@ -108,11 +108,11 @@ namespace SafeTrans
             }
             catch (Exception exception)
             {
-                this.Trace().With(exception).Critical($"Failed to resolved services.");
+                this.Tracer().With(exception).Critical($"Failed to resolved services.");
                 throw;
             }
 
-            this.Trace().Verbose($"Services resolved.");
+            this.Tracer().Verbose($"Services resolved.");
         }
     }
 }

@@ -32,7 +32,7 @@ namespace SolteLio.Applications.Services.Android;
 
 public class AndroidDevicePermissionsService : SolteLio.UI.Service, IDevicePermissionsService
 {
-    static readonly string PermissionRequiredChannelId = $"{global::Android.App.Application.Context.PackageName}.permission_required";
+    static readonly string PermissionRequiredChannelId = $"{(global::Android.App.Application.Context.PackageName)}.permission_required";
     const string PermissionRequiredChannelName = "Permission Required";
     const string PermissionRequestedSettingNamePrefix = "PermissionRequested";
 
@@ -373,7 +373,7 @@ public class AndroidDevicePermissionsService : SolteLio.UI.Service, IDevicePermi
             Intent settingsIntent = new();
             // The package URI makes the settings open on this app's own details page rather than a
             // list.
-            settingsIntent.SetData(global::Android.Net.Uri.Parse($"package:{global::Android.App.Application.Context.PackageName}"));
+            settingsIntent.SetData(global::Android.Net.Uri.Parse($"package:{(global::Android.App.Application.Context.PackageName)}"));
             settingsIntent.SetAction(Settings.ActionApplicationDetailsSettings);
             activity.StartActivity(settingsIntent);
         }
@@ -443,7 +443,7 @@ public class AndroidDevicePermissionsService : SolteLio.UI.Service, IDevicePermi
         }
         
         var settingsIntent = new Intent();
-        settingsIntent.SetData(global::Android.Net.Uri.Parse($"package:{global::Android.App.Application.Context.PackageName}"));
+        settingsIntent.SetData(global::Android.Net.Uri.Parse($"package:{(global::Android.App.Application.Context.PackageName)}"));
         settingsIntent.SetAction(Settings.ActionApplicationDetailsSettings);
         // Nothing is posted when no screen can handle the app details intent, since tapping the
         // notification would do nothing.

@@ -43,7 +43,7 @@ namespace SolteLio.Applications.Services.Android
 			}
 
 			var apiBaseUri = global::Selnora.Meridian.Meridian.Shared.APIBaseUri.ToString();
-			Tracer.For(this).Verbose($"Meridian SDK VersionName:{global::Selnora.Meridian.Meridian.VersionName}; ApiVersion:{global::Selnora.Meridian.Meridian.ApiVersion}; MeridianBaseUri:{apiBaseUri}.");
+			Tracer.For(this).Verbose($"Meridian SDK VersionName:{(global::Selnora.Meridian.Meridian.VersionName)}; ApiVersion:{(global::Selnora.Meridian.Meridian.ApiVersion)}; MeridianBaseUri:{apiBaseUri}.");
 
 		}
 
