@@ -16,8 +16,8 @@ public static class NetworkInterfaceEx
     }
 
     /// <summary>
-    /// Gets or sets the function that lists the interfaces; a platform whose runtime cannot list
-    /// them sets its own at startup.
+    /// The function that lists the interfaces; a platform where the framework's own listing does
+    /// not work sets its own.
     /// </summary>
     public static Func<NetworkInterface[]> GetAllNetworkInterfacesFunction { get; set; } = NetworkInterface.GetAllNetworkInterfaces;
 
