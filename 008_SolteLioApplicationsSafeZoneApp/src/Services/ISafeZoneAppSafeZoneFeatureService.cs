@@ -3,13 +3,14 @@ namespace SolteLio.Applications.SafeZoneApp.Services
     using System;
     using SolteLio.Drawing;
     using SolteLio.Messaging;
+    using SolteLio.Reactive.ComponentModel;
     using SolteLio.UI;
 
     /// <summary>
     /// Per-organisation feature settings that change the main page buttons, menu items, links and
     /// check-in behaviour.
     /// </summary>
-    public interface ISafeZoneAppSafeZoneFeatureService : IService
+    public interface ISafeZoneAppSafeZoneFeatureService : IService, IObservablePropertyChanged
     {
         /// <summary>
         /// Links and images the organisation supplies for the banner, buses, wellbeing, information

@@ -1,11 +1,12 @@
 using SolteLio.Net;
 using SolteLio.Drawing;
 using SolteLio.Messaging;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
 {
-	public interface IUserInfoService : IService
+	public interface IUserInfoService : IService, IObservablePropertyChanged
 	{
 		#region Methods
 
