@@ -30,11 +30,6 @@ namespace SolteLio.Net
         public string Ascii { get; }
 
         /// <summary>
-        /// The labels of the ASCII form, from the leftmost.
-        /// </summary>
-        public System.Collections.Generic.IEnumerable<string> AsciiLabels => Ascii.Split('.');
-
-        /// <summary>
         /// The name in lower case, international labels in their Unicode form.
         /// </summary>
         public string Unicode { get; }
