@@ -39,6 +39,11 @@ namespace SolteLio.Net
         /// </summary>
         public IEnumerable<string> AsciiLabels => Ascii.Split('.');
 
+        public static explicit operator DomainName(System.Xml.Linq.XElement value)
+        {
+            return value == null ? null : Parse(value.Value);
+        }
+
         public static DomainName Parse([NotNull] string value)
         {
             if (value == null)
