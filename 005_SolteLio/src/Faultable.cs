@@ -152,14 +152,14 @@ public sealed class Faultable : IFaultable
     }
 
     /// <summary>
-    /// Faults when <paramref name="value"/> faults, if it is an object that can fault (such as a
-    /// stream over a faultable transport); any other object is ignored.
+    /// Faults when <paramref name="source"/> faults, if it is faultable; a plain stream has no
+    /// fault to follow.
     /// </summary>
-    public void TryFaultWith([NotNull] object value)
+    public void TryFaultWith([NotNull] object source)
     {
-        Validate.Argument.IsNotNull(nameof(value), value);
+        Validate.Argument.IsNotNull(nameof(source), source);
 
-        if (value is IFaultable faultable)
+        if (source is IFaultable faultable)
             TryFaultWith(faultable);
     }
 

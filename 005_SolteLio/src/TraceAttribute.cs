@@ -28,6 +28,12 @@ namespace SolteLio
         {
         }
 
+        public TraceAttribute(string category)
+            : this(Levels.Default)
+        {
+            Category = category;
+        }
+
         /// <summary>
         /// The levels at which entry and exit are traced.
         /// </summary>

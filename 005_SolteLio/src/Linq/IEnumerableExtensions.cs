@@ -40,7 +40,7 @@ namespace SolteLio.Linq
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
 
         /// <summary>
-        /// Every element equal to <paramref name="item"/> is dropped and order is kept.
+        /// The elements other than <paramref name="item"/> (by default equality), in order.
         /// </summary>
         public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
             => source.Where(x => !EqualityComparer<TSource>.Default.Equals(x, item));

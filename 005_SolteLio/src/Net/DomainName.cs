@@ -1,5 +1,6 @@
 using PostSharp.Patterns.Contracts;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace SolteLio.Net
@@ -29,14 +30,14 @@ namespace SolteLio.Net
         public string Ascii { get; }
 
         /// <summary>
-        /// The labels of the ASCII form, from the leftmost.
-        /// </summary>
-        public System.Collections.Generic.IEnumerable<string> AsciiLabels => Ascii.Split('.');
-
-        /// <summary>
         /// The name in lower case, international labels in their Unicode form.
         /// </summary>
         public string Unicode { get; }
+
+        /// <summary>
+        /// The labels of <see cref="Ascii"/>, from the host label to the top-level one.
+        /// </summary>
+        public IEnumerable<string> AsciiLabels => Ascii.Split('.');
 
         public static explicit operator DomainName(System.Xml.Linq.XElement value)
         {

@@ -1,9 +1,17 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+using SolteLio.Diagnostics;
 using SolteLio.Threading.Tasks;
+
+using PostSharp.Patterns.Contracts;
 
 namespace SolteLio.Net.Http
 {
     /// <summary>
-    /// The built-in credentials: <see cref="None"/> adds nothing to a request and has nothing to refresh.
+    /// The built-in credentials: none, for requests that go out unauthenticated.
     /// </summary>
     public static class HttpCredentials
     {
@@ -13,14 +21,21 @@ namespace SolteLio.Net.Http
         {
             public void Apply([NotNull] HttpWebRequest request)
             {
+                Validate.Argument.IsNotNull("request", request);
             }
 
             public void Apply([NotNull] HttpRequestMessage request)
             {
+                Validate.Argument.IsNotNull("request", request);
             }
 
-            public Task<bool> RefreshAsync([NotNull] WebHeaderCollection responseHeaders, AsyncOptions asyncOptions)
+            /// <summary>
+            /// There is nothing to refresh, so a refused request is not retried.
+            /// </summary>
+            public Task<Boolean> RefreshAsync([NotNull] WebHeaderCollection responseHeaders, AsyncOptions asyncOptions)
             {
+                Validate.Argument.IsNotNull("responseHeaders", responseHeaders);
+
                 return Task.FromResult(false);
             }
         }
