@@ -70,6 +70,18 @@ namespace SolteLio.Validation
 			return value;
 		}
 
+		/// <summary>
+		/// Refuses a null sequence or one without any element.
+		/// </summary>
+		public IEnumerable<T> IsNotEmpty<T>(string name, [ValidatedNotNull] IEnumerable<T> value)
+		{
+			IsNotNull(name, value);
+			if (!value.Any())
+				throw CreateArgumentException(Culture.Current($"'{name}' cannot be empty."), name);
+
+			return value;
+		}
+
 		public string IsNotNullOrEmpty(string name, [ValidatedNotNull] string value) => IsNotEmpty(name, value);
 
 		public T ValidateIsNotNull<T>([ValidatedNotNull] T value, string name) => IsNotNull(value, name);
