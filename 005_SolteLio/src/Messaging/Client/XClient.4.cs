@@ -29,6 +29,82 @@ namespace SolteLio.Messaging.Client
     {
         #region ReadOperation
 
+        private partial class ReadOperation : XClientOperation
+        {
+            private async Task MonitorSoftReadTimeoutAsync(AsyncOptions asyncOptions)
+            {
+                CancellationTokenSource timeoutCancellationTokenSource = null;
+
+                try
+                {
+                    // Zero or negative disables this monitor; the method then returns at once.
+                    if (this.SoftTimeout > TimeSpan.Zero)
+                    {
+                        // Linking with TimeoutCancellationSource lets normal completion end this
+                        // monitor; without it the delay loop would keep running after the
+                        // operation finished.
+                        timeoutCancellationTokenSource = CancellationTokenSource.CreateLinkedTokenSource(
+                            asyncOptions.CancellationToken,
+                            this.TimeoutCancellationSource.Token);
+
+                        asyncOptions = asyncOptions.With(timeoutCancellationTokenSource.Token);
+
+                        bool hasOpenQueries;
+
+                        // The soft timer only counts while the client has open queries: a period
+                        // with none just restarts the wait, so an idle connection never starts a
+                        // reachability check. The flag is sampled before the delay, so queries
+                        // opened during a period count only from the next one.
+                        do
+                        {
+                            hasOpenQueries = this.Client.HasOpenQueries;
+
+                            await TaskEx.Delay(this.SoftTimeout, asyncOptions.CancellationToken);
+                        }
+                        while (!hasOpenQueries);
+
+                        Tracer.For(this).Verbose($"{this.Name} soft timeout, starting reachability check.");
+
+                        // Wait until we are back on the network, or until the reachability status changes.
+                        await this.Client.Disposable.WaitAsync(
+                            this,
+                            this.Client.Settings.ReachabilityProvider.WaitForReachabilityAsync(
+                                reachability => this.Client.LastReachability != reachability,
+                                asyncOptions));
+
+                        // TimeoutFlag is a one-shot race between completion and the timeout
+                        // monitors; whoever sets it first wins. Losing here means the operation
+                        // already finished or another monitor already fired, so the OCE is
+                        // swallowed below and nothing is cancelled twice.
+                        if (!this.TimeoutFlag.TrySet())
+                        {
+                            throw new OperationCanceledException();
+                        }
+
+                        Tracer.For(this).Warning($"{this.Name} timeout, cancelling operation.");
+
+                        // Operation cancel aborts the core work; timeout cancel stops the sibling
+                        // monitor.
+                        this.OperationCancellationSource.Cancel();
+                        this.TimeoutCancellationSource.Cancel();
+
+                        this.OnTimeout();
+                    }
+                }
+                catch (OperationCanceledException)
+                {
+                    // OCE here indicates the timeout was alread triggered, so everything is fine here.
+                }
+                finally
+                {
+                    if (timeoutCancellationTokenSource != null)
+                    {
+                        timeoutCancellationTokenSource.Dispose();
+                    }
+                }
+            }
+        }
+
         #endregion
 
         #region WriteItem

@@ -100,7 +100,7 @@ namespace SolteLio.Messaging.Client
 
 				if (query.IsError)
 				{
-					queryItem.TaskCompletionSource.SetException(new XQueryException(queryItem.QueryResponse, userInitiated: true));
+					queryItem.TaskCompletionSource.SetException(new XQueryException(queryItem.QueryResponse, isRemote: true));
 				}
 				else
 				{
