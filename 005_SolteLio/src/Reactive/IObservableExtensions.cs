@@ -52,4 +52,10 @@ public static class IObservableExtensions
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
     /// </summary>
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());
+
+    /// <summary>
+    /// The values of <paramref name="source"/> that equal <paramref name="value"/>.
+    /// </summary>
+    public static IObservable<T> When<T>([NotNull] this IObservable<T> source, T value) =>
+        source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
 }

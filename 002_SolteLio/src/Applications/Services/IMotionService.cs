@@ -1,6 +1,7 @@
 using System;
 using PostSharp.Patterns.Model;
 using SolteLio.Threading.Tasks;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services {
@@ -10,7 +11,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IMotionService : IService {
+    public interface IMotionService : IService, IObservablePropertyChanged {
 
         Motion CurrentMotion { get; }
 

@@ -7,6 +7,7 @@ using SolteLio.Management;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Sasl.Protocol;
 using SolteLio.Threading.Tasks;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services {
@@ -17,7 +18,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface ISignInService : IService {
+    public interface ISignInService : IService, IObservablePropertyChanged {
 
         IObservable<Unit> CredentialsChanged { get; }
 

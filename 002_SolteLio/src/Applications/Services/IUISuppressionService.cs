@@ -1,3 +1,4 @@
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 using System;
 
@@ -7,7 +8,7 @@ namespace SolteLio.Applications.Services
 	/// A service that suppresses <see cref="AbstractInteractionProvider"/> objects and groups
 	/// related UI events that potentially obstruct the user experience.
 	/// </summary>
-	public interface IUISuppressionService : IService
+	public interface IUISuppressionService : IService, IObservablePropertyChanged
 	{
 		#region Properties
 
