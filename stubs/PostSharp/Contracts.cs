@@ -10,7 +10,7 @@ namespace PostSharp.Patterns.Contracts
     /// message with {0} = the location name, {1} = the value, {2} = the location kind and {4}… = its own arguments.
     /// </summary>
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue, AllowMultiple = true)]
-    public abstract class LocationContractAttribute : Attribute, IAspect
+    public abstract class LocationContractAttribute : PostSharp.Extensibility.MulticastAttribute, IAspect
     {
         public string ErrorMessage { get; set; }
 
@@ -51,6 +51,16 @@ namespace PostSharp.Patterns.Contracts
 
         public Exception ValidateValue(object value, string locationName, LocationKind locationKind, LocationValidationContext context)
             => value == null ? CreateArgumentNullException(value, locationName, locationKind) : null;
+    }
+
+    /// <summary>Rejects null, and an empty or white-space string.</summary>
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.ReturnValue)]
+    public sealed class RequiredAttribute : LocationContractAttribute, ILocationValidationAspect<object>
+    {
+        protected override string GetErrorMessage() => "{0} is required.";
+
+        public Exception ValidateValue(object value, string locationName, LocationKind locationKind, LocationValidationContext context)
+            => value == null || (value is string text && string.IsNullOrWhiteSpace(text)) ? CreateArgumentNullException(value, locationName, locationKind) : null;
     }
 
     /// <summary>Rejects values not greater than the bound.</summary>
