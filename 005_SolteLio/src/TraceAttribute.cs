@@ -23,6 +23,11 @@ namespace SolteLio
             Levels = levels;
         }
 
+        public TraceAttribute(SeverityLevel severityLevel)
+            : this(severityLevel == SeverityLevel.Debug ? Levels.Diagnostic : Levels.Default)
+        {
+        }
+
         public TraceAttribute(string category)
             : this(Levels.Default)
         {

@@ -13,6 +13,10 @@ namespace SolteLio.Diagnostics
 		Stop = 512,
 		Trace = 768,
 		Verbose = 16,
-		Warning = 4
+		Warning = 4,
+		/// <summary>
+		/// A failed assertion; it has no counterpart in System.Diagnostics.TraceEventType.
+		/// </summary>
+		AssertionFailure = 0x8000
 	}
 }

@@ -30,11 +30,6 @@ namespace SolteLio.Net
         public string Ascii { get; }
 
         /// <summary>
-        /// The labels of the ASCII form, from the leftmost.
-        /// </summary>
-        public System.Collections.Generic.IEnumerable<string> AsciiLabels => Ascii.Split('.');
-
-        /// <summary>
         /// The name in lower case, international labels in their Unicode form.
         /// </summary>
         public string Unicode { get; }
@@ -43,6 +38,11 @@ namespace SolteLio.Net
         /// The labels of <see cref="Ascii"/>, from the host label to the top-level one.
         /// </summary>
         public IEnumerable<string> AsciiLabels => Ascii.Split('.');
+
+        public static explicit operator DomainName(System.Xml.Linq.XElement value)
+        {
+            return value == null ? null : Parse(value.Value);
+        }
 
         public static DomainName Parse([NotNull] string value)
         {

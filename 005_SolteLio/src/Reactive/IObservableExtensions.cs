@@ -54,8 +54,8 @@ public static class IObservableExtensions
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());
 
     /// <summary>
-    /// The values of <paramref name="source"/> that equal <paramref name="value"/>.
+    /// The values of <paramref name="source"/> that are not null, unwrapped.
     /// </summary>
-    public static IObservable<T> When<T>([NotNull] this IObservable<T> source, T value) =>
-        source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
+    public static IObservable<T> WhereStructIsNotNull<T>([NotNull] this IObservable<T?> source) where T : struct =>
+        source.Where(x => x.HasValue).Select(x => x.Value);
 }
