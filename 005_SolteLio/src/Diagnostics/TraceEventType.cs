@@ -14,10 +14,6 @@ namespace SolteLio.Diagnostics
 		Stop = 512,
 		Trace = 768,
 		Verbose = 16,
-		Warning = 4,
-		/// <summary>
-		/// A failed assertion; it has no counterpart in System.Diagnostics.TraceEventType.
-		/// </summary>
-		AssertionFailure = 0x8000
+		Warning = 4
 	}
 }
