@@ -81,6 +81,29 @@ public sealed class Faultable : IFaultable
         action(exception);
     }
 
+    /// <summary>
+    /// Waits for <paramref name="task"/>; when this faults first, throws the fault for
+    /// <paramref name="value"/> instead.
+    /// </summary>
+    public async Task WaitAsync([NotNull] object value, [NotNull] Task task)
+    {
+        var faulted = new System.Threading.Tasks.TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        Action<AggregateException> action = _ => faulted.TrySetResult();
+        OnFaulted(action);
+        try
+        {
+            if (await Task.WhenAny(task, faulted.Task).ConfigureAwait(false) != task)
+                ThrowIfFaulted(value);
+        }
+        finally
+        {
+            lock (_syncRoot)
+                _actions?.Remove(action);
+        }
+
+        await task.ConfigureAwait(false);
+    }
+
     public void ThrowIfFaulted(object owner)
     {
         var exception = Exception;

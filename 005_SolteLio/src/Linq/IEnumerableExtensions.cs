@@ -40,10 +40,11 @@ namespace SolteLio.Linq
         public static IEnumerable<TResult> ExceptNull<TResult>([NotNull] this IEnumerable<TResult> source) => source.Where(item => item != null);
 
         /// <summary>
-        /// The elements other than <paramref name="item"/> (by default equality), in order.
+        /// The elements other than <paramref name="item"/> (by default equality), in order; like the
+        /// set difference it stands for, each element comes once (the alert tag readers rely on it).
         /// </summary>
         public static IEnumerable<TSource> Except<TSource>([NotNull] this IEnumerable<TSource> source, TSource item)
-            => source.Where(x => !EqualityComparer<TSource>.Default.Equals(x, item));
+            => Enumerable.Except(source, new[] { item });
 
         /// <summary>
         /// The elements of the list from <paramref name="index"/> on, read by index rather than by

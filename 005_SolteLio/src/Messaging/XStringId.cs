@@ -39,7 +39,7 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value);
 		}
 
-		public static explicit operator XStringId(XNamespace value)
+		public static implicit operator XStringId(XNamespace value)
 		{
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}
@@ -79,9 +79,22 @@ namespace SolteLio.Messaging
 			return StringComparer.Ordinal.GetHashCode(_value);
 		}
 
+		/// <summary>
+		/// The id's text as it was given.
+		/// </summary>
+		public string Raw => _value;
+
 		public override string ToString()
 		{
 			return _value;
+		}
+
+		/// <summary>
+		/// True when this id's text begins with the text of <paramref name="value"/>, compared ordinally.
+		/// </summary>
+		public bool StartsWith(XStringId value)
+		{
+			return value != null && _value.StartsWith(value._value, StringComparison.Ordinal);
 		}
 	}
 }

@@ -43,10 +43,10 @@ public static class IObservableExtensions
         });
 
     /// <summary>
-    /// The values of <paramref name="source"/> that are not null, unwrapped.
+    /// The values of <paramref name="source"/> equal to <paramref name="value"/>.
     /// </summary>
-    public static IObservable<T> WhereStructIsNotNull<T>([NotNull] this IObservable<T?> source) where T : struct =>
-        source.Where(x => x.HasValue).Select(x => x.Value);
+    public static IObservable<T> When<T>([NotNull] this IObservable<T> source, T value) =>
+        source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
 
     /// <summary>
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
