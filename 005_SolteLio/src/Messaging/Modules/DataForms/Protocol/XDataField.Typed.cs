@@ -18,7 +18,10 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		/// </summary>
 		public Func<IEnumerable<XDataValue>, T> Converter { get; set; }
 
-		public T DefaultValue { get; set; }
+		/// <summary>
+		/// The value read from a form that lacks the field.
+		/// </summary>
+		public T DefaultValue => Converter(Enumerable.Empty<XDataValue>());
 
 		/// <summary>
 		/// Reads the value of <paramref name="field"/>, which may be <see langword="null"/>.
@@ -29,34 +32,53 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		}
 
 		/// <summary>
-		/// Writes <paramref name="value"/> as this field's value in <paramref name="form"/>. With
-		/// <paramref name="removeNull"/> a null value takes the field out of the form; with
-		/// <paramref name="omitDefault"/> a value equal to <see cref="DefaultValue"/> is not added to a
-		/// form that lacks the field.
-		/// </summary>
-		public XDataForm SetValue([NotNull] XDataForm form, T value, bool removeNull = true, bool omitDefault = true)
-		{
-			XDataField node = form.Field(Name);
-			if (value == null && removeNull) {
-				if (node != null)
-					form.Remove(node);
-				return form;
-			}
-			if (node != null) {
-				node.SetValue(value);
-				return form;
-			}
-			if (omitDefault && EqualityComparer<T>.Default.Equals(value, DefaultValue))
-				return form;
-			return form.Add(new XDataField(Name, value));
-		}
-
-		/// <summary>
 		/// Reads this field from <paramref name="form"/>; no form gives the default value.
 		/// </summary>
 		public T GetValueOrDefault(XDataForm form)
 		{
-			return form == null ? default(T) : form.GetValue(this);
+			return form == null ? DefaultValue : form.GetValue(this);
+		}
+
+		/// <summary>
+		/// Reads this field from the first of <paramref name="forms"/> that holds it.
+		/// </summary>
+		public T GetValueOrDefault(IEnumerable<XDataForm> forms)
+		{
+			return GetValueOrDefault(forms?.FirstOrDefault(x => x?.Field(Name) != null));
+		}
+
+		/// <summary>
+		/// Writes this field's value into <paramref name="form"/>; a value equal to the default is
+		/// left out of a form that lacks the field.
+		/// </summary>
+		public void SetValue(XDataForm form, T value)
+		{
+			form.SetValue(this, value);
+		}
+
+		/// <summary>
+		/// Writes this field's value into <paramref name="form"/>; with <paramref name="keepDefault"/>
+		/// the field is written even when the value equals the default, so a cleared value is sent.
+		/// </summary>
+		public void SetValue(XDataForm form, T value, bool keepDefault)
+		{
+			if (keepDefault && form.Field(Name) == null)
+				form.Add(new XDataField(Name, value));
+			else
+				form.SetValue(this, value);
+		}
+
+		/// <summary>
+		/// As <see cref="SetValue(XDataForm, T, bool)"/>; with <paramref name="isRequired"/> the
+		/// written field is marked required.
+		/// </summary>
+		public void SetValue(XDataForm form, T value, bool keepDefault, bool isRequired)
+		{
+			SetValue(form, value, keepDefault);
+
+			var field = form.Field(Name);
+			if (isRequired && field != null)
+				field.IsRequired = true;
 		}
 	}
 }
