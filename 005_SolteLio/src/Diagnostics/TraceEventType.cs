@@ -6,6 +6,7 @@ namespace SolteLio.Diagnostics
 	/// </summary>
 	public enum TraceEventType
 	{
+		AssertionFailure = 32,
 		Critical = 1,
 		Error = 2,
 		Information = 8,
