@@ -23,6 +23,11 @@ namespace SolteLio
             Levels = levels;
         }
 
+        public TraceAttribute(SeverityLevel severity)
+            : this(severity == SeverityLevel.Debug ? Levels.Diagnostic : Levels.Default)
+        {
+        }
+
         public TraceAttribute(string category)
             : this(Levels.Default)
         {

@@ -1,5 +1,6 @@
 // Namespaces that files of this part import but that hold no type of their own here (the
 // imports stay as written; these empty declarations let them resolve).
+namespace Galraria.Nao.Wrapper { }
 namespace SafeZoneApp.UI.Legislation { }
 namespace SolteLio.Algorithm { }
 namespace SolteLio.Applications.Map { }

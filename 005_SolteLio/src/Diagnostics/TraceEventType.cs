@@ -2,10 +2,11 @@ namespace SolteLio.Diagnostics
 {
 	/// <summary>
 	/// Values line up with System.Diagnostics.TraceEventType, so the declaration order does not
-	/// follow the numbers.
+	/// follow the numbers. AssertionFailure has no counterpart there; it takes a free bit.
 	/// </summary>
 	public enum TraceEventType
 	{
+		AssertionFailure = 32,
 		Critical = 1,
 		Error = 2,
 		Information = 8,

@@ -43,6 +43,12 @@ public static class IObservableExtensions
         });
 
     /// <summary>
+    /// The values of <paramref name="source"/> that are not null, unwrapped.
+    /// </summary>
+    public static IObservable<T> WhereStructIsNotNull<T>([NotNull] this IObservable<T?> source) where T : struct =>
+        source.Where(x => x.HasValue).Select(x => x.Value);
+
+    /// <summary>
     /// The values of <paramref name="source"/> equal to <paramref name="value"/>.
     /// </summary>
     public static IObservable<T> When<T>([NotNull] this IObservable<T> source, T value) =>

@@ -30,6 +30,8 @@ namespace Android.App
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public bool ExcludeFromRecents { get; set; }
+		public bool Exported { get; set; }
+		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
 		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
 		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
 	}
@@ -44,6 +46,8 @@ namespace Android.App
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ServiceAttribute : Attribute
 	{
+		public string Name { get; set; }
+		public string Permission { get; set; }
 		public string Label { get; set; }
 		public string Icon { get; set; }
 		public string RoundIcon { get; set; }

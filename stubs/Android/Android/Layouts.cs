@@ -9,6 +9,15 @@ using Android.Content;
 using Android.Runtime;
 using Android.Views;
 
+namespace Android.Runtime
+{
+	public static class ResourceIdManager
+	{
+		// The designer's ids are the packaged ones already: nothing to rewrite.
+		public static void UpdateIdValues () { }
+	}
+}
+
 namespace Android.Content.Res
 {
 	public class ResourcesNotFoundException : Java.Lang.RuntimeException
