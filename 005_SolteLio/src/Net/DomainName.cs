@@ -38,11 +38,6 @@ namespace SolteLio.Net
             return value == null ? null : Parse(value.Value);
         }
 
-        public static explicit operator DomainName(System.Xml.Linq.XElement value)
-        {
-            return value == null ? null : Parse(value.Value);
-        }
-
         public static DomainName Parse([NotNull] string value)
         {
             if (value == null)
