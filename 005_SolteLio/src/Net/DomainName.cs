@@ -33,6 +33,11 @@ namespace SolteLio.Net
         /// </summary>
         public string Unicode { get; }
 
+        /// <summary>
+        /// The labels of <see cref="Ascii"/>, from the host label to the top-level one.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> AsciiLabels => Ascii.Split('.');
+
         public static explicit operator DomainName(System.Xml.Linq.XElement value)
         {
             return value == null ? null : Parse(value.Value);

@@ -58,10 +58,4 @@ public static class IObservableExtensions
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
     /// </summary>
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());
-
-    /// <summary>
-    /// The values of <paramref name="source"/> that are not null, unwrapped.
-    /// </summary>
-    public static IObservable<T> WhereStructIsNotNull<T>([NotNull] this IObservable<T?> source) where T : struct =>
-        source.Where(x => x.HasValue).Select(x => x.Value);
 }
