@@ -41,6 +41,17 @@ namespace SolteLio.Validation
 		}
 
 		/// <summary>
+		/// Refuses a nullable value without a value.
+		/// </summary>
+		public T? IsNotNull<T>(string name, T? value) where T : struct
+		{
+			if (value == null)
+				throw new ArgumentNullException(name);
+
+			return value;
+		}
+
+		/// <summary>
 		/// The name comes first when both arguments are strings.
 		/// </summary>
 		public string IsNotNull(string name, [ValidatedNotNull] string value)

@@ -67,6 +67,6 @@ namespace SolteLio.SafeZone.Alerts.Protocol
 		public XTags TagsOrEmpty => Tags ?? XTags.Empty;
 
 		public IEnumerable<XStringId> GroupIds => TagsOrEmpty.GetUserGroupIds();
-		public IEnumerable<XStringId> CustomGroupIds => TagsOrEmpty.GetUserGroupIds(custom: true);
+		public IEnumerable<XStringId> CustomGroupIds => TagsOrEmpty.GetUserGroupIds(excludeBuiltin: true);
 	}
 }

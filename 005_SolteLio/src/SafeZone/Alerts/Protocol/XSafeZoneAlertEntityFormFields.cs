@@ -48,7 +48,7 @@ namespace SolteLio.SafeZone.Alerts.Protocol
 			// Reading gives the field's default when the title is missing. Writing asks for a form
 			// that can be written to.
 			get => XSafeZoneAlertEntityFields.AlertTitle.GetValueOrDefault(GetDataForm());
-			set => XSafeZoneAlertEntityFields.AlertTitle.SetValue(GetDataForm(requireWrite: true), value);
+			set => XSafeZoneAlertEntityFields.AlertTitle.SetValue(GetDataForm(forWrite: true), value);
 		}
 	}
 }

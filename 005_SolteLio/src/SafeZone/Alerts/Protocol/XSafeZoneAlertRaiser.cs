@@ -45,12 +45,12 @@ namespace SolteLio.SafeZone.Alerts.Protocol
 
         /// <summary>
         /// Reads and writes the same data form as DataForm, viewed as typed fields. It relies on a
-        /// conversion from this raiser to the fields type.
+        /// explicit conversion from this raiser, as a fragment, to the fields type.
         /// </summary>
         [JsonProperty("x.fields")]
         public XSafeZoneAlertRaiserFormFields Fields
         {
-            get => this;
+            get => (XSafeZoneAlertRaiserFormFields)(XFragment)this;
             set => Set<XDataForm>(value);
         }
 
@@ -66,12 +66,12 @@ namespace SolteLio.SafeZone.Alerts.Protocol
         public XTags TagsOrEmpty => Tags ?? XTags.Empty;
 
         public IEnumerable<XStringId> GroupIds => 
-            XTagsExtensions.GetUserGroupIds(TagsOrEmpty);
+            Users.Protocol.XTagsExtensions.GetUserGroupIds(TagsOrEmpty);
 
         /// <summary>
         /// Same lookup as GroupIds, with the extra flag set to true.
         /// </summary>
         public IEnumerable<XStringId> CustomGroupIds => 
-            XTagsExtensions.GetUserGroupIds(TagsOrEmpty, true);
+            Users.Protocol.XTagsExtensions.GetUserGroupIds(TagsOrEmpty, true);
     }
 }

@@ -55,9 +55,9 @@ namespace SolteLio.SafeZone.Alerts.Protocol
 			// Splitting on both "\r\n" and "\n" with empty entries kept preserves blank lines, so
 			// "a\n\nb" is stored as three lines.
 			set => XSafeZoneAlertRaiserFields.UserNote.SetValue(
-				GetDataForm(createIfMissing: true), 
+				GetDataForm(forWrite: true), 
 				value?.To(x => x.Split(new [] { "\r\n", "\n" }, StringSplitOptions.None)),
-				addRequiredField: true
+				keepDefault: true, isRequired: true
 			);
 			#endregion
 		}

@@ -233,7 +233,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
 
         public IEnumerable<XStringId> GroupIds => TagsOrEmpty.GetUserGroupIds();
 
-        public IEnumerable<XStringId> CustomGroupIds => TagsOrEmpty.GetUserGroupIds(customOnly: true);
+        public IEnumerable<XStringId> CustomGroupIds => TagsOrEmpty.GetUserGroupIds(excludeBuiltin: true);
 
         public System.DateTimeOffset? Timestamp
         {

@@ -24,6 +24,16 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		public T DefaultValue => Converter(Enumerable.Empty<XDataValue>());
 
 		/// <summary>
+		/// Duplicates the field with its converter and lets <paramref name="action"/> change the copy.
+		/// </summary>
+		public XDataField<T> DeepClone(Action<XDataField<T>> action)
+		{
+			var clone = (XDataField<T>)((XFragment)this).DeepClone();
+			action(clone);
+			return clone;
+		}
+
+		/// <summary>
 		/// Reads the value of <paramref name="field"/>, which may be <see langword="null"/>.
 		/// </summary>
 		public T Convert(XDataField field)
