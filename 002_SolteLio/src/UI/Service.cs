@@ -120,6 +120,35 @@ namespace SolteLio.UI
         }
 
         /// <summary>
+        /// Raises the target property's change notice whenever this service's source property
+        /// changes.
+        /// </summary>
+        /// <param name="sourcePropertyName">The source property name.</param>
+        /// <param name="targetPropertyName">The target property name.</param>
+        protected void Link([NotNull] string sourcePropertyName, [NotNull] string targetPropertyName)
+        {
+            this.Subscribe(this, _ => sourcePropertyName, () => this.OnPropertyChanged(targetPropertyName));
+        }
+
+        /// <summary>
+        /// Raises the target property's change notice whenever the source's property changes.
+        /// </summary>
+        /// <param name="source">The source object.</param>
+        /// <param name="sourcePropertyNameFunction">The property name extraction function.</param>
+        /// <param name="targetPropertyName">The target property name.</param>
+        protected void Link<TSource>(
+            [NotNull]
+            TSource source,
+            [NotNull]
+            Func<TSource, string> sourcePropertyNameFunction,
+            [NotNull]
+            string targetPropertyName)
+            where TSource : class, IObservablePropertyChanged
+        {
+            this.Subscribe(source, sourcePropertyNameFunction, () => this.OnPropertyChanged(targetPropertyName));
+        }
+
+        /// <summary>
         /// Raises the IPropertyChanged event if needed.
         /// </summary>
         /// <param name="member">The member the represents the property value.</param>

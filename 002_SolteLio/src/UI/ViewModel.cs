@@ -7,6 +7,7 @@ namespace SolteLio.UI
     using Data;
     using Diagnostics;
     using Prism.Navigation;
+    using SolteLio.Reactive.ComponentModel;
 
     /// <summary>
     /// Base for view models; disposing it releases the UI helper, the navigation broker and every
@@ -43,6 +44,13 @@ namespace SolteLio.UI
         protected UIHelper UIHelper { get; }
 
         protected Disposable BindingDisposable => UIHelper.Disposable;
+
+        protected void Link<TSource>([NotNull] TSource source, [NotNull] Func<TSource, string> sourcePropertyNameFunction, [NotNull] string targetPropertyName)
+            where TSource : class, IObservablePropertyChanged =>
+            UIHelper.Link(source, sourcePropertyNameFunction, targetPropertyName);
+
+        protected void Link([NotNull] string sourcePropertyName, [NotNull] string targetPropertyName) =>
+            UIHelper.Link(sourcePropertyName, targetPropertyName);
 
         public IObservable<string> PropertyChanged => UIHelper.PropertyChanged;
         public bool IsAlive => !Disposable.IsDisposed;
