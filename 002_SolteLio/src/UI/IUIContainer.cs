@@ -16,7 +16,13 @@ namespace SolteLio.UI
         SingletonRegisteredContainer,
         ResolvedContainer,
         RegisteredContainer,
-        External
+        External,
+
+        // Names the registrations use: one instance kept by the registering container, a new
+        // instance per resolve, and one instance per resolving container.
+        Singleton = SingletonRegisteredContainer,
+        Transient = ResolvedContainer,
+        SingletonNotCached = SingletonResolvedContainer
     }
 
     public interface IUIContainerResolver

@@ -143,7 +143,7 @@ namespace SolteLio.Galraria.Nao
         
         [TraceAsync]
         public override async Task StartAsync(
-            [CancelAsync(Priority=TaskPriority.Normal)] AsyncOptions asyncOptions)
+            [CancelAsync(Priority=AsyncPriority.Normal)] AsyncOptions asyncOptions)
         {
             NaoGeoLocationProvider provider;
             lock (_syncRoot.CheckLock())
@@ -157,7 +157,7 @@ namespace SolteLio.Galraria.Nao
         
         [TraceAsync]
         public override async Task StopAsync(
-            [CancelAsync(Priority=TaskPriority.Normal)] AsyncOptions asyncOptions)
+            [CancelAsync(Priority=AsyncPriority.Normal)] AsyncOptions asyncOptions)
         {
             NaoGeoLocationProvider provider;
             lock (_syncRoot.CheckLock())
