@@ -49,6 +49,9 @@ namespace SolteLio.UI
             where TSource : class, IObservablePropertyChanged =>
             UIHelper.Link(source, sourcePropertyNameFunction, targetPropertyName);
 
+        protected bool Set<TProperty>(ref TProperty member, TProperty value, [CallerMemberName] string propertyName = null) =>
+            UIHelper.Set(ref member, value, propertyName);
+
         protected void Link([NotNull] string sourcePropertyName, [NotNull] string targetPropertyName) =>
             UIHelper.Link(sourcePropertyName, targetPropertyName);
 

@@ -47,7 +47,7 @@ namespace SolteLio.Applications.Services
         protected PushDiagnosticsService([NotNull] PushDiagnosticsServiceSettings settings)
             : base(settings.EventBrokerService)
         {
-            settings.ThrowIfNull(nameof(settings));
+            settings.ValidateNotNull(nameof(settings));
 
             this._settings = settings.AsSealed();
             // Every check runs through this one EventTask, so repeated Check calls go to a single

@@ -23,11 +23,11 @@ namespace SolteLio.Applications.Services
             [NotNull] IForegroundService foregroundService,
             [NotNull] IEventBrokerService eventBrokerService)
         {
-            pushService.ThrowIfNull(nameof(pushService));
-            clientChannelService.ThrowIfNull(nameof(clientChannelService));
-            devicePermissionsService.ThrowIfNull(nameof(devicePermissionsService));
-            foregroundService.ThrowIfNull(nameof(foregroundService));
-            eventBrokerService.ThrowIfNull(nameof(eventBrokerService));
+            pushService.ValidateNotNull(nameof(pushService));
+            clientChannelService.ValidateNotNull(nameof(clientChannelService));
+            devicePermissionsService.ValidateNotNull(nameof(devicePermissionsService));
+            foregroundService.ValidateNotNull(nameof(foregroundService));
+            eventBrokerService.ValidateNotNull(nameof(eventBrokerService));
 
             this.PushService = pushService;
             this.ClientChannelService = clientChannelService;

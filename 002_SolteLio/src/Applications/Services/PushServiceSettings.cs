@@ -19,15 +19,15 @@ namespace SolteLio.Applications.Services
             [NotNull] IPushConfigService configService,
             [NotNull] IDevicePermissionsService devicePermissionsService)
         {
-            applicationIdService.ThrowIfNull(nameof(applicationIdService));
-            // ThrowIfNull returns its argument here, so the check and the assignment happen in one
+            applicationIdService.ValidateNotNull(nameof(applicationIdService));
+            // ValidateNotNull returns its argument here, so the check and the assignment happen in one
             // step.
-            this.PushClientService = pushClientService.ThrowIfNull(nameof(pushClientService));
-            this.ClientChannelService = clientChannelService.ThrowIfNull(nameof(clientChannelService));
-            this.SignInService = signInService.ThrowIfNull(nameof(signInService));
-            cultureService.ThrowIfNull(nameof(cultureService));
-            configService.ThrowIfNull(nameof(configService));
-            devicePermissionsService.ThrowIfNull(nameof(devicePermissionsService));
+            this.PushClientService = pushClientService.ValidateNotNull(nameof(pushClientService));
+            this.ClientChannelService = clientChannelService.ValidateNotNull(nameof(clientChannelService));
+            this.SignInService = signInService.ValidateNotNull(nameof(signInService));
+            cultureService.ValidateNotNull(nameof(cultureService));
+            configService.ValidateNotNull(nameof(configService));
+            devicePermissionsService.ValidateNotNull(nameof(devicePermissionsService));
             
             // These four arguments are checked above but assigned only afterwards, so no property
             // is set before every argument has passed its null check.
