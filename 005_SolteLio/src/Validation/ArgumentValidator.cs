@@ -43,13 +43,7 @@ namespace SolteLio.Validation
 		/// <summary>
 		/// Refuses a nullable value without a value.
 		/// </summary>
-		public T? IsNotNull<T>(string name, T? value) where T : struct
-		{
-			if (value == null)
-				throw new ArgumentNullException(name);
-
-			return value;
-		}
+		public T? IsNotNull<T>(string name, T? value) where T : struct => IsNotNull<T?>(value, name);
 
 		/// <summary>
 		/// The name comes first when both arguments are strings.
