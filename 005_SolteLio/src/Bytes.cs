@@ -227,7 +227,7 @@ namespace SolteLio
             Length = _bytes.Length;
         }
 
-        public Bytes([NotNull] byte[] buffer)
+        public Bytes([NotNull] params byte[] buffer)
         {
             _bytes = buffer.Copy();
             Length = _bytes.Length;

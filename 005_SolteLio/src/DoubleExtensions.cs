@@ -45,5 +45,11 @@ namespace SolteLio
         /// The tolerance of <see cref="TolerantEquals(double, double)"/>.
         /// </summary>
         public const double DefaultTolerance = 1e-9;
+
+        /// <summary>
+        /// Converts to <typeparamref name="T"/>, dropping the fractional part.
+        /// </summary>
+        public static T Truncate<T>(this double d) where T : System.Numerics.INumberBase<T> =>
+            T.CreateTruncating(d);
     }
 }

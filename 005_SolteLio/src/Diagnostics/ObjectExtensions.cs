@@ -16,6 +16,15 @@ public static class ObjectExtensions
     }
 
     /// <summary>
+    /// The tracer of an instance with the exception attached, as <c>instance.For().With(value)</c>.
+    /// </summary>
+    public static Tracer With<T>(this T instance, Exception value, [CallerMemberName] string memberName = null,
+        [CallerFilePath] string filePath = null, [CallerLineNumber] int lineNumber = 0)
+    {
+        return Tracer.For(instance, memberName, filePath, lineNumber).With(value);
+    }
+
+    /// <summary>
     /// The lock is only probed and released immediately; it is not held on return, and the caller
     /// is expected to lock the returned object itself.
     /// </summary>

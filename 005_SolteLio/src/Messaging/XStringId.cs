@@ -44,6 +44,14 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}
 
+		/// <summary>
+		/// A guid id in its protocol text (see <see cref="XGuid.ToString"/>); no value gives null.
+		/// </summary>
+		public static implicit operator XStringId(XGuid? value)
+		{
+			return value == null ? null : new XStringId(value.Value.ToString());
+		}
+
 		public static explicit operator XStringId(XElement value)
 		{
 			return value == null ? null : new XStringId(value.Value);

@@ -60,7 +60,7 @@ namespace SolteLio.Collections.Generic
         /// <returns><pararef name="lower"/> if <paramref name="value"/> is lower than <paramref name="lower"/>,
         /// <pararef name="upper"/> if <paramref name="value"/> is greater than <paramref name="upper"/>,
         /// or otherwise <paramref name="value"/> (which may be <see langword="null"/>).</returns>
-        public static T? BoundOrNull<T>(T? value, T lower, T upper) where T : struct
+        public static T? BoundOrNull<T>(this T? value, T lower, T upper) where T : struct
         {
             return BoundOrNull(value, lower, upper, Comparer<T?>.Default);
         }

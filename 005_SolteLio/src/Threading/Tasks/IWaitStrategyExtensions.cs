@@ -25,6 +25,15 @@ namespace SolteLio.Threading.Tasks
       });
     }
 
+    /// <summary>
+    /// Stops (returns a negative period) once <paramref name="maxIterations"/> waits have been
+    /// given; before that the periods of <paramref name="strategy"/> pass through.
+    /// </summary>
+    public static IWaitStrategy SetMaxIterations([NotNull] this IWaitStrategy strategy, int maxIterations)
+    {
+      return WaitStrategy.Delegate(state => state.Iteration < maxIterations ? strategy.GetNextPeriod(state) : TimeSpan.MinValue);
+    }
+
     public static Task<bool> WaitUntilAsync([NotNull] this IWaitStrategy strategy, [NotNull] Func<Task<bool>> condition, AsyncOptions asyncOptions)
     {
       return WaitUntilAsync(strategy, condition, false, asyncOptions.CancellationToken);
