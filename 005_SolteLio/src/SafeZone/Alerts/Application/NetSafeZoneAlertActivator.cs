@@ -61,7 +61,7 @@ public class NetSafeZoneAlertActivator : SafeZoneAlertActivator
 
         private async void OnChannelStateChanged(XChannelState value)
         {
-            if (value != XChannelState.Activated)
+            if (value != XChannelState.Open)
                 return;
 
             await RetrieveAlertStateAsync(AsyncOptions.None);

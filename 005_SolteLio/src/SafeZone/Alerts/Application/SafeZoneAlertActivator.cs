@@ -10,6 +10,7 @@ using SolteLio.SafeZone.Alerts.Protocol;
 using SolteLio.SafeZone.Devices.Protocol;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 using PostSharp.Patterns.Contracts;
 using System;
 using System.Linq;

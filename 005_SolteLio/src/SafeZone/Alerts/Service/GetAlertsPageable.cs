@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
 
+using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.ResultSetManagement.Application;
 using SolteLio.Messaging.Modules.ResultSetManagement.Protocol;
