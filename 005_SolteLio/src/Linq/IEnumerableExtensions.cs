@@ -55,5 +55,47 @@ namespace SolteLio.Linq
             for (int i = index; i < source.Count; i++)
                 yield return source[i];
         }
+
+        /// <summary>
+        /// A sequence of the one <paramref name="item"/>.
+        /// </summary>
+        public static IEnumerable<TSource> Yield<TSource>(this TSource item)
+        {
+            yield return item;
+        }
+
+        /// <summary>
+        /// The least element by <paramref name="comparer"/> (the default one when null); null elements
+        /// are skipped as Min skips them, and an empty sequence gives the default value instead of
+        /// throwing. Of equal elements the first is kept.
+        /// </summary>
+        public static TSource MinOrDefault<TSource>([NotNull] this IEnumerable<TSource> source, IComparer<TSource> comparer = null)
+        {
+            comparer ??= Comparer<TSource>.Default;
+            var found = false;
+            var result = default(TSource);
+            foreach (var item in source)
+            {
+                if (item == null)
+                    continue;
+                if (!found || comparer.Compare(item, result) < 0)
+                    result = item;
+                found = true;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The least value <paramref name="selector"/> gives for the elements, as
+        /// <see cref="MinOrDefault{TSource}(IEnumerable{TSource}, IComparer{TSource})"/>.
+        /// </summary>
+        public static TResult MinOrDefault<TSource, TResult>([NotNull] this IEnumerable<TSource> source, [NotNull] Func<TSource, TResult> selector, IComparer<TResult> comparer = null)
+            => source.Select(selector).MinOrDefault(comparer);
+
+        /// <summary>
+        /// The first element of each key <paramref name="keySelector"/> gives, in order.
+        /// </summary>
+        public static IEnumerable<TSource> OrderedDistinct<TSource, TKey>([NotNull] this IEnumerable<TSource> source, [NotNull] Func<TSource, TKey> keySelector)
+            => source.DistinctBy(keySelector);
     }
 }

@@ -220,6 +220,14 @@ namespace SolteLio.Messaging
 			return _element.Element(name) != null;
 		}
 
+		/// <summary>
+		/// Gets whether the attribute <paramref name="name"/> is present, whatever it holds.
+		/// </summary>
+		protected bool HasAttr(XName name)
+		{
+			return _element.Attribute(name) != null;
+		}
+
 		public bool HasElem(XName name)
 		{
 			return _element.Element(name) != null;

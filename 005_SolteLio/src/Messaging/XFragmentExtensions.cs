@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -28,6 +29,25 @@ namespace SolteLio.Messaging
 		public static void ReplaceFragments(this XElement element, params XFragment[] fragments)
 		{
 			element.ReplaceNodes(fragments.Where(x => x != null).Select(x => x.Element).ToArray());
+		}
+
+		/// <summary>
+		/// Adds the element of <paramref name="fragment"/> as the last child; a null fragment adds nothing.
+		/// </summary>
+		public static void AddFragment(this XElement element, XFragment fragment)
+		{
+			if (fragment != null)
+				element.Add(fragment.Element);
+		}
+
+		/// <summary>
+		/// Adds one child <paramref name="name"/> holding each value's text after the present children;
+		/// null values are skipped and nothing is removed.
+		/// </summary>
+		public static void AddElements<T>(this XElement element, XName name, IEnumerable<T> values)
+		{
+			if (values != null)
+				element.Add(values.Where(x => x != null).Select(x => new XElement(name, x)).ToArray());
 		}
 	}
 }

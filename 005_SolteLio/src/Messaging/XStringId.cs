@@ -96,5 +96,13 @@ namespace SolteLio.Messaging
 		{
 			return value != null && _value.StartsWith(value._value, StringComparison.Ordinal);
 		}
+
+		/// <summary>
+		/// True when this id's text ends with the text of <paramref name="value"/>, compared ordinally.
+		/// </summary>
+		public bool EndsWith(XStringId value)
+		{
+			return value != null && _value.EndsWith(value._value, StringComparison.Ordinal);
+		}
 	}
 }

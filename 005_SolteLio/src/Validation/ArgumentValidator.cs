@@ -296,6 +296,18 @@ namespace SolteLio.Validation
 			return target;
 		}
 
+		/// <summary>
+		/// Refuses a null or relative URI.
+		/// </summary>
+		public Uri IsAbsolute(string name, [ValidatedNotNull] Uri value)
+		{
+			IsNotNull(name, value);
+			if (!value.IsAbsoluteUri)
+				throw CreateArgumentException(Culture.Current($"'{name}' must be an absolute URI."), name);
+
+			return value;
+		}
+
 		public Stream CanSeek(string name, [ValidatedNotNull] Stream value)
 		{
 			IsNotNull(name, value);

@@ -39,6 +39,18 @@ namespace SolteLio.Threading.Tasks
                 .Get();
         }
 
+        /// <summary>
+        /// Runs the synchronous <paramref name="action"/> each time the task is Set.
+        /// </summary>
+        public static EventTask StartNew([NotNull] Action action, [NotNull] Faultable faultable)
+        {
+            return StartNew(_ =>
+            {
+                action();
+                return Task.CompletedTask;
+            }, faultable);
+        }
+
         private readonly AsyncManualResetEvent _event = new AsyncManualResetEvent(false);
         private readonly Func<AsyncOptions, Task> _taskFunction;
 

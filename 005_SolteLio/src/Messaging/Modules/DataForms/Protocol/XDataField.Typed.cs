@@ -19,9 +19,16 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		public Func<IEnumerable<XDataValue>, T> Converter { get; set; }
 
 		/// <summary>
+		/// For a field that carries an element rather than values: turns the field's element value
+		/// into the field's value; it gets null when the form lacks the field or the element. Used
+		/// when no <see cref="Converter"/> is set.
+		/// </summary>
+		public Func<System.Xml.Linq.XElement, T> ElementConverter { get; set; }
+
+		/// <summary>
 		/// The value read from a form that lacks the field.
 		/// </summary>
-		public T DefaultValue => Converter(Enumerable.Empty<XDataValue>());
+		public T DefaultValue => Converter != null ? Converter(Enumerable.Empty<XDataValue>()) : ElementConverter(null);
 
 		/// <summary>
 		/// Duplicates the field with its converter and lets <paramref name="action"/> change the copy.
@@ -38,6 +45,8 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 		/// </summary>
 		public T Convert(XDataField field)
 		{
+			if (Converter == null)
+				return ElementConverter(field?.ElementValue);
 			return Converter(field == null ? Enumerable.Empty<XDataValue>() : field.Values.ToArray());
 		}
 
