@@ -126,19 +126,19 @@ namespace SolteLio.SafeZone.Core.Domain
 			}
 		}
 
-		public static TimeZoneInfo GetTimeZone([NotNull] XSafeZone safeZone)
+		public static TimeZoneInfo GetTimeZone([NotNull] this XSafeZone safeZone)
 		{
 			var local = TimeZoneInfoEx.FindSystemTimeZoneByIanaName(safeZone.ConfigFields.TimeZone);
 			return local ?? TimeZoneInfo.Utc;
 		}
 
-		public static TimeZoneInfo GetTimeZone([NotNull] XSafeZone safeZone, [NotNull] XSafeZoneRegionGroup regionGroup)
+		public static TimeZoneInfo GetTimeZone([NotNull] this XSafeZone safeZone, [NotNull] XSafeZoneRegionGroup regionGroup)
 		{
 			var local = TimeZoneInfoEx.FindSystemTimeZoneByIanaName(regionGroup.Fields.TimeZone);
 			return local ?? GetTimeZone(safeZone);
 		}
 
-		public static TimeZoneInfo GetTimeZone([NotNull] XSafeZone safeZone, [NotNull] XSafeZoneRegion region)
+		public static TimeZoneInfo GetTimeZone([NotNull] this XSafeZone safeZone, [NotNull] XSafeZoneRegion region)
 		{
 			var group = safeZone.RegionGroups.FirstOrDefault(x => x.Id == region.GroupId);
 			var local = TimeZoneInfoEx.FindSystemTimeZoneByIanaName(region.Fields.TimeZone);
@@ -165,7 +165,7 @@ namespace SolteLio.SafeZone.Core.Domain
 			return !active && time != null;
 		}
 
-		public static bool IsActive([NotNull] XSafeZoneOverride ov, [NotNull] IEnumerable<XSafeZoneSchedule> globalSchedules, DateTimeOffset time, [NotNull] TimeZoneInfo tz)
+		public static bool IsActive([NotNull] this XSafeZoneOverride ov, [NotNull] IEnumerable<XSafeZoneSchedule> globalSchedules, DateTimeOffset time, [NotNull] TimeZoneInfo tz)
 		{
 			// An override with no schedule is always in force.
 			if (!ov.HasSchedule)

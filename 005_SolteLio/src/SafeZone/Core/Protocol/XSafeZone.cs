@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using SolteLio.Annotations;
+using SolteLio.Linq;
 using Newtonsoft.Json;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
@@ -16,7 +17,7 @@ namespace SolteLio.SafeZone.Core.Protocol
     {
         public const string JName = "sz_safezone";
 
-        public static readonly XServerId GlobalAllianceId = "global.alliance";
+        public static readonly XServerId GlobalAllianceId = (XServerId) "global.alliance";
 
         private static readonly XName AllianceIdsName = XSafeZoneNames.Namespace.GetName("alliance");
         [UsedImplicitly]

@@ -39,7 +39,7 @@ namespace SolteLio.SafeZone.Core.Protocol
         public XSafeZoneConfigFormFields([NotNull] XFragment parent) : base(parent)
         { }
 
-        public static explicit operator XSafeZoneConfigFormFields(XFragment parent)
+        public static implicit operator XSafeZoneConfigFormFields(XFragment parent)
         {
             // A null fragment converts to null instead of reaching the constructor, whose argument
             // is marked NotNull.

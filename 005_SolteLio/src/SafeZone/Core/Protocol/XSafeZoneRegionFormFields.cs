@@ -35,7 +35,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 		/// </summary>
 		public new static readonly XSafeZoneRegionFormFields Empty = new XSafeZoneRegionFormFields (new XDataForm ().AsSealed());
 
-		public static explicit operator XSafeZoneRegionFormFields (XFragment parent)
+		public static implicit operator XSafeZoneRegionFormFields (XFragment parent)
 		{
 			// Null maps to null, so this cast never reaches the constructor's null check.
 			return parent != null ? new XSafeZoneRegionFormFields (parent) : null;

@@ -167,7 +167,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 		/// <summary>
 		/// Falls back to Id when the form carries no display name.
 		/// </summary>
-		public string DisplayNameOrId => Fields.DisplayName ?? Id;
+		public string DisplayNameOrId => Fields.DisplayName ?? (string) Id;
 
 		public IEnumerable<XSafeZoneFeature> Features
 		{

@@ -137,7 +137,7 @@ namespace SolteLio.SafeZone.Core.Service
         /// Distance may be null; it is stored as null rather than replaced by a default. Latitude
         /// and longitude are not range-checked here.
         /// </summary>
-        public static XSafeZoneNearby Get(this XBuilder<XSafeZoneNearby> builder, double latitude, double longitude, int? distance, DomainName domainName)
+        public static XSafeZoneNearby Get(this XBuilder<XSafeZoneNearby> builder, double latitude, double longitude, int? distance, DomainName domainName = null)
         {
             return new XSafeZoneNearby { Latitude = latitude, Longitude = longitude, Distance = distance, DomainName = domainName };
         }
@@ -172,7 +172,7 @@ namespace SolteLio.SafeZone.Core.Service
         /// <summary>
         /// Version is stored as given and may be null.
         /// </summary>
-        public static XSafeZoneRegionGroup Get(this XBuilder<XSafeZoneRegionGroup> builder, XServerId safeZoneId, XStringId regionGroupId, string version)
+        public static XSafeZoneRegionGroup Get(this XBuilder<XSafeZoneRegionGroup> builder, XServerId safeZoneId, XStringId regionGroupId, string version = null)
         {
             return new XSafeZoneRegionGroup { SafeZoneId = safeZoneId, Id = regionGroupId, Version = version };
         }
@@ -259,7 +259,7 @@ namespace SolteLio.SafeZone.Core.Service
         /// <summary>
         /// Version is passed through unchecked, as for region groups.
         /// </summary>
-        public static XSafeZoneRegion Get(this XBuilder<XSafeZoneRegion> builder, XServerId safeZoneId, XStringId regionId, string version)
+        public static XSafeZoneRegion Get(this XBuilder<XSafeZoneRegion> builder, XServerId safeZoneId, XStringId regionId, string version = null)
         {
             return new XSafeZoneRegion { SafeZoneId = safeZoneId, Id = regionId, Version = version };
         }
