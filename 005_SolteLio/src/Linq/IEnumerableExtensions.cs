@@ -97,5 +97,11 @@ namespace SolteLio.Linq
         /// </summary>
         public static IEnumerable<TSource> OrderedDistinct<TSource, TKey>([NotNull] this IEnumerable<TSource> source, [NotNull] Func<TSource, TKey> keySelector)
             => source.DistinctBy(keySelector);
+
+        /// <summary>
+        /// The elements of <paramref name="source"/> followed by those of <paramref name="items"/>.
+        /// </summary>
+        public static IEnumerable<TSource> Append<TSource>([NotNull] this IEnumerable<TSource> source, [NotNull] IEnumerable<TSource> items)
+            => source.Concat(items);
     }
 }

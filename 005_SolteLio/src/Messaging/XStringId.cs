@@ -8,7 +8,7 @@ namespace SolteLio.Messaging
 	/// An identifier carried as a string (stanza ids, item ids, feature names): one or more characters
 	/// and no white space. A new instance made with the parameterless constructor is a fresh unique id.
 	/// </summary>
-	public class XStringId : IEquatable<XStringId>
+	public class XStringId : IEquatable<XStringId>, IComparable<XStringId>, IComparable
 	{
 		/// <summary>
 		/// The pattern every id matches, for forms that take an id as text.
@@ -72,6 +72,19 @@ namespace SolteLio.Messaging
 		public bool Equals(XStringId other)
 		{
 			return !ReferenceEquals(other, null) && string.Equals(_value, other._value, StringComparison.Ordinal);
+		}
+
+		/// <summary>
+		/// Ids sort by their text, compared ordinally; a null id sorts first.
+		/// </summary>
+		public int CompareTo(XStringId other)
+		{
+			return ReferenceEquals(other, null) ? 1 : string.CompareOrdinal(_value, other._value);
+		}
+
+		int IComparable.CompareTo(object obj)
+		{
+			return CompareTo(obj as XStringId);
 		}
 
 		public override int GetHashCode()
