@@ -44,6 +44,14 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}
 
+		/// <summary>
+		/// An address used as an id keeps its text, e.g. a user's account id as a check-in's local id.
+		/// </summary>
+		public static explicit operator XStringId(XId value)
+		{
+			return value == null ? null : new XStringId(value.ToString());
+		}
+
 		public static explicit operator XStringId(XElement value)
 		{
 			return value == null ? null : new XStringId(value.Value);
