@@ -41,6 +41,17 @@ namespace SolteLio.Validation
 		}
 
 		/// <summary>
+		/// Refuses an argument that is given where none may be.
+		/// </summary>
+		public T IsNull<T>(string name, T value)
+		{
+			if (value != null)
+				throw new ArgumentException("The value must be null.", name);
+
+			return value;
+		}
+
+		/// <summary>
 		/// Refuses a nullable value without a value.
 		/// </summary>
 		public T? IsNotNull<T>(string name, T? value) where T : struct => IsNotNull<T?>(value, name);
