@@ -22,6 +22,16 @@ namespace SolteLio.Geography
 		/// </summary>
 		public GeoLocation LastAccepted => Volatile.Read(ref _lastAccepted);
 
+		/// <summary>
+		/// The wrapped filter, for comparisons that must not stand in the last accepted location.
+		/// </summary>
+		public IGeoLocationFilter InnerFilter => _filter;
+
+		/// <summary>
+		/// Forgets the last accepted location, so the next location is judged as a first one.
+		/// </summary>
+		public void Reset() => Volatile.Write(ref _lastAccepted, null);
+
 		public GeoLocationFilterResult Filter(GeoLocation oldLocation, GeoLocation newLocation)
 		{
 			var result = _filter.Filter(oldLocation ?? LastAccepted, newLocation);
