@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Net;
+using SolteLio.Telephony;
 using SolteLio.Threading.Tasks;
 
 namespace SolteLio.Security

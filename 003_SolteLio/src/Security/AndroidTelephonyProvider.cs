@@ -6,6 +6,7 @@ using Android.Telecom;
 using Android.Telephony;
 using SolteLio.Content;
 using SolteLio.Diagnostics;
+using SolteLio.Telephony;
 using SolteLio.Threading.Tasks;
 
 namespace SolteLio.Security

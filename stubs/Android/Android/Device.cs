@@ -60,6 +60,7 @@ namespace Android.Telecom
 	[Register ("android/telecom/TelecomManager", DoNotGenerateAcw = true)]
 	public sealed class TelecomManager : Java.Lang.Object
 	{
+		public bool IsInCall => false;
 	}
 }
 

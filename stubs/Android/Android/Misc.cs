@@ -1,5 +1,7 @@
-// Stand-in for android.util, android.net, android.locations, android.nfc and android.service.quicksettings as the code names them.
+// Stand-in for android.util, android.net, android.locations (a device whose location providers are off and whose geocoder finds nothing), android.nfc and android.service.quicksettings as the code names them.
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using Android.Runtime;
 
 namespace Android.Util
@@ -40,6 +42,44 @@ namespace Android.Locations
 		public double Longitude { get; set; }
 		public float Accuracy { get; set; }
 		public long Time { get; set; }
+	}
+
+	[Register ("android/location/LocationManager", DoNotGenerateAcw = true)]
+	public sealed class LocationManager : Java.Lang.Object
+	{
+		public const string GpsProvider = "gps";
+		public const string NetworkProvider = "network";
+
+		public bool IsProviderEnabled (string provider) => false;
+	}
+
+	[Register ("android/location/Address", DoNotGenerateAcw = true)]
+	public sealed class Address : Java.Lang.Object
+	{
+		readonly List<string> lines = new List<string> ();
+		public bool HasLatitude { get; set; }
+		public bool HasLongitude { get; set; }
+		public double Latitude { get; set; }
+		public double Longitude { get; set; }
+		public int MaxAddressLineIndex => lines.Count - 1;
+		public string GetAddressLine (int index) => lines [index];
+		public string AdminArea { get; set; }
+		public string SubAdminArea { get; set; }
+		public string CountryCode { get; set; }
+		public string CountryName { get; set; }
+		public string Locality { get; set; }
+		public string SubLocality { get; set; }
+		public string PostalCode { get; set; }
+		public string Thoroughfare { get; set; }
+		public string SubThoroughfare { get; set; }
+	}
+
+	[Register ("android/location/Geocoder", DoNotGenerateAcw = true)]
+	public sealed class Geocoder : Java.Lang.Object
+	{
+		public Geocoder (Android.Content.Context context) { }
+		public Task<IList<Address>> GetFromLocationNameAsync (string locationName, int maxResults) => Task.FromResult<IList<Address>> (new List<Address> ());
+		public Task<IList<Address>> GetFromLocationAsync (double latitude, double longitude, int maxResults) => Task.FromResult<IList<Address>> (new List<Address> ());
 	}
 }
 

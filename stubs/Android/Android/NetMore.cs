@@ -56,6 +56,7 @@ namespace Android.Net.Wifi
 	public sealed class WifiManager : Java.Lang.Object
 	{
 		public WifiLock CreateWifiLock (WifiMode lockType, string tag) => new WifiLock ();
+		public bool IsWifiEnabled => false;
 
 		[Register ("android/net/wifi/WifiManager$WifiLock", DoNotGenerateAcw = true)]
 		public sealed class WifiLock : Java.Lang.Object

@@ -28,6 +28,7 @@ namespace Android.OS
 		public WakeLock NewWakeLock (WakeLockFlags levelAndFlags, string tag) => new WakeLock ();
 
 		public bool IsIgnoringBatteryOptimizations (string packageName) => false;
+		public bool IsDeviceIdleMode => false;
 
 		[Register ("android/os/PowerManager$WakeLock", DoNotGenerateAcw = true)]
 		public sealed class WakeLock : Java.Lang.Object

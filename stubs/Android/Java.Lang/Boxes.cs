@@ -73,5 +73,6 @@ namespace Java.Lang
 	public abstract class Enum : Object, Java.IO.ISerializable
 	{
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public int Ordinal () => default;
 	}
 }

@@ -6,6 +6,7 @@ using SolteLio.Annotations;
 using SolteLio.Diagnostics;
 using SolteLio.Reactive.Subjects;
 using SolteLio.Threading.Tasks;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Galraria.Nao;
 
@@ -260,7 +261,7 @@ public class AndroidNaoLocationManager : NaoLocationManager
         /// <summary>
         /// Lets the listener itself be awaited, as SynchronizeDataAsync does.
         /// </summary>
-        public StrongTaskAwaiter GetAwaiter() => _tcs.StrongAwait();
+        public StrongTaskAwaiter GetAwaiter() => _tcs.Task.StrongAwait();
 
         public void OnSynchronizationFailure([NotNull] global::Galraria.Nao.NAOErrorCode errorCode, [NotNull] string message)
         {

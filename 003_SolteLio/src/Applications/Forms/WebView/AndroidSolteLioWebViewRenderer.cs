@@ -206,7 +206,7 @@ namespace SolteLio.Applications.Forms.WebView
             try
             {
                 // This makes an extra request to the same URL before the web view loads it.
-                using (var response = await HttpRequest.Create(new System.Uri(url)).GetResponseAsync())
+                using (var response = await HttpRequest.Create(new System.Uri(url)).GetResponseAsync(SolteLio.Threading.Tasks.AsyncOptions.None))
                 {
                     response.ThrowIfError();
 

@@ -29,6 +29,7 @@ using SolteLio.UI;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 
 namespace SolteLio.Applications.Services.Android; 
+using Settings = global::Android.Provider.Settings;
 
 public class AndroidDevicePermissionsService : SolteLio.UI.Service, IDevicePermissionsService
 {

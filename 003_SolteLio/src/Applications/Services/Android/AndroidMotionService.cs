@@ -55,16 +55,16 @@ namespace SolteLio.Applications.Services.Android
 		private int _enableCount;
 
 		/// <summary>
-		/// A null activity maps to None/None. Confidence thresholds are exclusive: 81 or more is
-		/// High, 51–80 is Medium, 21–50 is Low, and 20 or less is None. For example, 80 gives
-		/// Medium. Any activity type not listed stays None.
+		/// A null activity maps to Unknown/Unspecified. Confidence thresholds are exclusive: 81 or more is
+		/// High, 51–80 is Medium, 21–50 is Low, and 20 or less is Unspecified. For example, 80 gives
+		/// Medium. Any activity type not listed stays Unknown.
 		/// </summary>
 		private static Motion Convert(DetectedActivity activity)
 		{
 			if (activity == null)
-				return new Motion(MotionActivity.None, MotionConfidence.None);
+				return new Motion(MotionActivity.Unknown, MotionConfidence.Unspecified);
 
-			var confidence = MotionConfidence.None;
+			var confidence = MotionConfidence.Unspecified;
 			if (activity.Confidence > ConfidenceHighThreshold)
 				confidence = MotionConfidence.High;
 			else if (activity.Confidence > ConfidenceMediumThreshhold)
@@ -72,17 +72,17 @@ namespace SolteLio.Applications.Services.Android
 			else if (activity.Confidence > ConfidenceLowThreshhold)
 				confidence = MotionConfidence.Low;
 
-			var motionType = MotionActivity.None;
+			var motionType = MotionActivity.Unknown;
 			switch (activity.Type)
 			{
 				case DetectedActivity.Still:
 				case DetectedActivity.Tilting:
-					motionType = MotionActivity.Still;
+					motionType = MotionActivity.Stationary;
 					break;
 
 				case DetectedActivity.OnFoot:
 				case DetectedActivity.Walking:
-					motionType = MotionActivity.Foot;
+					motionType = MotionActivity.Walking;
 					break;
 
 				case DetectedActivity.Running:
@@ -94,7 +94,7 @@ namespace SolteLio.Applications.Services.Android
 					break;
 
 				case DetectedActivity.InVehicle:
-					motionType = MotionActivity.Vehicular;
+					motionType = MotionActivity.Automotive;
 					break;
 			}
 
