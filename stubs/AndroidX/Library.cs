@@ -27,6 +27,20 @@ namespace AndroidX.Core.Content
 				granted.UnionWith (permissions);
 		}
 	}
+
+	public static class IntentCompat
+	{
+		// The app's details screen, where its unused-app restrictions are switched.
+		public static Intent CreateManageUnusedAppRestrictionsIntent (Context context, string packageName) =>
+			new Intent (Android.Provider.Settings.ActionApplicationDetailsSettings, Android.Net.Uri.Parse ("package:" + packageName));
+	}
+
+	public static class PackageManagerCompat
+	{
+		// No app store here restricts unused apps: the status is FEATURE_NOT_AVAILABLE (1).
+		public static Google.Common.Util.Concurrent.IListenableFuture GetUnusedAppRestrictionsStatus (Context context) =>
+			AndroidX.Concurrent.Futures.CallbackToFutureAdapter.Completed (new Java.Lang.Integer (1));
+	}
 }
 
 namespace AndroidX.Core.App

@@ -8,6 +8,8 @@ namespace Google.Common.Util.Concurrent
 {
 	public interface IListenableFuture : IJavaObject
 	{
+		// Blocks until the future is complete.
+		Java.Lang.Object Get ();
 	}
 }
 
@@ -37,9 +39,17 @@ namespace AndroidX.Concurrent.Futures
 			public bool Set (Java.Lang.Object value) => future.Source.TrySetResult (value);
 		}
 
+		internal static IListenableFuture Completed (Java.Lang.Object value)
+		{
+			var future = new Future ();
+			future.Source.SetResult (value);
+			return future;
+		}
+
 		internal sealed class Future : Java.Lang.Object, IListenableFuture
 		{
 			internal TaskCompletionSource<Java.Lang.Object> Source { get; } = new TaskCompletionSource<Java.Lang.Object> ();
+			public Java.Lang.Object Get () => Source.Task.GetAwaiter ().GetResult ();
 		}
 	}
 }

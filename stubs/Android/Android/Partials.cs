@@ -80,6 +80,9 @@ namespace Android.App
 
 		// Back leaves the activity, as on a device with nothing else to go back to.
 		public virtual void OnBackPressed () => Finish ();
+
+		// Starts it as StartActivity does; no result comes back here.
+		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => StartActivity (intent);
 	}
 }
 
