@@ -1,4 +1,4 @@
-// Stand-in for android.net connectivity and wifi as the library calls them: a device with no network callbacks firing and wifi locks that count acquisitions.
+// Stand-in for android.net connectivity and wifi as the library calls them: a device with no network callbacks firing, wifi switched off and wifi locks that count acquisitions.
 using System;
 using Android.Runtime;
 
