@@ -13,7 +13,7 @@ namespace SolteLio.SafeZone.Assets.Service
 		/// The to and from arguments are accepted but not stored on the payload. A null end
 		/// timestamp leaves the range open-ended.
 		/// </summary>
-		public static XSafeZoneAssetHistory Get(this XBuilder<XSafeZoneAssetHistory> builder, XServerId safeZoneId, DateTimeOffset startTimestamp, DateTimeOffset? endTimestamp, XRsmSet rsmSet, XId to = null, XId from = null)
+		public static XSafeZoneAssetHistory Get(this XBuilder<XSafeZoneAssetHistory> builder, XServerId safeZoneId, DateTimeOffset startTimestamp, DateTimeOffset? endTimestamp, XRsmSet rsmSet = null, XId to = null, XId from = null)
 			=> new XSafeZoneAssetHistory { SafeZoneId = safeZoneId, StartTimestamp = startTimestamp, EndTimestamp = endTimestamp, RsmSet = rsmSet };
 
 		/// <summary>

@@ -97,7 +97,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
                 // Unique only within one safe zone; GlobalId is needed across zones.
                 return UserId == null
                     ? throw new System.InvalidOperationException()
-                    : UserId;
+                    : (XStringId) UserId;
             }
         }
 
@@ -155,7 +155,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
         {
             // Views the same element through the form-fields type; setting replaces only the data
             // form.
-            get => this;
+            get => (XSafeZoneCheckInFormFields) (XFragment) this;
             set => Set((XDataForm) value);
         }
 

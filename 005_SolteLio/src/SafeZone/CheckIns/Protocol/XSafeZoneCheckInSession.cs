@@ -95,7 +95,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
         public XSafeZoneUserFormFields Fields
         {
             // Exposes the same element as user form fields; setting replaces only the data form.
-            get => this;
+            get => (XSafeZoneUserFormFields) (XFragment) this;
             set => Set((XDataForm) value);
         }
 

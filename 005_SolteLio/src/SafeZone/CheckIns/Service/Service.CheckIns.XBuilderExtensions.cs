@@ -20,7 +20,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		/// pass addressing on to the query.
 		/// </summary>
 		public static XSafeZoneCheckInHistory Get(this XBuilder<XSafeZoneCheckInHistory> builder, XServerId safeZoneId, 
-			DateTimeOffset startTimestamp, DateTimeOffset? endTimestamp, XTags tags, XRsmSet rsmSet, XId to = null, XId from = null)
+			DateTimeOffset startTimestamp, DateTimeOffset? endTimestamp, XTags tags, XRsmSet rsmSet = null, XId to = null, XId from = null)
 		{
 			return new XSafeZoneCheckInHistory
 			{
@@ -148,7 +148,7 @@ namespace SolteLio.SafeZone.CheckIns.Service
 		/// Unlike history, sessions need a fixed end timestamp, since the end is not nullable here.
 		/// </summary>
 		public static XSafeZoneCheckInSessions Get(this XBuilder<XSafeZoneCheckInSessions> builder, XServerId safeZoneId,
-			DateTimeOffset startTimestamp, DateTimeOffset endTimestamp, XTags tags, XRsmSet rsmSet, XId to = null, XId from = null)
+			DateTimeOffset startTimestamp, DateTimeOffset endTimestamp, XTags tags, XRsmSet rsmSet = null, XId to = null, XId from = null)
 		{
 			return new XSafeZoneCheckInSessions
 			{

@@ -45,7 +45,7 @@ namespace SolteLio.SafeZone.Maps.Domain
             _mapClient = mapClient;
             Disposable.Add(mapClient.SubscribeChannelState(OnChannelStateChanged));
             Disposable.Add(mapClient.SubscribeChangesets(_mapChangesetReceived.OnNext));
-            _dispatchPendingStreamsTask = EventTask.StartNew(DispatchPendingStreamsAsync, false, Faultable);
+            _dispatchPendingStreamsTask = EventTask.StartNew(DispatchPendingStreamsAsync, Faultable);
         }
 
         protected override void OnDisposing()

@@ -43,4 +43,13 @@ public interface ISafeZoneMapClient : IFaultable
     /// Streams map changes
     /// </summary>
     Task StreamAsync([XValid] XSafeZoneMapStream request, AsyncOptions asyncOptions);
+
+    /// <summary>
+    /// Gets a zone's map layers; the reply is the same layers element, filled.
+    /// </summary>
+    Task<XSafeZoneMapLayers> GetMapLayersAsync([NotNull] XSafeZoneMapLayers request, AsyncOptions asyncOptions);
+
+    Task<XSafeZoneMapLayer> SetMapLayerAsync([NotNull] XSafeZoneMapLayer request, AsyncOptions asyncOptions);
+
+    Task DeleteMapLayerAsync([NotNull] XSafeZoneDeleteMapLayer request, AsyncOptions asyncOptions);
 }

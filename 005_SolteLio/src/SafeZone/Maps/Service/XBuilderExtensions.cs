@@ -42,5 +42,25 @@ namespace SolteLio.SafeZone.Maps.Service
                 Stop = true
             };
         }
+
+        /// <summary>
+        /// A layers query carries only the zone id; the reply fills in the layers.
+        /// </summary>
+        public static XSafeZoneMapLayers Get(this XBuilder<XSafeZoneMapLayers> builder, XServerId safeZoneId)
+        {
+            return new XSafeZoneMapLayers()
+            {
+                SafeZoneId = safeZoneId
+            };
+        }
+
+        public static XSafeZoneDeleteMapLayer Delete(this XBuilder<XSafeZoneDeleteMapLayer> builder, XServerId safeZoneId, XStringId mapLayerId)
+        {
+            return new XSafeZoneDeleteMapLayer()
+            {
+                SafeZoneId = safeZoneId,
+                Id = mapLayerId
+            };
+        }
     }
 }

@@ -87,6 +87,23 @@ namespace SolteLio.SafeZone.Maps.Service
                 // must be set on every stream request, including stops.
                 return _channel.QueryAsync(XFragment<XQuery>.Build.SetRequest(request, request.SafeZoneId), asyncOptions);
             }
+
+            public Task<XSafeZoneMapLayers> GetMapLayersAsync([NotNull] XSafeZoneMapLayers request, AsyncOptions asyncOptions)
+            {
+                return _channel.QueryAsync(XFragment<XQuery>.Build.GetRequest(request, request.SafeZoneId), asyncOptions)
+                               .ToResult(x => (XSafeZoneMapLayers) x.RequestOrResponse);
+            }
+
+            public Task<XSafeZoneMapLayer> SetMapLayerAsync([NotNull] XSafeZoneMapLayer request, AsyncOptions asyncOptions)
+            {
+                return _channel.QueryAsync(XFragment<XQuery>.Build.SetRequest(request, request.SafeZoneId), asyncOptions)
+                               .ToResult(x => (XSafeZoneMapLayer) x.RequestOrResponse);
+            }
+
+            public Task DeleteMapLayerAsync([NotNull] XSafeZoneDeleteMapLayer request, AsyncOptions asyncOptions)
+            {
+                return _channel.QueryAsync(XFragment<XQuery>.Build.SetRequest(request, request.SafeZoneId), asyncOptions);
+            }
         }
     }
 }

@@ -44,7 +44,7 @@ namespace SolteLio.SafeZone.Streams.Domain
 
             // Requests are sent only from this task; each Set call wakes it to send whatever is
             // pending.
-            _dispatchPendingStreamsTask = EventTask.StartNew(DispatchPendingStreamsAsync, monitor: Faultable);
+            _dispatchPendingStreamsTask = EventTask.StartNew(DispatchPendingStreamsAsync, faultable: Faultable);
         }
 
         protected override void OnDisposing()
@@ -96,7 +96,7 @@ namespace SolteLio.SafeZone.Streams.Domain
         {
             // Nothing is taken while the channel is not ready, so pending requests wait for the
             // state change that sets the task again.
-            if (_streamClient.ChannelState == XChannelState.Ready)
+            if (_streamClient.ChannelState == XChannelState.Open)
             {
                 foreach (var kv in _streams)
                 {
@@ -134,7 +134,7 @@ namespace SolteLio.SafeZone.Streams.Domain
 
         private void OnChannelStateChanged(XChannelState state)
         {
-            if (state == XChannelState.Ready)
+            if (state == XChannelState.Open)
             {
                 // The client connection has been reestablished.
                 // Update the state of the dirty streams.
