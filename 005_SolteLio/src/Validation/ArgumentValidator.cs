@@ -20,6 +20,13 @@ namespace SolteLio.Validation
 		public static ArgumentException CreateArgumentException(string message, string name, Exception innerException)
 			=> new ArgumentException(message, name, innerException);
 
+		private ArgumentAssertions _assert;
+
+		/// <summary>
+		/// The value-first checks that restate a parameter's contract in the method body.
+		/// </summary>
+		public ArgumentAssertions Assert => _assert ?? (_assert = new ArgumentAssertions(this));
+
 		#region Null and empty
 
 		public T IsNotNull<T>([ValidatedNotNull] T value)
