@@ -21,5 +21,13 @@ namespace SolteLio.Messaging.Modules.Tags.Protocol
                 Tag = ns + ":" + name + "=" + value
             };
         }
+
+        /// <summary>
+        /// An id value is written as its text.
+        /// </summary>
+        public static XTag Tag(this XBuilder<XTag> builder, string ns, string name, XStringId value)
+        {
+            return Tag(builder, ns, name, (string)value);
+        }
     }
 }
