@@ -10,7 +10,7 @@ namespace SolteLio
 		/// Gives null when the values are equal, so callers can chain comparisons with "??" and
 		/// fall through to the next key.
 		/// </summary>
-		public static int? Compare<T>(T x, T y) => Compare(x, y, Comparer<T>.Default);
+		public static int? Compare<T>(this T x, T y) => Compare(x, y, Comparer<T>.Default);
 
 		public static int? Compare<T>(T x, T y, [NotNull] IComparer<T> comparer)
 		{

@@ -12,7 +12,7 @@ namespace SolteLio.Messaging
 	/// (local and domain), <see cref="XAccountResourceId"/> (all three) or a plain <see cref="XId"/>
 	/// (domain and resource).
 	/// </summary>
-	public class XId : IEquatable<XId>
+	public class XId : IEquatable<XId>, IComparable<XId>
 	{
 		/// <summary>
 		/// The largest size of each part, in UTF-8 bytes.
@@ -150,6 +150,14 @@ namespace SolteLio.Messaging
 		public override int GetHashCode()
 		{
 			return StringComparer.Ordinal.GetHashCode(_text);
+		}
+
+		/// <summary>
+		/// Ids sort ordinally by their text; null sorts first.
+		/// </summary>
+		public int CompareTo(XId other)
+		{
+			return ReferenceEquals(other, null) ? 1 : string.CompareOrdinal(_text, other._text);
 		}
 
 		/// <summary>
