@@ -4,6 +4,7 @@ using SolteLio.Reactive.Subjects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 
 namespace SolteLio.Reactive.ComponentModel
@@ -50,6 +51,16 @@ namespace SolteLio.Reactive.ComponentModel
         protected void OnPropertiesChanged()
         {
             OnPropertyChanged(null);
+        }
+
+        /// <summary>
+        /// Raises the target property's change whenever the source property changes (or all
+        /// properties do), for a property derived from another.
+        /// </summary>
+        protected void Link([NotNull] string sourcePropertyName, [NotNull] string targetPropertyName)
+        {
+            Disposable.Add(PropertyChanged.Where(x => x == null || x == sourcePropertyName)
+                                          .Subscribe(_ => OnPropertyChanged(targetPropertyName)));
         }
 
         /// <summary>
