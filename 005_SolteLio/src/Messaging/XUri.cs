@@ -25,7 +25,7 @@ namespace SolteLio.Messaging
 			return (XUri)value?.Value;
 		}
 
-		public static explicit operator Uri(XUri value)
+		public static implicit operator Uri(XUri value)
 		{
 			return value?._value;
 		}
