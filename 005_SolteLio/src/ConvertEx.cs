@@ -37,7 +37,7 @@ namespace SolteLio
 			return Base32Encoder.Encode(inArray);
 		}
 
-		public static string ToBase32IdString([NotNull] byte[] inArray)
+		public static string ToBase32IdString([NotNull] this byte[] inArray)
 		{
 			// An identifier form: padding removed and letters lowercased, so it cannot be passed
 			// back through Decode unchanged unless it is uppercased again.
