@@ -11,15 +11,17 @@ namespace SolteLio.Messaging.Http
     /// </summary>
     public static class HttpResponseMessageExtensions
     {
-        public static void ThrowHttpExceptionIfError([NotNull] this HttpResponseMessage response)
+        public static HttpResponseMessage ThrowHttpExceptionIfError([NotNull] this HttpResponseMessage response)
         {
-            // Any status outside 2xx throws; success returns without reading the body.
+            // Any status outside 2xx throws; success returns the response without reading the body.
             if (!response.IsSuccessStatusCode)
             {
                 // Success is passed as the transport status because the request completed and only
                 // the HTTP status failed.
                 throw new HttpException(WebExceptionStatus.Success, response.StatusCode, response.ReasonPhrase);
             }
+
+            return response;
         }
     }
 }
