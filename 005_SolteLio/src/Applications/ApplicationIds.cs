@@ -1,6 +1,6 @@
 using SolteLio.Messaging;
 
-namespace SolteLio.Applications.Services
+namespace SolteLio.Applications
 {
 	/// <summary>
 	/// The server ids that name each application of the family, as accounts and sign-ins carry
