@@ -7,6 +7,7 @@ using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.PublishSubscribe.Application;
 using SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events;
 using SolteLio.Messaging.Stanzas;
+using SolteLio.Diagnostics;
 using SolteLio.Reactive.ComponentModel;
 using SolteLio.SafeZone.Messages.Domain;
 using SolteLio.Threading.Tasks;

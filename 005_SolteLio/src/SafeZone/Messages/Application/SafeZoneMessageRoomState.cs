@@ -83,7 +83,7 @@ namespace SolteLio.SafeZone.Messages.Application
             private set => Set(_syncRoot, ref _isConnected, value);
         }
 
-        private bool IsDefaultRoom => RoomId == UserId;
+        private bool IsDefaultRoom => RoomId == (XStringId)UserId;
 
         public IObservable<ISafeZoneMessageParticipant> ParticipantJoined => _participants.ParticipantJoined;
 

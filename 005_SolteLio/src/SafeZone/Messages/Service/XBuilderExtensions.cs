@@ -20,8 +20,8 @@ namespace SolteLio.SafeZone.Messages.Service
         ///     Gets an <see cref="XSafeZoneMessageEvents" /> instance.
         /// </summary>
         public static XSafeZoneMessageEvents Get([NotNull] this XBuilder<XSafeZoneMessageEvents> builder,
-            XServerId safeZoneId, XStringId roomId, DateTimeOffset? start,
-            DateTimeOffset? end)
+            XServerId safeZoneId, XStringId roomId, DateTimeOffset? start = null,
+            DateTimeOffset? end = null)
         {
             // The timestamps stay nullable and are passed through unchanged, so a null start or
             // end leaves that bound unset on the fragment.
@@ -153,7 +153,7 @@ namespace SolteLio.SafeZone.Messages.Service
         ///     Gets an <see cref="XSafeZoneMessageParticipants" /> instance.
         /// </summary>
         public static XSafeZoneMessageParticipants Get(this XBuilder<XSafeZoneMessageParticipants> builder,
-            XServerId safeZoneId, XStringId roomId, XRsmSet set)
+            XServerId safeZoneId, XStringId roomId, XRsmSet set = null)
         {
             // The set argument is not copied into the fragment, so paging passed here has no
             // effect on the request.

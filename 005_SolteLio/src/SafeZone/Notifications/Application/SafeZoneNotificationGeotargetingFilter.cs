@@ -7,6 +7,7 @@ using SolteLio.Geography;
 using SolteLio.Geography.Wkt;
 using SolteLio.Threading.Tasks;
 using Wkx;
+using static Validate;
 
 namespace SolteLio.SafeZone.Notifications.Application
 {

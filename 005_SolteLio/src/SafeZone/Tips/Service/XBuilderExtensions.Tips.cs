@@ -138,7 +138,7 @@ namespace SolteLio.SafeZone.Tips.Service
 			Argument.IsNotNull<XServerId>("safeZoneId", safeZoneId);
 			Argument.IsNotNull<XAccountId>("raiserId", raiserId);
 			Argument.IsNotNull<XStringId>("tipId", tipId);
-			Argument.IsNotNull<string>("status", status);
+			Argument.IsNotNull("status", status);
 
 			return new XSafeZoneTipResolution
 			{
