@@ -51,7 +51,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 
         public static XTag UserGroupTag(this XBuilder<XTag> builder, [NotNull] XStringId id)
         {
-            return builder.Tag("safezone_user", "group", id);
+            return builder.Tag("safezone_user", "group", (string)id);
         }
 
         public static XTag UserIdTag(this XBuilder<XTag> builder, [NotNull] string id)

@@ -149,7 +149,7 @@ namespace SolteLio.SafeZone.Users.Protocol
         [JsonProperty("x.fields")]
         public XSafeZoneUserFormFields Fields
         {
-            get => this;
+            get => (XSafeZoneUserFormFields)(XFragment)this;
             set => Set((XDataForm)(XDataFormFields)value);
         }
 

@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using SolteLio.Annotations;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Sasl.Protocol.Scram;
+using static Validate;
 
 namespace SolteLio.SafeZone.Users.Protocol
 {

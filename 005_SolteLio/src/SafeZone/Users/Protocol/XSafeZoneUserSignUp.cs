@@ -103,7 +103,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		[JsonProperty("x.fields")]
 		public new XSafeZoneUserFormFields Fields
 		{
-			get { return this; }
+			get { return (XSafeZoneUserFormFields)(XFragment)this; }
 			set { Set<XDataForm>(value); }
 		}
 

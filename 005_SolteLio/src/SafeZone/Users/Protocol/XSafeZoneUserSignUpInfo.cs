@@ -176,7 +176,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		{
 			// Fields is the message itself viewed as form fields, presumably through a conversion
 			// defined on XSafeZoneUserFormFields; the setter stores it back as the data form.
-			get { return this; }
+			get { return (XSafeZoneUserFormFields)(XFragment)this; }
 			set { Set<XDataForm>(value); }
 		}
 

@@ -76,12 +76,12 @@ namespace SolteLio.SafeZone.Users.Protocol
         /// </summary>
         public override void ArgumentValidate(string context)
         {
-            this.IsValidOrNull(Argument, context, nameof(Alerts), Alerts);
-            this.IsValidOrNull(Argument, context, nameof(Assets), Assets);
-            this.IsValidOrNull(Argument, context, nameof(CheckIns), CheckIns);
-            this.IsValidOrNull(Argument, context, nameof(Notifications), Notifications);
-            this.IsValidOrNull(Argument, context, nameof(Tips), Tips);
-            this.IsValidOrNull(Argument, context, nameof(MessageRoomSummaries), MessageRoomSummaries);
+            Argument.IsValidOrNull(context, nameof(Alerts), Alerts);
+            Argument.IsValidOrNull(context, nameof(Assets), Assets);
+            Argument.IsValidOrNull(context, nameof(CheckIns), CheckIns);
+            Argument.IsValidOrNull(context, nameof(Notifications), Notifications);
+            Argument.IsValidOrNull(context, nameof(Tips), Tips);
+            Argument.IsValidOrNull(context, nameof(MessageRoomSummaries), MessageRoomSummaries);
         }
 
     }

@@ -27,7 +27,7 @@ namespace SolteLio.SafeZone.Users.Protocol
         /// </summary>
         public override void ArgumentValidate(string context)
         {
-            this.IsValidOrNull(Argument, context, nameof(Pubsub), Pubsub);
+            Argument.IsValidOrNull(context, nameof(Pubsub), Pubsub);
         }
     }
 }

@@ -50,12 +50,12 @@ namespace SolteLio.SafeZone.Users.Service
 
     public static Task<XSafeZoneUserToken> GetTokenAsync([NotNull] this ISafeZoneUserClient client, [NotNull] XServerId applicationId, AsyncOptions asyncOptions)
     {
-      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId), asyncOptions);
+      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId, null, null), asyncOptions);
     }
 
     public static Task<XSafeZoneUserToken> GetTokenAsync([NotNull] this ISafeZoneUserClient client, [NotNull] XServerId applicationId, string deviceId, AsyncOptions asyncOptions)
     {
-      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId, deviceId), asyncOptions);
+      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId, deviceId, null), asyncOptions);
     }
 
     /// <summary>
@@ -65,7 +65,7 @@ namespace SolteLio.SafeZone.Users.Service
     public static Task<XSafeZoneUserToken> GetTokenAsync([NotNull] this ISafeZoneUserClient client, [NotEmpty] string samlToken, [NotNull] XServerId applicationId,
                                                          string deviceId, AsyncOptions asyncOptions)
     {
-      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.GetSaml(samlToken, applicationId, deviceId), asyncOptions);
+      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.GetSaml(samlToken, applicationId, deviceId, null), asyncOptions);
     }
 
     public static Task<XSafeZoneUserToken> GetTokenAsync([NotNull] this ISafeZoneUserClient client, [NotNull] XServerId applicationId, string deviceId,
@@ -73,7 +73,7 @@ namespace SolteLio.SafeZone.Users.Service
     {
       // Passing invalidate by name keeps it from binding to another optional parameter of Get that
       // might share its position.
-      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId, deviceId, invalidate: invalidate), asyncOptions);
+      return client.GetTokenAsync(XFragment<XSafeZoneUserToken>.Build.Get(applicationId, deviceId, null, invalidate: invalidate), asyncOptions);
     }
   }
 }

@@ -18,7 +18,7 @@ namespace SolteLio.SafeZone.Users.Service
         /// </summary>
         public static Task PurgeAsync([NotNull] this ISafeZoneUserClient client, [NotNull] XServerId safeZoneId, [NotNull] XAccountId userId, [NotNull] AsyncOptions<XTaskProgress> asyncOptions)
         {
-            return client.PurgeAsync(XSafeZoneUserPurge.Build.Purge(safeZoneId, userId), asyncOptions);
+            return client.PurgeAsync(XSafeZoneUserPurge.Build.Purge(safeZoneId, userId, null, null), asyncOptions);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace SolteLio.SafeZone.Users.Service
         /// </summary>
         public static Task PurgeAsync([NotNull] this ISafeZoneUserClient client, [NotNull] XServerId safeZoneId, [NotNull] XAccountId userId, bool force, [NotNull] AsyncOptions<XTaskProgress> asyncOptions)
         {
-            return client.PurgeAsync(XSafeZoneUserPurge.Build.Purge(safeZoneId, userId, force), asyncOptions);
+            return client.PurgeAsync(XSafeZoneUserPurge.Build.Purge(safeZoneId, userId, force, null), asyncOptions);
         }
 
         #endregion

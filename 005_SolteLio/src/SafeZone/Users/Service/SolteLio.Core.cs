@@ -1,3 +1,4 @@
+using global::SolteLio.Collections.Generic;
 using global::SolteLio.Geography;
 using global::PostSharp.Patterns.Contracts;
 

@@ -23,7 +23,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// </summary>
 			public Task<XSafeZoneUserProfile> GetProfileAsync ( [NotNull] XSafeZoneUserProfile request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserProfile.Build.GetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfile )x.RequestOrResponse );
+				return _channel.QueryAsync ( XQuery.Build.GetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfile )x.RequestOrResponse );
 			}
 						
 			/// <summary>
@@ -32,7 +32,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// </summary>
 			public Task<XSafeZoneUserProfiles> GetProfilesAsync ( [NotNull] XSafeZoneUserProfiles request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserProfiles.Build.GetRequest ( request ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfiles )x.RequestOrResponse );
+				return _channel.QueryAsync ( XQuery.Build.GetRequest ( request ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserProfiles )x.RequestOrResponse );
 			}
 						
 			/// <summary>
@@ -41,12 +41,12 @@ namespace SolteLio.SafeZone.Users.Service
 			/// </summary>
 			public Task GrantRoleAsync ( [NotNull] XSafeZoneUserGrantRole request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserGrantRole.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
 			public Task GroupAddAsync ( [NotNull] XSafeZoneUserGroupAdd request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserGroupAdd.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
 			/// <summary>
@@ -55,17 +55,17 @@ namespace SolteLio.SafeZone.Users.Service
 			/// </summary>
 			public Task GroupMassAddAsync ( [NotNull] XSafeZoneUserGroupMassAdd request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserGroupMassAdd.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
 			public Task GroupMassRemoveAsync ( [NotNull] XSafeZoneUserGroupMassRemove request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserGroupMassRemove.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
 			public Task GroupRemoveAsync ( [NotNull] XSafeZoneUserGroupRemove request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserGroupRemove.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions );
 			}
 						
 			/// <summary>
@@ -73,7 +73,7 @@ namespace SolteLio.SafeZone.Users.Service
 			/// </summary>
 			public Task<XSafeZoneUserImports> ImportAsync ( [NotNull] XSafeZoneUserImports request, AsyncOptions asyncOptions = null )
 			{
-				return _channel.QueryAsync ( XSafeZoneUserImports.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserImports )x.RequestOrResponse );
+				return _channel.QueryAsync ( XQuery.Build.SetRequest ( request, request.SafeZoneId ),  asyncOptions ).ToResult (  x => ( XSafeZoneUserImports )x.RequestOrResponse );
 			}
 		}
 	}

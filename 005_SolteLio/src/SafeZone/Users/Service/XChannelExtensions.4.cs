@@ -24,7 +24,7 @@ namespace SolteLio.SafeZone.Users.Service
             {
                 // The request element is sent as the query payload, and the reply is cast back to
                 // the request's own type, so a reply of another element type fails in that cast.
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, null, null), asyncOptions).ToResult(x => (XSafeZoneUserId)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, null, null), asyncOptions).ToResult(x => (XSafeZoneUserId)x.RequestOrResponse);
             }
 
             /// <summary>
@@ -33,32 +33,32 @@ namespace SolteLio.SafeZone.Users.Service
             /// </summary>
             public Task<XSafeZoneUserForm> GetFormAsync([NotNull] XSafeZoneUserForm request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserForm)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserForm)x.RequestOrResponse);
             }
 
             public Task<XSafeZoneUserTemplate> GetTemplateAsync([NotNull] XSafeZoneUserTemplate request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserTemplate)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserTemplate)x.RequestOrResponse);
             }
 
             public Task<XSafeZoneUserStats> GetStatsAsync([NotNull] XSafeZoneUserStats request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserStats)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUserStats)x.RequestOrResponse);
             }
 
             public Task<XSafeZoneUserToken> GetTokenAsync([NotNull] XSafeZoneUserToken request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, null, null), asyncOptions).ToResult(x => (XSafeZoneUserToken)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, null, null), asyncOptions).ToResult(x => (XSafeZoneUserToken)x.RequestOrResponse);
             }
 
             public Task<XSafeZoneUser> GetUserAsync([NotNull] XSafeZoneUser request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUser)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUser)x.RequestOrResponse);
             }
 
             public Task<XSafeZoneUsers> GetUsersAsync([NotNull] XSafeZoneUsers request, AsyncOptions asyncOptions)
             {
-                return _channel.QueryAsync(XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUsers)x.RequestOrResponse);
+                return _channel.QueryAsync(SolteLio.Messaging.Stanzas.XBuilderExtensions.GetRequest(XFragment<XQuery>.Build, (XElement)request, request.SafeZoneId, null), asyncOptions).ToResult(x => (XSafeZoneUsers)x.RequestOrResponse);
             }
             
             /// <summary>

@@ -6,6 +6,7 @@ using SolteLio.Diagnostics;
 using SolteLio.IO;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
+using SolteLio.Messaging.Stanzas;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.Threading.Tasks;
 using PostSharp.Patterns.Contracts;
@@ -17,46 +18,32 @@ namespace SolteLio.SafeZone.Users.Service
         private partial class ChannelClient : ISafeZoneUserClient, IFaultable
         {
             /// <summary>
-            /// Each account request goes out as one query addressed by the request's own
-            /// SafeZoneId, with the third target argument left null. Faults go to
-            /// asyncOptions.FaultFunction before the observable becomes a Task, so that hook sees
-            /// the failure before any awaiting caller does.
+            /// Each account request goes out as one set query addressed by the request's own
+            /// SafeZoneId, with the sender left null; reset-password and the e-mail verification
+            /// requests carry no SafeZoneId and go unaddressed. A failed query faults the task.
             /// </summary>
             public Task ChangeEmailAsync([NotNull] XSafeZoneUserChangeEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
 
             public Task ResetPasswordAsync([NotNull] XSafeZoneUserResetPassword request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
 
             public Task VerifyAsync([NotNull] XSafeZoneUserVerify request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
 
             public Task VerifyEmailAsync([NotNull] XSafeZoneUserVerifyEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
 
             public Task SendVerifyEmailAsync([NotNull] XSafeZoneUserSendVerifyEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
 
             public Task UnprotectAsync([NotNull] XSafeZoneUserUnprotect request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
-                .OnFault(asyncOptions.FaultFunction)
-                .ToTask();
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
 
             /// <summary>
-            /// The photo is sent as a stream query around the fixed
-            /// XSafeZoneUserPhotoRequest.Value, addressed to the given zone. The stream comes from
-            /// a factory, so the channel decides when it is opened. Progress is reported through
-            /// asyncOptions.
+            /// The photo is sent by PutPhotoAsync, a PUT of the stream to the given zone's user
+            /// photo address. The stream comes from a factory, so the channel decides when it is
+            /// opened. Progress is reported through asyncOptions.
             /// </summary>
             public async Task UpdateUserPhotoAsync(
                 [NotNull] XServerId safeZoneId,
@@ -64,25 +51,19 @@ namespace SolteLio.SafeZone.Users.Service
                 [NotEmpty] string mediaType,
                 AsyncOptions<StreamProgress> asyncOptions)
             {
-                await _channel
-                    .QueryAsync(XQuery.Build.SetStream(
-                        XQuery.Build.SetRequest(XSafeZoneUserPhotoRequest.Value, safeZoneId), streamFunction, mediaType), asyncOptions)
-                    .OnFault(asyncOptions.FaultFunction);
+                await PutPhotoAsync(safeZoneId, streamFunction, mediaType, asyncOptions);
             }
 
             /// <summary>
-            /// Same as UpdateUserPhotoAsync, but the request carries no zone id, so the photo is
-            /// not tied to any one zone.
+            /// Same as UpdateUserPhotoAsync, but through PutPhotoCommonAsync, whose address carries
+            /// no zone id, so the photo is not tied to any one zone.
             /// </summary>
             public async Task UpdateCommonUserPhotoAsync(
                 [NotNull] Func<Stream> streamFunction,
                 [NotEmpty] string mediaType,
                 AsyncOptions<StreamProgress> asyncOptions)
             {
-                await _channel
-                    .QueryAsync(XQuery.Build.SetStream(
-                        XQuery.Build.SetRequest(XSafeZoneCommonUserPhotoRequest.Value), streamFunction, mediaType), asyncOptions)
-                    .OnFault(asyncOptions.FaultFunction);
+                await PutPhotoCommonAsync(streamFunction, mediaType, asyncOptions);
             }
 
             /// <summary>

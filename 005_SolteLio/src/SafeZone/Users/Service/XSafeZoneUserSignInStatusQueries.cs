@@ -13,7 +13,7 @@ namespace SolteLio.SafeZone.Users.Service
     public static class XSafeZoneUserSignInStatusQueries
     {
         /// <summary>
-        /// Passes the bare builder, so the request names no safe zone.
+        /// Builds the request with no safe zone (Build.Get(null)), so it names none.
         /// </summary>
         [Trace]
         public static Task<XSafeZoneUserSignInStatus> GetSignInStatusAsync(
@@ -21,7 +21,7 @@ namespace SolteLio.SafeZone.Users.Service
             AsyncOptions asyncOptions)
         {
             return client.GetSignInStatusAsync(
-                XSafeZoneUserSignInStatus.Build,
+                XSafeZoneUserSignInStatus.Build.Get(null),
                 asyncOptions);
         }
 

@@ -55,11 +55,11 @@ namespace SolteLio.SafeZone.Users.Domain.Auditing
             // means no user and yields null.
             if (tag.IsMatch("audit", "account") && tag.Value != "none")
             {
-                return tag.Value;
+                return (XAccountId)tag.Value;
             }
             else if (tag.IsMatch("safezone_user", "user") && tag.Value != "none")
             {
-                return tag.Value;
+                return (XAccountId)tag.Value;
             }
             else
             {

@@ -1,0 +1,47 @@
+using System;
+using System.Threading.Tasks;
+using SolteLio.Messaging;
+using SolteLio.Messaging.Channels;
+using SolteLio.Messaging.Stanzas;
+using SolteLio.SafeZone.Users.Protocol;
+using SolteLio.SafeZone.Users.Service;
+using SolteLio.Threading.Tasks;
+using Xunit;
+
+namespace SolteLio.Tests.SafeZone
+{
+    public class UserClientTests
+    {
+        [Fact]
+        public async Task AcceptEulaSendsASetQueryToTheZoneNamingLinkAndTime()
+        {
+            using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");
+            XQuery received = null;
+            using var responder = channel.Endpoint2.AddResponder(_ => true, response =>
+            {
+                received = response.Request;
+                response.SetResult();
+            });
+            var zone = (XServerId)"zone.example.com";
+            var time = new DateTimeOffset(2026, 12, 1, 8, 30, 0, TimeSpan.Zero);
+
+            await channel.Endpoint1.AsSafeZoneUserClient().AcceptEulaAsync(zone, time, new Uri("https://example.com/eula/3"), AsyncOptions.None);
+
+            var accept = (XSafeZoneUserEulaAccept)received.RequestOrResponse;
+            Assert.Equal("set", received.Type);
+            Assert.Equal((XId)zone, received.To);
+            Assert.Equal(new Uri("https://example.com/eula/3"), accept.Url);
+            Assert.Equal(time, accept.Timestamp);
+        }
+
+        [Fact]
+        public void SignInHistoryIdIsTheShortBase32HashOfTheProviderElseTheUser()
+        {
+            var provider = new XSafeZoneSignInHistory { ProviderId = "https://idp.example.com", UserId = (XAccountId)"bob@example.com" };
+            var user = new XSafeZoneSignInHistory { UserId = (XAccountId)"bob@example.com" };
+
+            Assert.Matches("^[a-z2-7]{32}$", provider.Id);
+            Assert.Equal("bob@example.com", user.Id);
+        }
+    }
+}
