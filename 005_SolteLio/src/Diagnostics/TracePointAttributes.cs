@@ -74,6 +74,21 @@ namespace SolteLio.Diagnostics
     }
 
     /// <summary>
+    /// Traces the members of the marked class under the given source name.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class XTraceAttribute
+        : MulticastAttribute
+    {
+        public XTraceAttribute(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+
+    /// <summary>
     /// Says how the marked argument is written in the trace; Suppress leaves it out.
     /// </summary>
     [AttributeUsage(AttributeTargets.Parameter)]
