@@ -20,7 +20,7 @@ namespace SolteLio.Messaging.Modules.Saml.Service
 
         public static Task<XSamlEntityDescriptor> SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, AsyncOptions asyncOptions)
         {
-            return client.GetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor), asyncOptions);
+            return client.GetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor, null, null), asyncOptions);
         }
 
         public static Task<XSamlEntityDescriptor> SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, string idAttribute, string emailAttribute, AsyncOptions asyncOptions)
