@@ -1,8 +1,10 @@
 using System;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Stanzas;
+using SolteLio.SafeZone.Users.Domain;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.SafeZone.Users.Service;
 using SolteLio.Threading.Tasks;
@@ -32,6 +34,17 @@ namespace SolteLio.Tests.SafeZone
             Assert.Equal((XId)zone, received.To);
             Assert.Equal(new Uri("https://example.com/eula/3"), accept.Url);
             Assert.Equal(time, accept.Timestamp);
+        }
+
+        [Fact]
+        public void PasswordFileSentToTheServerChecksTheSamePasswordOnly()
+        {
+            var sent = SafeZoneUserPassword.CreatePassword("s3cret words");
+
+            var received = ((XSafeZoneUserPassword)XElement.Parse(sent.ToString())).ToScramPassword();
+
+            Assert.True(received.Check("s3cret words"));
+            Assert.False(received.Check("s3cret word"));
         }
 
         [Fact]
