@@ -14,9 +14,11 @@ namespace SolteLio.Messaging
 
 		/// <summary>
 		/// The qualified name of the root element; <see langword="null"/> for a kind that takes several
-		/// names (such as a stanza).
+		/// names (such as a stanza). A kind that declares none takes the public one of its base (the
+		/// safe zone features share the feature element of their generic base).
 		/// </summary>
-		public static readonly XName XName = (XName)typeof(T).GetField("XName", Flags)?.GetValue(null);
+		public static readonly XName XName = (XName)(typeof(T).GetField("XName", Flags)
+			?? typeof(T).GetField("XName", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))?.GetValue(null);
 
 		/// <summary>
 		/// The order in which the children of the root element are kept, or <see langword="null"/>.
