@@ -1,4 +1,4 @@
-// Stand-in for android.net connectivity and wifi as the library calls them: a device with no network callbacks firing and wifi locks that count acquisitions.
+// Stand-in for android.net connectivity and wifi as the library calls them: a device with no network callbacks firing, wifi switched off and wifi locks that count acquisitions.
 using System;
 using Android.Runtime;
 
@@ -56,6 +56,7 @@ namespace Android.Net.Wifi
 	public sealed class WifiManager : Java.Lang.Object
 	{
 		public WifiLock CreateWifiLock (WifiMode lockType, string tag) => new WifiLock ();
+		public bool IsWifiEnabled => false;
 
 		[Register ("android/net/wifi/WifiManager$WifiLock", DoNotGenerateAcw = true)]
 		public sealed class WifiLock : Java.Lang.Object
