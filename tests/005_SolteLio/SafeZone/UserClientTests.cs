@@ -37,6 +37,24 @@ namespace SolteLio.Tests.SafeZone
         }
 
         [Fact]
+        public async Task SignInStatusAsksWithoutAZoneAndReadsTheAnswer()
+        {
+            using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");
+            XQuery received = null;
+            using var responder = channel.Endpoint2.AddResponder(_ => true, response =>
+            {
+                received = response.Request;
+                response.SetResult(new XSafeZoneUserSignInStatus { Status = XSafeZoneUserStatuses.Pre }.Element);
+            });
+
+            var status = await channel.Endpoint1.AsSafeZoneUserClient().GetSignInStatusAsync(AsyncOptions.None);
+
+            Assert.Equal("get", received.Type);
+            Assert.Null(((XSafeZoneUserSignInStatus)received.RequestOrResponse).SafeZoneId);
+            Assert.True(status.IsPre);
+        }
+
+        [Fact]
         public void PasswordFileSentToTheServerChecksTheSamePasswordOnly()
         {
             var sent = SafeZoneUserPassword.CreatePassword("s3cret words");
