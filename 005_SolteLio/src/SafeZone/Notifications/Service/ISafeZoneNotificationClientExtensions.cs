@@ -34,7 +34,7 @@ namespace SolteLio.SafeZone.Notifications.Service
         /// </summary>
         public static Task<XSafeZoneMyNotifications> GetMyNotificationsAsync(
             [NotNull] this ISafeZoneNotificationClient client,
-            AsyncOptions asyncOptions)
+            AsyncOptions asyncOptions = null)
         {
             var request = XSafeZoneMyNotifications.Build.Get();
             return client.GetMyNotificationsAsync(request, asyncOptions);

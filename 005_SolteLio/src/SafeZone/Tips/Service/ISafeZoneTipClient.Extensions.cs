@@ -31,7 +31,7 @@ namespace SolteLio.SafeZone.Tips.Service
         }
 
         [TraceAsync, NotNull]
-        public static Task<IEnumerable<XSafeZoneTipCategory>> GetRegisteredCategoriesAsync([NotNull] this ISafeZoneTipClient client, AsyncOptions asyncOptions)
+        public static Task<IEnumerable<XSafeZoneTipCategory>> GetRegisteredCategoriesAsync([NotNull] this ISafeZoneTipClient client, AsyncOptions asyncOptions = null)
         {
             return client.GetCategoriesAsync(
                     XSafeZoneTipCategories.Build.GetRegistered(),
