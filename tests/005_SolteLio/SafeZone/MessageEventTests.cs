@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Linq;
 using SolteLio.Messaging;
+using SolteLio.SafeZone.Messages.Application;
 using SolteLio.SafeZone.Messages.Protocol;
 using Xunit;
 
@@ -32,6 +33,23 @@ namespace SolteLio.Tests.SafeZone
             Assert.Equal(new Uri("https://files.zone.example/a.png"), back.File.Url);
             back.File.ArgumentValidate(null);
             Assert.Throws<ArgumentException>(() => File("files/a.png").ArgumentValidate(null));
+        }
+
+        private static SafeZoneMessageEvent Said(string participant, int minute) => new SafeZoneMessageEvent(
+            new XSafeZoneMessageEvent
+            {
+                ParticipantId = XId.GetAccount(participant),
+                Message = new XSafeZoneMessage { Text = "hi", Timestamp = new DateTimeOffset(2026, 12, 13, 9, minute, 0, TimeSpan.Zero) }
+            },
+            new SafeZoneMessageParticipant(new XSafeZoneMessageParticipant { Id = XId.GetAccount(participant) }),
+            SafeZoneMessageEventState.Sent);
+
+        [Fact]
+        public void MessageEventsSortByMessageTimeThenByParticipant()
+        {
+            Assert.True(Said("zed@zone.example", 1).CompareTo(Said("ann@zone.example", 2)) < 0);
+            Assert.True(Said("zed@zone.example", 2).CompareTo(Said("ann@zone.example", 2)) > 0);
+            Assert.Equal(0, Said("ann@zone.example", 2).CompareTo(Said("ann@zone.example", 2)));
         }
     }
 }
