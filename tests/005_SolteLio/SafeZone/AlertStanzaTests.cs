@@ -3,7 +3,9 @@ using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.Messaging.Modules.UserLocation.Protocol;
+using SolteLio.SafeZone.Alerts.Domain;
 using SolteLio.SafeZone.Alerts.Protocol;
+using SolteLio.SafeZone.Users.Protocol;
 using Xunit;
 
 namespace SolteLio.Tests.SafeZone
@@ -54,6 +56,21 @@ namespace SolteLio.Tests.SafeZone
             alert.CanceledTimestamp = alert.Timestamp;
             alert.ServerCanceledTimestamp = alert.ServerTimestamp;
             alert.ArgumentValidate("Storage.Add");
+        }
+
+        [Fact]
+        public void StreamFilterKeepsLiveAlertsWhoseRaiserIsInTheAskedUserGroup()
+        {
+            var filter = new SafeZoneAlertStreamParameters { UserGroupIds = new XStringId[] { "staff" } }.CreateFilter();
+            XSafeZoneAlert AlertBy(string group, bool isTest) => new XSafeZoneAlert
+            {
+                IsTest = isTest,
+                Raiser = new XSafeZoneAlertRaiser { Tags = new XTags(XTag.Build.UserGroupTag(group)) }
+            };
+
+            Assert.True(filter(AlertBy("staff", false)));
+            Assert.False(filter(AlertBy("visitors", false)));
+            Assert.False(filter(AlertBy("staff", true)));
         }
     }
 }
