@@ -47,6 +47,8 @@ namespace SolteLio.Net
             return value == null ? null : Parse(value.Value);
         }
 
+        public static explicit operator string(EmailAddress value) => value?.ToString();
+
         public static EmailAddress Parse([NotNull] string value)
         {
             if (value == null)
