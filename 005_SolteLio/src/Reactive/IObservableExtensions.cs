@@ -55,6 +55,11 @@ public static class IObservableExtensions
         source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
 
     /// <summary>
+    /// The values of <paramref name="source"/> delivered on the main thread.
+    /// </summary>
+    public static IObservable<T> OnMain<T>([NotNull] this IObservable<T> source) => source.ObserveOn(SolteLio.Threading.SynchronizationContexts.Main);
+
+    /// <summary>
     /// Invokes <paramref name="action"/> for each signal of <paramref name="source"/>.
     /// </summary>
     public static IDisposable Subscribe([NotNull] this IObservable<Unit> source, [NotNull] Action action) => source.Subscribe(_ => action());
