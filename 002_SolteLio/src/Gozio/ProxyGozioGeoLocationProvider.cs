@@ -61,7 +61,7 @@ namespace SolteLio.Gozio
 
                 // The old subscriptions are released when this block ends, after the new provider
                 // is already subscribed.
-                using (_proxySubscriptions.Capture())
+                using (Disposable.Capture(_proxySubscriptions))
                 {
                     if (value != null)
                     {
@@ -103,7 +103,7 @@ namespace SolteLio.Gozio
                 if (_innerProvider == null)
                     return;
 
-                using (_proxySubscriptions.Capture())
+                using (Disposable.Capture(_proxySubscriptions))
                     _proxySubscriptions = null;
 
                 _innerProvider = null;

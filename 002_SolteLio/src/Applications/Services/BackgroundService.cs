@@ -99,7 +99,7 @@ namespace SolteLio.Applications.Services
                     {
                         // This holds background execution for the given period. An early Cancel
                         // ends the wait, which releases the count and disposes the token source.
-                        await TaskEx.Delay(period, cts.Token).WaitAsync();
+                        await TaskEx.Delay(period, cts.Token).WaitAsync(TaskWaitOptions.IgnoreOperationCanceledException);
                     }
                 }
             }

@@ -92,7 +92,7 @@ namespace SolteLio.Applications.Services
                                            _settings.ConnectorService.HostName,
                                            _settings.ConnectorService.HttpPort).Uri;
 
-            var settings = new XClientSettings(_settings.ServerId, connector, _settings.CredentialsProviderService.CredentialsProvider)
+            var settings = new XClientSettings(_settings.ServerId, connector, _settings.CredentialsProviderService.CredentialsProvider, false)
                            {
                                IsScarAllowed = true,
 

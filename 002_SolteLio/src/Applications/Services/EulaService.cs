@@ -28,7 +28,7 @@ namespace SolteLio.Applications.Services
         [PreserveAttribute]
         protected EulaService([NotNull] EulaServiceSettings settings)
         {
-            _settings = settings.CheckArgument(nameof(settings)).AsSealed();
+            _settings = settings.ValidateNotNull(nameof(settings)).AsSealed();
             _cache = settings.CacheService.UserProvider.GetOrCreate(XSafeZoneUserEula.XName);
 
             // Clearing the cache on sign-out stops one user's local accept or defer choices
@@ -238,13 +238,13 @@ namespace SolteLio.Applications.Services
 
         public void Accept([XValid] XSafeZoneUserEula eula)
         {
-            eula.CheckArgument(nameof(eula));
+            eula.ValidateNotNull(nameof(eula));
             CacheStatus(eula, "accepted");
         }
 
         public void Defer([XValid] XSafeZoneUserEula eula)
         {
-            eula.CheckArgument(nameof(eula));
+            eula.ValidateNotNull(nameof(eula));
             CacheStatus(eula, "deferred");
         }
 

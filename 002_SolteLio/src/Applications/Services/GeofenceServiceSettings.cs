@@ -19,7 +19,7 @@ namespace SolteLio.Applications.Services
         public GeofenceServiceSettings([NotNull] IBatteryStatisticsService batteryStatisticsService)
         {
             // Rejects a null argument here, so the property is never null afterwards.
-            batteryStatisticsService.CheckArgument(nameof(batteryStatisticsService));
+            batteryStatisticsService.ValidateNotNull(nameof(batteryStatisticsService));
 
             BatteryStatisticsService = batteryStatisticsService;
         }

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using PostSharp.Patterns.Model;
 using PostSharp.Patterns.Model.Advices;
 using SolteLio.Messaging;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
 
@@ -14,7 +15,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IPushService : IService {
+    public interface IPushService : IService, IObservablePropertyChanged {
 
         string Token { get; set; }
 

@@ -147,6 +147,23 @@ namespace SolteLio.Applications.Services
             }
         }
 
+        private static async Task CheckConnectivityAsync([NotNull] XHttpClient restful, CancellationToken checkToken, [CancelAsync] AsyncOptions asyncOptions)
+        {
+            // Any HTTP answer from the server's base address shows connectivity; the probe has the
+            // same timeout as a ping.
+            using var timeoutCts = new CancellationTokenSource();
+            using var _ = timeoutCts.CancelAfterEx(UnavailableLatency);
+            using var combinedCts = CancellationTokenSource.CreateLinkedTokenSource(checkToken, timeoutCts.Token, asyncOptions.CancellationToken);
+            try
+            {
+                using var response = await restful.GetAsync(new Uri(string.Empty, UriKind.Relative), asyncOptions.With(combinedCts.Token));
+            }
+            catch (OperationCanceledException) when (timeoutCts.IsCancellationRequested)
+            {
+                throw new TimeoutException();
+            }
+        }
+
         private async Task CheckHttpConnectivityAsync([CancelAsync] AsyncOptions asyncOptions)
         {
             // When the service is disabled, the probe does nothing and the current availability is

@@ -127,7 +127,7 @@ namespace SolteLio.Applications.Services
 
                 // A fresh completion source per check means a push signalled during an earlier
                 // check cannot count as a result for this one.
-                this._tcs = new TaskCompletionSource();
+                this._tcs = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
 
                 this.Status = PushDiagnosticsStatus.Checking;
 
@@ -168,7 +168,7 @@ namespace SolteLio.Applications.Services
                     using (var cts2 = CancellationTokenSource.CreateLinkedTokenSource(cts1.Token, asyncOptions.CancellationToken))
                     {
                         // A false result means the wait timed out without OnPush being called.
-                        var received = await this._tcs.WaitAsync(UnavailableTimeout, TaskWaitOptions.RunContinuationsAsynchronously, cts2.Token);
+                        var received = await this._tcs.Task.WaitAsync(UnavailableTimeout, TaskWaitOptions.None, cts2.Token);
 
                         // When received is true, OnPush has already set Status to Received, so
                         // nothing is assigned here.
@@ -189,7 +189,7 @@ namespace SolteLio.Applications.Services
             catch (Exception exception)
             {
                 // Any other failure is logged and reported as Unknown, not thrown.
-                this.Tracer.With(exception).Error("Failed to check push availability.");
+                this.Tracer().With(exception).Error("Failed to check push availability.");
 
                 this.Status = PushDiagnosticsStatus.Unknown;
             }

@@ -208,7 +208,7 @@ public abstract class PushService : Service, IPushService
                                     RegisteredToken = token;
                                     _forceRegister = false;
 
-                                    this.Tracer().Information($"Push token registered: {token.PersonallyIdentifiable()}.");
+                                    this.Tracer().Information($"Push token registered: {SensitiveInformation.PersonallyIdentifiable(token)}.");
                                 }
                             }
                             catch (Exception ex)
@@ -263,7 +263,7 @@ public abstract class PushService : Service, IPushService
                         // Reset token.
                         RegisteredToken = null;
 
-                        this.Tracer().Information($"Push token unregistered: {registeredToken.PersonallyIdentifiable()}.");
+                        this.Tracer().Information($"Push token unregistered: {SensitiveInformation.PersonallyIdentifiable(registeredToken)}.");
                     }
                 }
                 catch (Exception ex)

@@ -53,9 +53,9 @@ namespace SolteLio.Applications.Services
             get => this._isGeotargetingSupported;
             set
             {
-                // BeforeSet runs before the new value is stored, so any rule it enforces sees the
-                // old value still in place.
-                this.BeforeSet();
+                // ThrowIfSealed runs before the new value is stored, so a sealed instance refuses the
+                // change and keeps its old value.
+                this.ThrowIfSealed();
                 
                 this._isGeotargetingSupported = value;
             }
