@@ -147,3 +147,38 @@ namespace Android.Gms.Maps.Model
 		public static readonly Tile NoTile = new Tile (-1, -1, null);
 	}
 }
+
+namespace Android.Gms.Tasks
+{
+	// A play-services task: completes once with a result or an exception.
+	[Register ("com/google/android/gms/tasks/Task", DoNotGenerateAcw = true)]
+	public class Task : Java.Lang.Object
+	{
+		internal readonly TaskCompletionSource<Java.Lang.Object> Source = new TaskCompletionSource<Java.Lang.Object> ();
+	}
+}
+
+namespace Android.Gms.Extensions
+{
+	public static class TasksExtensions
+	{
+		public static async Task<TResult> AsAsync<TResult> (this Android.Gms.Tasks.Task task) where TResult : Java.Lang.Object => (TResult) await task.Source.Task;
+	}
+}
+
+namespace Firebase.Messaging
+{
+	// No Google Play services here: a token request fails as it does on a device without them.
+	[Register ("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
+	public class FirebaseMessaging : Java.Lang.Object
+	{
+		public static FirebaseMessaging Instance { get; } = new FirebaseMessaging ();
+
+		public Android.Gms.Tasks.Task GetToken ()
+		{
+			var task = new Android.Gms.Tasks.Task ();
+			task.Source.SetException (new Java.Lang.Exception ("SERVICE_NOT_AVAILABLE"));
+			return task;
+		}
+	}
+}

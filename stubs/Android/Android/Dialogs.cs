@@ -85,7 +85,13 @@ namespace Android.App
 			dismissListener?.OnDismiss (this);
 		}
 
-		public void Cancel () => Dismiss ();
+		public event EventHandler CancelEvent;
+
+		public void Cancel ()
+		{
+			CancelEvent?.Invoke (this, EventArgs.Empty);
+			Dismiss ();
+		}
 
 		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }

@@ -32,6 +32,27 @@ namespace Android.Graphics
 		public Matrix () { }
 		public Matrix (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
+
+	// An ARGB colour packed in one int, as Android.Graphics.Color is.
+	public struct Color
+	{
+		readonly int argb;
+		public Color (int argb) { this.argb = argb; }
+		public Color (int r, int g, int b) : this (r, g, b, 255) { }
+		public Color (int r, int g, int b, int a) { argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff); }
+		public static Color Transparent => new Color (0);
+		public static implicit operator int (Color color) => color.argb;
+	}
+}
+
+namespace Android.Graphics.Drawables
+{
+	[Register ("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
+	public class ColorDrawable : Drawable
+	{
+		public ColorDrawable (Android.Graphics.Color color) { Color = color; }
+		public Android.Graphics.Color Color { get; set; }
+	}
 }
 
 namespace Android.Graphics.Drawables

@@ -186,5 +186,8 @@ namespace Android.App
 		public virtual View FindViewById (int id) => contentView?.FindViewById (id);
 
 		public T FindViewById<T> (int id) where T : View => FindViewById (id) as T;
+
+		// A feature asked for before the content is set is granted.
+		public bool RequestWindowFeature (WindowFeatures featureId) => contentView == null;
 	}
 }

@@ -9,6 +9,8 @@ namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
+	public enum WindowFeatures { NoTitle = 1 }
+
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public class View : Java.Lang.Object
 	{
