@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using SolteLio.Data;
 using SolteLio.Views;
+using SolteLio;
 
 namespace SafeZoneApp.UI.AlertDevices
 {

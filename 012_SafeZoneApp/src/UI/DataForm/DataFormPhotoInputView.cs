@@ -13,6 +13,7 @@ using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SafeZoneApp.UI.PhotoTaking;
 using Xamarin.Essentials;
 using SolteLio.Applications.SafeZoneApp.Android;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

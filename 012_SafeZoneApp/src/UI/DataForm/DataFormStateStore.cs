@@ -6,6 +6,7 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using Android.OS;
 using Android.Runtime;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

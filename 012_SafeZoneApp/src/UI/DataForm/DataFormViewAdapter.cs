@@ -7,6 +7,7 @@ using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SafeZoneApp.UI.PhotoTaking;
 using Xamarin.Essentials;
 using SolteLio.SafeZone.Users.Protocol;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

@@ -3,6 +3,7 @@ using Android.App;
 using Android.OS;
 using SolteLio;
 using JetBrains.Annotations;
+using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 using Math = System.Math;
 
 namespace SafeZoneApp.UI.Main
