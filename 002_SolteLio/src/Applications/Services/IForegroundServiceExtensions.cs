@@ -33,12 +33,12 @@ public static class IForegroundServiceExtensions
     /// </returns>
     public static Task WaitForForegroundAsync(
         [NotNull] this IForegroundService service,
-        [CancelAsync] AsyncOptions asyncOptions)
+        [CancelAsync] AsyncOptions asyncOptions = null)
     {
         // Watches IsForeground and completes on the next value equal to true. asyncOptions is
-        // passed through to the wait.
+        // passed through to the wait; callers may leave it out, as the CancelAsync aspect allows.
         return service.ToObservable(x => x.IsForeground, true)
-            .When(true).NextAsync(asyncOptions);
+            .When(true).NextAsync(asyncOptions ?? AsyncOptions.None);
     }
 
     /// <summary>
@@ -56,11 +56,11 @@ public static class IForegroundServiceExtensions
     /// </returns>
     public static Task WaitForBackgroundAsync(
         [NotNull] this IForegroundService service,
-        [CancelAsync] AsyncOptions asyncOptions)
+        [CancelAsync] AsyncOptions asyncOptions = null)
     {
         // The same stream as WaitForForegroundAsync, waiting for false instead. The two methods
         // differ only in the value given to When.
         return service.ToObservable(x => x.IsForeground, true)
-            .When(false).NextAsync(asyncOptions);
+            .When(false).NextAsync(asyncOptions ?? AsyncOptions.None);
     }
 }

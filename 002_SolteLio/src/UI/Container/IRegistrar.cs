@@ -9,7 +9,11 @@ namespace SolteLio.UI.Container
         SingletonRegisteredContainer,
         ResolvedContainer,
         RegisteredContainer,
-        External
+        External,
+
+        // Names the view models' DefaultLifetime attributes use, as in UIContainerLifetime.
+        Singleton = SingletonRegisteredContainer,
+        Transient = ResolvedContainer
     }
 
     public interface IRegistrar
