@@ -1,4 +1,5 @@
 using SolteLio.Applications.Services;
+using SolteLio.Configuration;
 using SolteLio.Reactive;
 using SolteLio.SafeZone.CheckIns.Application;
 using SolteLio.Threading.Tasks;
@@ -281,7 +282,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
             if (!HasRequestedInitialPermissions)
                 return;
 
-            var isSignedOn = _settings.SignInService.State == SignInState.SignedOn;
+            var isSignedOn = _settings.SignInService.State == SignInState.SignedIn;
             var hasAlert = _settings.AlertService.State == AlertServiceState.Raising || _settings.AlertService.State == AlertServiceState.Raised;
             var hasEnabledAlertDevice = _settings.AlertDeviceService.HasEnabledDevices;
             var hasCheckIn = _settings.CheckInService.State.HasFlag(SafeZoneCheckInState.Due) || _settings.CheckInService.State.HasFlag(SafeZoneCheckInState.Overdue);

@@ -23,7 +23,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Notifications
 		{
 			// Disposes each contained view model as well as the collection itself.
 			using(ViewModelsSource)
-			using(ViewModelsSource.ForEach())
+			using(SolteLio.Disposable.ForEach(ViewModelsSource))
 			{
 				// NOOP
 			}
