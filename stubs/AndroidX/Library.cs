@@ -26,6 +26,15 @@ namespace AndroidX.Core.Content
 			lock (granted)
 				granted.UnionWith (permissions);
 		}
+
+		// The app's drawable resource of that id.
+		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => new ResourceDrawable (id);
+
+		sealed class ResourceDrawable : Android.Graphics.Drawables.Drawable
+		{
+			public ResourceDrawable (int id) { Id = id; }
+			public int Id { get; }
+		}
 	}
 }
 
@@ -156,6 +165,7 @@ namespace AndroidX.Fragment.App
 		public FragmentActivity Activity { get; internal set; }
 		public Bundle Arguments { get; set; }
 		public Context Context => Activity;
+		public Android.Content.Res.Resources Resources => Activity?.Resources;
 
 		public virtual void OnStart () { }
 		public virtual void OnResume () { }

@@ -8,7 +8,7 @@ namespace Android.OS
 	public enum BuildVersionCodes { O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34 }
 
 	[Flags]
-	public enum WakeLockFlags { Partial = 1, OnAfterRelease = 0x20000000 }
+	public enum WakeLockFlags { Partial = 1, ScreenDim = 6, OnAfterRelease = 0x20000000 }
 
 	public static class Build
 	{

@@ -25,6 +25,7 @@ namespace Android.Views
 		public virtual bool Enabled { get; set; } = true;
 		public Java.Lang.Object Tag { get; set; }
 		public ViewGroup Parent { get; internal set; }
+		public Android.Views.Animations.Animation Animation { get; set; }
 
 		// As in the bindings, the Click event is the view's click listener: adding a handler replaces a listener set before, and setting a listener drops the handlers.
 		EventHandler click;
@@ -177,5 +178,13 @@ namespace Android.Views
 		protected LayoutInflater (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public Context Context { get; }
+	}
+}
+
+namespace Android.Views.Animations
+{
+	[Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
+	public abstract class Animation : Java.Lang.Object
+	{
 	}
 }

@@ -82,6 +82,19 @@ namespace Android.Widget
 	{
 		protected BaseAdapter () { }
 		protected BaseAdapter (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public abstract int Count { get; }
+		public virtual int ViewTypeCount => 1;
+		public virtual bool AreAllItemsEnabled () => true;
+		public abstract Java.Lang.Object GetItem (int position);
+		public abstract long GetItemId (int position);
+		public virtual int GetItemViewType (int position) => 0;
+		public abstract Android.Views.View GetView (int position, Android.Views.View convertView, Android.Views.ViewGroup parent);
+		public virtual bool IsEnabled (int position) => true;
+
+		// The list showing the adapter reads it again when told its data changed.
+		public event EventHandler DataSetChanged;
+		public void NotifyDataSetChanged () => DataSetChanged?.Invoke (this, EventArgs.Empty);
 	}
 }
 
