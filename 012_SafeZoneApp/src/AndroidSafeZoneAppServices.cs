@@ -95,7 +95,7 @@ namespace SafeZoneApp {
                 clientChannelService: x.Resolve<IClientChannelService>(),
                 signInService: x.Resolve<ISignInService>(),
                 cultureService: x.Resolve<ICultureService>(),
-                pushConfigService: x.Resolve<IPushConfigService>(),
+                configService: x.Resolve<IPushConfigService>(),
                 devicePermissionsService: x.Resolve<IDevicePermissionsService>()
             ) {
                 IsGeotargetingSupported = true

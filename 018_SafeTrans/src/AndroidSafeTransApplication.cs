@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using SolteLio.Analytics;
 using SolteLio.App;
 using SolteLio.Applications.Services;
 using SolteLio.Applications.Services.Android;
