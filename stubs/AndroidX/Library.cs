@@ -26,6 +26,15 @@ namespace AndroidX.Core.Content
 			lock (granted)
 				granted.UnionWith (permissions);
 		}
+
+		// The app's drawable resource of that id.
+		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => new ResourceDrawable (id);
+
+		sealed class ResourceDrawable : Android.Graphics.Drawables.Drawable
+		{
+			public ResourceDrawable (int id) { Id = id; }
+			public int Id { get; }
+		}
 	}
 
 	public static class IntentCompat
@@ -147,6 +156,7 @@ namespace AndroidX.AppCompat.App
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveHandler = handler; dialog.SetButton ((int) DialogButtonType.Positive, text, handler); return this; }
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (context.GetString (textId), handler);
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; dialog.SetButton ((int) DialogButtonType.Negative, text, handler); return this; }
+			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton ((int) DialogButtonType.Neutral, text, handler); return this; }
 			public AlertDialog Create () => dialog;
 			public AlertDialog Show () { dialog.Show (); return dialog; }
 		}
@@ -169,6 +179,7 @@ namespace AndroidX.Fragment.App
 		public FragmentActivity Activity { get; internal set; }
 		public Bundle Arguments { get; set; }
 		public Context Context => Activity;
+		public Android.Content.Res.Resources Resources => Activity?.Resources;
 
 		public virtual void OnStart () { }
 		public virtual void OnResume () { }
