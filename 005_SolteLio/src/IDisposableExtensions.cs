@@ -8,6 +8,11 @@ public static class IDisposableExtensions
     public static IDisposable AsStrong([NotNull] this IDisposable disposable) => Disposable.AsStrong(disposable);
 
     /// <summary>
+    /// Delegates to Disposable.WithFinalizer, as callers write it on the value.
+    /// </summary>
+    public static IDisposable WithFinalizer(this IDisposable disposable) => Disposable.WithFinalizer(disposable);
+
+    /// <summary>
     /// Delegates to Disposable.ForEach: disposing the result disposes each value then held.
     /// </summary>
     public static IDisposable ForEach<T>(this IEnumerable<T> values) where T : class => Disposable.ForEach(values);
