@@ -99,6 +99,12 @@ namespace SolteLio.Linq
             => source.DistinctBy(keySelector);
 
         /// <summary>
+        /// As <see cref="OrderedDistinct{TSource, TKey}"/>, under the name the IQueryable form has.
+        /// </summary>
+        public static IEnumerable<TSource> Distinct<TSource, TKey>([NotNull] this IEnumerable<TSource> source, [NotNull] Func<TSource, TKey> keySelector)
+            => source.OrderedDistinct(keySelector);
+
+        /// <summary>
         /// The elements of <paramref name="source"/> followed by those of <paramref name="items"/>.
         /// </summary>
         public static IEnumerable<TSource> Append<TSource>([NotNull] this IEnumerable<TSource> source, [NotNull] IEnumerable<TSource> items)
