@@ -81,7 +81,7 @@ namespace SolteLio.Applications.Services
             try
             {
                 var safeId = (String)safeZoneId;
-                var cachedEula = (XSafeZoneUserEula)await _cache.FindAsync(safeId);
+                var cachedEula = (XSafeZoneUserEula)await _cache.FindAsync(safeId, AsyncOptions.Default);
                 if (cachedEula != null)
                 {
                     // A cached acceptance at least as new as the incoming agreement stays, so an
@@ -108,12 +108,12 @@ namespace SolteLio.Applications.Services
                         Url = eula.Url
                     };
                 }
-                await _cache.AddOrUpdateAsync((String)safeZoneId, cachedEula);
-                Trace.Verbose($"Marked EULA for '{safeZoneId}' as '{status}'.");
+                await _cache.AddOrUpdateAsync((String)safeZoneId, cachedEula, AsyncOptions.Default);
+                this.Tracer().Verbose($"Marked EULA for '{safeZoneId}' as '{status}'.");
             }
             catch (Exception ex)
             {
-                Trace.With(ex).Critical($"Failed to mark EULA for '{safeZoneId}' as '{status}'.");
+                this.Tracer().With(ex).Critical($"Failed to mark EULA for '{safeZoneId}' as '{status}'.");
             }
         }
 
@@ -223,11 +223,11 @@ namespace SolteLio.Applications.Services
                         catch (XStanzaErrorException ex) when (ex.StanzaError.ConditionEquals(XStanzaErrors.Aborted)) { continue; } // If aborted, cycle through the loop again.
                         catch (XStanzaErrorException ex)
                         {
-                            Trace.With(ex).Error($"Failed to sync EULA statuses with the server.");
+                            this.Tracer().With(ex).Error($"Failed to sync EULA statuses with the server.");
                         }
                         catch (Exception ex) when (!(ex is OperationCanceledException) && !(ex is ObjectDisposedException))
                         {
-                            Trace.With(ex).Critical($"Failed to sync EULA statuses with the server.");
+                            this.Tracer().With(ex).Critical($"Failed to sync EULA statuses with the server.");
                         }
                         break;
                 }

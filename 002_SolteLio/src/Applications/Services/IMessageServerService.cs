@@ -1,5 +1,6 @@
 using PostSharp.Patterns.Model;
 using SolteLio.Management;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.SafeZone.Messages.Service;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
@@ -10,7 +11,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IMessageServerService : IService {
+    public interface IMessageServerService : IService, IObservablePropertyChanged {
 
         string HostName { get; set; }
     }

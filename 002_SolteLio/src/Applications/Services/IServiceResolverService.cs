@@ -1,4 +1,5 @@
 using PostSharp.Patterns.Model;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
 
@@ -9,7 +10,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IServiceResolverService : IService {
+    public interface IServiceResolverService : IService, IObservablePropertyChanged {
 
         bool IsResolved { get; }
 

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SolteLio.Annotations;
 using SolteLio.Applications;
+using SolteLio.Diagnostics;
 using SolteLio.Geography;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
@@ -132,7 +133,7 @@ namespace SolteLio.Applications.Services
                 useAnalytics = this._useAnalytics;
             }
 
-            this.Trace().Verbose($"Meridian token/key/endpoint is now '{pendingToken}'/'{pendingKey}'/'{pendingEndpoint}.");
+            this.Tracer().Verbose($"Meridian token/key/endpoint is now '{pendingToken}'/'{pendingKey}'/'{pendingEndpoint}.");
 
             // The proxy is detached before the old manager and provider are disposed, so readers
             // never reach a disposed provider.
@@ -159,7 +160,7 @@ namespace SolteLio.Applications.Services
                 if (configuredToken != null)
                 {
                     // meridian does not permit changing config after it's been configured
-                    this.Trace().Warning("Meridian doesn't support changing settings after being configured.");
+                    this.Tracer().Warning("Meridian doesn't support changing settings after being configured.");
                 }
                 else
                 {

@@ -14,6 +14,7 @@ using SolteLio.SafeZone.Core.Service;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
+using static Validate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -457,7 +458,8 @@ namespace SolteLio.Applications.Services
                                     false,
                                     _settings.ApplicationIdService.ApplicationId,
                                     _settings.IncludeAlliances,
-                                    _settings.IncludeAllianceExports);
+                                    _settings.IncludeAllianceExports,
+                                    AsyncOptions.Default);
                         }
 
                         var updatedSafeZones = new List<XSafeZone>();
@@ -484,7 +486,8 @@ namespace SolteLio.Applications.Services
                         // is raised after the reset has been awaited.
                         await _cache.ResetAsync(
                             updatedSafeZones.
-                                Select(x => new KeyValuePair<string, XElement>(x.Id, x)));
+                                Select(x => new KeyValuePair<string, XElement>(x.Id, x)),
+                            AsyncOptions.Default);
 
                         _settings.EventBrokerService.EventBroker.Raise<Events.CachedSafeZonesUpdated>();
 

@@ -3,6 +3,7 @@ using PostSharp.Patterns.Contracts;
 using PostSharp.Patterns.Model;
 using Prism.Ioc;
 using SolteLio.Threading.Tasks;
+using UsedImplicitlyAttribute = SolteLio.Annotations.UsedImplicitlyAttribute;
 
 namespace SolteLio.Applications.Services
 {
