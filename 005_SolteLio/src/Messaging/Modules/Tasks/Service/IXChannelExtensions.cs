@@ -99,7 +99,7 @@ namespace SolteLio.Messaging.Modules.Tasks.Service
             {
                 // Polls only while connected; after a reconnect, the state subscription asks for
                 // progress instead.
-                if (channel.State == XChannelState.Connected)
+                if (channel.State == XChannelState.Open)
                 {
                     requestProgress.Set();
                     resetEvent.Set();
@@ -116,7 +116,7 @@ namespace SolteLio.Messaging.Modules.Tasks.Service
             // Setup channel state detection
             using var channelStateChangedSubscription = channel.StateChanged.AsStrong().Subscribe(s =>
             {
-                if (s == XChannelState.Connected)
+                if (s == XChannelState.Open)
                 {
                     requestProgress.Set();
                     resetEvent.Set();
