@@ -15,6 +15,7 @@ namespace Android.App
 		public static new Context Context { get; private set; }
 
 		public virtual void OnCreate () { }
+		public virtual void OnTerminate () { }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]

@@ -12,7 +12,7 @@ namespace Android.Content
 	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
-	public enum ActivityFlags { ClearTop = 0x04000000, NewTask = 0x10000000 }
+	public enum ActivityFlags { NewDocument = 0x00080000, ClearTop = 0x04000000, NewTask = 0x10000000 }
 
 	public abstract partial class Context
 	{

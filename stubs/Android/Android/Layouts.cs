@@ -131,6 +131,7 @@ namespace Android.Content.Res
 					throw new InvalidOperationException ($"{element.Name.LocalName} cannot hold child views.");
 				group.AddView (Build (context, child));
 			}
+			view.FinishInflate ();
 			return view;
 		}
 

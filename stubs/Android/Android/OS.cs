@@ -25,11 +25,14 @@ namespace Android.OS
 		public Bundle (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public bool ContainsKey (string key) => values.ContainsKey (key);
+		public ICollection<string> KeySet () => values.Keys;
 		public void PutString (string key, string value) => values [key] = value;
 		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
 		public void PutInt (string key, int value) => values [key] = value;
 		public int GetInt (string key) => values.TryGetValue (key, out var value) && value is int i ? i : 0;
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public bool GetBoolean (string key) => values.TryGetValue (key, out var value) && value is bool b && b;
+		public void PutBundle (string key, Bundle value) => values [key] = value;
+		public Bundle GetBundle (string key) => values.TryGetValue (key, out var value) ? value as Bundle : null;
 	}
 }

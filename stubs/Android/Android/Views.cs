@@ -27,6 +27,10 @@ namespace Android.Views
 		public ViewGroup Parent { get; internal set; }
 		public Android.Views.Animations.Animation Animation { get; set; }
 
+		// Called once the inflater has added the view's children.
+		protected virtual void OnFinishInflate () { }
+		internal void FinishInflate () => OnFinishInflate ();
+
 		// As in the bindings, the Click event is the view's click listener: adding a handler replaces a listener set before, and setting a listener drops the handlers.
 		EventHandler click;
 

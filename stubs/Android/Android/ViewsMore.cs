@@ -43,12 +43,17 @@ namespace Android.Widget
 
 		public void SetText (string text, BufferType type) => Text = text;
 		public void SetText (int resid) => Text = Context.GetString (resid);
+
+		// How the text is shown (a password as bullets); the text itself stays as typed.
+		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
 	}
 
 	public partial class ImageView
 	{
 		public int ImageResource { get; private set; }
 		public void SetImageResource (int resId) => ImageResource = resId;
+		public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
+		public void SetImageDrawable (Android.Graphics.Drawables.Drawable drawable) => Drawable = drawable;
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
@@ -140,5 +145,17 @@ namespace Android
 			public const int Home = 16908332;
 			public const int Progress = 16908301;
 		}
+	}
+}
+
+namespace Android.Text.Method
+{
+	public interface ITransformationMethod
+	{
+	}
+
+	[Register ("android/text/method/PasswordTransformationMethod", DoNotGenerateAcw = true)]
+	public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
+	{
 	}
 }
