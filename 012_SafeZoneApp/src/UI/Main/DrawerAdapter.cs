@@ -5,6 +5,7 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 using SolteLio.Drawing;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Main
 {
