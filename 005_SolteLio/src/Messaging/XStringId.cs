@@ -8,7 +8,7 @@ namespace SolteLio.Messaging
 	/// An identifier carried as a string (stanza ids, item ids, feature names): one or more characters
 	/// and no white space. A new instance made with the parameterless constructor is a fresh unique id.
 	/// </summary>
-	public class XStringId : IEquatable<XStringId>
+	public class XStringId : IEquatable<XStringId>, IComparable<XStringId>, IComparable
 	{
 		/// <summary>
 		/// The pattern every id matches, for forms that take an id as text.
@@ -44,6 +44,22 @@ namespace SolteLio.Messaging
 			return value == null ? null : new XStringId(value.NamespaceName);
 		}
 
+		/// <summary>
+		/// A guid id in its protocol text (see <see cref="XGuid.ToString"/>); no value gives null.
+		/// </summary>
+		public static implicit operator XStringId(XGuid? value)
+		{
+			return value == null ? null : new XStringId(value.Value.ToString());
+		}
+
+		/// <summary>
+		/// An address used as an id keeps its text, e.g. a user's account id as a check-in's local id.
+		/// </summary>
+		public static explicit operator XStringId(XId value)
+		{
+			return value == null ? null : new XStringId(value.ToString());
+		}
+
 		public static explicit operator XStringId(XElement value)
 		{
 			return value == null ? null : new XStringId(value.Value);
@@ -74,6 +90,19 @@ namespace SolteLio.Messaging
 			return !ReferenceEquals(other, null) && string.Equals(_value, other._value, StringComparison.Ordinal);
 		}
 
+		/// <summary>
+		/// Ids sort by their text, compared ordinally; a null id sorts first.
+		/// </summary>
+		public int CompareTo(XStringId other)
+		{
+			return ReferenceEquals(other, null) ? 1 : string.CompareOrdinal(_value, other._value);
+		}
+
+		int IComparable.CompareTo(object obj)
+		{
+			return CompareTo(obj as XStringId);
+		}
+
 		public override int GetHashCode()
 		{
 			return StringComparer.Ordinal.GetHashCode(_value);
@@ -95,6 +124,14 @@ namespace SolteLio.Messaging
 		public bool StartsWith(XStringId value)
 		{
 			return value != null && _value.StartsWith(value._value, StringComparison.Ordinal);
+		}
+
+		/// <summary>
+		/// True when this id's text ends with the text of <paramref name="value"/>, compared ordinally.
+		/// </summary>
+		public bool EndsWith(XStringId value)
+		{
+			return value != null && _value.EndsWith(value._value, StringComparison.Ordinal);
 		}
 	}
 }

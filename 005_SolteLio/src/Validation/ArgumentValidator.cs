@@ -20,6 +20,13 @@ namespace SolteLio.Validation
 		public static ArgumentException CreateArgumentException(string message, string name, Exception innerException)
 			=> new ArgumentException(message, name, innerException);
 
+		private ArgumentAssertions _assert;
+
+		/// <summary>
+		/// The value-first checks that restate a parameter's contract in the method body.
+		/// </summary>
+		public ArgumentAssertions Assert => _assert ?? (_assert = new ArgumentAssertions(this));
+
 		#region Null and empty
 
 		public T IsNotNull<T>([ValidatedNotNull] T value)
@@ -36,6 +43,17 @@ namespace SolteLio.Validation
 		{
 			if (value == null)
 				throw new ArgumentNullException(name);
+
+			return value;
+		}
+
+		/// <summary>
+		/// Refuses an argument that is given where none may be.
+		/// </summary>
+		public T IsNull<T>(string name, T value)
+		{
+			if (value != null)
+				throw new ArgumentException("The value must be null.", name);
 
 			return value;
 		}
@@ -294,6 +312,18 @@ namespace SolteLio.Validation
 				throw CreateArgumentException(Culture.Current($"'{name}' must be a {typeof(TTarget).Name}."), name);
 
 			return target;
+		}
+
+		/// <summary>
+		/// Refuses a null or relative URI.
+		/// </summary>
+		public Uri IsAbsolute(string name, [ValidatedNotNull] Uri value)
+		{
+			IsNotNull(name, value);
+			if (!value.IsAbsoluteUri)
+				throw CreateArgumentException(Culture.Current($"'{name}' must be an absolute URI."), name);
+
+			return value;
 		}
 
 		public Stream CanSeek(string name, [ValidatedNotNull] Stream value)

@@ -13,16 +13,18 @@ using PostSharp.Patterns.Contracts;
 namespace SolteLio.Net.Http
 {
     /// <summary>
-    /// HTTP basic authentication: the user name and password go in the Authorization header.
+    /// HTTP basic authentication: each request carries the user name and password in its
+    /// Authorization header.
     /// </summary>
-    public class BasicHttpCredentials : IHttpCredentials
+    public sealed class BasicHttpCredentials : IHttpCredentials
     {
+        private const string Scheme = "Basic";
         private readonly string _parameter;
 
         public BasicHttpCredentials([NotNull] string userName, [NotNull] string password)
         {
-            Validate.Argument.IsNotNull("userName", userName);
-            Validate.Argument.IsNotNull("password", password);
+            Validate.Argument.IsNotNull(nameof(userName), userName);
+            Validate.Argument.IsNotNull(nameof(password), password);
 
             _parameter = Convert.ToBase64String(Encoding.UTF8.GetBytes(userName + ":" + password));
         }
@@ -31,18 +33,18 @@ namespace SolteLio.Net.Http
         {
             Validate.Argument.IsNotNull("request", request);
 
-            request.Headers[HttpRequestHeader.Authorization] = "Basic " + _parameter;
+            request.Headers[HttpRequestHeader.Authorization] = Scheme + " " + _parameter;
         }
 
         public void Apply([NotNull] HttpRequestMessage request)
         {
             Validate.Argument.IsNotNull("request", request);
 
-            request.Headers.Authorization = new AuthenticationHeaderValue("Basic", _parameter);
+            request.Headers.Authorization = new AuthenticationHeaderValue(Scheme, _parameter);
         }
 
         /// <summary>
-        /// A user name and password cannot be refreshed, so a refused request is not retried.
+        /// The user name and password do not change, so a refused request is not retried.
         /// </summary>
         public Task<Boolean> RefreshAsync([NotNull] WebHeaderCollection responseHeaders, AsyncOptions asyncOptions)
         {
