@@ -55,6 +55,12 @@ public static class IObservableExtensions
         source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
 
     /// <summary>
+    /// The values of <paramref name="source"/> from the first one not equal to <paramref name="value"/> on.
+    /// </summary>
+    public static IObservable<T> While<T>([NotNull] this IObservable<T> source, T value) =>
+        source.SkipWhile(x => EqualityComparer<T>.Default.Equals(x, value));
+
+    /// <summary>
     /// The values of <paramref name="source"/> delivered on the main thread.
     /// </summary>
     public static IObservable<T> OnMain<T>([NotNull] this IObservable<T> source) => source.ObserveOn(SolteLio.Threading.SynchronizationContexts.Main);
