@@ -20,7 +20,6 @@ namespace SolteLio.Diagnostics.Annotations { }
 namespace SolteLio.Diagnostics.ComponentModel { }
 namespace SolteLio.Diagnostics.Metrics { }
 namespace SolteLio.Gozio.Models { }
-namespace SolteLio.Logging.Aspects { }
 namespace SolteLio.Management { }
 namespace SolteLio.Messaging.Client.Service { }
 namespace SolteLio.Messaging.Extensions.Protocol { }
