@@ -34,6 +34,15 @@ public static class ObjectExtensions
     }
 
     /// <summary>
+    /// Traces a verbose message on the tracer of an instance, as <c>instance.For().Verbose(message)</c>.
+    /// </summary>
+    public static void Verbose<T>(this T instance, object message, [CallerMemberName] string memberName = null,
+        [CallerFilePath] string filePath = null, [CallerLineNumber] int lineNumber = 0)
+    {
+        Tracer.For(instance, memberName, filePath, lineNumber).Verbose(message);
+    }
+
+    /// <summary>
     /// The lock is only probed and released immediately; it is not held on return, and the caller
     /// is expected to lock the returned object itself.
     /// </summary>
