@@ -64,33 +64,33 @@ namespace SolteLio.Applications.Services
             // The activator is disposed together with the service.
             Disposable.Add(_activator);
 
-            Link(_activator, x => x.State, "AlertState");
-            Link(_activator, x => x.State, nameof(State));
+            Link(_activator, x => nameof(x.State), "AlertState");
+            Link(_activator, x => nameof(x.State), nameof(State));
             Bind(_activator,
-                 x => x.State,
+                 x => nameof(x.State),
                  x => x.State,
                  OnAlertStateChanged);
             // Settings return to defaults whenever the service becomes Inactive, so settings from
             // one alert, such as a device-specific one, do not carry into the next.
             Bind(this,
-                 x => x.State,
+                 x => nameof(x.State),
                  x => x.State,
                  c => ResetAlertSettings());
             Bind(this,
-                 x => x.ActivateError,
+                 x => nameof(x.ActivateError),
                  x => x.ActivateError,
                  c => ResetAlertSettings());
 
             // ActivateError feeds State, so a change to it must also announce State.
             Link(nameof(ActivateError), $"{nameof(State)}");
 
-            Link(_settings.TelephonyService, x => x.State, "CallState");
+            Link(_settings.TelephonyService, x => nameof(x.State), "CallState");
 
             Subscribe(_activator.LocationUpdated,
                       x => _settings.EventBrokerService.EventBroker.Raise(new AlertLocationUpdated(x)));
 
             Bind(settings.SafeZoneService.TransitionMonitor,
-                 x => x.Nearest,
+                 x => nameof(x.Nearest),
                  x => x.Nearest,
                  x =>
                  {

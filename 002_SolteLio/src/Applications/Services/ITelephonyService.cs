@@ -1,3 +1,4 @@
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.Telephony;
 using SolteLio.UI;
 using PostSharp.Patterns.Contracts;
@@ -7,7 +8,7 @@ namespace SolteLio.Applications.Services
 	/// <summary>
 	/// Places phone calls through a provider and exposes the current call state.
 	/// </summary>
-	public interface ITelephonyService : IService
+	public interface ITelephonyService : IService, IObservablePropertyChanged
 	{
 		#region Methods
 

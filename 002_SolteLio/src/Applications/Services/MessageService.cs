@@ -10,6 +10,7 @@ using SolteLio.Messaging;
 using SolteLio.SafeZone.Messages.Infrastructure;
 using SolteLio.SafeZone.Core.Application;
 using SolteLio.SafeZone.Core.Protocol;
+using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
 {

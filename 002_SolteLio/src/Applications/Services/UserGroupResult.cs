@@ -11,7 +11,7 @@ namespace SolteLio.Applications.Services
 
         public UserGroupResult ([NotNull] XSafeZoneUserGroup group)
         {
-            group.RequiredNotNull (nameof (group));
+            group.ValidateNotNull (nameof (group));
             _group = group;
         }
 
@@ -29,7 +29,7 @@ namespace SolteLio.Applications.Services
             get { return _group; }
             set
             {
-                value.RequiredNotNull (nameof (value));
+                value.ValidateNotNull (nameof (value));
                 // Stores the sealed form of the new group, while the constructor stores the group
                 // it is given as is.
                 _group = value.AsSealed ();

@@ -20,9 +20,9 @@ namespace SolteLio.Applications.Services
             [NotNull] XAccountId userId)
         {
             // All three are required, so Matches can compare against non-null ids.
-            userGroups.RequiredNotNull (nameof (userGroups));
-            safeZoneId.RequiredNotNull (nameof (safeZoneId));
-            userId.RequiredNotNull (nameof (userId));
+            userGroups.ValidateNotNull (nameof (userGroups));
+            safeZoneId.ValidateNotNull (nameof (safeZoneId));
+            userId.ValidateNotNull (nameof (userId));
 
             UserGroups = userGroups;
             SafeZoneId = safeZoneId;

@@ -157,12 +157,12 @@ namespace SolteLio.Applications.Common.Screens.Live
 										return null;
 
 								return xLocation.ToLocation()
-								                .ToBuilder( builder =>
+								                .Build( builder =>
 								                {
 										                builder.Timestamp = xLocation.Timestamp ??
 										                                    _alert.Timestamp ??
 										                                    Time.UtcNow;
-								                } ).ToLocation();
+								                } );
 						}
 				}
 
@@ -199,7 +199,7 @@ namespace SolteLio.Applications.Common.Screens.Live
 				public String Type => _alert.Type ??
 				                      String.Empty;
 
-				String ILiveItem.Id => GlobalId;
+				String ILiveItem.Id => (string) GlobalId;
 
 				String ILiveItem.Status => State;
 

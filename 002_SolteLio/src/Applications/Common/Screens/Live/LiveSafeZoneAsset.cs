@@ -130,12 +130,12 @@ namespace SolteLio.Applications.Common.Screens.Live
 										return null;
 
 								return xLocation.ToLocation()
-								                .ToBuilder( builder =>
+								                .Build( builder =>
 								                {
 										                builder.Timestamp = xLocation.Timestamp ??
 										                                    _asset.Timestamp ??
 										                                    Time.UtcNow;
-								                } ).ToLocation();
+								                } );
 						}
 				}
 
@@ -162,7 +162,7 @@ namespace SolteLio.Applications.Common.Screens.Live
 
 				public String Type => _asset.Type;
 
-				String ILiveItem.Id => LocalId;
+				String ILiveItem.Id => (string) LocalId;
 
 				String ILiveItem.Title => FullName;
 

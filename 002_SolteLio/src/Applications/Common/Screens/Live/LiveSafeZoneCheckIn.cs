@@ -129,12 +129,12 @@ namespace SolteLio.Applications.Common.Screens.Live
 										return null;
 
 								return xLocation.ToLocation()
-								                .ToBuilder( builder =>
+								                .Build( builder =>
 								                {
 										                builder.Timestamp = xLocation.Timestamp ??
 										                                    _checkIn.Timestamp ??
 										                                    Time.UtcNow;
-								                } ).ToLocation();
+								                } );
 						}
 				}
 
@@ -159,7 +159,7 @@ namespace SolteLio.Applications.Common.Screens.Live
 
 				public XAccountId UserId => _checkIn.UserId;
 
-				String ILiveItem.Id => LocalId;
+				String ILiveItem.Id => (string) LocalId;
 
 				String ILiveItem.Title => FullName;
 
