@@ -17,7 +17,7 @@ namespace SolteLio.Tests.Services
 {
     public class AlertServiceTests
     {
-        private sealed class InlineDispatcher : Dispatcher
+        internal sealed class InlineDispatcher : Dispatcher
         {
             protected override bool IsCurrentThread => true;
             public override void BeginInvoke(Action action) => action();
