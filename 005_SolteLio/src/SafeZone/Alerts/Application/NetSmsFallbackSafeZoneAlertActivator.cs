@@ -28,7 +28,7 @@ namespace SolteLio.SafeZone.Alerts.Application
             parameters.AlertId ??= XGuid.NewGuid();
             var send = base.ActivateAsyncCore(parameters, asyncOptions);
             var fallback = TaskEx.Delay(_settings.SmsFallbackPeriod, asyncOptions.CancellationToken);
-            if (await Task.WhenAny(send, fallback) == fallback && _settings.SmsClient.CanSend)
+            if (await Task.WhenAny(send, fallback) == fallback && fallback.Status == TaskStatus.RanToCompletion && _settings.SmsClient.CanSend)
             {
                 var location = _settings.GeoLocationProvider.Current;
                 if (location != null)
