@@ -15,6 +15,11 @@ using Xunit;
 
 namespace SolteLio.Tests.Services
 {
+    // The services dispatch through the global Dispatchers.Main, which other tests swap: these run alone.
+    [CollectionDefinition("Dispatchers.Main", DisableParallelization = true)]
+    public class DispatchersMainCollection { }
+
+    [Collection("Dispatchers.Main")]
     public class AlertServiceTests
     {
         internal sealed class InlineDispatcher : Dispatcher
@@ -64,7 +69,7 @@ namespace SolteLio.Tests.Services
             acknowledge(new XSafeZoneAlertAcknowledge { Id = sent.Id });
             Assert.Equal(SafeZoneAlertState.Acknowledged, service.AlertState);
             service.Cancel();
-            await Until(() => service.State == AlertServiceState.Inactive);
+            await Until(() => service.State == AlertServiceState.Inactive && states.Count == 7);
 
             Assert.Equal(sent.Id, canceled.Id);
             Assert.Equal(new[] { SafeZoneAlertState.Inactive, SafeZoneAlertState.GettingLocation, SafeZoneAlertState.SendingLocation,

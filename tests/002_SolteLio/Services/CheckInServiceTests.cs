@@ -18,6 +18,7 @@ using static SolteLio.Tests.Services.AlertServiceTests;
 
 namespace SolteLio.Tests.Services
 {
+    [Collection("Dispatchers.Main")]
     public class CheckInServiceTests
     {
         [Fact]
