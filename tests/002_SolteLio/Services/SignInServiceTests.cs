@@ -36,41 +36,33 @@ namespace SolteLio.Tests.Services
 		[Fact]
 		public void SavedCredentialsSignInAtTheNextStartUntilCleared()
 		{
-			var main = Dispatchers.Main;
-			using var dispatcher = new ThreadDispatcher();
-			Dispatchers.Main = dispatcher;
-			try
+			// Inline, as the other service tests set it (they run alongside).
+			Dispatchers.Main = new AlertServiceTests.InlineDispatcher();
+			var secrets = new SecretStore();
+			var userIds = new UserIdStore();
+
+			var (first, signIn) = Start(secrets, userIds);
+			using (first)
 			{
-				var secrets = new SecretStore();
-				var userIds = new UserIdStore();
-
-				var (first, signIn) = Start(secrets, userIds);
-				using (first)
-				{
-					Assert.False(signIn.HasSavedCredentials);
-					signIn.SetCredentialsPassword(User, "pw");
-					signIn.SaveCredentials();
-					Assert.True(signIn.HasSavedCredentials);
-				}
-				Assert.Equal(User, userIds.UserId);
-				Assert.Equal("{\"Type\":\"password\",\"Value\":\"pw\"}", Assert.Single(secrets.Values).Value);
-
-				var (second, again) = Start(secrets, userIds);
-				using (second)
-				{
-					Assert.True(SpinWait.SpinUntil(() => again.State == SignInState.SignedIn, 5000));
-					Assert.Equal(User, again.UserId);
-
-					again.ClearCredentials();
-					Assert.False(again.HasSavedCredentials);
-					Assert.Null(again.UserId);
-					Assert.Null(userIds.UserId);
-					Assert.Empty(secrets.Values);
-				}
+				Assert.False(signIn.HasSavedCredentials);
+				signIn.SetCredentialsPassword(User, "pw");
+				signIn.SaveCredentials();
+				Assert.True(signIn.HasSavedCredentials);
 			}
-			finally
+			Assert.Equal(User, userIds.UserId);
+			Assert.Equal("{\"Type\":\"password\",\"Value\":\"pw\"}", Assert.Single(secrets.Values).Value);
+
+			var (second, again) = Start(secrets, userIds);
+			using (second)
 			{
-				Dispatchers.Main = main;
+				Assert.True(SpinWait.SpinUntil(() => again.State == SignInState.SignedIn, 5000));
+				Assert.Equal(User, again.UserId);
+
+				again.ClearCredentials();
+				Assert.False(again.HasSavedCredentials);
+				Assert.Null(again.UserId);
+				Assert.Null(userIds.UserId);
+				Assert.Empty(secrets.Values);
 			}
 		}
 
