@@ -181,7 +181,7 @@ namespace SolteLio.Collections.Generic
         /// <param name="value2">The second value.</param>
         /// <returns><paramref name="value1"/> if it is lesser than than <paramref name="value2"/>,
         /// otherwise <paramref name="value2"/>.</returns>
-        public static T Min<T>(T value1, T value2)
+        public static T Min<T>(this T value1, T value2)
         {
             // On a tie value2 wins, which is the opposite of Max: Min(a, b) returns the second
             // argument when the two compare equal.
