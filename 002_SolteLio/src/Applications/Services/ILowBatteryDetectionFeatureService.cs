@@ -5,11 +5,11 @@ using SolteLio.UI;
 namespace SolteLio.Applications.Services {
     /// <summary>
     /// Exposes the low-battery feature switch and its two thresholds. A null threshold means that
-    /// level is not configured.
+    /// level is not configured. INotifyPropertyChanged is what [Model] would weave in; nothing is woven here.
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface ILowBatteryDetectionFeatureService : IService {
+    public interface ILowBatteryDetectionFeatureService : IService, System.ComponentModel.INotifyPropertyChanged {
 
         bool IsLowBatteryDetectionEnabled { get; }
 

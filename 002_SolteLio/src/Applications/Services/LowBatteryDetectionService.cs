@@ -49,7 +49,7 @@ public class LowBatteryDetectionService : Service
         // notification is never retried later.
         if (state.ShouldRaiseAlert)
         {
-            if (alertService.State != AlertState.Inactive)
+            if (alertService.State != AlertServiceState.Inactive)
             {
                 Tracer.For<LowBatteryDetectionService>().Verbose("Low battery detected below the alert threshold but an alert is already active, skipping.");
             } else
@@ -69,7 +69,7 @@ public class LowBatteryDetectionService : Service
             };
         } else if (state.ShouldNotify)
         {
-            if (alertService.State != AlertState.Inactive)
+            if (alertService.State != AlertServiceState.Inactive)
             {
                 Tracer.For<LowBatteryDetectionService>().Verbose("Low battery detected below the notify threshold but an alert is already active, skipping.");
             } else
