@@ -9,7 +9,6 @@ using SolteLio.Reactive.ComponentModel;
 using SolteLio.Threading;
 using SolteLio.UI;
 using SolteLio.UI.Container;
-using Galraria.Nao.ResourcesContract.Tiles.Android;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using SafeTrans.AndroidServices;

@@ -271,6 +271,9 @@ namespace SolteLio.Applications.SafeZoneApp.Services
         public string DevicePermissionsBackgroundLocationPermissionRequestMessage { get { return GetLocalizedString(); } }
         public string DevicePermissionsBatteryOptimizationExclusionRequestMessage { get { return GetLocalizedString(); } }
         public string DevicePermissionsBluetoothPermissionRequestMessage { get { return GetLocalizedString(); } }
+        public string DevicePermissionsHibernationExclusionRequestMessageAndroid11 { get { return GetLocalizedString(); } }
+        public string DevicePermissionsHibernationExclusionRequestMessageAndroid12 { get { return GetLocalizedString(); } }
+        public string DevicePermissionsHibernationExclusionRequestMessageAndroid13 { get { return GetLocalizedString(); } }
         public string DevicePermissionsCameraPermissionRequestMessage { get { return GetLocalizedString(); } }
         public string DevicePermissionsCancelButton { get { return GetLocalizedString(); } }
         public string DevicePermissionsForegroundLocationPermissionRequestMessage { get { return GetLocalizedString(); } }

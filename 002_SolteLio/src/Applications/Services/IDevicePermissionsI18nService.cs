@@ -26,6 +26,12 @@ namespace SolteLio.Applications.Services
         string DevicePermissionsForegroundLocationPermissionRequestMessage { get; }
         string DevicePermissionsPreciseLocationPermissionRequestMessage { get; }
         /// <summary>
+        /// The hibernation exclusion request, worded for each Android version's settings screen.
+        /// </summary>
+        string DevicePermissionsHibernationExclusionRequestMessageAndroid11 { get; }
+        string DevicePermissionsHibernationExclusionRequestMessageAndroid12 { get; }
+        string DevicePermissionsHibernationExclusionRequestMessageAndroid13 { get; }
+        /// <summary>
         /// Title and message of the prelude shown before the first run of permission prompts.
         /// </summary>
         string DevicePermissionsInitialPermissionsPreludeTitle { get; }

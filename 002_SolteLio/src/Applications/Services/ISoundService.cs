@@ -24,6 +24,10 @@ namespace SolteLio.Applications.Services
 		/// </summary>
 		void PlaySoundByPath([NotNull] String path);
 
+		/// <summary>
+		/// Vibrates once.
+		/// </summary>
+		void PlayVibrate();
 		void PlayVibrate(Int32 count);
 		/// <summary>
 		/// The TimeSpan adds extra delay on top of the vibration pattern given by count.

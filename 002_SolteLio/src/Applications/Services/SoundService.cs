@@ -63,6 +63,11 @@ namespace SolteLio.Applications.Services
     }
 
     /// <summary>
+    /// Play a single vibration.
+    /// </summary>
+    public void PlayVibrate() => PlayVibrate(1);
+
+    /// <summary>
     /// Play a vibration of a given count.
     /// </summary>
     /// <param name="count">The number of times to vibrate the device.</param>
