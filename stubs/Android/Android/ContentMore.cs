@@ -18,6 +18,7 @@ namespace Android.Content
 	{
 		public const string BluetoothService = "bluetooth";
 		public const string ConnectivityService = "connectivity";
+		public const string InputMethodService = "input_method";
 		public const string LocationService = "location";
 		public const string NotificationService = "notification";
 		public const string PowerService = "power";
@@ -47,6 +48,7 @@ namespace Android.Content
 			switch (name) {
 			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
+			case InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();
 			case LocationService: return new Android.Locations.LocationManager ();
 			case NotificationService: return new NotificationManager ();
 			case PowerService: return new PowerManager ();

@@ -44,6 +44,18 @@ namespace Android.Widget
 		public void SetText (string text, BufferType type) => Text = text;
 		public void SetText (int resid) => Text = Context.GetString (resid);
 
+		// The keyboard's action key (Done, Go…) on this field raises EditorAction.
+		public class EditorActionEventArgs : EventArgs
+		{
+			public EditorActionEventArgs (bool handled, Android.Views.InputMethods.ImeAction actionId) { Handled = handled; ActionId = actionId; }
+			public bool Handled { get; set; }
+			public Android.Views.InputMethods.ImeAction ActionId { get; }
+		}
+
+		public event EventHandler<EditorActionEventArgs> EditorAction;
+
+		public void OnEditorAction (Android.Views.InputMethods.ImeAction actionCode) => EditorAction?.Invoke (this, new EditorActionEventArgs (false, actionCode));
+
 		// How the text is shown (a password as bullets); the text itself stays as typed.
 		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
 	}
@@ -157,5 +169,20 @@ namespace Android.Text.Method
 	[Register ("android/text/method/PasswordTransformationMethod", DoNotGenerateAcw = true)]
 	public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
 	{
+	}
+}
+
+namespace Android.Views.InputMethods
+{
+	public enum ImeAction { ImeNull = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
+
+	[Flags]
+	public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+
+	// The soft keyboard: there is none on screen, so hiding it only answers whether it was shown.
+	[Register ("android/view/inputmethod/InputMethodManager", DoNotGenerateAcw = true)]
+	public class InputMethodManager : Java.Lang.Object
+	{
+		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) => false;
 	}
 }

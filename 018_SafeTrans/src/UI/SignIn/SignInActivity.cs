@@ -22,7 +22,6 @@ using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.SafeZone.Users.Service;
 using SolteLio.Threading.Tasks;
 using SolteLio.UI;
-using SolteLio.Exceptions;
 using SolteLio.Reactive;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

@@ -6,7 +6,6 @@ using Android.App;
 using Android.Runtime;
 using Android.Widget;
 using SolteLio.Applications.Common;
-using SolteLio.Notifications;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.UI;
 using View = Android.Views.View;
