@@ -29,7 +29,7 @@ namespace SafeTrans
             // so only the interfaces in that namespace are taken and not its sub-namespaces; the
             // Android sub-namespaces are listed separately to supply the implementations.
             container.RegisterAll
-            (
+            (new[] {
                 "^SolteLio.Applications.Common",
                 "^SolteLio.Applications.Maui",
                 "^SolteLio.Applications.SafeTrans.Screens",
@@ -37,7 +37,7 @@ namespace SafeTrans
                 "^SolteLio.Applications.Services.Android",
                 "^SolteLio.Applications.SafeTrans.Services$", // Service interfaces only.
                 "^SolteLio.Applications.SafeTrans.Services.Android"
-            );
+            });
 
             // The resource types are passed so the settings can look up strings and drawables by
             // the generated Resource IDs.

@@ -45,7 +45,7 @@ namespace SafeTrans.UI.TermsAndConditions
 
             // The parsed agreement is registered only while base.OnCreate runs. It must be in the
             // scope at that point so the view model can receive it when it is created there.
-            using (UIContainerScope.Using(x => x.Register(eula, UIContainerLifetime.FromScope)))
+            using (UIContainerScope.Using(x => x.Register(eula, UIContainerLifetime.Singleton)))
                 base.OnCreate(savedInstanceState);
 
             // The layout has to be inflated before any FindViewById call, or those lookups return
