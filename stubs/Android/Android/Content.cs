@@ -15,6 +15,8 @@ namespace Android.Content
 
 		public virtual string PackageName => Android.App.Application.Context?.GetType ().Namespace;
 
+		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo => new Android.Content.PM.ApplicationInfo { PackageName = PackageName };
+
 		public virtual void StartActivity (Intent intent) => Android.App.Activity.Start (this, intent);
 	}
 

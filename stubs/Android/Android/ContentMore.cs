@@ -319,5 +319,30 @@ namespace Android.Content.PM
 	{
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
 		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
+
+		// Only this app is installed: its version is the version of the application's assembly.
+		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
+		{
+			var version = Android.App.Application.Context?.GetType ().Assembly.GetName ().Version ?? new Version (1, 0);
+			return new PackageInfo { PackageName = packageName, VersionName = version.ToString (), VersionCode = version.Major, LongVersionCode = version.Major };
+		}
+
+		// The label is the package name: no manifest label is read.
+		public Java.Lang.ICharSequence GetApplicationLabel (ApplicationInfo info) => new Java.Lang.String (info.PackageName);
+	}
+
+	[Register ("android/content/pm/ApplicationInfo", DoNotGenerateAcw = true)]
+	public class ApplicationInfo : Java.Lang.Object
+	{
+		public string PackageName { get; set; }
+	}
+
+	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
+	public class PackageInfo : Java.Lang.Object
+	{
+		public string PackageName { get; set; }
+		public string VersionName { get; set; }
+		public int VersionCode { get; set; }
+		public long LongVersionCode { get; set; }
 	}
 }
