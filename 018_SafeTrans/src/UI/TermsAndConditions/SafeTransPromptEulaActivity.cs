@@ -6,7 +6,6 @@ using Android.App;
 using Android.Runtime;
 using Android.Widget;
 using SolteLio.Applications.Common;
-using SolteLio.Notifications;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.UI;
 using View = Android.Views.View;
@@ -46,7 +45,7 @@ namespace SafeTrans.UI.TermsAndConditions
 
             // The parsed agreement is registered only while base.OnCreate runs. It must be in the
             // scope at that point so the view model can receive it when it is created there.
-            using (UIContainerScope.Using(x => x.Register(eula, UIContainerLifetime.FromScope)))
+            using (UIContainerScope.Using(x => x.Register(eula, UIContainerLifetime.Singleton)))
                 base.OnCreate(savedInstanceState);
 
             // The layout has to be inflated before any FindViewById call, or those lookups return
