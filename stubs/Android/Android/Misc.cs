@@ -93,8 +93,41 @@ namespace Android.Nfc
 
 namespace Android.Service.QuickSettings
 {
-	// Only named by a using line; nothing is called.
-	public class TileService : Java.Lang.Object
+	// A Quick Settings tile: the system shows what was last set once UpdateTile is called.
+	public class TileService : Android.App.Service
 	{
+		// Null until the system binds the tile.
+		public Tile QsTile { get; protected set; }
+		public virtual void OnClick () { }
+		public virtual void OnStartListening () { }
+		public virtual void OnStopListening () { }
+		public override Android.OS.IBinder OnBind (Android.Content.Intent intent) => null;
+	}
+
+	public enum TileState
+	{
+		Unavailable = 0,
+		Inactive = 1,
+		Active = 2,
+	}
+
+	public sealed class Tile : Java.Lang.Object
+	{
+		public string Label { get; set; }
+		public TileState State { get; set; }
+		public Android.Graphics.Drawables.Icon Icon { get; set; }
+		public void UpdateTile () { }
+	}
+}
+
+namespace Android.Graphics.Drawables
+{
+	// An icon that names a drawable resource of a package.
+	public sealed class Icon : Java.Lang.Object
+	{
+		Icon (string resPackage, int resId) { ResPackage = resPackage; ResId = resId; }
+		public string ResPackage { get; }
+		public int ResId { get; }
+		public static Icon CreateWithResource (Android.Content.Context context, int resId) => new Icon (context?.PackageName, resId);
 	}
 }
