@@ -36,7 +36,7 @@ namespace SolteLio.Applications.Services.Android
             Subscribe(settings.GeofenceService, d => nameof(d.State), EnableDisableLocationSubscriptions);
             Subscribe(settings.GeofenceService, d => nameof(d.Regions), EnableDisableLocationSubscriptions);
 
-            Subscribe(Agent, d => nameof(d.IsAutoAllowed), EnableDisableLocationSubscriptions);
+            Subscribe(Agent, d => nameof(d.IsAutoEnabled), EnableDisableLocationSubscriptions);
             Subscribe(settings.SafeZoneService.TransitionMonitor, d => nameof(d.HadTransition),
                 EnableDisableLocationSubscriptions);
             Subscribe(settings.SafeZoneService.TransitionMonitor, d => nameof(d.Inside),
@@ -68,17 +68,17 @@ namespace SolteLio.Applications.Services.Android
                     _settings.SafeZoneService
                         .TransitionMonitor.Inside.Any(d => IsAutoCheckInEnabled(d.Region))
                     || !_settings.SafeZoneService.TransitionMonitor.HadTransition;
-                // WasMonitoring counts as well as IsMonitoring, so a paused geofence does not drop
-                // tracking on its own.
+                // Any state but Disabled means the geofence is monitoring, whether inside, near or
+                // outside, so a region change does not drop tracking on its own.
                 var isInsideAutoRegion =
-                    (geofenceState == GeofenceState.IsMonitoring || geofenceState == GeofenceState.WasMonitoring) &&
+                    geofenceState != GeofenceState.Disabled &&
                     _settings.GeofenceService.Regions.Any(IsAutoCheckInEnabled);
-                var isDone = signInState == SignInState.IsDone || signInState == SignInState.WasDone;
+                var isDone = signInState == SignInState.SignedIn;
                 var isEnabled = _settings.ConfigService.IsAutoCheckInEnabled
                     || _settings.ConfigService.IsAutoCheckInForced;
                 var hasPermission = _settings.DevicePermissionsService.HasBackgroundLocationPermission;
 
-                var shouldBeActive = isDone && hasPermission && isEnabled && Agent.IsAutoAllowed &&
+                var shouldBeActive = isDone && hasPermission && isEnabled && Agent.IsAutoEnabled &&
                     (isInsideAutoRegion || enteredOrInsideAutoRegion);
                 if (shouldBeActive)
                 {

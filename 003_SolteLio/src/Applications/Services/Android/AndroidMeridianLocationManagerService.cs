@@ -24,7 +24,7 @@ namespace SolteLio.Applications.Services.Android
 			get { return AndroidVersion.ApiLevel >= 26 && base.IsAvailable; }
 		}
 
-		protected override void ConfigureMeridian(string accountId, string endpoint)
+		protected override void ConfigureMeridian(string accountId, bool useAnalytics, string endpoint)
 		{
 			// Configure has to run before Meridian.Shared is touched below.
 			global::Selnora.Meridian.Meridian.Configure(Application.Context, accountId);
