@@ -56,6 +56,8 @@ namespace AndroidX.Concurrent.Futures
 
 namespace AndroidX.Work
 {
+	using AndroidX.Concurrent.Futures;
+
 	[Register ("androidx/work/WorkerParameters", DoNotGenerateAcw = true)]
 	public sealed class WorkerParameters : Java.Lang.Object
 	{
@@ -89,10 +91,120 @@ namespace AndroidX.Work
 		}
 	}
 
+	public enum NetworkType { NotRequired, Connected, Unmetered, NotRoaming, Metered }
+
+	public enum ExistingPeriodicWorkPolicy { Replace, Keep }
+
+	[Register ("androidx/work/Constraints", DoNotGenerateAcw = true)]
+	public sealed class Constraints : Java.Lang.Object
+	{
+		public NetworkType RequiredNetworkType { get; private set; }
+		public bool RequiresCharging { get; private set; }
+
+		[Register ("androidx/work/Constraints$Builder", DoNotGenerateAcw = true)]
+		public sealed class Builder : Java.Lang.Object
+		{
+			readonly Constraints constraints = new Constraints ();
+			public Builder SetRequiredNetworkType (NetworkType networkType) { constraints.RequiredNetworkType = networkType; return this; }
+			public Builder SetRequiresCharging (bool requiresCharging) { constraints.RequiresCharging = requiresCharging; return this; }
+			public Constraints Build () => constraints;
+		}
+	}
+
+	[Register ("androidx/work/WorkRequest", DoNotGenerateAcw = true)]
+	public abstract class WorkRequest : Java.Lang.Object
+	{
+		public Type WorkerClass { get; internal set; }
+		public Constraints Constraints { get; internal set; } = new Constraints ();
+	}
+
+	[Register ("androidx/work/OneTimeWorkRequest", DoNotGenerateAcw = true)]
+	public sealed class OneTimeWorkRequest : WorkRequest
+	{
+		[Register ("androidx/work/OneTimeWorkRequest$Builder", DoNotGenerateAcw = true)]
+		public sealed class Builder : Java.Lang.Object
+		{
+			readonly OneTimeWorkRequest request = new OneTimeWorkRequest ();
+			public Builder (Type workerClass) { request.WorkerClass = workerClass; }
+			public Builder SetConstraints (Constraints constraints) { request.Constraints = constraints; return this; }
+			public OneTimeWorkRequest Build () => request;
+		}
+	}
+
+	[Register ("androidx/work/PeriodicWorkRequest", DoNotGenerateAcw = true)]
+	public sealed class PeriodicWorkRequest : WorkRequest
+	{
+		// WorkManager raises shorter intervals to this minimum.
+		public static readonly TimeSpan MinPeriodicInterval = TimeSpan.FromMinutes (15);
+
+		public TimeSpan RepeatInterval { get; private set; }
+		public TimeSpan FlexInterval { get; private set; }
+
+		[Register ("androidx/work/PeriodicWorkRequest$Builder", DoNotGenerateAcw = true)]
+		public sealed class Builder : Java.Lang.Object
+		{
+			readonly PeriodicWorkRequest request = new PeriodicWorkRequest ();
+			public Builder (Type workerClass, TimeSpan repeatInterval, TimeSpan flexInterval)
+			{
+				request.WorkerClass = workerClass;
+				request.RepeatInterval = repeatInterval < MinPeriodicInterval ? MinPeriodicInterval : repeatInterval;
+				request.FlexInterval = flexInterval > request.RepeatInterval ? request.RepeatInterval : flexInterval;
+			}
+			public Builder SetConstraints (Constraints constraints) { request.Constraints = constraints; return this; }
+			public PeriodicWorkRequest Build () => request;
+		}
+	}
+
+	// Keeps the enqueued unique work by name; a one-time request's worker is started in-process at once
+	// (no scheduler here runs periodic work).
 	[Register ("androidx/work/WorkManager", DoNotGenerateAcw = true)]
 	public class WorkManager : Java.Lang.Object
 	{
 		static readonly WorkManager instance = new WorkManager ();
 		public static WorkManager GetInstance (Context context) => instance;
+
+		readonly System.Collections.Generic.Dictionary<string, WorkRequest> unique = new System.Collections.Generic.Dictionary<string, WorkRequest> ();
+		readonly System.Collections.Generic.Dictionary<WorkRequest, ListenableWorker> running = new System.Collections.Generic.Dictionary<WorkRequest, ListenableWorker> ();
+
+		public WorkRequest GetUniqueWork (string uniqueWorkName)
+		{
+			lock (unique)
+				return unique.TryGetValue (uniqueWorkName, out var request) ? request : null;
+		}
+
+		public void Enqueue (WorkRequest workRequest)
+		{
+			if (!(workRequest is OneTimeWorkRequest))
+				return;
+			var worker = (ListenableWorker) Activator.CreateInstance (workRequest.WorkerClass, Android.App.Application.Context, new WorkerParameters ());
+			lock (unique)
+				running [workRequest] = worker;
+			var future = (CallbackToFutureAdapter.Future) worker.StartWork ();
+			future.Source.Task.ContinueWith (_ => { lock (unique) running.Remove (workRequest); }, TaskScheduler.Default);
+		}
+
+		public void EnqueueUniquePeriodicWork (string uniqueWorkName, ExistingPeriodicWorkPolicy existingPeriodicWorkPolicy, PeriodicWorkRequest periodicWork)
+		{
+			lock (unique) {
+				if (existingPeriodicWorkPolicy == ExistingPeriodicWorkPolicy.Keep && unique.ContainsKey (uniqueWorkName))
+					return;
+			}
+			CancelUniqueWork (uniqueWorkName);
+			lock (unique)
+				unique [uniqueWorkName] = periodicWork;
+		}
+
+		public void CancelUniqueWork (string uniqueWorkName)
+		{
+			ListenableWorker worker = null;
+			lock (unique) {
+				if (!unique.TryGetValue (uniqueWorkName, out var request))
+					return;
+				unique.Remove (uniqueWorkName);
+				if (running.TryGetValue (request, out worker))
+					running.Remove (request);
+			}
+			worker?.Stop ();
+		}
 	}
 }
