@@ -1,3 +1,4 @@
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
@@ -5,7 +6,7 @@ namespace SolteLio.Applications.Services
 	/// <summary>
 	/// Host application's service that publishes software information from the application service.
 	/// </summary>
-	public interface ISoftwareInfoPublishingService : IService
+	public interface ISoftwareInfoPublishingService : IService, IObservablePropertyChanged
 	{
 		#region Methods
 
