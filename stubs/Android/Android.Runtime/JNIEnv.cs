@@ -149,6 +149,14 @@ namespace Android.Runtime
 		public int ApiSince { get; set; }
 	}
 
+	// Keeps a member from the linker; nothing links here.
+	[AttributeUsage (AttributeTargets.All)]
+	public sealed class PreserveAttribute : Attribute
+	{
+		public bool AllMembers { get; set; }
+		public bool Conditional { get; set; }
+	}
+
 	public class XAPeerMembers : Java.Interop.JniPeerMembers
 	{
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType) : base (jniPeerTypeName, managedPeerType) { }
