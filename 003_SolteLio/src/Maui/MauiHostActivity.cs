@@ -1,4 +1,6 @@
+using System;
 using System.Reflection;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -19,6 +21,7 @@ using SolteLio.Threading.Tasks;
 using SolteLio.UI;
 using Prism.Navigation;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
+using TaskCompletionSource = SolteLio.Threading.Tasks.TaskCompletionSource;
 
 namespace SolteLio.Maui;
 
@@ -45,9 +48,11 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
             .UseMauiApp<Application>()
             .UseMauiCompatibility()
             .ConfigureMauiHandlers(handlers => handlers.AddSolteLioRenderers()).Build();
-        var mauiContext = new MauiContext(mauiApp.Services, this);
+        // MAUI for plain net10.0 has no Android context or saved-state overloads; neither is passed.
+        // Forms is named in full beside the SolteLio.Forms namespace.
+        var mauiContext = new MauiContext(mauiApp.Services);
 
-        Forms.Init(new ActivationState(mauiContext, savedInstanceState));
+        Microsoft.Maui.Controls.Compatibility.Forms.Init(new ActivationState(mauiContext));
         base.OnCreate(savedInstanceState);
 
         SetContentView(LayoutId);

@@ -1,8 +1,9 @@
 namespace SolteLio.Applications.Maui.WebView;
 
+using System;
+using System.Threading.Tasks;
 using Android.Webkit;
 using Microsoft.Maui.Controls.Platform;
-using Microsoft.Maui.Controls.Platform.Compatibility;
 using Microsoft.Maui.Controls.Compatibility.Platform.Android;
 using SolteLio.Applications.Common.WebView;
 using SolteLio.Diagnostics;
