@@ -39,9 +39,20 @@ namespace Microsoft.Maui.Controls.Compatibility.Hosting
 
 namespace Microsoft.Maui.Controls.Compatibility.Platform.Android
 {
-	public class WebViewRenderer : global::Android.Widget.FrameLayout
+	// A compatibility renderer is the handler of its element: setting the virtual view sets the element.
+	public class WebViewRenderer : global::Android.Widget.FrameLayout, IElementHandler
 	{
 		public WebViewRenderer (Context context) : base (context) { }
+
+		IMauiContext IElementHandler.MauiContext => mauiContext;
+		IMauiContext mauiContext;
+		object IElementHandler.PlatformView => Control;
+		IElement IElementHandler.VirtualView => Element;
+		void IElementHandler.SetMauiContext (IMauiContext context) => mauiContext = context;
+		void IElementHandler.SetVirtualView (IElement view) => SetElement ((Microsoft.Maui.Controls.WebView) view);
+		void IElementHandler.UpdateValue (string property) { }
+		void IElementHandler.Invoke (string command, object args) { }
+		void IElementHandler.DisconnectHandler () { }
 
 		public global::Android.Webkit.WebView Control { get; private set; }
 		public Microsoft.Maui.Controls.WebView Element { get; private set; }
@@ -79,7 +90,8 @@ namespace Microsoft.Maui.Controls.Compatibility.Platform.Android
 						continue;
 					var renderer = (WebViewRenderer) Activator.CreateInstance (rendererType, inflater.Context);
 					layout.AddView (renderer);
-					renderer.SetElement (webView);
+					((IElementHandler) renderer).SetMauiContext (Compatibility.Forms.ActivationState.Context);
+					((IElementHandler) renderer).SetVirtualView (webView);
 				}
 				return layout;
 			}
