@@ -121,19 +121,20 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
     }
 
     /// <summary>
-    /// Attaches the page to a parent application by reflection on a compiler backing field and a
-    /// public property. A rename of either in MAUI makes these statics null and fails at first use.
+    /// Attaches the page to a parent application by reflection on a property with a non-public
+    /// setter and a public property (MAUI 10 keeps RealParent in a weak reference, not a compiler
+    /// backing field). A rename of either in MAUI makes these statics null and fails at first use.
     /// </summary>
     private class DummyApplication : Application
     {
         private static readonly PropertyInfo NavigationProxyProperty =
             typeof(Application).GetProperty(nameof(NavigationProxy), BindingFlags.Instance | BindingFlags.Public)!;
-        private static readonly FieldInfo RealParentField =
-            typeof(Element).GetField("<RealParent>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)!;
+        private static readonly PropertyInfo RealParentProperty =
+            typeof(Element).GetProperty("RealParent", BindingFlags.Instance | BindingFlags.Public)!;
 
         public DummyApplication(ContentPage page)
         {
-            RealParentField.SetValue(page, this);
+            RealParentProperty.SetValue(page, this);
 
             NavigationProxyProperty.SetValue(this, new DummyNavigationProxy());
             MainPage = page;
