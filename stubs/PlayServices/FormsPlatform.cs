@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init, the app-compat host activity, a page shown as a support fragment, and the web view renderer, which makes its native web view when an element is set; and Xamarin.Forms.GoogleMaps' Android init.
+// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init (with the platform services Forms asks for), the app-compat host activity, a page shown as a support fragment, and the web view renderer, which makes its native web view when an element is set; and Xamarin.Forms.GoogleMaps' Android init.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -51,7 +51,57 @@ namespace Xamarin.Forms
 		public static void Init (Context activity, global::Android.OS.Bundle bundle)
 		{
 			Context = activity;
+			if (!IsInitialized)
+				Device.PlatformServices = new AndroidPlatformServices ();
 			IsInitialized = true;
+		}
+
+		// What Forms asks of the platform: the main looper runs its calls, text sizes are Android's defaults, nothing is measured natively.
+		sealed class AndroidPlatformServices : Xamarin.Forms.Internals.IPlatformServices
+		{
+			static global::Android.OS.Handler Main => new global::Android.OS.Handler (global::Android.OS.Looper.MainLooper);
+
+			public bool IsInvokeRequired => global::Android.OS.Looper.MyLooper () != global::Android.OS.Looper.MainLooper;
+			public string RuntimePlatform => Device.Android;
+			public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
+
+			public void BeginInvokeOnMainThread (Action action) => Main.Post (action);
+			public Xamarin.Forms.Internals.Ticker CreateTicker () => new LooperTicker ();
+			public System.Reflection.Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
+			public string GetHash (string input) => GetMD5Hash (input);
+			public string GetMD5Hash (string input) => Convert.ToHexString (System.Security.Cryptography.MD5.HashData (System.Text.Encoding.UTF8.GetBytes (input))).ToLowerInvariant ();
+			public Color GetNamedColor (string name) => Color.Default;
+			public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest ();
+			public System.Threading.Tasks.Task<System.IO.Stream> GetStreamAsync (Uri uri, System.Threading.CancellationToken cancellationToken) => new System.Net.Http.HttpClient ().GetStreamAsync (uri, cancellationToken);
+			public Xamarin.Forms.Internals.IIsolatedStorageFile GetUserStoreForApplication () => throw new NotSupportedException ("No isolated storage on Android.");
+			public void OpenUriAction (Uri uri) => Context.StartActivity (new Intent (Intent.ActionView, global::Android.Net.Uri.Parse (uri.ToString ())));
+			public void QuitApplication () { }
+
+			public void StartTimer (TimeSpan interval, Func<bool> callback)
+			{
+				void Tick () { if (callback ()) Main.PostDelayed (Tick, (long) interval.TotalMilliseconds); }
+				Main.PostDelayed (Tick, (long) interval.TotalMilliseconds);
+			}
+
+			public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes) => size switch {
+				NamedSize.Micro => 10, NamedSize.Small => 14, NamedSize.Medium => 18, NamedSize.Large => 22,
+				NamedSize.Body => 16, NamedSize.Caption => 12, NamedSize.Title => 24, NamedSize.Subtitle => 16, _ => 14,
+			};
+
+			// Animation frames every 16 ms on the main looper while enabled.
+			sealed class LooperTicker : Xamarin.Forms.Internals.Ticker
+			{
+				bool enabled;
+
+				protected override void EnableTimer ()
+				{
+					enabled = true;
+					void Frame () { if (enabled) { SendSignals (); Main.PostDelayed (Frame, 16); } }
+					Main.PostDelayed (Frame, 16);
+				}
+
+				protected override void DisableTimer () => enabled = false;
+			}
 		}
 	}
 }
