@@ -1,6 +1,7 @@
 using System;
 using SolteLio.Annotations;
 using SolteLio.Applications.Forms;
+using SolteLio.Threading.Tasks;
 
 namespace SolteLio.Applications.SafeZoneApp.Screens.Language
 {
