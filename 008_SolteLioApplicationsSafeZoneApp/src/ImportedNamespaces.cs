@@ -5,6 +5,7 @@ namespace SolteLio.Applications.SafeZoneApp.Constants { }
 namespace SolteLio.Applications.SafeZoneApp.Screens.SignIn { }
 namespace SolteLio.Core { }
 namespace SolteLio.Extensions.ComponentModel { }
+namespace SolteLio.Graphics { }
 namespace SolteLio.Reactive.Linq { }
 namespace SolteLio.SafeZone.Core.Protocol.Service { }
 namespace SolteLio.SafeZone.GeoLocations { }
