@@ -77,6 +77,44 @@ namespace Android.Gms.Location
 		public Task RemoveLocationUpdatesAsync (PendingIntent callbackIntent) => Task.CompletedTask;
 	}
 
+	public interface IGeofence : IJavaObject
+	{
+		string RequestId { get; }
+	}
+
+	[Register ("com/google/android/gms/location/Geofence", DoNotGenerateAcw = true)]
+	public static class Geofence
+	{
+		public const int GeofenceTransitionEnter = 1;
+		public const int GeofenceTransitionExit = 2;
+		public const int GeofenceTransitionDwell = 4;
+		public const long NeverExpire = -1;
+	}
+
+	// A geofence transition as Play services delivers it to the registered intent (carried here in the intent's extras).
+	[Register ("com/google/android/gms/location/GeofencingEvent", DoNotGenerateAcw = true)]
+	public class GeofencingEvent : Java.Lang.Object
+	{
+		public const string ExtraKey = "com.google.android.location.intent.extra.geofencing_event";
+
+		public GeofencingEvent (int errorCode, int geofenceTransition, IList<IGeofence> triggeringGeofences, Location triggeringLocation)
+		{
+			ErrorCode = errorCode;
+			GeofenceTransition = geofenceTransition;
+			TriggeringGeofences = triggeringGeofences;
+			TriggeringLocation = triggeringLocation;
+		}
+
+		public int ErrorCode { get; }
+		public bool HasError => ErrorCode != -1;
+		public int GeofenceTransition { get; }
+		public IList<IGeofence> TriggeringGeofences { get; }
+		public Location TriggeringLocation { get; }
+
+		// Null for an intent that carries no geofencing event.
+		public static GeofencingEvent FromIntent (Intent intent) => intent.GetParcelableExtra (ExtraKey) as GeofencingEvent;
+	}
+
 	public static class LocationServices
 	{
 		public static FusedLocationProviderClient GetFusedLocationProviderClient (Context context) => new FusedLocationProviderClient ();
