@@ -39,7 +39,7 @@ namespace SolteLio.Gozio
 
         protected override void OnDisposing()
         {
-            LocationService.Stop();
+            LocationService?.Stop();
 
             using (_locationChanged)
             using (LocationService)
