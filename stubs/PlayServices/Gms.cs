@@ -115,9 +115,78 @@ namespace Android.Gms.Location
 		public static GeofencingEvent FromIntent (Intent intent) => intent.GetParcelableExtra (ExtraKey) as GeofencingEvent;
 	}
 
+	[Register ("com/google/android/gms/location/Geofence$Builder", DoNotGenerateAcw = true)]
+	public class GeofenceBuilder : Java.Lang.Object
+	{
+		sealed class CircularGeofence : Java.Lang.Object, IGeofence
+		{
+			public string RequestId { get; set; }
+			public double Latitude { get; set; }
+			public double Longitude { get; set; }
+			public float Radius { get; set; }
+			public long ExpirationDuration { get; set; }
+			public int TransitionTypes { get; set; }
+		}
+
+		readonly CircularGeofence geofence = new CircularGeofence ();
+
+		public GeofenceBuilder SetRequestId (string requestId) { geofence.RequestId = requestId; return this; }
+		public GeofenceBuilder SetCircularRegion (double latitude, double longitude, float radius) { geofence.Latitude = latitude; geofence.Longitude = longitude; geofence.Radius = radius; return this; }
+		public GeofenceBuilder SetExpirationDuration (long durationMillis) { geofence.ExpirationDuration = durationMillis; return this; }
+		public GeofenceBuilder SetTransitionTypes (int transitionTypes) { geofence.TransitionTypes = transitionTypes; return this; }
+
+		public IGeofence Build () => new CircularGeofence { RequestId = geofence.RequestId, Latitude = geofence.Latitude, Longitude = geofence.Longitude, Radius = geofence.Radius, ExpirationDuration = geofence.ExpirationDuration, TransitionTypes = geofence.TransitionTypes };
+	}
+
+	[Register ("com/google/android/gms/location/GeofencingRequest", DoNotGenerateAcw = true)]
+	public class GeofencingRequest : Java.Lang.Object
+	{
+		public const int InitialTriggerEnter = 1;
+		public const int InitialTriggerExit = 2;
+		public const int InitialTriggerDwell = 4;
+
+		GeofencingRequest (IList<IGeofence> geofences, int initialTrigger) { Geofences = geofences; InitialTrigger = initialTrigger; }
+
+		public IList<IGeofence> Geofences { get; }
+		public int InitialTrigger { get; }
+
+		[Register ("com/google/android/gms/location/GeofencingRequest$Builder", DoNotGenerateAcw = true)]
+		public class Builder : Java.Lang.Object
+		{
+			readonly List<IGeofence> geofences = new List<IGeofence> ();
+			int initialTrigger = InitialTriggerEnter | InitialTriggerDwell;
+
+			public Builder SetInitialTrigger (int initialTrigger) { this.initialTrigger = initialTrigger; return this; }
+			public Builder AddGeofences (IList<IGeofence> geofences) { this.geofences.AddRange (geofences); return this; }
+			public GeofencingRequest Build () => new GeofencingRequest (geofences.ToArray (), initialTrigger);
+		}
+	}
+
+	// Keeps the registered geofences; with no location coming in, none is ever crossed.
+	[Register ("com/google/android/gms/location/GeofencingClient", DoNotGenerateAcw = true)]
+	public class GeofencingClient : Java.Lang.Object
+	{
+		readonly List<(GeofencingRequest Request, PendingIntent Intent)> registrations = new List<(GeofencingRequest, PendingIntent)> ();
+
+		public Task AddGeofencesAsync (GeofencingRequest request, PendingIntent pendingIntent)
+		{
+			lock (registrations)
+				registrations.Add ((request, pendingIntent));
+			return Task.CompletedTask;
+		}
+
+		public Task RemoveGeofencesAsync (PendingIntent pendingIntent)
+		{
+			lock (registrations)
+				registrations.RemoveAll (r => r.Intent == pendingIntent);
+			return Task.CompletedTask;
+		}
+	}
+
 	public static class LocationServices
 	{
 		public static FusedLocationProviderClient GetFusedLocationProviderClient (Context context) => new FusedLocationProviderClient ();
+		public static GeofencingClient GetGeofencingClient (Context context) => new GeofencingClient ();
 	}
 
 	[Register ("com/google/android/gms/location/DetectedActivity", DoNotGenerateAcw = true)]
