@@ -33,6 +33,7 @@ namespace SolteLio.Applications.Services.Android
         /// </summary>
         private readonly TaskQueue _taskQueue = TaskQueue.StartNew(TaskSchedulers.Main);
         private Dictionary<string, XSafeZoneRegion> _registered = new Dictionary<string, XSafeZoneRegion>();
+        private readonly HashSet<string> _inside = new HashSet<string>();
         private bool _enabled;
         private IDisposable _locationProfile;
 
@@ -87,8 +88,9 @@ namespace SolteLio.Applications.Services.Android
                 await _client.RemoveGeofencesAsync(_pendingIntent);
 
                 var regions = _enabled && _settings.DevicePermissionsService.HasBackgroundLocationPermission
-                    ? _settings.SafeZoneService.SafeZones.SelectMany(x => x.Regions).Where(x => x.IsPolygon)
-                        .GroupBy(RequestId).ToDictionary(x => x.Key, x => x.First())
+                    ? _settings.SafeZoneService.SafeZones
+                        .SelectMany(zone => zone.Regions.Where(x => x.IsPolygon).Select(region => (Id: Culture.Invariant($"{zone.Id}/{region.Id}"), Region: region)))
+                        .GroupBy(x => x.Id).ToDictionary(x => x.Key, x => x.First().Region)
                     : new Dictionary<string, XSafeZoneRegion>();
                 _registered = regions;
 
@@ -109,8 +111,9 @@ namespace SolteLio.Applications.Services.Android
                 Tracer.For(this).With(ex).Error("Failed to register geofences.");
             }
 
-            // Regions no longer registered are left; with geofencing off nothing is inside.
-            SetInside(_enabled ? Regions.Where(x => _registered.ContainsKey(RequestId(x))).ToList() : new List<XSafeZoneRegion>());
+            // Regions no longer registered are left; with geofencing off nothing is registered.
+            _inside.IntersectWith(_registered.Keys);
+            Publish();
         }
 
         /// <summary>
@@ -132,9 +135,16 @@ namespace SolteLio.Applications.Services.Android
             var backgroundExecution = _settings.BackgroundService.EnableBackgroundExecution();
             _taskQueue.Enqueue(() =>
             {
-                using (backgroundExecution)
+                try
                 {
-                    UpdateInside(transition, requestIds);
+                    using (backgroundExecution)
+                    {
+                        UpdateInside(transition, requestIds);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Tracer.For(this).With(ex).Error("Failed to apply a geofence transition.");
                 }
 
                 return Task.CompletedTask;
@@ -143,27 +153,24 @@ namespace SolteLio.Applications.Services.Android
 
         private void UpdateInside(int transition, List<string> requestIds)
         {
-            var inside = Regions.ToList();
-            foreach (var requestId in requestIds)
+            // Events for geofences that are no longer registered are ignored.
+            foreach (var requestId in requestIds.Where(_registered.ContainsKey))
             {
-                // Events for geofences registered before the last update are ignored.
-                if (!_registered.TryGetValue(requestId, out var region))
-                    continue;
-
-                inside.RemoveAll(x => RequestId(x) == requestId);
                 if (transition == Geofence.GeofenceTransitionEnter || transition == Geofence.GeofenceTransitionDwell)
-                    inside.Add(region);
+                    _inside.Add(requestId);
+                else
+                    _inside.Remove(requestId);
             }
 
-            SetInside(inside);
+            Publish();
         }
 
-        private void SetInside(List<XSafeZoneRegion> inside)
+        private void Publish()
         {
-            Regions = inside;
-            State = !_enabled ? GeofenceState.Disabled : inside.Count > 0 ? GeofenceState.Inside : GeofenceState.Outside;
+            Regions = _inside.Select(x => _registered[x]).ToList();
+            State = !_enabled ? GeofenceState.Disabled : _inside.Count > 0 ? GeofenceState.Inside : GeofenceState.Outside;
 
-            if (inside.Count > 0)
+            if (_inside.Count > 0)
             {
                 _locationProfile ??= _settings.LocationService.EnableProfile();
             }
@@ -173,8 +180,6 @@ namespace SolteLio.Applications.Services.Android
                 _locationProfile = null;
             }
         }
-
-        private static string RequestId(XSafeZoneRegion region) => Culture.Invariant($"{region.SafeZoneId}/{region.Id}");
 
         /// <summary>
         /// A circle around the polygon's bounds: centred on them and reaching the farthest corner.
