@@ -58,6 +58,11 @@ namespace SolteLio.Diagnostics
             SemanticallyAdvisedMethodKinds = SemanticallyAdvisedMethodKinds.None;
         }
 
+        /// <summary>
+        /// The category the traced calls are written under.
+        /// </summary>
+        public string Category { get; set; }
+
         /// <inheritdoc/>
         public override bool CompileTimeValidate(MethodBase method)
         {
@@ -124,6 +129,7 @@ namespace SolteLio.Diagnostics
             {
                 base.SerializeObject(obj, constructorArguments, initializationArguments);
                 var traceAttribute = (TraceAsyncAttribute)obj;
+                initializationArguments.SetValue(nameof(Category), traceAttribute.Category, typeof(TraceAsyncAttribute).FullName);
             }
 
             /// <inheritdoc/>
@@ -131,6 +137,7 @@ namespace SolteLio.Diagnostics
             {
                 base.DeserializeFields(obj, initializationArguments);
                 var traceAttribute = (TraceAsyncAttribute)obj;
+                traceAttribute.Category = initializationArguments.GetValue<string>(nameof(Category), typeof(TraceAsyncAttribute).FullName);
             }
 
             /// <inheritdoc/>
