@@ -146,5 +146,23 @@ namespace SolteLio.Messaging
                 throw new ArgumentException(Culture.Current($"{name} must not have a {nameof(value.LocalPart)}."));
             return value;
         }
+
+        /// <summary>
+        /// Casts the element to the fragment it holds; an element of another name is refused as an
+        /// invalid argument rather than read as an empty fragment.
+        /// </summary>
+        public static T CastEx<T>(this ArgumentValidator validator, [ValidatedNotNull] System.Xml.Linq.XElement value,
+            string name) where T : XFragment, new()
+        {
+            Validate.Argument.IsNotNull(name, value);
+            try
+            {
+                return XFragment.Cast<T>(value);
+            }
+            catch (System.Xml.XmlException ex)
+            {
+                throw ArgumentValidator.CreateArgumentException(ex.Message, name, ex);
+            }
+        }
     }
 }
