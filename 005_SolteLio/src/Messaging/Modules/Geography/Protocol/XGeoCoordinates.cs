@@ -1,4 +1,5 @@
 using System.Xml.Linq;
+using SolteLio.Geography;
 
 namespace SolteLio.Messaging.Modules.Geography.Protocol
 {
@@ -36,6 +37,14 @@ namespace SolteLio.Messaging.Modules.Geography.Protocol
         {
             get => Get<double?>(LongitudeName);
             set => Set(LongitudeName, value);
+        }
+
+        /// <summary>
+        /// The point as plain coordinates; both values must be present.
+        /// </summary>
+        public GeoCoordinates2D ToCoordinates2D()
+        {
+            return new GeoCoordinates2D(Latitude.Value, Longitude.Value);
         }
 
         /// <summary>
