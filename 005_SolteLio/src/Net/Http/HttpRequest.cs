@@ -138,6 +138,8 @@ namespace SolteLio.Net.Http
             }
         }
 
+        public Task<HttpResponse> GetResponseAsync() => GetResponseAsync(AsyncOptions.Default);
+
         public Task<HttpResponse> GetResponseAsync(AsyncOptions asyncOptions)
         {
             // No body is written, so a Get with no content sends no payload.

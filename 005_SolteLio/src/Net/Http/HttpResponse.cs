@@ -53,6 +53,9 @@ namespace SolteLio.Net.Http
         public Task CopyBodyToAsync([CanWrite] Stream stream, AsyncOptions asyncOptions)
           => WebResponse.CopyResponseStreamToAsync(stream, asyncOptions);
 
+        public Task<T> GetBodyAsync<T>([NotNull] IHttpSerializer<T> responseSerializer) where T : class
+          => GetBodyAsync(responseSerializer, AsyncOptions.Default);
+
         [Trace]
         public Task<T> GetBodyAsync<T>([NotNull] IHttpSerializer<T> responseSerializer, AsyncOptions asyncOptions) where T : class
           => responseSerializer.ReadContentAsync(WebResponse, asyncOptions);
