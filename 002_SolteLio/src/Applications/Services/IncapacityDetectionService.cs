@@ -63,10 +63,10 @@ namespace SolteLio.Applications.Services
             Subscribe(_settings.AlertDeviceService.DeviceConnected, OnDeviceConnected);
 
             Subscribe(_settings.AlertDeviceService.HighGDetected,
-                      () => OnEventDetected(SafeZoneIncapacityDetectionEventSource.Device,
+                      () => OnEventDetected(SafeZoneIncapacityDetectionEventSource.ExternalDevice,
                                             SafeZoneIncapacityDetectionEventType.HighG));
             Subscribe(_settings.AlertDeviceService.FallDetected,
-                      () => OnEventDetected(SafeZoneIncapacityDetectionEventSource.Device,
+                      () => OnEventDetected(SafeZoneIncapacityDetectionEventSource.ExternalDevice,
                                             SafeZoneIncapacityDetectionEventType.Fall));
             Subscribe(_settings.DeviceBasedIncapacityDetectionService.Detected, OnBuiltInEventDetected);
         }
@@ -154,7 +154,7 @@ namespace SolteLio.Applications.Services
             var savedModeForDevice =
                     eventSource == SafeZoneIncapacityDetectionEventSource.BuiltIn
                             ? SavedMode.BuiltInMode
-                            : eventSource == SafeZoneIncapacityDetectionEventSource.Device
+                            : eventSource == SafeZoneIncapacityDetectionEventSource.ExternalDevice
                                     ? SavedMode.DeviceMode
                                     : throw new ArgumentOutOfRangeException(nameof(eventSource), eventSource, null);
             // Fall maps to IncapacitatedFromFall, and HighG maps to IncapacitatedFromCrash with
@@ -177,7 +177,7 @@ namespace SolteLio.Applications.Services
         private void ActivateAlertForEscalatedCheckIn(string trigger)
         {
             _settings.AlertService.AlertSettings =
-                _settings.AlertSettingsService.CreateForEscalatedCheckIn(trigger: trigger,
+                _settings.AlertSettingsService.CreateForEscalatedCheckIn(alertId: default, trigger: trigger,
                                                                          userNote: _settings.CheckInService.UserNote);
             _settings.AlertService.Activate();
         }
