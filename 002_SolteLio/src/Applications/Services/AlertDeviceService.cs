@@ -21,7 +21,6 @@ namespace SolteLio.Applications.Services
     using System.Reactive.Subjects;
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
-    using Events = Applications.Services.Events;
 
 #pragma warning disable CA1001 // Types that own disposable fields should be disposable. This type is disposed in OnDisposing method.
     [CancelAsync]
@@ -363,8 +362,8 @@ namespace SolteLio.Applications.Services
         /// this is null.
         /// </summary>
         public ISafeZoneAlertDevice? ConnectedDeviceWithIncapacityDetection => Devices.FirstOrDefault(device => device.State is SafeZoneAlertDeviceState.Connected
-            && device.IncapacityDetectionFeatures.Contains(SafeZoneIncapacityDetectionDeviceFeature.HighG)
-            && device.IncapacityDetectionFeatures.Contains(SafeZoneIncapacityDetectionDeviceFeature.Fall));
+            && device.IncapacityDetectionFeatures.Contains(SafeZoneIncapacityDetectionDeviceFeature.HighGDetection)
+            && device.IncapacityDetectionFeatures.Contains(SafeZoneIncapacityDetectionDeviceFeature.FallDetection));
 
         public IObservable<Unit> FallDetected => _fallDetected.Subscriber;
 

@@ -1,0 +1,9 @@
+namespace SolteLio.Applications.Services.Events
+{
+    /// <summary>
+    /// Message with no payload. Raised when a paired alert device has activated its alert.
+    /// </summary>
+    public sealed class AlertDevicesActivated
+    {
+    }
+}
