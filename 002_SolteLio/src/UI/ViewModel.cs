@@ -13,7 +13,7 @@ namespace SolteLio.UI
     /// Base for view models; disposing it releases the UI helper, the navigation broker and every
     /// navigation handler added through OnNavigate.
     /// </summary>
-    public abstract class ViewModel : DisposableObject, IViewModel
+    public abstract class ViewModel : DisposableObject, IViewModel, IUINavigation
     {
         private readonly EventBroker _navigation = new EventBroker();
 

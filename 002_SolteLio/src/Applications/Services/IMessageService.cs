@@ -3,6 +3,7 @@ using SolteLio.Management;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Messages.Application;
 using SolteLio.Threading.Tasks;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services {
@@ -11,7 +12,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IMessageService : IService {
+    public interface IMessageService : IService, IObservablePropertyChanged {
 
         bool IsDisabled { get; }
 

@@ -2,6 +2,7 @@ using System;
 using PostSharp.Patterns.Model;
 using SolteLio.Geography;
 using SolteLio.Threading.Tasks;
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services {
@@ -12,7 +13,7 @@ namespace SolteLio.Applications.Services {
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
-    public interface IReverseGeocodingService : IService {
+    public interface IReverseGeocodingService : IService, IObservablePropertyChanged {
 
         GeoAddress LastAddress { get; }
 

@@ -1,3 +1,4 @@
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
@@ -5,7 +6,7 @@ namespace SolteLio.Applications.Services
 	/// <summary>
 	/// Torch control; setting IsOn is only meaningful when IsAvailable is true.
 	/// </summary>
-	public interface ITorchService : IService
+	public interface ITorchService : IService, IObservablePropertyChanged
 	{
 		#region Properties
 

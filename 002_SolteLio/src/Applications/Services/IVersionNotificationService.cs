@@ -1,8 +1,9 @@
+using SolteLio.Reactive.ComponentModel;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services
 {
-	public interface IVersionNotificationService : IService
+	public interface IVersionNotificationService : IService, IObservablePropertyChanged
 	{
 		#region Properties
 
