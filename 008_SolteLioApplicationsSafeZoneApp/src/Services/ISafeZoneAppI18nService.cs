@@ -62,8 +62,8 @@ namespace SolteLio.Applications.SafeZoneApp.Services
         /// buttons above them. Keep them in step with whatever feature setting decides which call
         /// buttons are shown.
         /// </summary>
-        string AlertCallUzhFirstAidButton { get; }
-        string AlertCallUzhSecurityButton { get; }
+        string AlertCallQuasarelFirstAidButton { get; }
+        string AlertCallQuasarelSecurityButton { get; }
         string AlertCancelAlertViewMessage { get; }
         string AlertCancelAlertViewTitle { get; }
         string AlertCancelButton { get; }

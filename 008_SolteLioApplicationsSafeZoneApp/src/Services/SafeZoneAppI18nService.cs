@@ -54,8 +54,8 @@ namespace SolteLio.Applications.SafeZoneApp.Services
         public string AlertCallPoliceButton { get { return GetLocalizedString(); } }
         public string AlertCallSecurityButton { get { return GetLocalizedString(); } }
         public string AlertCallUnavailableButton { get { return GetLocalizedString(); } }
-        public string AlertCallUzhFirstAidButton { get { return GetLocalizedString(); } }
-        public string AlertCallUzhSecurityButton { get { return GetLocalizedString(); } }
+        public string AlertCallQuasarelFirstAidButton { get { return GetLocalizedString(); } }
+        public string AlertCallQuasarelSecurityButton { get { return GetLocalizedString(); } }
         public string AlertCancelAlertViewMessage { get { return GetLocalizedString(); } }
         public string AlertCancelAlertViewTitle { get { return GetLocalizedString(); } }
         public string AlertCancelButton { get { return GetLocalizedString(); } }
