@@ -10,4 +10,5 @@ namespace SolteLio.SafeZone.Core.Protocol.Service { }
 namespace SolteLio.SafeZone.GeoLocations { }
 namespace SolteLio.SafeZone.Tips.Core { }
 namespace SolteLio.SafeZone.Users.Protocol.Service { }
+namespace SolteLio.UI.Services { }
 namespace Validate { }

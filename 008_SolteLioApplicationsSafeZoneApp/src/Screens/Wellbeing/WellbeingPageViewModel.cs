@@ -23,7 +23,7 @@ using Xamarin.Forms;
 /// </summary>
 [CancelAsync]
 [Preserve(AllMembers = true)]
-[DefaultLifetime(Container.Lifetime.Singleton)]
+[DefaultLifetime(UI.Container.Lifetime.Singleton)]
 public sealed class WellbeingPageViewModel : ViewModel,
                                                            IInitializeAsync
 {
