@@ -11,7 +11,7 @@ namespace SolteLio.Tests.Net
 		{
 			var address = EmailAddress.Parse("Jo.Smith+x@Bücher.Example");
 			Assert.Equal("Jo.Smith+x", address.LocalPart);
-			Assert.Equal("xn--bcher-kva.example", address.Domain.Ascii);
+			Assert.Equal("xn--bcher-kva.example", address.DomainName.Ascii);
 			Assert.Equal("Jo.Smith+x@bücher.example", address.ToString());
 		}
 

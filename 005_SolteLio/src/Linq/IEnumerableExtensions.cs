@@ -13,6 +13,12 @@ namespace SolteLio.Linq
         public static bool IsEmpty<TSource>([NotNull] this IEnumerable<TSource> source) => !source.Any();
 
         /// <summary>
+        /// True when the sequence has at least one element and every element satisfies the predicate.
+        /// </summary>
+        public static bool AllNotEmpty<TSource>([NotNull] this IEnumerable<TSource> source, [NotNull] Func<TSource, bool> predicate)
+            => source.Any() && source.All(predicate);
+
+        /// <summary>
         /// True when the sequence has fewer than <paramref name="count"/> elements; at most that many are read.
         /// </summary>
         public static bool IsCountLessThan<TSource>([NotNull] this IEnumerable<TSource> source, int count) => source.Take(count).Count() < count;

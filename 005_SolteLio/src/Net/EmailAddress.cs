@@ -25,22 +25,22 @@ namespace SolteLio.Net
         private EmailAddress(string localPart, DomainName domain)
         {
             LocalPart = localPart;
-            Domain = domain;
+            DomainName = domain;
         }
 
         public string LocalPart { get; }
 
-        public DomainName Domain { get; }
+        public DomainName DomainName { get; }
 
         /// <summary>
         /// The address with its domain in ASCII ("xn--") form.
         /// </summary>
-        public string Ascii => LocalPart + "@" + Domain.Ascii;
+        public string Ascii => LocalPart + "@" + DomainName.Ascii;
 
         /// <summary>
         /// The address with its domain in Unicode form.
         /// </summary>
-        public string Unicode => LocalPart + "@" + Domain.Unicode;
+        public string Unicode => LocalPart + "@" + DomainName.Unicode;
 
         public static explicit operator EmailAddress(System.Xml.Linq.XElement value)
         {
@@ -48,6 +48,8 @@ namespace SolteLio.Net
         }
 
         public static explicit operator string(EmailAddress value) => value?.ToString();
+
+        public static explicit operator EmailAddress(string value) => value == null ? null : Parse(value);
 
         public static EmailAddress Parse([NotNull] string value)
         {
@@ -99,11 +101,11 @@ namespace SolteLio.Net
         }
 
         public bool Equals(EmailAddress other) =>
-            other != null && string.Equals(LocalPart, other.LocalPart, StringComparison.Ordinal) && Domain.Equals(other.Domain);
+            other != null && string.Equals(LocalPart, other.LocalPart, StringComparison.Ordinal) && DomainName.Equals(other.DomainName);
 
         public override bool Equals(object obj) => Equals(obj as EmailAddress);
 
-        public override int GetHashCode() => HashCode.Combine(StringComparer.Ordinal.GetHashCode(LocalPart), Domain.GetHashCode());
+        public override int GetHashCode() => HashCode.Combine(StringComparer.Ordinal.GetHashCode(LocalPart), DomainName.GetHashCode());
 
         public override string ToString() => Unicode;
     }
