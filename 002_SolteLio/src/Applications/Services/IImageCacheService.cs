@@ -16,7 +16,7 @@ namespace SolteLio.Applications.Services
     [CancelAsync(AttributeTargetMembers = "regex:^.+Async$", AttributeTargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
     public interface IImageCacheService : IService, IObservablePropertyChanged
     {
-        Task<NImage> GetImageAsync([NotNull] Uri url, [CancelAsync] AsyncOptions asyncOptions);
+        Task<NImage> GetImageAsync([NotNull] Uri url, [CancelAsync] AsyncOptions asyncOptions = null);
         /// <summary>
         /// Returns the local path of the cached file for url.
         /// </summary>
