@@ -11,4 +11,3 @@ namespace SolteLio.SafeZone.GeoLocations { }
 namespace SolteLio.SafeZone.Tips.Core { }
 namespace SolteLio.SafeZone.Users.Protocol.Service { }
 namespace SolteLio.UI.Services { }
-namespace Validate { }

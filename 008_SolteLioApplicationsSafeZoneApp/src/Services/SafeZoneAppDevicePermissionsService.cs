@@ -283,7 +283,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
                 return;
 
             var isSignedOn = _settings.SignInService.State == SignInState.SignedIn;
-            var hasAlert = _settings.AlertService.State == AlertServiceState.Raising || _settings.AlertService.State == AlertServiceState.Raised;
+            var hasAlert = _settings.AlertService.State == AlertServiceState.Activating || _settings.AlertService.State == AlertServiceState.Active;
             var hasEnabledAlertDevice = _settings.AlertDeviceService.HasEnabledDevices;
             var hasCheckIn = _settings.CheckInService.State.HasFlag(SafeZoneCheckInState.Due) || _settings.CheckInService.State.HasFlag(SafeZoneCheckInState.Overdue);
             var hasAutoManualCheckIn = _settings.CheckInService.IsAutoEnabled || _settings.CheckInService.IsAutoForced || _settings.CheckInService.IsDemandEnabled || _settings.CheckInService.IsDemandForced;

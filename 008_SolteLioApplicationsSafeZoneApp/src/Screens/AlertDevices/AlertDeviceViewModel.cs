@@ -50,8 +50,8 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.AlertDevices
                 // Unknown and unlisted grades give a null image, so no battery icon is drawn.
                 return _settings.Device.BatteryGrade switch
                 {
-                    SafeZoneAlertDeviceBatteryGrade.Full => _settings.ImageService.BatteryIndicatorFullIcon,
-                    SafeZoneAlertDeviceBatteryGrade.Half => _settings.ImageService.BatteryIndicatorHalfIcon,
+                    SafeZoneAlertDeviceBatteryGrade.High => _settings.ImageService.BatteryIndicatorFullIcon,
+                    SafeZoneAlertDeviceBatteryGrade.Medium => _settings.ImageService.BatteryIndicatorHalfIcon,
                     SafeZoneAlertDeviceBatteryGrade.Low => _settings.ImageService.BatteryIndicatorLowIcon,
                     SafeZoneAlertDeviceBatteryGrade.Empty => _settings.ImageService.BatteryIndicatorEmptyIcon,
                     SafeZoneAlertDeviceBatteryGrade.Unknown => default,
@@ -148,14 +148,12 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.AlertDevices
         {
             get
             {
-                // Unknown and unlisted proximity values show the empty signal icon, the same as
-                // LowestStrength.
+                // Unknown and unlisted proximity values show the empty signal icon.
                 return _settings.Device.Proximity switch
                 {
-                    SafeZoneAlertDeviceProximity.HighestStrength => _settings.ImageService.BluetoothSignalStrengthFullIcon,
-                    SafeZoneAlertDeviceProximity.HighStrength => _settings.ImageService.BluetoothSignalStrengthHalfIcon,
-                    SafeZoneAlertDeviceProximity.LowStrength => _settings.ImageService.BluetoothSignalStrengthLowIcon,
-                    SafeZoneAlertDeviceProximity.LowestStrength => _settings.ImageService.BluetoothSignalStrengthEmptyIcon,
+                    SafeZoneAlertDeviceProximity.Immediate => _settings.ImageService.BluetoothSignalStrengthFullIcon,
+                    SafeZoneAlertDeviceProximity.Near => _settings.ImageService.BluetoothSignalStrengthHalfIcon,
+                    SafeZoneAlertDeviceProximity.Far => _settings.ImageService.BluetoothSignalStrengthLowIcon,
                     SafeZoneAlertDeviceProximity.Unknown => _settings.ImageService.BluetoothSignalStrengthEmptyIcon,
                     _ => _settings.ImageService.BluetoothSignalStrengthEmptyIcon,
                 };

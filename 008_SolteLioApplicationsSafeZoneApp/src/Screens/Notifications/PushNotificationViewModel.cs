@@ -258,13 +258,13 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Notifications
         public String Id => _settings.Id;
 
         /// <summary>
-        /// Chat is only offered for type "message" with an alert service in the Open or Closed
+        /// Chat is only offered for type "message" with an alert service in the Active or Inactive
         /// state.
         /// </summary>
         public Boolean IsChatButtonHidden => _settings.AlertService is null
             || _settings.Type != "message"
-            || (_settings.AlertService.State != Applications.Services.AlertServiceState.Open
-            && _settings.AlertService.State != Applications.Services.AlertServiceState.Closed);
+            || (_settings.AlertService.State != Applications.Services.AlertServiceState.Active
+            && _settings.AlertService.State != Applications.Services.AlertServiceState.Inactive);
 
         public Boolean IsCheckInButtonAnimating => _settings.CheckInService
             .State.HasFlag(SafeZone.CheckIns.Application.SafeZoneCheckInState.CheckingIn);

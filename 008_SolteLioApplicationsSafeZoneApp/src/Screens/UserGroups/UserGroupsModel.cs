@@ -7,7 +7,7 @@ using SolteLio.Messaging;
 using SolteLio.SafeZone.Users.Protocol;
 using SolteLio.SafeZone.Users.Service;
 using SolteLio.Threading.Tasks;
-using Validate;
+using static Validate;
 
 namespace SolteLio.Applications.SafeZoneApp.Screens.UserGroups
 {
