@@ -11,4 +11,4 @@ namespace SolteLio.SafeZone.Core.Protocol.Service { }
 namespace SolteLio.SafeZone.GeoLocations { }
 namespace SolteLio.SafeZone.Tips.Core { }
 namespace SolteLio.SafeZone.Users.Protocol.Service { }
-namespace Validate { }
+namespace SolteLio.UI.Services { }
