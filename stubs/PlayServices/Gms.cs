@@ -182,3 +182,40 @@ namespace Firebase.Messaging
 		}
 	}
 }
+
+namespace Firebase
+{
+	// The app's default Firebase instance; it holds the context it was started with.
+	[Register ("com/google/firebase/FirebaseApp", DoNotGenerateAcw = true)]
+	public class FirebaseApp : Java.Lang.Object
+	{
+		FirebaseApp (Context context) { ApplicationContext = context; }
+
+		public Context ApplicationContext { get; }
+
+		public static FirebaseApp Instance { get; private set; }
+
+		public static FirebaseApp InitializeApp (Context context) => Instance ??= new FirebaseApp (context);
+	}
+}
+
+namespace Firebase.Messaging
+{
+	// A push message as delivered: its data pairs.
+	[Register ("com/google/firebase/messaging/RemoteMessage", DoNotGenerateAcw = true)]
+	public class RemoteMessage : Java.Lang.Object
+	{
+		public RemoteMessage (IDictionary<string, string> data) { Data = data; }
+
+		public IDictionary<string, string> Data { get; }
+	}
+
+	// The service push messages and new tokens are delivered to.
+	[Register ("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
+	public class FirebaseMessagingService : Service
+	{
+		public override IBinder OnBind (Intent intent) => null;
+		public virtual void OnMessageReceived (RemoteMessage message) { }
+		public virtual void OnNewToken (string token) { }
+	}
+}

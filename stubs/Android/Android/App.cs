@@ -51,6 +51,7 @@ namespace Android.App
 			activity.Intent = intent;
 			activity.OnCreate (null);
 			activity.OnStart ();
+			activity.OnPostCreate (null);
 			activity.OnResume ();
 		}
 	}

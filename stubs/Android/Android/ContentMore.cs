@@ -12,10 +12,11 @@ namespace Android.Content
 	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
-	public enum ActivityFlags { NewDocument = 0x00080000, ClearTop = 0x04000000, NewTask = 0x10000000 }
+	public enum ActivityFlags { NewDocument = 0x00080000, SingleTop = 0x20000000, ClearTop = 0x04000000, NewTask = 0x10000000 }
 
 	public abstract partial class Context
 	{
+		public const string AudioService = "audio";
 		public const string BluetoothService = "bluetooth";
 		public const string ConnectivityService = "connectivity";
 		public const string InputMethodService = "input_method";
@@ -46,6 +47,7 @@ namespace Android.Content
 		static Java.Lang.Object CreateSystemService (string name)
 		{
 			switch (name) {
+			case AudioService: return new Android.Media.AudioManager ();
 			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();

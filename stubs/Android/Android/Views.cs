@@ -12,7 +12,7 @@ namespace Android.Views
 	public enum WindowFeatures { NoTitle = 1 }
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		public View (Context context) { Context = context; }
 		public View (Context context, IAttributeSet attrs) : this (context) { }
@@ -161,7 +161,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/AdapterView", DoNotGenerateAcw = true)]
-	public abstract class AdapterView : ViewGroup
+	public abstract partial class AdapterView : ViewGroup
 	{
 		protected AdapterView (Context context) : base (context) { }
 		protected AdapterView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
