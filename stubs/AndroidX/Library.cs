@@ -245,3 +245,11 @@ namespace AndroidX.Lifecycle
 	{
 	}
 }
+
+namespace AndroidX.RecyclerView.Widget
+{
+	// Only named by a using line; nothing is called.
+	public class RecyclerView
+	{
+	}
+}

@@ -1,4 +1,4 @@
-// Stand-in for more of android.view, android.widget, android.graphics.drawable and android.R as the library calls them: an edit text with a caret, adapters, menu items, drawables read from files.
+// Stand-in for more of android.view, android.widget, android.graphics.drawable, android.animation and android.R as the library calls them: an edit text with a caret, adapters, menu items, drawables read from files.
 using System;
 using System.IO;
 using Android.Content;
@@ -184,5 +184,13 @@ namespace Android.Views.InputMethods
 	public class InputMethodManager : Java.Lang.Object
 	{
 		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) => false;
+	}
+}
+
+namespace Android.Animation
+{
+	// Only named by a using line; nothing is called.
+	public abstract class Animator : Java.Lang.Object
+	{
 	}
 }
