@@ -27,6 +27,8 @@ namespace AndroidX.Core.Content
 				granted.UnionWith (permissions);
 		}
 
+		public static int GetColor (Context context, int id) => context.GetColor (id);
+
 		// The app's drawable resource of that id.
 		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => new ResourceDrawable (id);
 
@@ -97,6 +99,7 @@ namespace AndroidX.Core.App
 			public Builder SetContentTitle (string title) { notification.Title = title; return this; }
 			public Builder SetContentText (string text) { notification.Text = text; return this; }
 			public Builder SetContentIntent (PendingIntent intent) { notification.ContentIntent = intent; return this; }
+			public Builder AddAction (int icon, string title, PendingIntent intent) { notification.Actions.Add ((icon, title, intent)); return this; }
 			public Notification Build () => notification;
 		}
 	}

@@ -51,8 +51,11 @@ namespace Android.Widget
 	{
 		int value;
 
-		public NumberPicker (Context context) : base (context) { }
-		public NumberPicker (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		// The picker's text field, as the platform names it.
+		readonly EditText mInputText;
+
+		public NumberPicker (Context context) : base (context) { mInputText = new EditText (context); }
+		public NumberPicker (Context context, IAttributeSet attrs) : base (context, attrs) { mInputText = new EditText (context); }
 		public NumberPicker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public interface IFormatter : IJavaObject
@@ -152,11 +155,9 @@ namespace Android.Views
 		public int PaddingTop { get; private set; }
 		public int PaddingRight { get; private set; }
 		public int PaddingBottom { get; private set; }
-		public bool IsFocused { get; private set; }
 		public Android.Views.Accessibility.EventTypes LastAccessibilityEvent { get; private set; }
 
 		public void SetPadding (int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-		public bool RequestFocus () => IsFocused = true;
 		public virtual void SendAccessibilityEvent (Android.Views.Accessibility.EventTypes eventType) => LastAccessibilityEvent = eventType;
 
 		public class KeyEventArgs : EventArgs

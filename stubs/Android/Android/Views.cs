@@ -67,7 +67,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract class ViewGroup : View
+	public abstract partial class ViewGroup : View
 	{
 		readonly List<View> children = new List<View> ();
 
@@ -116,7 +116,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
-	public class RelativeLayout : ViewGroup
+	public partial class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -188,7 +188,7 @@ namespace Android.Views
 namespace Android.Views.Animations
 {
 	[Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
-	public abstract class Animation : Java.Lang.Object
+	public abstract partial class Animation : Java.Lang.Object
 	{
 	}
 }

@@ -8,7 +8,7 @@ using Android.Util;
 namespace Android.Widget
 {
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : TextView
+	public partial class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -150,7 +150,7 @@ namespace Android.Graphics.Drawables
 
 namespace Android
 {
-	public static class Resource
+	public static partial class Resource
 	{
 		public static class Id
 		{

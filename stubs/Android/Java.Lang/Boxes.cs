@@ -62,7 +62,7 @@ namespace Java.Lang
 		public static explicit operator bool (Boolean value) => value.value;
 	}
 
-	public sealed class Class : Object
+	public sealed partial class Class : Object
 	{
 		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public static Class FromType (Type type) => new Class (JNIEnv.Register (type), JniHandleOwnership.TransferLocalRef);
