@@ -43,6 +43,7 @@ namespace Android.Widget
 
 		public void SetText (string text, BufferType type) => Text = text;
 		public void SetText (int resid) => Text = Context.GetString (resid);
+		public void SetText (int resid, BufferType type) => SetText (resid);
 
 		// The keyboard's action key (Done, Go…) on this field raises EditorAction.
 		public class EditorActionEventArgs : EventArgs
