@@ -18,6 +18,7 @@ namespace Android.Content
 	{
 		public const string AudioService = "audio";
 		public const string BluetoothService = "bluetooth";
+		public const string CameraService = "camera";
 		public const string ConnectivityService = "connectivity";
 		public const string InputMethodService = "input_method";
 		public const string LocationService = "location";
@@ -49,6 +50,7 @@ namespace Android.Content
 			switch (name) {
 			case AudioService: return new Android.Media.AudioManager ();
 			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
+			case CameraService: return new Android.Hardware.Camera2.CameraManager ();
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();
 			case LocationService: return new Android.Locations.LocationManager ();
@@ -321,6 +323,11 @@ namespace Android.Content.PM
 	{
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
 		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
+
+		public const string FeatureCameraFlash = "android.hardware.camera.flash";
+
+		// The device here has no camera, flash or other optional hardware.
+		public bool HasSystemFeature (string featureName) => false;
 
 		// Only this app is installed: its version is the version of the application's assembly.
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)

@@ -292,3 +292,15 @@ namespace Android.App
 		public List<(int Icon, string Title, PendingIntent Intent)> Actions { get; } = new List<(int, string, PendingIntent)> ();
 	}
 }
+
+namespace Android.Hardware.Camera2
+{
+	// The device here has no camera: the list is empty.
+	[Register ("android/hardware/camera2/CameraManager", DoNotGenerateAcw = true)]
+	public sealed class CameraManager : Java.Lang.Object
+	{
+		public string [] GetCameraIdList () => new string [0];
+
+		public void SetTorchMode (string cameraId, bool enabled) => throw new Java.Lang.RuntimeException ($"No camera {cameraId}.");
+	}
+}
