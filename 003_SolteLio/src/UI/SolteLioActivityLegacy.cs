@@ -16,7 +16,7 @@ namespace SolteLio.UI
     /// <summary>
     ///     Base <see cref="AppCompatActivity" /> that provides common functionality.
     /// </summary>
-    public abstract class SolteLioActivityLegacy : AppCompatActivity, IBindingObject, IPermissionsActivity
+    public abstract class SolteLioActivityLegacy : AppCompatActivity, IBindingObject, IPermissionsActivity, SolteLio.Reactive.ComponentModel.IObservablePropertyChanged
     {
         /// <summary>
         /// One table per activity instance, so a result only reaches callbacks registered on this
