@@ -40,15 +40,17 @@ namespace Android.App
 			OnPause ();
 			OnStop ();
 			OnDestroy ();
+			DeliverResult ();
 		}
 
 		// Creates the activity the intent names and runs it up to the resumed state, as the system would.
-		internal static void Start (Context from, Intent intent)
+		internal static void Start (Context from, Intent intent, Activity resultTo = null, int requestCode = -1)
 		{
 			if (intent?.Component == null || !typeof (Activity).IsAssignableFrom (intent.Component))
 				return;
 			var activity = (Activity) System.Activator.CreateInstance (intent.Component);
 			activity.Intent = intent;
+			activity.ForResult (resultTo, requestCode);
 			activity.OnCreate (null);
 			activity.OnStart ();
 			activity.OnPostCreate (null);

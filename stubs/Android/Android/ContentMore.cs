@@ -288,7 +288,7 @@ namespace Android.Content.Res
 	}
 
 	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
-	public class Resources : Java.Lang.Object
+	public partial class Resources : Java.Lang.Object
 	{
 		readonly Context context;
 

@@ -26,7 +26,7 @@ namespace Android.Content.Res
 	}
 
 	// Finds the app's Resource designer class and the resource files embedded in its assembly.
-	internal static class AppResources
+	internal static partial class AppResources
 	{
 		static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 

@@ -44,5 +44,7 @@ namespace Android.OS
 	{
 		public static long ElapsedRealtime () => Stopwatch.GetTimestamp () * 1000 / Stopwatch.Frequency;
 		public static long ElapsedRealtimeNanos () => (long) (Stopwatch.GetTimestamp () * (1e9 / Stopwatch.Frequency));
+		// No deep sleep here: time since boot is the same as uptime.
+		public static long UptimeMillis () => ElapsedRealtime ();
 	}
 }

@@ -81,8 +81,8 @@ namespace Android.App
 		// Back leaves the activity, as on a device with nothing else to go back to.
 		public virtual void OnBackPressed () => Finish ();
 
-		// Starts it as StartActivity does; no result comes back here.
-		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => StartActivity (intent);
+		// Starts it as StartActivity does; when it finishes, its result comes back to OnActivityResult with the request code.
+		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => Start (this, intent, this, requestCode);
 	}
 }
 

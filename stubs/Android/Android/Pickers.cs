@@ -156,7 +156,7 @@ namespace Android.Views
 		public Android.Views.Accessibility.EventTypes LastAccessibilityEvent { get; private set; }
 
 		public void SetPadding (int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-		public bool RequestFocus () => IsFocused = true;
+		public bool RequestFocus () { SetFocused (true); return true; }
 		public virtual void SendAccessibilityEvent (Android.Views.Accessibility.EventTypes eventType) => LastAccessibilityEvent = eventType;
 
 		public class KeyEventArgs : EventArgs

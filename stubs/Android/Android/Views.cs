@@ -67,7 +67,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract class ViewGroup : View
+	public abstract partial class ViewGroup : View
 	{
 		readonly List<View> children = new List<View> ();
 
@@ -145,7 +145,7 @@ namespace Android.Widget
 		public virtual string Text {
 			get => text;
 			set {
-				text = value ?? "";
+				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
 			}
 		}
