@@ -5,6 +5,7 @@ using SolteLio.Applications.SafeZoneApp.Screens.AlertDevices;
 using SolteLio.Data;
 using SolteLio.Drawing;
 using SolteLio.Views;
+using SolteLio;
 
 namespace SafeZoneApp.UI.AlertDevices
 {

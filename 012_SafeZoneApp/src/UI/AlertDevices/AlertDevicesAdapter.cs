@@ -8,6 +8,7 @@ using SolteLio.Collections.Specialized;
 using SolteLio.Data;
 using SolteLio.Reactive.ObjectModel;
 using SolteLio.Widget;
+using SolteLio;
 
 namespace SafeZoneApp.UI.AlertDevices
 {

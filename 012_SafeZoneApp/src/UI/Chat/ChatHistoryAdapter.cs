@@ -7,6 +7,7 @@ using SolteLio.Widget;
 using SolteLio.Data;
 using SolteLio.Applications.SafeZoneApp.Screens.Messages;
 using SolteLio.Reactive.ObjectModel;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Chat
 {

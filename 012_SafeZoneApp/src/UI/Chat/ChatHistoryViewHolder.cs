@@ -4,6 +4,7 @@ using Android.Widget;
 using SolteLio.Applications.SafeZoneApp.Screens.Messages;
 using SolteLio.Data;
 using SolteLio.Views;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Chat
 {

@@ -15,6 +15,7 @@ using Android.Text;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

@@ -14,7 +14,8 @@ using SolteLio.Applications.Common.DataForms;
 
 using SolteLio.Messaging.Modules.DataForms.Protocol;
 using Xamarin.Essentials;
-using Application = SolteLio.Applications.SafeZoneApp.Android.Application;
+using Application = Android.App.Application;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {
@@ -180,13 +181,13 @@ namespace SafeZoneApp.UI.DataForm
             // A strength value with no case here leaves the last icon in place.
             switch (passwordStrength)
             {
-                case PasswordFieldStrengthType.Invalid:
+                case PasswordFieldStrengthType.TooShort:
                     PasswordStrengthImageView.SetImageResource(Resource.Drawable.ic_security_risk);
                     break;
                 case PasswordFieldStrengthType.Weak:
                     PasswordStrengthImageView.SetImageResource(Resource.Drawable.ic_security_low);
                     break;
-                case PasswordFieldStrengthType.Moderate:
+                case PasswordFieldStrengthType.Fair:
                     PasswordStrengthImageView.SetImageResource(Resource.Drawable.ic_security_medium);
                     break;
                 case PasswordFieldStrengthType.Strong:

@@ -16,6 +16,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using SolteLio.Applications.SafeZoneApp;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

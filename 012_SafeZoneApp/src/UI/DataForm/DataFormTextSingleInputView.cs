@@ -13,7 +13,8 @@ using SolteLio.Messaging.Modules.DataForms.Protocol;
 using SolteLio.Messaging.Modules.DataForms.Protocol.Validation;
 using Xamarin.Essentials;
 using SolteLio.SafeZone.Users.Protocol;
-using Application = SolteLio.Applications.SafeZoneApp.Android.Application;
+using Application = Android.App.Application;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

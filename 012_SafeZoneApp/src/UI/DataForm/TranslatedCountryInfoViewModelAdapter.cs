@@ -4,6 +4,7 @@ using Android.Content;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using SolteLio;
 
 namespace SafeZoneApp.UI.DataForm
 {

@@ -14,6 +14,7 @@ using SolteLio.SafeZone.Core.Protocol;
 using SolteLio.UI;
 using AndroidBundle = Android.OS.Bundle;
 using AndroidView = Android.Views.View;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Map
 {

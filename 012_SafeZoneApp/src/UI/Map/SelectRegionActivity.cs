@@ -9,6 +9,7 @@ using SolteLio.Applications.Services;
 using SolteLio.UI;
 using System.Threading;
 using AndroidBundle = Android.OS.Bundle;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Map
 {

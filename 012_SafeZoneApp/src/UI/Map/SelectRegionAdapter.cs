@@ -6,6 +6,7 @@ namespace SafeZoneApp.UI.Map
     using SolteLio.SafeZone.Core.Protocol;
     using System.Collections.Generic;
     using System.Linq;
+    using SolteLio;
 
     /// <summary>
     /// Flattens safe zones into one list: each zone is a heading row followed by its region rows,

@@ -7,6 +7,7 @@ using System;
 using Android.Runtime;
 using System.Diagnostics;
 using SolteLio.Diagnostics;
+using SolteLio;
 
 namespace SafeZoneApp.UI.Map
 {

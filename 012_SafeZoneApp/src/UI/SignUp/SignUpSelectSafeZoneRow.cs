@@ -1,5 +1,6 @@
 using SolteLio.SafeZone.Users.Protocol;
 using Java.Lang;
+using SolteLio;
 
 namespace SafeZoneApp.UI.SignUp
 {

@@ -68,7 +68,7 @@ namespace SafeZoneApp.UI.TermsAndConditions
             // base.OnCreate, so the view model can be resolved with them.
             XSafeZoneUserEula eula = XFragment<XSafeZoneUserEula>.Parse(Intent.GetStringExtra("Eula"));
 
-            using (UIContainerScope.Using(x => x.Register(r => eula)))
+            using (UIContainerScope.Using(x => x.Register(r => eula, UIContainerLifetime.Singleton)))
             {
                 base.OnCreate(savedInstanceState);
             }

@@ -14,6 +14,7 @@ using Android.Views;
 using Android.Widget;
 using SolteLio.Diagnostics;
 using SolteLio.UI;
+using SolteLio;
 
 namespace SafeZoneApp.UI.UserGroups
 {

@@ -41,8 +41,8 @@ namespace SafeZoneApp.UI.UserGroups
             _onCheckboxClickedAction = onCheckboxClickedAction;
             // Bindings are kept in _disposable so they end with the row and stop writing to
             // recycled views.
-            _disposable.Add(userGroup.Bind(x => x.DisplayName, OnModelDisplayNameChanged));
-            _disposable.Add(userGroup.Bind(x => x.Membership, OnModelSubsciptionChanged));
+            _disposable.Add(userGroup.Bind(x => nameof(x.DisplayName), x => x.DisplayName, OnModelDisplayNameChanged));
+            _disposable.Add(userGroup.Bind(x => nameof(x.Membership), x => x.Membership, OnModelSubsciptionChanged));
         }
 
 

@@ -2,6 +2,7 @@ using System;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
+using SolteLio;
 
 
 namespace SafeZoneApp.UI.UserGroups
