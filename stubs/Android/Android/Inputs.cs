@@ -183,6 +183,8 @@ namespace Android.Widget
 		public Android.Text.InputTypes InputType { get; set; }
 		public int LineCount => Text.Split ('\n').Length;
 
+		public Android.Text.IInputFilter [] Filters => filters;
+
 		public void SetFilters (Android.Text.IInputFilter [] filters) => this.filters = filters ?? new Android.Text.IInputFilter [0];
 
 		// New text replaces the whole old text; each filter may give a replacement (null keeps it).
@@ -195,13 +197,6 @@ namespace Android.Widget
 			}
 			return value;
 		}
-	}
-
-	public partial class TextView
-	{
-		public Android.Graphics.Typeface Typeface { get; private set; }
-
-		public void SetTypeface (Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) => Typeface = tf;
 	}
 
 	public partial class ImageView
@@ -281,27 +276,6 @@ namespace Android.Views
 
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
 
-		public class FocusChangeEventArgs : EventArgs
-		{
-			public FocusChangeEventArgs (bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; }
-			public bool Handled { get; set; }
-			public bool HasFocus { get; }
-		}
-
-		public event EventHandler<FocusChangeEventArgs> FocusChange;
-
-		public Android.Content.Res.Resources Resources => Context?.Resources;
-
-		void SetFocused (bool focused)
-		{
-			if (IsFocused == focused)
-				return;
-			IsFocused = focused;
-			FocusChange?.Invoke (this, new FocusChangeEventArgs (false, focused));
-		}
-
-		public void ClearFocus () => SetFocused (false);
-
 		public static class MeasureSpec
 		{
 			public static int GetSize (int measureSpec) => measureSpec & 0x3fffffff;
@@ -309,8 +283,11 @@ namespace Android.Views
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int) mode;
 		}
 
-		public int MeasuredWidth { get; private set; }
-		public int MeasuredHeight { get; private set; }
+		int? measuredWidth, measuredHeight;
+
+		// What the view measured itself at; before that, its laid-out size.
+		public int MeasuredWidth => measuredWidth ?? Width;
+		public int MeasuredHeight => measuredHeight ?? Height;
 
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec) => OnMeasure (widthMeasureSpec, heightMeasureSpec);
 
@@ -319,8 +296,8 @@ namespace Android.Views
 
 		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
 		{
-			MeasuredWidth = measuredWidth;
-			MeasuredHeight = measuredHeight;
+			this.measuredWidth = measuredWidth;
+			this.measuredHeight = measuredHeight;
 		}
 
 		public virtual void Draw (Android.Graphics.Canvas canvas) => OnDraw (canvas);
@@ -349,15 +326,6 @@ namespace Android.Graphics
 	[Flags]
 	public enum PaintFlags { AntiAlias = 1 }
 
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
-
-	[Register ("android/graphics/Typeface", DoNotGenerateAcw = true)]
-	public sealed class Typeface : Java.Lang.Object
-	{
-		Typeface () { }
-
-		public static Typeface Default { get; } = new Typeface ();
-	}
 
 	[Register ("android/graphics/Paint", DoNotGenerateAcw = true)]
 	public class Paint : Java.Lang.Object
@@ -463,14 +431,5 @@ namespace Android.Systems
 	// Only named by a using line; nothing is called.
 	public static class Os
 	{
-	}
-}
-
-namespace Android.Net
-{
-	[Register ("android/net/ParseException", DoNotGenerateAcw = true)]
-	public class ParseException : Java.Lang.RuntimeException
-	{
-		public ParseException (string message) : base (message) { }
 	}
 }

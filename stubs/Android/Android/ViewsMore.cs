@@ -8,7 +8,7 @@ using Android.Util;
 namespace Android.Widget
 {
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : TextView
+	public partial class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -43,6 +43,7 @@ namespace Android.Widget
 
 		public void SetText (string text, BufferType type) => Text = text;
 		public void SetText (int resid) => Text = Context.GetString (resid);
+		public void SetText (int resid, BufferType type) => SetText (resid);
 
 		// The keyboard's action key (Done, Go…) on this field raises EditorAction.
 		public class EditorActionEventArgs : EventArgs
@@ -150,7 +151,7 @@ namespace Android.Graphics.Drawables
 
 namespace Android
 {
-	public static class Resource
+	public static partial class Resource
 	{
 		public static class Id
 		{
