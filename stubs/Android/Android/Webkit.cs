@@ -1,4 +1,4 @@
-// Stand-in for android.webkit and android.net.http's SSL error as the library calls them: a web view that records the page it is asked to load and tells its client the page started and finished.
+// Stand-in for android.webkit and android.net.http's SSL error as the library calls them: a web view (and its cookie store) that records the page it is asked to load and tells its client the page started and finished.
 using System;
 using Android.Content;
 using Android.Graphics;
@@ -44,6 +44,22 @@ namespace Android.Webkit
 	public interface IWebResourceRequest : IJavaObject
 	{
 		Android.Net.Uri Url { get; }
+	}
+
+	public interface IValueCallback : IJavaObject
+	{
+		void OnReceiveValue (Java.Lang.Object value);
+	}
+
+	// The web views' cookie store: nothing loads pages here, so it holds no cookies; a removal reports whether any were removed.
+	[Register ("android/webkit/CookieManager", DoNotGenerateAcw = true)]
+	public class CookieManager : Java.Lang.Object
+	{
+		public static CookieManager Instance { get; } = new CookieManager ();
+
+		public virtual void RemoveAllCookies (IValueCallback callback) => callback?.OnReceiveValue (new Java.Lang.Boolean (false));
+
+		public virtual void Flush () { }
 	}
 
 	[Register ("android/webkit/WebResourceError", DoNotGenerateAcw = true)]
