@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using SolteLio.Applications.Services.Android;
 using SolteLio.Diagnostics;
 
 #nullable enable
@@ -21,7 +22,7 @@ namespace SolteLio.Applications.SafeTrans.Services.Android
     /// Resolves texts by finding an int field named exactly after the requested property on the
     /// configured string resource type.
     /// </summary>
-    public class AndroidSafeTransI18nService : SafeTransI18nService
+    public class AndroidSafeTransI18nService : SafeTransI18nService, IGooglePlayServicesCheckerI18nService
     {
         readonly AndroidSafeTransI18nServiceSettings _settings;
 
@@ -30,6 +31,12 @@ namespace SolteLio.Applications.SafeTrans.Services.Android
         {
             _settings = settings.AsSealed();
         }
+
+        public string GooglePlayServicesCheckerOkButton => GetLocalizedString(nameof(GooglePlayServicesCheckerOkButton));
+
+        public string GooglePlayServicesCheckerTitle => GetLocalizedString(nameof(GooglePlayServicesCheckerTitle));
+
+        public string GooglePlayServicesCheckerMessage => GetLocalizedString(nameof(GooglePlayServicesCheckerMessage));
 
         /// <summary>
         /// A null name or a missing field gives an empty string; a missing field also logs an error.
