@@ -55,6 +55,13 @@ public static class IObservableExtensions
         source.Where(x => EqualityComparer<T>.Default.Equals(x, value));
 
     /// <summary>
+    /// The values of the source's property, the current one first, that equal <paramref name="value"/>.
+    /// </summary>
+    public static IObservable<TProperty> When<TSource, TProperty>([NotNull] this TSource source, [NotNull] System.Linq.Expressions.Expression<Func<TSource, TProperty>> propertyExpression, TProperty value)
+        where TSource : class, SolteLio.Reactive.ComponentModel.IObservablePropertyChanged =>
+        SolteLio.Reactive.ComponentModel.IObservablePropertyChangedExtensions.ToObservable(source, propertyExpression, true).When(value);
+
+    /// <summary>
     /// The values of <paramref name="source"/> from the first one not equal to <paramref name="value"/> on.
     /// </summary>
     public static IObservable<T> While<T>([NotNull] this IObservable<T> source, T value) =>

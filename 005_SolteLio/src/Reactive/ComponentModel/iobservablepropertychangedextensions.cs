@@ -40,14 +40,6 @@ namespace SolteLio.Reactive.ComponentModel
             return new PropertyObservable<TSource, TProperty>(source, propertyName, propertyFunction, observeCurrent);
         }
 
-        /// <summary>
-        /// The property's values, the current one first, that equal <paramref name="value"/>.
-        /// </summary>
-        public static IObservable<TProperty> When<TSource, TProperty>([NotNull] this TSource source, [NotNull] Expression<Func<TSource, TProperty>> propertyExpression, TProperty value) where TSource : class, IObservablePropertyChanged
-        {
-            return source.ToObservable(propertyExpression, true).When(value);
-        }
-
         private class PropertyObservable<TSource, TProperty> : IObservable<TProperty> where TSource : IObservablePropertyChanged
         {
             private readonly bool _observeCurrent;
