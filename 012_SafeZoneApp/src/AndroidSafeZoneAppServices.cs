@@ -175,7 +175,7 @@ namespace SafeZoneApp {
             }, UIContainerLifetime.Singleton);
 
             container.Register(x => new AndroidLowBatteryNotificationServiceSettings(
-          notificationClickedActivityType: typeof(SafeZoneAppMainActivity),
+          activityType: typeof(SafeZoneAppMainActivity),
           i18nService: x.Resolve<ILowBatteryNotificationI18nService>(),
           imageService: x.Resolve<ILowBatteryNotificationImageService>()
                 ), UIContainerLifetime.Singleton);

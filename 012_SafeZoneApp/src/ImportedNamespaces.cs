@@ -28,11 +28,13 @@ namespace SolteLio.Platform { }
 namespace SolteLio.Platformness { }
 namespace SolteLio.Profiles.Protocol { }
 namespace SolteLio.Profiles.UI { }
+namespace SolteLio.Reactive.Collections { }
 namespace SolteLio.RuntimeChecks { }
 namespace SolteLio.SafeZone.Protocol { }
 namespace SolteLio.SafeZone.Protocol.Alerts { }
 namespace SolteLio.SafeZone.Users.Service.Models { }
 namespace SolteLio.Serial { }
+namespace SolteLio.Services { }
 namespace SolteLio.StyledText { }
 namespace SolteLio.UI.Android { }
 namespace SolteLio.UI.Binding { }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading;
 using System.Net.Http;
 using System.Reactive.Threading.Tasks;
-using Android;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -114,7 +113,7 @@ public class SplashActivity : SolteLioActivity
 
     private void ResolveServices()
     {
-        _ = TaskEx.RunOnMain(async () =>
+        TaskEx.RunOnMain(async () =>
         {
             // Timeout the delay to avoid freezing the app on this screen if for some reason this view
             // is deemed to be not dirty

@@ -556,7 +556,7 @@ namespace SafeZoneApp.UI.Main
             {
                 // Countdown mode passes hours and minutes as picked; the time picker's value is
                 // not used.
-                ViewModel.CheckInTimerConfigurationExpiry = ViewModel.ExpiryByLocalTime(_hoursCountDownPicker.Value,_minutesCountDownPicker.Value);
+                ViewModel.CheckInTimerConfigurationExpiry = ViewModel.ExpiryByLocalTime(_hoursCountDownPicker.Value,_minutesCountDownPicker.Value, 0);
             }
             ViewModel.OnCheckInTimerConfigurationConfirmPressed();
         }
@@ -821,7 +821,7 @@ namespace SafeZoneApp.UI.Main
 
             switch (ViewModel.ActionButton1.ButtonType)
             {
-                case ActionButton.Type.TipCategoryList:
+                case ActionButton.Type.TipReporting:
                     await TipPage.Show(Resolve<ITipClientService>().TipClient, () =>
                     {
                         StartActivity(typeof(Tips.TipCategoryListActivity));
@@ -830,8 +830,8 @@ namespace SafeZoneApp.UI.Main
                         UI.Tips.TipComposerActivity.Start(category, this);
                     });
                     break;
-                case ActionButton.Type.Tip:
-                    // For Tip the parameter must be this exact tuple type; any other value throws
+                case ActionButton.Type.TipReportingPreselectedCategory:
+                    // For a preselected category the parameter must be this exact tuple type; any other value throws
                     // an invalid cast.
                     var (serverId, tipId, _) = ((XServerId serverId, XStringId tipId, string category))ViewModel.ActionButton1.Parameter;
                     await TipPage.Show(Resolve<ITipClientService>().TipClient, serverId, tipId, (category) =>
