@@ -49,13 +49,6 @@ namespace Java.Lang.Reflect
 	}
 }
 
-namespace Android.Text
-{
-	public interface IInputFilter : IJavaObject
-	{
-	}
-}
-
 namespace Android.Graphics
 {
 	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
@@ -112,7 +105,6 @@ namespace Android.Views
 		public Color BackgroundColor { get; private set; }
 		public float Rotation { get; set; }
 		public bool IsDirty => false;
-		public int MeasuredHeight => Height;
 		public Android.OS.IBinder WindowToken => null;
 
 		ViewGroup.LayoutParams layoutParameters;
@@ -212,11 +204,6 @@ namespace Android.Widget
 		public void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = Typeface.Create (tf, style);
 	}
 
-	public partial class EditText
-	{
-		public Android.Text.IInputFilter [] Filters { get; private set; } = new Android.Text.IInputFilter [0];
-		public void SetFilters (Android.Text.IInputFilter [] filters) => Filters = filters;
-	}
 }
 
 namespace Android.App

@@ -145,7 +145,7 @@ namespace Android.Widget
 		public virtual string Text {
 			get => text;
 			set {
-				text = value ?? "";
+				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
 			}
 		}
