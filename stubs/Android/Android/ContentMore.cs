@@ -135,6 +135,7 @@ namespace Android.Content
 
 	public partial class Intent
 	{
+		public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
 		public const string ActionCall = "android.intent.action.CALL";
 		public const string ActionDial = "android.intent.action.DIAL";
 		public const string ActionLocaleChanged = "android.intent.action.LOCALE_CHANGED";

@@ -1,4 +1,4 @@
-// Stand-in for more of android.os as the library calls it: Build describes a plain recent device, wake locks count acquisitions, the clock is the process's monotonic clock.
+// Stand-in for more of android.os as the library calls it: Build describes a plain recent device, wake locks count acquisitions, the clock is the process's monotonic clock; power saving and idle modes are off.
 using System;
 using System.Diagnostics;
 using Android.Runtime;
@@ -29,6 +29,10 @@ namespace Android.OS
 
 		public bool IsIgnoringBatteryOptimizations (string packageName) => false;
 		public bool IsDeviceIdleMode => false;
+		public bool IsPowerSaveMode => false;
+
+		public const string ActionDeviceIdleModeChanged = "android.os.action.DEVICE_IDLE_MODE_CHANGED";
+		public const string ActionPowerSaveModeChanged = "android.os.action.POWER_SAVE_MODE_CHANGED";
 
 		[Register ("android/os/PowerManager$WakeLock", DoNotGenerateAcw = true)]
 		public sealed class WakeLock : Java.Lang.Object
@@ -46,5 +50,16 @@ namespace Android.OS
 		public static long ElapsedRealtimeNanos () => (long) (Stopwatch.GetTimestamp () * (1e9 / Stopwatch.Frequency));
 		// No deep sleep here: time since boot is the same as uptime.
 		public static long UptimeMillis () => ElapsedRealtime ();
+	}
+}
+
+namespace Android.OS
+{
+	// The extras of the battery-changed broadcast.
+	public static class BatteryManager
+	{
+		public const string ExtraLevel = "level";
+		public const string ExtraScale = "scale";
+		public const string ExtraPlugged = "plugged";
 	}
 }
