@@ -19,6 +19,7 @@ namespace Android.OS
 		public static class VERSION
 		{
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.UpsideDownCake;
+			public static string Release => "14";
 		}
 	}
 
