@@ -276,6 +276,8 @@ namespace Android.Views
 
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
 
+		public Android.Content.Res.Resources Resources => Context?.Resources;
+
 		public static class MeasureSpec
 		{
 			public static int GetSize (int measureSpec) => measureSpec & 0x3fffffff;
@@ -385,6 +387,8 @@ namespace Android.App
 
 	public partial class Activity
 	{
+		public Application Application => Application.Context as Application;
+
 		Activity resultTo;
 		int resultRequestCode = -1;
 		Result resultCode = Result.Canceled;
@@ -431,5 +435,60 @@ namespace Android.Systems
 	// Only named by a using line; nothing is called.
 	public static class Os
 	{
+	}
+}
+
+namespace Java.Lang
+{
+	public class ArrayIndexOutOfBoundsException : RuntimeException
+	{
+		public ArrayIndexOutOfBoundsException () { }
+		public ArrayIndexOutOfBoundsException (string message) : base (message) { }
+		public ArrayIndexOutOfBoundsException (int index) : base ($"Array index out of range: {index}") { }
+	}
+}
+
+namespace Android.Util
+{
+	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+
+	// The screen's metrics; this one has the baseline density (160 dpi: one pixel per dp).
+	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
+	public class DisplayMetrics : Java.Lang.Object
+	{
+		public float Density { get; set; } = 1;
+		public float ScaledDensity { get; set; } = 1;
+		public float Xdpi { get; set; } = 160;
+		public int WidthPixels { get; set; } = 1080;
+		public int HeightPixels { get; set; } = 1920;
+	}
+
+	public static class TypedValue
+	{
+		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics) => unit switch {
+			ComplexUnitType.Dip => value * metrics.Density,
+			ComplexUnitType.Sp => value * metrics.ScaledDensity,
+			ComplexUnitType.Pt => value * metrics.Xdpi / 72,
+			ComplexUnitType.In => value * metrics.Xdpi,
+			ComplexUnitType.Mm => value * metrics.Xdpi / 25.4f,
+			_ => value,
+		};
+	}
+}
+
+namespace Android.Content.Res
+{
+	public partial class Resources
+	{
+		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
+	}
+}
+
+namespace Android.Graphics
+{
+	public static partial class BitmapFactory
+	{
+		// The file's bytes as they are; no file, no bitmap.
+		public static Bitmap DecodeFile (string pathName) => System.IO.File.Exists (pathName) ? DecodeByteArray (System.IO.File.ReadAllBytes (pathName), 0, (int) new System.IO.FileInfo (pathName).Length) : null;
 	}
 }

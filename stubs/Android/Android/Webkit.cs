@@ -129,7 +129,7 @@ namespace Android.Graphics
 		public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
 	}
 
-	public static class BitmapFactory
+	public static partial class BitmapFactory
 	{
 		public static Bitmap DecodeByteArray (byte [] data, int offset, int length) => length == 0 ? null : new Bitmap (data [offset..(offset + length)]);
 	}
