@@ -271,8 +271,68 @@ namespace Android.Views
 
 		public void SetOnTouchListener (IOnTouchListener l) => touchListener = l;
 
-		// A touch goes to the listener first; what it leaves goes to the view.
-		public virtual bool DispatchTouchEvent (MotionEvent e) => (touchListener?.OnTouch (this, e) ?? false) || OnTouchEvent (e);
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e) { Handled = handled; Event = e; }
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; }
+		}
+
+		// As in the bindings, the Touch event is the view's touch listener.
+		public event EventHandler<TouchEventArgs> Touch;
+
+		// A touch goes to the listener (or the Touch handlers) first; what they leave goes to the view.
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (touchListener?.OnTouch (this, e) == true)
+				return true;
+			if (Touch != null) {
+				var args = new TouchEventArgs (true, e);
+				Touch (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return OnTouchEvent (e);
+		}
+
+		// What a screen reader is told of the view and what it may do with it; a delegate may change both.
+		public class AccessibilityDelegate : Java.Lang.Object
+		{
+			public AccessibilityDelegate () { }
+			public AccessibilityDelegate (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+			public virtual void OnInitializeAccessibilityNodeInfo (View host, Android.Views.Accessibility.AccessibilityNodeInfo info) => host.InitializeAccessibilityNodeInfo (info);
+
+			public virtual bool PerformAccessibilityAction (View host, Android.Views.Accessibility.Action action, Android.OS.Bundle args) =>
+				action == Android.Views.Accessibility.Action.Click && host.PerformClick ();
+		}
+
+		AccessibilityDelegate accessibilityDelegate;
+
+		public void SetAccessibilityDelegate (AccessibilityDelegate @delegate) => accessibilityDelegate = @delegate;
+
+		void InitializeAccessibilityNodeInfo (Android.Views.Accessibility.AccessibilityNodeInfo info)
+		{
+			info.ContentDescription = ContentDescription;
+			if (Enabled)
+				info.ActionList.Add (new Android.Views.Accessibility.AccessibilityNodeInfo.AccessibilityAction ((int) Android.Views.Accessibility.Action.Click, null));
+		}
+
+		// The node a screen reader reads for the view.
+		public Android.Views.Accessibility.AccessibilityNodeInfo CreateAccessibilityNodeInfo ()
+		{
+			var info = new Android.Views.Accessibility.AccessibilityNodeInfo ();
+			if (accessibilityDelegate != null)
+				accessibilityDelegate.OnInitializeAccessibilityNodeInfo (this, info);
+			else
+				InitializeAccessibilityNodeInfo (info);
+			return info;
+		}
+
+		public bool PerformAccessibilityAction (Android.Views.Accessibility.Action action, Android.OS.Bundle arguments) =>
+			accessibilityDelegate != null
+				? accessibilityDelegate.PerformAccessibilityAction (this, action, arguments)
+				: action == Android.Views.Accessibility.Action.Click && PerformClick ();
 
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
 
@@ -490,5 +550,24 @@ namespace Android.Graphics
 	{
 		// The file's bytes as they are; no file, no bitmap.
 		public static Bitmap DecodeFile (string pathName) => System.IO.File.Exists (pathName) ? DecodeByteArray (System.IO.File.ReadAllBytes (pathName), 0, (int) new System.IO.FileInfo (pathName).Length) : null;
+	}
+}
+
+namespace Android.Views.Accessibility
+{
+	public enum Action { Focus = 1, Click = 16, LongClick = 32 }
+
+	[Register ("android/view/accessibility/AccessibilityNodeInfo", DoNotGenerateAcw = true)]
+	public class AccessibilityNodeInfo : Java.Lang.Object
+	{
+		public string ContentDescription { get; set; }
+		public IList<AccessibilityAction> ActionList { get; } = new List<AccessibilityAction> ();
+
+		public sealed class AccessibilityAction : Java.Lang.Object
+		{
+			public AccessibilityAction (int actionId, string label) { Id = actionId; Label = label; }
+			public int Id { get; }
+			public string Label { get; }
+		}
 	}
 }
