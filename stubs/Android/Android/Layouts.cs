@@ -35,13 +35,21 @@ namespace Android.Content.Res
 		{
 			for (var c = context; c != null; c = (c as ContextWrapper)?.BaseContext)
 				yield return c.GetType ().Assembly;
+			// A context that is no app component (a plain wrapper, say): the app whose code asks (the nearest caller that ships resources), else the application's, else any app that ships them.
+			foreach (var frame in new System.Diagnostics.StackTrace ().GetFrames ()) {
+				var caller = frame.GetMethod ()?.DeclaringType?.Assembly;
+				if (caller != null && ShipsResources (caller))
+					yield return caller;
+			}
 			if (Android.App.Application.Context != null)
 				yield return Android.App.Application.Context.GetType ().Assembly;
-			// A context that is no app component (a plain wrapper, say) reaches the apps that ship their resources.
 			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ())
-				if (!assembly.IsDynamic && assembly.GetManifestResourceNames ().Any (n => n.StartsWith ("layout/", StringComparison.Ordinal) || n == "values/strings.xml"))
+				if (ShipsResources (assembly))
 					yield return assembly;
 		}
+
+		static bool ShipsResources (Assembly assembly) =>
+			!assembly.IsDynamic && assembly.GetManifestResourceNames ().Any (n => n.StartsWith ("layout/", StringComparison.Ordinal) || n == "values/strings.xml");
 
 		static Type KindType (Assembly assembly, string kind) =>
 			assembly.GetTypes ().FirstOrDefault (t => t.Name == kind && t.DeclaringType?.Name == "Resource" && t.DeclaringType.DeclaringType == null);
