@@ -3,6 +3,7 @@
 namespace Galraria.Nao.Wrapper { }
 namespace SafeZoneApp.UI.Legislation { }
 namespace SolteLio.Algorithm { }
+namespace SolteLio.Applications.Core { }
 namespace SolteLio.Applications.Map { }
 namespace SolteLio.Applications.Models { }
 namespace SolteLio.Applications.Notifications { }

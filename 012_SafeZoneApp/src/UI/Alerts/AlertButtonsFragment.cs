@@ -119,13 +119,13 @@ namespace SafeZoneApp.UI.Alerts
 
             // Subscribe takes the add and remove delegates so the handler can be detached again
             // when the binding ends.
-            UIHelper.Subscribe(x => _helpButton.Touch += x, x => _helpButton.Touch -= x,
+            UIHelper.Subscribe<View.TouchEventArgs>(x => _helpButton.Touch += x, x => _helpButton.Touch -= x,
                                (sender, args) => AlertButtonTouched(args, AlertButton.Help));
 
-            UIHelper.Subscribe(x => _firstAidButton.Touch += x, x => _firstAidButton.Touch -= x,
+            UIHelper.Subscribe<View.TouchEventArgs>(x => _firstAidButton.Touch += x, x => _firstAidButton.Touch -= x,
                                (sender, args) => AlertButtonTouched(args, AlertButton.FirstAid));
 
-            UIHelper.Subscribe(x => _emergencyButton.Touch += x, x => _emergencyButton.Touch -= x,
+            UIHelper.Subscribe<View.TouchEventArgs>(x => _emergencyButton.Touch += x, x => _emergencyButton.Touch -= x,
                                (sender, args) => AlertButtonTouched(args, AlertButton.Emergency));
 
             // Screen-reader activation goes through the same view model call as a touch, but

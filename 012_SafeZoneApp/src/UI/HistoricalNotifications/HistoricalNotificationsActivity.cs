@@ -105,7 +105,7 @@ namespace SafeZoneApp.UI.HistoricalNotifications
 			}
 			catch(ActivityNotFoundException ex)
 			{
-				Toasts.ShowError(this, ex);
+				Toasts.ShowError(this, ex, ToastLength.Short);
 			}
 
 			return true;

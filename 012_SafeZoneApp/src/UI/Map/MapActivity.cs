@@ -8,6 +8,7 @@ namespace SafeZoneApp.UI.Map
     using Android.OS;
     using AndroidX.AppCompat.Widget;
     using SolteLio;
+    using Resource = SafeZoneApp.Resource;
     using SolteLio.Applications.Services;
     using SolteLio.Geography;
     using SolteLio.Threading.Tasks;

@@ -15,6 +15,7 @@ using SolteLio;
 using SolteLio.Applications.Services;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Core.Protocol;
+using SolteLio.Linq;
 using SolteLio.UI;
 using AndroidBundle = Android.OS.Bundle;
 using AndroidView = Android.Views.View;
