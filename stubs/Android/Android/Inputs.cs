@@ -271,10 +271,72 @@ namespace Android.Views
 
 		public void SetOnTouchListener (IOnTouchListener l) => touchListener = l;
 
-		// A touch goes to the listener first; what it leaves goes to the view.
-		public virtual bool DispatchTouchEvent (MotionEvent e) => (touchListener?.OnTouch (this, e) ?? false) || OnTouchEvent (e);
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e) { Handled = handled; Event = e; }
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; }
+		}
+
+		// As in the bindings, the Touch event is the view's touch listener.
+		public event EventHandler<TouchEventArgs> Touch;
+
+		// A touch goes to the listener (or the Touch handlers) first; what they leave goes to the view.
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (touchListener?.OnTouch (this, e) == true)
+				return true;
+			if (Touch != null) {
+				var args = new TouchEventArgs (true, e);
+				Touch (this, args);
+				if (args.Handled)
+					return true;
+			}
+			return OnTouchEvent (e);
+		}
+
+		// What a screen reader is told of the view and what it may do with it; a delegate may change both.
+		public class AccessibilityDelegate : Java.Lang.Object
+		{
+			public AccessibilityDelegate () { }
+			public AccessibilityDelegate (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+			public virtual void OnInitializeAccessibilityNodeInfo (View host, Android.Views.Accessibility.AccessibilityNodeInfo info) => host.InitializeAccessibilityNodeInfo (info);
+
+			public virtual bool PerformAccessibilityAction (View host, Android.Views.Accessibility.Action action, Android.OS.Bundle args) =>
+				action == Android.Views.Accessibility.Action.Click && host.PerformClick ();
+		}
+
+		AccessibilityDelegate accessibilityDelegate;
+
+		public void SetAccessibilityDelegate (AccessibilityDelegate @delegate) => accessibilityDelegate = @delegate;
+
+		void InitializeAccessibilityNodeInfo (Android.Views.Accessibility.AccessibilityNodeInfo info)
+		{
+			info.ContentDescription = ContentDescription;
+			if (Enabled)
+				info.ActionList.Add (new Android.Views.Accessibility.AccessibilityNodeInfo.AccessibilityAction ((int) Android.Views.Accessibility.Action.Click, null));
+		}
+
+		// The node a screen reader reads for the view.
+		public Android.Views.Accessibility.AccessibilityNodeInfo CreateAccessibilityNodeInfo ()
+		{
+			var info = new Android.Views.Accessibility.AccessibilityNodeInfo ();
+			if (accessibilityDelegate != null)
+				accessibilityDelegate.OnInitializeAccessibilityNodeInfo (this, info);
+			else
+				InitializeAccessibilityNodeInfo (info);
+			return info;
+		}
+
+		public bool PerformAccessibilityAction (Android.Views.Accessibility.Action action, Android.OS.Bundle arguments) =>
+			accessibilityDelegate != null
+				? accessibilityDelegate.PerformAccessibilityAction (this, action, arguments)
+				: action == Android.Views.Accessibility.Action.Click && PerformClick ();
 
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
+
+		public Android.Content.Res.Resources Resources => Context?.Resources;
 
 		public static class MeasureSpec
 		{
@@ -385,6 +447,8 @@ namespace Android.App
 
 	public partial class Activity
 	{
+		public Application Application => Application.Context as Application;
+
 		Activity resultTo;
 		int resultRequestCode = -1;
 		Result resultCode = Result.Canceled;
@@ -431,5 +495,79 @@ namespace Android.Systems
 	// Only named by a using line; nothing is called.
 	public static class Os
 	{
+	}
+}
+
+namespace Java.Lang
+{
+	public class ArrayIndexOutOfBoundsException : RuntimeException
+	{
+		public ArrayIndexOutOfBoundsException () { }
+		public ArrayIndexOutOfBoundsException (string message) : base (message) { }
+		public ArrayIndexOutOfBoundsException (int index) : base ($"Array index out of range: {index}") { }
+	}
+}
+
+namespace Android.Util
+{
+	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+
+	// The screen's metrics; this one has the baseline density (160 dpi: one pixel per dp).
+	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
+	public class DisplayMetrics : Java.Lang.Object
+	{
+		public float Density { get; set; } = 1;
+		public float ScaledDensity { get; set; } = 1;
+		public float Xdpi { get; set; } = 160;
+		public int WidthPixels { get; set; } = 1080;
+		public int HeightPixels { get; set; } = 1920;
+	}
+
+	public static class TypedValue
+	{
+		public static float ApplyDimension (ComplexUnitType unit, float value, DisplayMetrics metrics) => unit switch {
+			ComplexUnitType.Dip => value * metrics.Density,
+			ComplexUnitType.Sp => value * metrics.ScaledDensity,
+			ComplexUnitType.Pt => value * metrics.Xdpi / 72,
+			ComplexUnitType.In => value * metrics.Xdpi,
+			ComplexUnitType.Mm => value * metrics.Xdpi / 25.4f,
+			_ => value,
+		};
+	}
+}
+
+namespace Android.Content.Res
+{
+	public partial class Resources
+	{
+		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
+	}
+}
+
+namespace Android.Graphics
+{
+	public static partial class BitmapFactory
+	{
+		// The file's bytes as they are; no file, no bitmap.
+		public static Bitmap DecodeFile (string pathName) => System.IO.File.Exists (pathName) ? DecodeByteArray (System.IO.File.ReadAllBytes (pathName), 0, (int) new System.IO.FileInfo (pathName).Length) : null;
+	}
+}
+
+namespace Android.Views.Accessibility
+{
+	public enum Action { Focus = 1, Click = 16, LongClick = 32 }
+
+	[Register ("android/view/accessibility/AccessibilityNodeInfo", DoNotGenerateAcw = true)]
+	public class AccessibilityNodeInfo : Java.Lang.Object
+	{
+		public string ContentDescription { get; set; }
+		public IList<AccessibilityAction> ActionList { get; } = new List<AccessibilityAction> ();
+
+		public sealed class AccessibilityAction : Java.Lang.Object
+		{
+			public AccessibilityAction (int actionId, string label) { Id = actionId; Label = label; }
+			public int Id { get; }
+			public string Label { get; }
+		}
 	}
 }
