@@ -26,6 +26,7 @@ namespace Android.Content
 		public const string PowerService = "power";
 		public const string TelecomService = "telecom";
 		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
 		public const string WifiService = "wifi";
 
 		static readonly Dictionary<string, Java.Lang.Object> systemServices = new Dictionary<string, Java.Lang.Object> ();
@@ -58,6 +59,7 @@ namespace Android.Content
 			case PowerService: return new PowerManager ();
 			case TelecomService: return new Android.Telecom.TelecomManager ();
 			case TelephonyService: return new Android.Telephony.TelephonyManager ();
+			case VibratorService: return new Vibrator ();
 			case WifiService: return new Android.Net.Wifi.WifiManager ();
 			case "jobscheduler": return new Android.App.Job.JobScheduler ();
 			default: return null;
@@ -122,6 +124,7 @@ namespace Android.Content
 
 		Android.Content.Res.Resources resources;
 
+		public virtual Android.Content.Res.AssetManager Assets { get; } = new Android.Content.Res.AssetManager ();
 		public virtual Android.Content.Res.Resources Resources => resources ??= new Android.Content.Res.Resources (this);
 
 		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
