@@ -28,6 +28,7 @@ using Android.App;
 
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using SolteLio;
+using NotNullAttribute = SolteLio.NotNullAttribute;
 
 namespace SafeZoneApp.UI.PhotoTaking
 {
