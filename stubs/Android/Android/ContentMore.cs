@@ -12,11 +12,13 @@ namespace Android.Content
 	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
-	public enum ActivityFlags { NewDocument = 0x00080000, ClearTop = 0x04000000, NewTask = 0x10000000 }
+	public enum ActivityFlags { NewDocument = 0x00080000, SingleTop = 0x20000000, ClearTop = 0x04000000, NewTask = 0x10000000 }
 
 	public abstract partial class Context
 	{
+		public const string AudioService = "audio";
 		public const string BluetoothService = "bluetooth";
+		public const string CameraService = "camera";
 		public const string ConnectivityService = "connectivity";
 		public const string InputMethodService = "input_method";
 		public const string LocationService = "location";
@@ -24,6 +26,7 @@ namespace Android.Content
 		public const string PowerService = "power";
 		public const string TelecomService = "telecom";
 		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
 		public const string WifiService = "wifi";
 
 		static readonly Dictionary<string, Java.Lang.Object> systemServices = new Dictionary<string, Java.Lang.Object> ();
@@ -46,7 +49,9 @@ namespace Android.Content
 		static Java.Lang.Object CreateSystemService (string name)
 		{
 			switch (name) {
+			case AudioService: return new Android.Media.AudioManager ();
 			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
+			case CameraService: return new Android.Hardware.Camera2.CameraManager ();
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();
 			case LocationService: return new Android.Locations.LocationManager ();
@@ -54,6 +59,7 @@ namespace Android.Content
 			case PowerService: return new PowerManager ();
 			case TelecomService: return new Android.Telecom.TelecomManager ();
 			case TelephonyService: return new Android.Telephony.TelephonyManager ();
+			case VibratorService: return new Vibrator ();
 			case WifiService: return new Android.Net.Wifi.WifiManager ();
 			case "jobscheduler": return new Android.App.Job.JobScheduler ();
 			default: return null;
@@ -118,6 +124,7 @@ namespace Android.Content
 
 		Android.Content.Res.Resources resources;
 
+		public virtual Android.Content.Res.AssetManager Assets { get; } = new Android.Content.Res.AssetManager ();
 		public virtual Android.Content.Res.Resources Resources => resources ??= new Android.Content.Res.Resources (this);
 
 		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
@@ -131,6 +138,7 @@ namespace Android.Content
 
 	public partial class Intent
 	{
+		public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
 		public const string ActionCall = "android.intent.action.CALL";
 		public const string ActionDial = "android.intent.action.DIAL";
 		public const string ActionLocaleChanged = "android.intent.action.LOCALE_CHANGED";
@@ -286,7 +294,7 @@ namespace Android.Content.Res
 	}
 
 	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
-	public class Resources : Java.Lang.Object
+	public partial class Resources : Java.Lang.Object
 	{
 		readonly Context context;
 
@@ -319,6 +327,11 @@ namespace Android.Content.PM
 	{
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
 		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
+
+		public const string FeatureCameraFlash = "android.hardware.camera.flash";
+
+		// The device here has no camera, flash or other optional hardware.
+		public bool HasSystemFeature (string featureName) => false;
 
 		// Only this app is installed: its version is the version of the application's assembly.
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)

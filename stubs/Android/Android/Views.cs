@@ -12,7 +12,7 @@ namespace Android.Views
 	public enum WindowFeatures { NoTitle = 1 }
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		public View (Context context) { Context = context; }
 		public View (Context context, IAttributeSet attrs) : this (context) { }
@@ -67,7 +67,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract class ViewGroup : View
+	public abstract partial class ViewGroup : View
 	{
 		readonly List<View> children = new List<View> ();
 
@@ -116,7 +116,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
-	public class RelativeLayout : ViewGroup
+	public partial class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -145,7 +145,7 @@ namespace Android.Widget
 		public virtual string Text {
 			get => text;
 			set {
-				text = value ?? "";
+				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
 			}
 		}
@@ -161,7 +161,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/AdapterView", DoNotGenerateAcw = true)]
-	public abstract class AdapterView : ViewGroup
+	public abstract partial class AdapterView : ViewGroup
 	{
 		protected AdapterView (Context context) : base (context) { }
 		protected AdapterView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -188,7 +188,7 @@ namespace Android.Views
 namespace Android.Views.Animations
 {
 	[Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
-	public abstract class Animation : Java.Lang.Object
+	public abstract partial class Animation : Java.Lang.Object
 	{
 	}
 }

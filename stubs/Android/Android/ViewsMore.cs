@@ -1,4 +1,4 @@
-// Stand-in for more of android.view, android.widget, android.graphics.drawable and android.R as the library calls them: an edit text with a caret, adapters, menu items, drawables read from files.
+// Stand-in for more of android.view, android.widget, android.graphics.drawable, android.animation and android.R as the library calls them: an edit text with a caret, adapters, menu items, drawables read from files.
 using System;
 using System.IO;
 using Android.Content;
@@ -8,7 +8,7 @@ using Android.Util;
 namespace Android.Widget
 {
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : TextView
+	public partial class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -43,6 +43,7 @@ namespace Android.Widget
 
 		public void SetText (string text, BufferType type) => Text = text;
 		public void SetText (int resid) => Text = Context.GetString (resid);
+		public void SetText (int resid, BufferType type) => SetText (resid);
 
 		// The keyboard's action key (Done, Go…) on this field raises EditorAction.
 		public class EditorActionEventArgs : EventArgs
@@ -150,7 +151,7 @@ namespace Android.Graphics.Drawables
 
 namespace Android
 {
-	public static class Resource
+	public static partial class Resource
 	{
 		public static class Id
 		{
@@ -184,5 +185,13 @@ namespace Android.Views.InputMethods
 	public class InputMethodManager : Java.Lang.Object
 	{
 		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) => false;
+	}
+}
+
+namespace Android.Animation
+{
+	// Only named by a using line; nothing is called.
+	public abstract class Animator : Java.Lang.Object
+	{
 	}
 }
