@@ -16,6 +16,7 @@ namespace Android.Content
 
 	public abstract partial class Context
 	{
+		public const string AccessibilityService = "accessibility";
 		public const string AudioService = "audio";
 		public const string BluetoothService = "bluetooth";
 		public const string CameraService = "camera";
@@ -49,6 +50,7 @@ namespace Android.Content
 		static Java.Lang.Object CreateSystemService (string name)
 		{
 			switch (name) {
+			case AccessibilityService: return new Android.Views.Accessibility.AccessibilityManager ();
 			case AudioService: return new Android.Media.AudioManager ();
 			case BluetoothService: return new Android.Bluetooth.BluetoothManager ();
 			case CameraService: return new Android.Hardware.Camera2.CameraManager ();

@@ -291,3 +291,33 @@ namespace Android.Hardware.Camera2
 		public void SetTorchMode (string cameraId, bool enabled) => throw new Java.Lang.RuntimeException ($"No camera {cameraId}.");
 	}
 }
+
+namespace Android.Views.Accessibility
+{
+	// No screen reader runs here unless a run turns touch exploration on; the change is announced to listeners.
+	[Register ("android/view/accessibility/AccessibilityManager", DoNotGenerateAcw = true)]
+	public sealed class AccessibilityManager : Java.Lang.Object
+	{
+		bool touchExploration;
+
+		public class TouchExplorationStateChangeEventArgs : EventArgs
+		{
+			public TouchExplorationStateChangeEventArgs (bool enabled) { Enabled = enabled; }
+			public bool Enabled { get; }
+		}
+
+		public event EventHandler<TouchExplorationStateChangeEventArgs> TouchExplorationStateChange;
+
+		public bool IsEnabled => touchExploration;
+
+		public bool IsTouchExplorationEnabled {
+			get => touchExploration;
+			set {
+				if (touchExploration == value)
+					return;
+				touchExploration = value;
+				TouchExplorationStateChange?.Invoke (this, new TouchExplorationStateChangeEventArgs (value));
+			}
+		}
+	}
+}
