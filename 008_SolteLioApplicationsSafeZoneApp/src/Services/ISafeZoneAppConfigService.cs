@@ -13,7 +13,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
     /// Changes are announced through <see cref="IObservablePropertyChanged.PropertyChanged"/>.
     /// </summary>
     [CancelAsync]
-    public interface ISafeZoneAppConfigService : IService, IObservablePropertyChanged
+    public interface ISafeZoneAppConfigService : IService, IObservablePropertyChanged, ICheckInConfigService, ILocationConfigService, IPushConfigService
     {
         string CheckInUserNote { get; set; }
 
