@@ -82,6 +82,8 @@ namespace Android.OS
 				var thread = new System.Threading.Thread (() => {
 					Prepare ();
 					looper = current;
+					// As on Android, the main thread's synchronization context posts to its looper.
+					SynchronizationContext.SetSynchronizationContext (new LooperSynchronizationContext (looper));
 					ready.Set ();
 					Loop ();
 				}) { IsBackground = true, Name = "main" };
@@ -90,6 +92,29 @@ namespace Android.OS
 			}
 			return looper;
 		}
+	}
+
+	sealed class LooperSynchronizationContext : SynchronizationContext
+	{
+		readonly Looper looper;
+
+		public LooperSynchronizationContext (Looper looper) { this.looper = looper; }
+
+		public override void Post (SendOrPostCallback d, object state) => looper.Enqueue (() => d (state), 0);
+
+		public override void Send (SendOrPostCallback d, object state)
+		{
+			if (Looper.MyLooper () == looper) {
+				d (state);
+				return;
+			}
+			using (var done = new ManualResetEventSlim ()) {
+				looper.Enqueue (() => { try { d (state); } finally { done.Set (); } }, 0);
+				done.Wait ();
+			}
+		}
+
+		public override SynchronizationContext CreateCopy () => this;
 	}
 
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
