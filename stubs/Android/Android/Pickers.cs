@@ -103,6 +103,8 @@ namespace Android.Widget
 
 		public BaseAdapter Adapter { get; set; }
 
+		// The adapter's item at that position; null without an adapter or outside its rows.
+		public Java.Lang.Object GetItemAtPosition (int position) => Adapter == null || position < 0 || position >= Adapter.Count ? null : Adapter.GetItem (position);
 	}
 
 	public abstract partial class AdapterView
