@@ -63,7 +63,7 @@ namespace SafeZoneApp.UI.Tips
                 var latlongPage = new SolteLio.Applications.SafeZoneApp.Screens.Tips.TipLocationSelectorPage(composerPage.ViewModel.Location?.Latitude ?? 0, composerPage.ViewModel.Location?.Longitude ?? 0, composerPage.ViewModel.HasLocationPermission, (lat, lng) =>
                 {
                     // The pick is timestamped now and the address is looked up again from it.
-                    composerPage.ViewModel.Location = new SolteLio.Geography.GeoLocation(lat, lng, Time.Now);
+                    composerPage.ViewModel.Location = new SolteLio.Geography.GeoLocation(lat, lng, Time.Now, null, null, null, null, null, null, null, null, null);
                     composerPage.ViewModel.UpdateAddressFromCurrentLocation();
                 }, () => {
                     composerPage.Navigation.PopModalAsync();
