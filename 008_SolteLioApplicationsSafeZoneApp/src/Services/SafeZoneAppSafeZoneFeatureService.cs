@@ -21,7 +21,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
 {
     [CancelAsync(AttributeTargetMembers = "regex:^.+Async$", AttributeTargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
     public class SafeZoneAppSafeZoneFeatureService
-        : Service, ISafeZoneAppSafeZoneFeatureService
+        : Service, ISafeZoneAppSafeZoneFeatureService, IIncapacityDetectionFeaturesService
     {
         private readonly SafeZoneAppSafeZoneFeatureServiceSettings _settings;
 
