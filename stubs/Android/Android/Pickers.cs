@@ -123,6 +123,7 @@ namespace Android.Widget
 		{
 			if (ItemClick == null)
 				return false;
+			lastClickedView = view; lastClickedPosition = position; lastClickedId = id;
 			ItemClick (this, new ItemClickEventArgs (this, view, position, id));
 			return true;
 		}
@@ -135,7 +136,7 @@ namespace Android.Views
 
 	public enum KeyEventActions { Down = 0, Up = 1 }
 
-	public interface IMenu : IJavaObject
+	public partial interface IMenu : IJavaObject
 	{
 	}
 

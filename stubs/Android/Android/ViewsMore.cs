@@ -118,7 +118,7 @@ namespace Android.Widget
 
 namespace Android.Views
 {
-	public interface IMenuItem : IJavaObject
+	public partial interface IMenuItem : IJavaObject
 	{
 		int ItemId { get; }
 	}
