@@ -26,6 +26,8 @@ namespace Android.App
 
 		public Intent Intent { get; set; }
 		public bool IsFinishing { get; private set; }
+		// False when another activity started this one; an activity started from elsewhere roots its own task.
+		public bool IsTaskRoot { get; private set; } = true;
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
@@ -50,6 +52,7 @@ namespace Android.App
 				return;
 			var activity = (Activity) System.Activator.CreateInstance (intent.Component);
 			activity.Intent = intent;
+			activity.IsTaskRoot = !(from is Activity);
 			activity.ForResult (resultTo, requestCode);
 			activity.OnCreate (null);
 			activity.OnStart ();
