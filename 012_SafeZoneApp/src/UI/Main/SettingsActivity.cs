@@ -160,16 +160,16 @@ namespace SafeZoneApp.UI.Main
 				switch (args.CheckedId)
 				{
 					case Resource.Id.activity_settings_location_profile_high_accuracy:
-						ViewModel.OnLocationProfileChanged(LocationProfile.HighAccuracy);
+						ViewModel.OnLocationProfileChanged(LocationProfile.High);
 						break;
 					case Resource.Id.activity_settings_location_profile_battery_saving:
-						ViewModel.OnLocationProfileChanged(LocationProfile.BatterySaving);
+						ViewModel.OnLocationProfileChanged(LocationProfile.Low);
 						break;
 					case Resource.Id.activity_settings_location_profile_moving_least:
-						ViewModel.OnLocationProfileChanged(LocationProfile.MovingLeast);
+						ViewModel.OnLocationProfileChanged(LocationProfile.Realtime);
 						break;
 					case Resource.Id.activity_settings_location_profile_adaptive:
-						ViewModel.OnLocationProfileChanged(LocationProfile.Adaptive);
+						ViewModel.OnLocationProfileChanged(LocationProfile.Default);
 						break;
 				}
 			};
@@ -203,16 +203,16 @@ namespace SafeZoneApp.UI.Main
 		/// </summary>
 		private void SetLocationProfileRadioButton(LocationProfile profile) {
 			switch (profile) {
-				case LocationProfile.HighAccuracy:
+				case LocationProfile.High:
 					_locationProfileOptions.Check(Resource.Id.activity_settings_location_profile_high_accuracy);
 					break;
-				case LocationProfile.BatterySaving:
+				case LocationProfile.Low:
 					_locationProfileOptions.Check(Resource.Id.activity_settings_location_profile_battery_saving);
 					break;
-				case LocationProfile.MovingLeast:
+				case LocationProfile.Realtime:
 					_locationProfileOptions.Check(Resource.Id.activity_settings_location_profile_moving_least);
 					break;
-				case LocationProfile.Adaptive:
+				case LocationProfile.Default:
 					_locationProfileOptions.Check(Resource.Id.activity_settings_location_profile_adaptive);
 					break;
 			}

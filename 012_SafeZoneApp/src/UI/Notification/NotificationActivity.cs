@@ -145,7 +145,7 @@ namespace SafeZoneApp.UI.Notification
                     var state = AlertService.State;
                     // The respond-to-chat dialog appears only while an alert is in progress or
                     // needs a response; otherwise a chat message is shown as a plain alert.
-                    if (state == AlertServiceState.AlertInProgress || state == AlertServiceState.ResponseNeeded)
+                    if (state == AlertServiceState.Active || state == AlertServiceState.Activating)
                     {
                         ShowChatAlertDialog(message, title).Show();
                     }
