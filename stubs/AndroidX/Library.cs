@@ -160,6 +160,8 @@ namespace AndroidX.AppCompat.App
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (context.GetString (textId), handler);
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeHandler = handler; dialog.SetButton ((int) DialogButtonType.Negative, text, handler); return this; }
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton ((int) DialogButtonType.Neutral, text, handler); return this; }
+			public Builder SetItems (string [] items, EventHandler<DialogClickEventArgs> handler) { dialog.Items = items; dialog.ItemHandler = handler; return this; }
+			public Builder SetOnCancelListener (IDialogInterfaceOnCancelListener listener) { dialog.SetOnCancelListener (listener); return this; }
 			public AlertDialog Create () => dialog;
 			public AlertDialog Show () { dialog.Show (); return dialog; }
 		}
@@ -254,5 +256,14 @@ namespace AndroidX.RecyclerView.Widget
 	// Only named by a using line; nothing is called.
 	public class RecyclerView
 	{
+	}
+}
+
+namespace AndroidX.Core.Content
+{
+	public class FileProvider : Java.Lang.Object
+	{
+		public static Android.Net.Uri GetUriForFile (Android.Content.Context context, string authority, Java.IO.File file)
+			=> Android.Net.Uri.Parse ("content://" + authority + "/" + System.Uri.EscapeDataString (file.AbsolutePath));
 	}
 }

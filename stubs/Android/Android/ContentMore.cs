@@ -12,7 +12,7 @@ namespace Android.Content
 	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
-	public enum ActivityFlags { NewDocument = 0x00080000, SingleTop = 0x20000000, ClearTop = 0x04000000, NewTask = 0x10000000 }
+	public enum ActivityFlags { NewDocument = 0x00080000, SingleTop = 0x20000000, ClearTop = 0x04000000, NewTask = 0x10000000, GrantReadUriPermission = 1, GrantWriteUriPermission = 2 }
 
 	public abstract partial class Context
 	{
@@ -220,7 +220,7 @@ namespace Android.Content
 		{
 			lock (open) {
 				if (!open.TryGetValue (name, out var preferences)) {
-					var folder = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), Application.Context?.PackageName ?? "app", "shared_prefs");
+					var folder = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), Application.Context?.PackageName ?? "app", "shared_prefs");
 					open [name] = preferences = new SharedPreferences (Path.Combine (folder, name + ".json"));
 				}
 				return preferences;
@@ -275,6 +275,9 @@ namespace Android.Database
 	public interface ICursor : IJavaObject
 	{
 		bool IsAfterLast { get; }
+		int Count { get; }
+		int ColumnCount { get; }
+		bool IsNull (int columnIndex);
 		bool MoveToFirst ();
 		bool MoveToNext ();
 		int GetColumnIndex (string columnName);
@@ -321,6 +324,7 @@ namespace Android.Content.PM
 	[Register ("android/content/pm/ResolveInfo", DoNotGenerateAcw = true)]
 	public class ResolveInfo : Java.Lang.Object
 	{
+		public ActivityInfo ActivityInfo { get; set; }
 	}
 
 	// No other app is installed: no activity answers an intent.
@@ -331,6 +335,7 @@ namespace Android.Content.PM
 		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
 
 		public const string FeatureCameraFlash = "android.hardware.camera.flash";
+		public const string FeatureCamera = "android.hardware.camera";
 
 		// The device here has no camera, flash or other optional hardware.
 		public bool HasSystemFeature (string featureName) => false;

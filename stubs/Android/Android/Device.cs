@@ -82,6 +82,9 @@ namespace Android.Provider
 
 	public static class MediaStore
 	{
+		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
+		public const string ExtraOutput = "output";
+
 		public static class MediaColumns
 		{
 			public const string Data = "_data";
@@ -93,10 +96,13 @@ namespace Android.Provider
 			{
 				public const string Id = "_id";
 				public const string Data = "_data";
+				public const string Orientation = "orientation";
 			}
 
 			public static class Media
 			{
+				// No image store: a picture stands only where a file backs the URI.
+				public static Android.Graphics.Bitmap GetBitmap (Android.Content.ContentResolver cr, Android.Net.Uri url) => url?.Path is string path ? Android.Graphics.BitmapFactory.DecodeFile (path) : null;
 				public static Android.Net.Uri ExternalContentUri { get; } = Android.Net.Uri.Parse ("content://media/external/images/media");
 			}
 		}

@@ -87,9 +87,14 @@ namespace Android.App
 
 		public event EventHandler CancelEvent;
 
+		IDialogInterfaceOnCancelListener cancelListener;
+
+		public void SetOnCancelListener (IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
+
 		public void Cancel ()
 		{
 			CancelEvent?.Invoke (this, EventArgs.Empty);
+			cancelListener?.OnCancel (this);
 			Dismiss ();
 		}
 
@@ -123,6 +128,9 @@ namespace Android.App
 		public string Message { get; set; }
 		public EventHandler<DialogClickEventArgs> PositiveHandler { get; set; }
 		public EventHandler<DialogClickEventArgs> NegativeHandler { get; set; }
+		// A list dialog's items and the handler a tap on one calls with its index.
+		public string [] Items { get; set; }
+		public EventHandler<DialogClickEventArgs> ItemHandler { get; set; }
 
 		// The dialog's window: the custom view above its buttons.
 		global::Android.Widget.LinearLayout window;

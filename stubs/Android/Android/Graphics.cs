@@ -31,6 +31,12 @@ namespace Android.Graphics
 	{
 		public Matrix () { }
 		public Matrix (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		// Only the rotation is kept (it decides a bitmap's width and height); mirroring does not change the size.
+		public float Degrees { get; private set; }
+		public void SetRotate (float degrees) => Degrees = degrees;
+		public void SetScale (float sx, float sy) => Degrees = 0;
+		public bool PostScale (float sx, float sy) => true;
 	}
 
 	// An ARGB colour packed in one int, as Android.Graphics.Color is.

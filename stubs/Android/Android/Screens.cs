@@ -89,6 +89,8 @@ namespace Android.Views
 		[Register ("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]
 		public class LayoutParams : Java.Lang.Object
 		{
+			public const int MatchParent = -1;
+			public const int WrapContent = -2;
 		}
 
 		// The params a child gets when added without any: a layout's own kind.

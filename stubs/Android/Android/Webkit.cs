@@ -135,6 +135,17 @@ namespace Android.Graphics
 		readonly byte [] data;
 
 		internal Bitmap (byte [] data) { this.data = data; }
+		internal Bitmap (byte [] data, int width, int height) { this.data = data; Width = width; Height = height; }
+
+		// No decoder: the size is the one it was made with; scaling and rotating change only the size.
+		public int Width { get; }
+		public int Height { get; }
+		public void Recycle () { }
+
+		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap (src.data, dstWidth, dstHeight);
+
+		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+			=> m != null && m.Degrees % 180 != 0 ? new Bitmap (source.data, height, width) : new Bitmap (source.data, width, height);
 
 		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream)
 		{
