@@ -43,6 +43,12 @@ namespace SolteLio.Net
             return value == null ? null : Parse(value.Value);
         }
 
+        public static explicit operator DomainName(string value) => value == null ? null : Parse(value);
+
+        public static bool operator ==(DomainName left, DomainName right) => left is null ? right is null : left.Equals(right);
+
+        public static bool operator !=(DomainName left, DomainName right) => !(left == right);
+
         public static DomainName Parse([NotNull] string value)
         {
             if (value == null)

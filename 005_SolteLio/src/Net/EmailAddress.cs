@@ -33,6 +33,11 @@ namespace SolteLio.Net
         public DomainName DomainName { get; }
 
         /// <summary>
+        /// The local part as it is read and shown (this type keeps it in its Unicode form).
+        /// </summary>
+        public string UnicodeLocalPart => LocalPart;
+
+        /// <summary>
         /// The address with its domain in ASCII ("xn--") form.
         /// </summary>
         public string Ascii => LocalPart + "@" + DomainName.Ascii;
@@ -47,7 +52,7 @@ namespace SolteLio.Net
             return value == null ? null : Parse(value.Value);
         }
 
-        public static explicit operator string(EmailAddress value) => value?.ToString();
+        public static implicit operator string(EmailAddress value) => value?.ToString();
 
         public static explicit operator EmailAddress(string value) => value == null ? null : Parse(value);
 

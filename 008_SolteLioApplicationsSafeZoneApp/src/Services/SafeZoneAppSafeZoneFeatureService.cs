@@ -21,7 +21,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services
 {
     [CancelAsync(AttributeTargetMembers = "regex:^.+Async$", AttributeTargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
     public class SafeZoneAppSafeZoneFeatureService
-        : Service, ISafeZoneAppSafeZoneFeatureService, IIncapacityDetectionFeaturesService
+        : Service, ISafeZoneAppSafeZoneFeatureService, IIncapacityDetectionFeaturesService, ILowBatteryDetectionFeatureService
     {
         private readonly SafeZoneAppSafeZoneFeatureServiceSettings _settings;
 

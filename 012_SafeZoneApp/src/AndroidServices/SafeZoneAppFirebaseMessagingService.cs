@@ -199,7 +199,7 @@ namespace SafeZoneApp.AndroidServices
             {
                 var remoteMessage = p0;
 
-                this.Trace().Verbose("FCM message received!");
+                this.Tracer().Verbose("FCM message received!");
                 // Services are resolved first because FCM can start this service while the app
                 // process is otherwise cold.
                 AndroidSafeZoneAppApplication.Current.ResolveServices();
@@ -218,13 +218,13 @@ namespace SafeZoneApp.AndroidServices
                 {
                     // Prefixing the server id keeps equal message ids from different servers
                     // apart.
-                    string fullId = serverId == null ? pushMessageId : serverId.ToFull(pushMessageId);
+                    string fullId = serverId == null ? (string)pushMessageId : serverId.ToFull((string)pushMessageId);
 
                     // Only the most recent id is stored, so only an immediate repeat is dropped; a
                     // repeat after a different message is processed again.
                     if (AndroidSettingsProvider.DefaultSharedPreferences.TryGetValue(LastFcmMessageIdSettingName, out string lastId) && fullId == lastId)
                     {
-                        this.Trace().Verbose("This FCM message has been received before, ignoring.");
+                        this.Tracer().Verbose("This FCM message has been received before, ignoring.");
                         return;
                     }
 
@@ -313,7 +313,7 @@ namespace SafeZoneApp.AndroidServices
                         // action; messages that carry only a task or a stanza show nothing.
                         if (alert != null || url != null || action != null)
                         {
-                            this.Trace().Verbose($"Received notification with alert: {alert}, url:{url}, action:{action}.");
+                            this.Tracer().Verbose($"Received notification with alert: {alert}, url:{url}, action:{action}.");
 
                             if (title == null)
                             {
@@ -332,7 +332,7 @@ namespace SafeZoneApp.AndroidServices
                         // now process the individual tasks ...
                         if (task != null)
                         {
-                            this.Trace().Verbose($"Received notification with task: {task}.");
+                            this.Tracer().Verbose($"Received notification with task: {task}.");
 
                             // Unknown task names are ignored.
                             switch (task)
@@ -354,7 +354,7 @@ namespace SafeZoneApp.AndroidServices
                         // finally forward on any stanza content ...
                         if (stanza != null)
                         {
-                            this.Trace().Verbose($"Received notification with stanza: {stanza}.");
+                            this.Tracer().Verbose($"Received notification with stanza: {stanza}.");
                             PushStanzaService.OnStanza(XStanza.Parse(stanza));
                         }
 
@@ -363,7 +363,7 @@ namespace SafeZoneApp.AndroidServices
             }
             catch (Exception e)
             {
-                this.Trace().With(e).Critical("Failed to process notification.");
+                this.Tracer().With(e).Critical("Failed to process notification.");
             }
         }
 
@@ -380,7 +380,7 @@ namespace SafeZoneApp.AndroidServices
             }
             catch (Exception e)
             {
-                this.Trace().With(e).Error("Failed to set firebase token.");
+                this.Tracer().With(e).Error("Failed to set firebase token.");
             }
         }
 
@@ -453,9 +453,9 @@ namespace SafeZoneApp.AndroidServices
                 }
 
                 var audioState = AlertService.State;
-                // The chat button is added only when the alert service reports Available or
-                // Unavailable.
-                if (isChatMessage && (audioState == AlertServiceState.Available || audioState == AlertServiceState.Unavailable))
+                // The chat button is added only when the alert service is Active or Inactive (not
+                // while an alert is being raised or cancelled), as on the push notification screen.
+                if (isChatMessage && (audioState == AlertServiceState.Active || audioState == AlertServiceState.Inactive))
                 {
                     AddOpenChatActionButton(builder, notificationId);
                 }

@@ -1,4 +1,4 @@
-// Stand-in for java.lang's String, Integer, Long, Double, Boolean, Class, Enum and ICharSequence: managed values carried as Java peers.
+// Stand-in for java.lang's String, StringBuilder, Character, Integer, Long, Double, Boolean, Class, Enum and ICharSequence: managed values carried as Java peers.
 using System;
 using Android.Runtime;
 
@@ -19,6 +19,21 @@ namespace Java.Lang
 		public override string ToString () => value;
 		public override bool Equals (object obj) => obj is String s && s.value == value;
 		public override int GetHashCode () => value.GetHashCode ();
+	}
+
+	public sealed class StringBuilder : Object, ICharSequence
+	{
+		readonly System.Text.StringBuilder value = new System.Text.StringBuilder ();
+		public StringBuilder Append (char c) { value.Append (c); return this; }
+		public int Length () => value.Length;
+		public char CharAt (int index) => value [index];
+		public ICharSequence SubSequenceFormatted (int start, int end) => new String (value.ToString (start, end - start));
+		public override string ToString () => value.ToString ();
+	}
+
+	public static class Character
+	{
+		public static bool IsDigit (char c) => char.IsDigit (c);
 	}
 
 	public sealed class Integer : Object

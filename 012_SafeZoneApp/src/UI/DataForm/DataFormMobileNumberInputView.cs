@@ -31,6 +31,9 @@ namespace SafeZoneApp.UI.DataForm
         private      bool                                  _hasHadFocus;
         private      PhoneNumber                           _mobileNumber;
 
+        public DataFormMobileNumberInputView(Context context) : base(context) { }
+        public DataFormMobileNumberInputView(Context context, IAttributeSet attributes) : base(context, attributes) { }
+
         public TextView Label =>
             this.FindViewById<TextView>(Resource.Id.data_form_input_mobile_number_label);
 

@@ -78,7 +78,7 @@ namespace SafeZoneApp.UI.Main
             Intent intent = new Intent(context, typeof(SafeZoneAppMainActivity));
             // A unique action per call makes each intent distinct from earlier ones, so they do
             // not compare as equal.
-            intent.SetAction(string.Format(CultureInfo.InvariantCulture, "main-{0}", Environment.TickCount));
+            intent.SetAction(string.Format(CultureInfo.InvariantCulture, "main-{0}", System.Environment.TickCount));
             // ClearTop with SingleTop reuses an existing instance of this screen and removes
             // activities above it; NewTask lets a non-activity context start it.
             intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop | ActivityFlags.NewTask);

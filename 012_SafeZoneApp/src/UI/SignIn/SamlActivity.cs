@@ -7,6 +7,7 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using SolteLio.Applications.Forms.WebView;
 using SolteLio.Applications.SafeZoneApp.Screens.Saml;
+using SolteLio.Diagnostics;
 using SolteLio.UI;
 using Java.Lang;
 using SafeZoneApp.UI.SignUp;

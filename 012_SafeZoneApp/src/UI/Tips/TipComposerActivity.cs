@@ -49,7 +49,7 @@ namespace SafeZoneApp.UI.Tips
             Title = category.DisplayNameOrId;
 
             // Request code 2 is the one OnActivityResult checks for the chosen photo.
-            ViewModel.RequestPhotoPicker = _ => StartActivityForResult(RequestPhotoActivity.NewIntent(this, includeDeleteOption: false), 2);
+            ViewModel.RequestPhotoPicker = _ => StartActivityForResult(RequestPhotoActivity.NewIntent(this, cropImage: false), 2);
             ViewModel.CloseTipsScreens = () =>
             {
                 // Ok tells the category list to close as well.
