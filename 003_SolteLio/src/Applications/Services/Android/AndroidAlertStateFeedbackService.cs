@@ -1,8 +1,6 @@
 using System;
 using Android.App;
-using AndroidX.Core.App;
 using SolteLio.Diagnostics;
-using SolteLio.Drawing;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services.Android
@@ -39,24 +37,8 @@ namespace SolteLio.Applications.Services.Android
 		{
 			try
 			{
-				var context = Application.Context;
-				var (notificationManager, isBlocked) = AndroidNotifications.GetNotificationManager(
-					context, ChannelId, ChannelName, NotificationImportance.High);
-				if (isBlocked)
-				{
-					return;
-				}
-
-				var title = _settings.I18nService.AlertFeedbackTitle;
-				var builder = new NotificationCompat.Builder(context, ChannelId)
-					.SetSmallIcon(_settings.ImageService.AlertFeedbackNotifyIcon.GetResourceId())
-					.SetAutoCancel(true)
-					.SetContentTitle(title)
-					.SetTicker(title)
-					.SetContentText(text)
-					.SetStyle(new NotificationCompat.BigTextStyle().BigText(text))
-					.SetContentIntent(AndroidNotifications.CreateOpenApplicationIntent(_settings.ActivityType));
-				notificationManager.Notify(NotificationId, builder.Build());
+				AndroidNotifications.Notify(ChannelId, ChannelName, NotificationImportance.High, NotificationId,
+					_settings.ImageService.AlertFeedbackNotifyIcon, _settings.I18nService.AlertFeedbackTitle, text, _settings.ActivityType);
 			}
 			catch (Exception ex)
 			{

@@ -1,9 +1,7 @@
 using System;
 using Android.App;
 using Android.Content;
-using AndroidX.Core.App;
 using SolteLio.Diagnostics;
-using SolteLio.Drawing;
 using SolteLio.UI;
 
 namespace SolteLio.Applications.Services.Android
@@ -108,23 +106,8 @@ namespace SolteLio.Applications.Services.Android
 		{
 			try
 			{
-				var context = Application.Context;
-				var (notificationManager, isBlocked) = AndroidNotifications.GetNotificationManager(
-					context, ChannelId, ChannelName, NotificationImportance.High);
-				if (isBlocked)
-				{
-					return;
-				}
-
-				var builder = new NotificationCompat.Builder(context, ChannelId)
-					.SetSmallIcon(_settings.ImageService.CheckInNotifyIcon.GetResourceId())
-					.SetAutoCancel(true)
-					.SetContentTitle(title)
-					.SetTicker(title)
-					.SetContentText(text)
-					.SetStyle(new NotificationCompat.BigTextStyle().BigText(text))
-					.SetContentIntent(AndroidNotifications.CreateOpenApplicationIntent(activityType));
-				notificationManager.Notify(NotificationId, builder.Build());
+				AndroidNotifications.Notify(ChannelId, ChannelName, NotificationImportance.High, NotificationId,
+					_settings.ImageService.CheckInNotifyIcon, title, text, activityType);
 			}
 			catch (Exception ex)
 			{

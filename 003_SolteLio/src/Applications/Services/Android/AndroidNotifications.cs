@@ -1,6 +1,8 @@
 using System;
 using Android.App;
 using Android.Content;
+using AndroidX.Core.App;
+using SolteLio.Drawing;
 
 namespace SolteLio.Applications.Services.Android
 {
@@ -39,6 +41,31 @@ namespace SolteLio.Applications.Services.Android
 			}
 
 			return (notificationManager, channel.Importance == NotificationImportance.None);
+		}
+
+		/// <summary>
+		/// Posts a notification with the title as its ticker and the whole text, which opens the
+		/// activity and dismisses itself when tapped; nothing is posted while the channel is blocked.
+		/// </summary>
+		public static void Notify([NotNull] string channelId, [NotNull] string channelName, NotificationImportance importance,
+			int notificationId, [NotNull] NImage icon, string title, string text, [NotNull] Type activityType)
+		{
+			var context = Application.Context;
+			var (notificationManager, isBlocked) = GetNotificationManager(context, channelId, channelName, importance);
+			if (isBlocked)
+			{
+				return;
+			}
+
+			var builder = new NotificationCompat.Builder(context, channelId)
+				.SetSmallIcon(icon.GetResourceId())
+				.SetAutoCancel(true)
+				.SetContentTitle(title)
+				.SetTicker(title)
+				.SetContentText(text)
+				.SetStyle(new NotificationCompat.BigTextStyle().BigText(text))
+				.SetContentIntent(CreateOpenApplicationIntent(activityType));
+			notificationManager.Notify(notificationId, builder.Build());
 		}
 
 		/// <summary>
