@@ -1,0 +1,28 @@
+// Stand-in for the apps' message server: the data file it is started with (accounts and what the server owns that the screens list).
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace MessageServer
+{
+	public class ServerData
+	{
+		public List<Account> Accounts { get; set; } = new List<Account> ();
+
+		// What the server owns that the screens list, as plain JSON objects read by each area.
+		public JObject SafeZone { get; set; }
+		public JArray UserGroups { get; set; }
+		public JArray TipCategories { get; set; }
+		public JObject Eula { get; set; }
+
+		public static ServerData Load (string path) => JsonConvert.DeserializeObject<ServerData> (File.ReadAllText (path));
+
+		public class Account
+		{
+			public string Email { get; set; }
+			public string Password { get; set; }
+			public List<string> Applications { get; set; } = new List<string> ();
+		}
+	}
+}
