@@ -6,11 +6,11 @@ using Newtonsoft.Json.Linq;
 
 namespace MessageServer
 {
-	public class ServerData
+	public partial class ServerData
 	{
 		public List<Account> Accounts { get; set; } = new List<Account> ();
 
-		// What the server owns that the screens list, as plain JSON objects read by each area.
+		// What the server owns that the screens list, as plain JSON read by each area (an area may add its own in a partial piece).
 		public JObject SafeZone { get; set; }
 		public JArray UserGroups { get; set; }
 		public JArray TipCategories { get; set; }
