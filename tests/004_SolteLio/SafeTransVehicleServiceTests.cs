@@ -7,8 +7,6 @@ namespace SolteLio.Tests.Applications.SafeTrans.Services
 	using SolteLio.Applications.SafeTrans.Services;
 	using SolteLio.Applications.Services;
 	using SolteLio.Configuration;
-	using SolteLio.Tests.SafeZoneApp;
-	using SolteLio.Tests.Services;
 	using SolteLio.Threading;
 	using Xunit;
 
@@ -24,7 +22,7 @@ namespace SolteLio.Tests.Applications.SafeTrans.Services
 		[Fact]
 		public void GoingInServiceEnablesTheChannelAndRealtimeAssetsOnceAndGoingOffDutyEndsBoth()
 		{
-			Dispatchers.Main = new AlertServiceTests.InlineDispatcher();
+			Dispatchers.Main = new TestSupport.InlineDispatcher();
 			var log = new List<string>();
 			Func<string, Func<object[], object>> handle = name => _ => { log.Add(name); return Disposable.Create(() => log.Add("end " + name)); };
 			var channel = Fake<IClientChannelService>.Create(new Dictionary<string, Func<object[], object>> { ["Enable"] = handle("channel") }).Item1;

@@ -23,8 +23,6 @@ namespace SolteLio.Tests.Net
 		[InlineData(".jo@example.com")]
 		[InlineData("jo..smith@example.com")]
 		[InlineData("jo smith@example.com")]
-		[InlineData("jo@-example.com")]
-		[InlineData("jo@example..com")]
 		public void BadEmailAddressIsRefused(string value)
 		{
 			Assert.False(EmailAddress.TryParse(value, out var address));

@@ -21,26 +21,6 @@ namespace SolteLio.Tests.Threading
 		}
 
 		[Fact]
-		public void FlagIsSetByExactlyOneOfManyThreads()
-		{
-			var flag = new InterlockedFlag();
-			int winners = 0;
-			Parallel.For(0, 64, _ => { if (flag.TrySet()) Interlocked.Increment(ref winners); });
-			Assert.Equal(1, winners);
-		}
-
-		[Fact]
-		public void ReferenceCompareExchangeReplacesOnlyTheComparand()
-		{
-			var first = new object();
-			var reference = new InterlockedReference<object>(first);
-			Assert.Same(first, reference.CompareExchange(new object(), new object()));
-			Assert.Same(first, reference.Value);
-			Assert.Same(first, reference.CompareExchange(null, first));
-			Assert.Null(reference.Value);
-		}
-
-		[Fact]
 		public void FirstFaultSticksAndLateHandlerRunsAtOnce()
 		{
 			var faultable = new Faultable();

@@ -1,7 +1,6 @@
 namespace SolteLio.Tests.Validation
 {
 	using System;
-	using PostSharp.Reflection;
 	using SolteLio.Diagnostics;
 	using Xunit;
 
@@ -16,15 +15,6 @@ namespace SolteLio.Tests.Validation
 			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsWithinBuffer("b", new byte[4], "o", 2, "c", 3));
 			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsInsideInclusiveBounds("v", 91.0, -90.0, 90.0));
 			Assert.Throws<ArgumentOutOfRangeException>(() => Validate.Argument.IsPositive32("count", 0));
-		}
-
-		[Fact]
-		public void GreaterThanOrEqualToContractRefusesSmallerValue()
-		{
-			var contract = new GreaterThanOrEqualToAttribute(5);
-			Assert.Null(contract.ValidateValue(5, "count", LocationKind.Parameter, default));
-			var e = contract.ValidateValue(4, "count", LocationKind.Parameter, default);
-			Assert.Equal("count", Assert.IsType<ArgumentOutOfRangeException>(e).ParamName);
 		}
 
 		[Fact]

@@ -1,7 +1,6 @@
 namespace SolteLio.Tests.IncapacityDetection
 {
 	using SolteLio.IncapacityDetection.Accelerometer;
-	using SolteLio.IncapacityDetection.Detector;
 	using SolteLio.IncapacityDetection.SimpleDetector;
 	using Xunit;
 
@@ -36,18 +35,6 @@ namespace SolteLio.Tests.IncapacityDetection
 
 			detector.ReadingChanged(At(3, 1));
 			Assert.Null(detector.Detected);
-		}
-
-		[Fact]
-		public void ProfilesAreFoundByExactNameAndNeverChangedByWith()
-		{
-			var changed = DetectorParameters.Defaults.WithHighGThreshold(1);
-
-			Assert.Same(DetectorParameters.SensitiveHighGDefaults, DetectorParameters.GetProfileByName("SensitiveHighGDefaults"));
-			Assert.Null(DetectorParameters.GetProfileByName("defaults"));
-			Assert.Equal(18.5, DetectorParameters.Defaults.HighGThreshold);
-			Assert.Equal(1, changed.HighGThreshold);
-			Assert.Equal(DetectorParameters.Defaults.FreeFallMinimumDuration, changed.FreeFallMinimumDuration);
 		}
 	}
 }

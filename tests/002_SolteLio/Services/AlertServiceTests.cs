@@ -8,34 +8,16 @@ using SolteLio.SafeZone.Alerts.Application;
 using SolteLio.SafeZone.Alerts.Protocol;
 using SolteLio.SafeZone.Alerts.Service;
 using SolteLio.SafeZone.Core.Application;
-using SolteLio.Tests.SafeZoneApp;
 using SolteLio.Threading;
 using SolteLio.UI;
 using Xunit;
+using static SolteLio.Tests.TestSupport;
 
 namespace SolteLio.Tests.Services
 {
-    // The services dispatch through the global Dispatchers.Main, which other tests swap: these run alone.
-    [CollectionDefinition("Dispatchers.Main", DisableParallelization = true)]
-    public class DispatchersMainCollection { }
-
     [Collection("Dispatchers.Main")]
     public class AlertServiceTests
     {
-        internal sealed class InlineDispatcher : Dispatcher
-        {
-            protected override bool IsCurrentThread => true;
-            public override void BeginInvoke(Action action) => action();
-        }
-
-        // An interface answering from the table; its PropertyChanged and any IDisposable it hands out are inert.
-        internal static T F<T>(params (string, Func<object[], object>)[] answers) where T : class
-        {
-            var table = new Dictionary<string, Func<object[], object>> { ["PropertyChanged"] = _ => Observable.Never<string>() };
-            foreach (var (name, answer) in answers) table[name] = answer;
-            return Fake<T>.Create(table).Item1;
-        }
-
         [Fact]
         public async Task AlertGoesThroughItsStatesUntilAcknowledgedAndCanceled()
         {
@@ -74,12 +56,6 @@ namespace SolteLio.Tests.Services
             Assert.Equal(sent.Id, canceled.Id);
             Assert.Equal(new[] { SafeZoneAlertState.Inactive, SafeZoneAlertState.GettingLocation, SafeZoneAlertState.SendingLocation,
                 SafeZoneAlertState.AwaitingAcknowledgement, SafeZoneAlertState.Acknowledged, SafeZoneAlertState.Canceling, SafeZoneAlertState.Inactive }, states);
-        }
-
-        internal static async Task Until(Func<bool> condition)
-        {
-            for (var i = 0; i < 200 && !condition(); i++) await Task.Delay(25);
-            Assert.True(condition());
         }
     }
 }

@@ -10,11 +10,10 @@ using SolteLio.Messaging.Channels;
 using SolteLio.SafeZone.CheckIns.Application;
 using SolteLio.SafeZone.CheckIns.Service;
 using SolteLio.SafeZone.Core.Application;
-using SolteLio.Tests.SafeZoneApp;
 using SolteLio.Threading;
 using SolteLio.UI;
 using Xunit;
-using static SolteLio.Tests.Services.AlertServiceTests;
+using static SolteLio.Tests.TestSupport;
 
 namespace SolteLio.Tests.Services
 {

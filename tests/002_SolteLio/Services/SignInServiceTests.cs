@@ -1,9 +1,9 @@
 namespace SolteLio.Tests.Services
 {
 	using System;
-	using System.Collections.Generic;
 	using System.Threading;
 	using SolteLio.Applications.Services;
+	using SolteLio.Applications.Services.Android;
 	using SolteLio.Messaging;
 	using SolteLio.Messaging.Channels;
 	using SolteLio.Messaging.Connectors;
@@ -11,21 +11,24 @@ namespace SolteLio.Tests.Services
 	using SolteLio.UI;
 	using SolteLio.UI.Container;
 	using Xunit;
+	using static SolteLio.Tests.TestSupport;
 
+	[Collection("Dispatchers.Main")]
 	public class SignInServiceTests
 	{
 		private static readonly XAccountId User = (XAccountId)"alice@localhost";
+		private static readonly XServerId Server = XId.GetServer("localhost");
 
 		/// <summary>
-		/// Starts the services as the app does (namespace scan, then resolved), with the stores that outlive a start.
+		/// Starts the services as the app does (namespace scan, then resolved), with the app's stores that outlive a start.
 		/// </summary>
-		private static (UIContainer, ISignInService) Start(SecretStore secrets, UserIdStore userIds)
+		private static (UIContainer, ISignInService) Start()
 		{
 			var container = new UIContainer();
 			container.RegisterAll(new[] { "^SolteLio.Applications.Services$" });
 			container.Register(_ => new HttpServiceSettings { HostName = "localhost", Port = 443, Scheme = "https" }, UIContainerLifetime.SingletonNotCached);
-			container.Register<ISecretService>(secrets, UIContainerLifetime.Singleton);
-			container.Register<IUserIdService>(userIds, UIContainerLifetime.Singleton);
+			container.Register<ISettingsService, AndroidSettingsService>(UIContainerLifetime.Singleton);
+			container.Register<ISecretService, AndroidSecretService>(UIContainerLifetime.Singleton);
 			container.Register<IClientChannelService>(new ChannelStore(), UIContainerLifetime.Singleton);
 
 			var signIn = container.Resolve<ISignInService>();
@@ -36,12 +39,12 @@ namespace SolteLio.Tests.Services
 		[Fact]
 		public void SavedCredentialsSignInAtTheNextStartUntilCleared()
 		{
-			// Inline, as the other service tests set it (they run alongside).
-			Dispatchers.Main = new AlertServiceTests.InlineDispatcher();
-			var secrets = new SecretStore();
-			var userIds = new UserIdStore();
+			Dispatchers.Main = new InlineDispatcher();
+			_ = new global::Android.App.Application();
+			var secrets = new AndroidSecretService();
+			var userIds = new UserIdService(new AndroidSettingsService());
 
-			var (first, signIn) = Start(secrets, userIds);
+			var (first, signIn) = Start();
 			using (first)
 			{
 				Assert.False(signIn.HasSavedCredentials);
@@ -50,9 +53,10 @@ namespace SolteLio.Tests.Services
 				Assert.True(signIn.HasSavedCredentials);
 			}
 			Assert.Equal(User, userIds.UserId);
-			Assert.Equal("{\"Type\":\"password\",\"Value\":\"pw\"}", Assert.Single(secrets.Values).Value);
+			Assert.True(secrets.TryGet(Server, User, out var secret));
+			Assert.Equal("{\"Type\":\"password\",\"Value\":\"pw\"}", secret);
 
-			var (second, again) = Start(secrets, userIds);
+			var (second, again) = Start();
 			using (second)
 			{
 				Assert.True(SpinWait.SpinUntil(() => again.State == SignInState.SignedIn, 5000));
@@ -62,24 +66,8 @@ namespace SolteLio.Tests.Services
 				Assert.False(again.HasSavedCredentials);
 				Assert.Null(again.UserId);
 				Assert.Null(userIds.UserId);
-				Assert.Empty(secrets.Values);
+				Assert.False(secrets.TryGet(Server, User, out _));
 			}
-		}
-
-		private sealed class SecretStore : ISecretService
-		{
-			public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-
-			public void Clear(XServerId serviceId, XAccountId userId) => Values.Remove(serviceId + " " + userId);
-
-			public void Set(XServerId serviceId, XAccountId userId, string secret) => Values[serviceId + " " + userId] = secret;
-
-			public bool TryGet(XServerId serviceId, XAccountId userId, out string secret) => Values.TryGetValue(serviceId + " " + userId, out secret);
-		}
-
-		private sealed class UserIdStore : IUserIdService
-		{
-			public XAccountId UserId { get; set; }
 		}
 
 		private sealed class ChannelStore : Service, IClientChannelService
@@ -90,7 +78,7 @@ namespace SolteLio.Tests.Services
 			public string ChannelProtocol => null;
 			public SolteLio.Net.Reachability ChannelReachability => null;
 			public CredentialsState CredentialsState => CredentialsState.Unknown;
-			public XServerId ServerId { get; } = XId.GetServer("localhost");
+			public XServerId ServerId => Server;
 
 			public IXChannel CreateChannel(IXConnector connector) => throw new NotSupportedException();
 

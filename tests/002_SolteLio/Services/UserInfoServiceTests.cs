@@ -9,7 +9,7 @@ using SolteLio.SafeZone.Users.Service;
 using SolteLio.Threading;
 using SolteLio.Threading.Tasks;
 using Xunit;
-using static SolteLio.Tests.Services.AlertServiceTests;
+using static SolteLio.Tests.TestSupport;
 
 namespace SolteLio.Tests.Services
 {

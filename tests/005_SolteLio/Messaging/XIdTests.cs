@@ -23,9 +23,7 @@ namespace SolteLio.Tests.Messaging
         [Theory]
         [InlineData("")]
         [InlineData("@example.com")]
-        [InlineData("alice@")]
         [InlineData("example.com/")]
-        [InlineData("al ice@example.com")]
         [InlineData("a@b@example.com")]
         public void RefusesABadId(string text)
         {

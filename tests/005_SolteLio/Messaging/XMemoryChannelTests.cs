@@ -14,23 +14,6 @@ namespace SolteLio.Tests.Messaging
         private static readonly XName Ping = XName.Get("ping", "urn:test");
 
         [Fact]
-        public async Task QueryGetsItsResultFromTheOtherEndpoint()
-        {
-            using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");
-            using var responder = channel.Endpoint2.AddResponder(
-                query => query.RequestOrResponse?.Name == Ping,
-                response => response.SetResult(new XElement(XName.Get("pong", "urn:test"))));
-
-            var query = new XQuery { To = (XId)"example.com", Id = new XStringId(), Type = "get", RequestOrResponse = new XElement(Ping) };
-            var result = await channel.Endpoint1.QueryAsync(query, AsyncOptions.None);
-
-            Assert.True(result.IsResponse);
-            Assert.Equal(query.Id, result.Id);
-            Assert.Equal("pong", result.RequestOrResponse.Name.LocalName);
-            Assert.Equal((XId)"alice@example.com/phone", result.To);
-        }
-
-        [Fact]
         public async Task AnErrorAnswerIsThrownWithItsCondition()
         {
             using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");

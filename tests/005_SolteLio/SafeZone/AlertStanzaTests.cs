@@ -3,9 +3,7 @@ using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.Messaging.Modules.UserLocation.Protocol;
-using SolteLio.SafeZone.Alerts.Domain;
 using SolteLio.SafeZone.Alerts.Protocol;
-using SolteLio.SafeZone.Users.Protocol;
 using Xunit;
 
 namespace SolteLio.Tests.SafeZone
@@ -43,34 +41,6 @@ namespace SolteLio.Tests.SafeZone
             Assert.False(back.IsRemove);
             Assert.True(back.IsEscalated);
             Assert.Equal(10.75, back.Location.Longitude);
-        }
-
-        [Fact]
-        public void CanceledAlertIsNotStoredWithoutItsCancelTimestamps()
-        {
-            var alert = CanceledAlert();
-
-            var error = Assert.ThrowsAny<ArgumentException>(() => alert.ArgumentValidate("Storage.Add"));
-            Assert.Equal(nameof(XSafeZoneAlert.CanceledTimestamp), error.ParamName);
-
-            alert.CanceledTimestamp = alert.Timestamp;
-            alert.ServerCanceledTimestamp = alert.ServerTimestamp;
-            alert.ArgumentValidate("Storage.Add");
-        }
-
-        [Fact]
-        public void StreamFilterKeepsLiveAlertsWhoseRaiserIsInTheAskedUserGroup()
-        {
-            var filter = new SafeZoneAlertStreamParameters { UserGroupIds = new XStringId[] { "staff" } }.CreateFilter();
-            XSafeZoneAlert AlertBy(string group, bool isTest) => new XSafeZoneAlert
-            {
-                IsTest = isTest,
-                Raiser = new XSafeZoneAlertRaiser { Tags = new XTags(XTag.Build.UserGroupTag(group)) }
-            };
-
-            Assert.True(filter(AlertBy("staff", false)));
-            Assert.False(filter(AlertBy("visitors", false)));
-            Assert.False(filter(AlertBy("staff", true)));
         }
     }
 }

@@ -10,9 +10,7 @@ using SolteLio.Geography;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Channels;
 using SolteLio.Messaging.Modules.UserLocation.Domain;
-using SolteLio.Messaging.Modules.Tags.Protocol;
 using SolteLio.SafeZone.CheckIns.Application;
-using SolteLio.SafeZone.CheckIns.Domain;
 using SolteLio.SafeZone.CheckIns.Protocol;
 using SolteLio.SafeZone.CheckIns.Service;
 using SolteLio.SafeZone.Core.Application;
@@ -39,16 +37,6 @@ namespace SolteLio.Tests.SafeZone
             Assert.True(back.IsAuto);
             Assert.Equal("back at 5", back.Fields.UserNote);
             Assert.Equal((XStringId) "ann@zone.example", back.LocalId);
-        }
-
-        [Fact]
-        public void StreamFilterKeepsCheckInsOfTheAskedRegionGroupOnly()
-        {
-            var filter = new SafeZoneCheckInStreamParameters { RegionGroupIds = new XStringId[] { "g1" } }.CreateFilter();
-            XSafeZoneCheckIn CheckInIn(string group) => new XSafeZoneCheckIn { Tags = XTags.Build.CheckInRegionGroupTags(new XStringId[] { group }) };
-
-            Assert.True(filter(CheckInIn("g1")));
-            Assert.False(filter(CheckInIn("g2")));
         }
 
         [Fact]

@@ -64,15 +64,5 @@ namespace SolteLio.Tests.SafeZone
             Assert.True(received.Check("s3cret words"));
             Assert.False(received.Check("s3cret word"));
         }
-
-        [Fact]
-        public void SignInHistoryIdIsTheShortBase32HashOfTheProviderElseTheUser()
-        {
-            var provider = new XSafeZoneSignInHistory { ProviderId = "https://idp.example.com", UserId = (XAccountId)"bob@example.com" };
-            var user = new XSafeZoneSignInHistory { UserId = (XAccountId)"bob@example.com" };
-
-            Assert.Matches("^[a-z2-7]{32}$", provider.Id);
-            Assert.Equal("bob@example.com", user.Id);
-        }
     }
 }

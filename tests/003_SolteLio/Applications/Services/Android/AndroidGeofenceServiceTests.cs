@@ -15,7 +15,7 @@ namespace SolteLio.Tests.Applications.Services.Android
 	using SolteLio.Threading;
 	using SolteLio.UI;
 	using Xunit;
-	using static SolteLio.Tests.Services.AlertServiceTests;
+	using static SolteLio.Tests.TestSupport;
 
 	[Collection("Dispatchers.Main")]
 	public class AndroidGeofenceServiceTests

@@ -6,7 +6,6 @@ namespace SolteLio.Tests.Applications.Services.Android
 	using SolteLio.Applications.Services;
 	using SolteLio.Applications.Services.Android;
 	using SolteLio.Telephony;
-	using SolteLio.Tests.SafeZoneApp;
 	using Xunit;
 
 	public class AndroidSmsDiagnosticsServiceTests

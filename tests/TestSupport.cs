@@ -1,8 +1,41 @@
-namespace SolteLio.Tests.SafeZoneApp
+// What the tests share: the "Dispatchers.Main" collection, an inline dispatcher, the table fakes of
+// the services a test does not exercise (Fake<T>, F<T>) and a wait for a state (Until).
+namespace SolteLio.Tests
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Reactive.Linq;
 	using System.Reflection;
+	using System.Threading.Tasks;
+	using SolteLio.Threading;
+	using Xunit;
+
+	// The services dispatch through the global Dispatchers.Main, which other tests swap, and the apps start on it: these run alone.
+	[CollectionDefinition("Dispatchers.Main", DisableParallelization = true)]
+	public class DispatchersMainCollection { }
+
+	public static class TestSupport
+	{
+		internal sealed class InlineDispatcher : Dispatcher
+		{
+			protected override bool IsCurrentThread => true;
+			public override void BeginInvoke(Action action) => action();
+		}
+
+		// An interface answering from the table; its PropertyChanged and any IDisposable it hands out are inert.
+		internal static T F<T>(params (string, Func<object[], object>)[] answers) where T : class
+		{
+			var table = new Dictionary<string, Func<object[], object>> { ["PropertyChanged"] = _ => Observable.Never<string>() };
+			foreach (var (name, answer) in answers) table[name] = answer;
+			return Fake<T>.Create(table).Item1;
+		}
+
+		internal static async Task Until(Func<bool> condition)
+		{
+			for (var i = 0; i < 200 && !condition(); i++) await Task.Delay(25);
+			Assert.True(condition());
+		}
+	}
 
 	/// <summary>
 	/// An interface whose members answer from a table by member name (getters by property name);
