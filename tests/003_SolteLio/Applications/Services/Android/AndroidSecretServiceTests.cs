@@ -6,6 +6,7 @@ namespace SolteLio.Tests.Applications.Services.Android
 	using SolteLio.Messaging;
 	using Xunit;
 
+	[Collection("Dispatchers.Main")]
 	public class AndroidSecretServiceTests
 	{
 		[Fact]
