@@ -123,6 +123,9 @@ namespace SafeTrans {
 			// aapt resource value: 0x7f0a001b
 			public const int toolbar = 2131361819;
 			
+			// aapt resource value: 0x7f0a001c
+			public const int drawer_list = 2131361820;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -162,6 +165,9 @@ namespace SafeTrans {
 			
 			// aapt resource value: 0x7f0d0009
 			public const int safetrans_eula_prompt_layout = 2131558409;
+			
+			// aapt resource value: 0x7f0d000a
+			public const int activity_main = 2131558410;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,5 +1,14 @@
+using System;
 using Android.App;
 using Android.Content;
+using Android.OS;
+using Android.Widget;
+using SafeTrans.UI.PrivacyPolicy;
+using SafeTrans.UI.SignIn;
+using SolteLio.Applications.Services;
+using SolteLio.Drawing;
+using SolteLio.Reactive;
+using SolteLio.Reactive.Threading.Tasks;
 using SolteLio.UI;
 
 namespace SafeTrans.UI.Main
@@ -11,6 +20,10 @@ namespace SafeTrans.UI.Main
     [Activity(Label = "SafeTrans", Theme = "@style/SolteLioTheme.Light", Icon = "@drawable/ic_safetrans", RoundIcon = "@drawable/ic_safetrans_round")]
     public class SafeTransMainActivity : SolteLioActivity
     {
+        private DrawerAdapter _adapter;
+
+        private static AndroidSafeTransStaticServices Services => AndroidSafeTransStaticServices.Current;
+
         /// <summary>
         /// ClearTop makes a return to the main screen drop the screens above it rather than
         /// stacking a second copy.
@@ -21,6 +34,108 @@ namespace SafeTrans.UI.Main
             intent.SetFlags(ActivityFlags.ClearTop);
             intent.SetClass(context, typeof(SafeTransMainActivity));
             return intent;
+        }
+
+        private void NavigateTo<TActivity>()
+        {
+            using var intent = new Intent();
+            intent.SetClass(this, typeof(TActivity));
+            StartActivity(intent);
+        }
+
+        /// <summary>
+        /// Each binding pushes a service value into the adapter, which redraws its rows; the
+        /// profile is refreshed once the bindings are in place.
+        /// </summary>
+        protected override void OnBind()
+        {
+            UIHelper.Bind(Services.UserInfoService, x => nameof(x.EmailAddress), x => x.EmailAddress, x => _adapter.UpdateEmailAddress(x));
+            UIHelper.Bind(Services.UserInfoService, x => nameof(x.DisplayName), x => x.DisplayName, x => _adapter.UpdateDisplayName(x));
+            UIHelper.Bind(Services.UserInfoService, x => nameof(x.Photo), x => x.Photo, x => _adapter.UpdateProfilePhoto(x.GetDrawable()));
+            UIHelper.Bind(Services.SafeZoneService, x => nameof(x.SafeZones), x => x.SafeZones, x => _adapter.Update(x));
+
+            Services.UserInfoService.Refresh();
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            SetContentView(Resource.Layout.activity_main);
+
+            var listView = FindViewById<ListView>(Resource.Id.drawer_list);
+            _adapter = new DrawerAdapter(this);
+            listView.Adapter = _adapter;
+            listView.ItemClick += OnItemClick;
+        }
+
+        private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        {
+            var row = (DrawerRow)_adapter.GetItem(e.Position);
+            switch (row.Type)
+            {
+                case DrawerRowType.PrivacyPolicy:
+                    NavigateTo<SafeTransPrivacyPolicyActivity>();
+                    break;
+                case DrawerRowType.TermsAndConditions:
+                    // The service opens SafeTransViewEulaActivity on the agreement's address, or
+                    // the prompt when an agreement is pending.
+                    Services.EulaService.OpenEulaOrEulaPrompt();
+                    break;
+                case DrawerRowType.VersionButton:
+                    OnVersionPressed();
+                    break;
+                case DrawerRowType.Feedback:
+                    // SafeTrans holds no help-desk screen or SDK, so the row opens nothing.
+                    break;
+                case DrawerRowType.SignOut:
+                    OnSignOutPressed();
+                    break;
+                // Profile and separator rows are not actions, so a tap on one is ignored.
+                case DrawerRowType.Profile:
+                case DrawerRowType.Seperator:
+                    break;
+                default:
+                    throw new InvalidOperationException("Unknown button type");
+            }
+        }
+
+        /// <summary>
+        /// Waits for the service to reach SignedOut before credentials are cleared, then returns
+        /// to the sign-in screen. Cancelling the progress dialog cancels the wait with an
+        /// exception, so credentials are kept.
+        /// </summary>
+        private async void OnSignOutPressed()
+        {
+            var service = Services.SignInService;
+            using (var progress = new PleaseWaitDialog(this) { OwnerActivity = this })
+            {
+                progress.Show();
+
+                service.SignOut();
+                await service
+                        .When(x => x.State, SignInState.SignedOut)
+                        .NextAsync()
+                        .WaitAsync(progress.CancellationToken);
+
+                service.ClearCredentials();
+            }
+
+            StartActivity(SignInEmailActivity.CreateIntent(this));
+            Finish();
+        }
+
+        /// <summary>
+        /// When a newer version has been found the store is opened for it; otherwise the version
+        /// is checked again.
+        /// </summary>
+        private static void OnVersionPressed()
+        {
+            var versionService = Services.VersionService;
+            if (versionService.Available != null && versionService.Current != null && versionService.Available > versionService.Current)
+                versionService.Open();
+            else
+                versionService.Check();
         }
     }
 }
