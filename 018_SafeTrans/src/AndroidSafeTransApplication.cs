@@ -88,6 +88,18 @@ namespace SafeTrans
             }
         }
 
+        private static void StartStopConfigRefreshService()
+        {
+            if (Services.SignInService.HasSavedCredentials)
+            {
+                SafeTransConfigRefreshWorker.Schedule();
+            }
+            else
+            {
+                SafeTransConfigRefreshWorker.Cancel();
+            }
+        }
+
         private static void StartStopSoftwarePublishingService()
         {
             if (Services.SignInService.HasSavedCredentials)
@@ -209,6 +221,13 @@ namespace SafeTrans
                 );
 
                 StartStopVersionCheckService();
+
+                Disposable.Add
+                (
+                    Services.SignInService.Subscribe(x => nameof(x.HasSavedCredentials), StartStopConfigRefreshService)
+                );
+
+                StartStopConfigRefreshService();
 
                 Disposable.Add
                 (
