@@ -155,8 +155,8 @@ namespace AndroidX.Work
 		}
 	}
 
-	// Keeps the enqueued unique work by name; a one-time request's worker is started in-process at once
-	// (no scheduler here runs periodic work).
+	// Keeps the enqueued unique work by name; a one-time request's worker is started in-process at once,
+	// a periodic one's soon after on the main thread, as with no initial delay (once: its periods outlast a run).
 	[Register ("androidx/work/WorkManager", DoNotGenerateAcw = true)]
 	public class WorkManager : Java.Lang.Object
 	{
@@ -176,6 +176,11 @@ namespace AndroidX.Work
 		{
 			if (!(workRequest is OneTimeWorkRequest))
 				return;
+			Start (workRequest);
+		}
+
+		void Start (WorkRequest workRequest)
+		{
 			var worker = (ListenableWorker) Activator.CreateInstance (workRequest.WorkerClass, Android.App.Application.Context, new WorkerParameters ());
 			lock (unique)
 				running [workRequest] = worker;
@@ -192,6 +197,13 @@ namespace AndroidX.Work
 			CancelUniqueWork (uniqueWorkName);
 			lock (unique)
 				unique [uniqueWorkName] = periodicWork;
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => {
+				lock (unique) {
+					if (!unique.TryGetValue (uniqueWorkName, out var request) || request != periodicWork)
+						return;
+				}
+				Start (periodicWork);
+			});
 		}
 
 		public void CancelUniqueWork (string uniqueWorkName)

@@ -80,7 +80,8 @@ namespace Java.Lang
 	public sealed partial class Class : Object
 	{
 		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static Class FromType (Type type) => new Class (JNIEnv.Register (type), JniHandleOwnership.TransferLocalRef);
+		// The handle stays the type's, so Name and GetDeclaredField read the type back.
+		public static Class FromType (Type type) => new Class (JNIEnv.Register (type), JniHandleOwnership.TransferLocalRef | JniHandleOwnership.DoNotRegister);
 		public string Name => (JNIEnv.Lookup (Handle) as Type)?.FullName;
 	}
 
