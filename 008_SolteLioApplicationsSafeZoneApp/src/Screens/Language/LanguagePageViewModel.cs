@@ -17,5 +17,24 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Language
         {
             _settings = settings.AsSealed();
         }
+
+        /// <summary>
+        /// How to change the language: the app follows the device's.
+        /// </summary>
+        public string Instructions => _settings.I18nService.LanguageInstructions;
+
+        /// <summary>
+        /// The languages the app is translated into, each named in the current language.
+        /// </summary>
+        public string[] Languages => new[]
+        {
+            _settings.I18nService.LanguageDutch,
+            _settings.I18nService.LanguageEnglish,
+            _settings.I18nService.LanguageFrench,
+            _settings.I18nService.LanguageGerman,
+            _settings.I18nService.LanguagePortuguese,
+            _settings.I18nService.LanguageSpanish,
+            _settings.I18nService.LanguageWelsh,
+        };
     }
 }
