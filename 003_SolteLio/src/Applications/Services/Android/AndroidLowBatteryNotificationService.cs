@@ -1,6 +1,8 @@
 using System;
 using Android.App;
+using AndroidX.Core.App;
 using SolteLio.Diagnostics;
+using SolteLio.Drawing;
 using SolteLio.UI;
 using IOPath = System.IO.Path;
 using Service = SolteLio.UI.Service;
@@ -44,14 +46,40 @@ namespace SolteLio.Applications.Services.Android
 		{
 			try
 			{
+				var context = Application.Context;
+
 				var title = _settings.I18nService.LowBatteryAlertWarningTitle;
 				// The localized message is formatted with the invariant culture, using
 				// batteryLevel as argument 0 and percentage as argument 1.
 				var text = _settings.I18nService.LowBatteryAlertWarningThisDeviceMessage.FormatInvariant(batteryLevel, percentage);
 
-				// Max importance; tapping opens the configured activity and dismisses the warning.
-				AndroidNotifications.Notify(ChannelId, ChannelName, NotificationImportance.Max, 10,
-					_settings.ImageService.LowBatteryNotifyIcon, title, text, _settings.ActivityType);
+				// Gets the notification manager and, where needed, the Max-importance channel. It
+				// also reports whether that channel already existed.
+				var (notificationManager, channeldExists) = AndroidNotifications.GetNotificationManager(
+					context,
+					ChannelId,
+					ChannelName,
+					NotificationImportance.Max
+				);
+
+				if (channeldExists)
+				{
+					return;
+				}
+
+				// Auto-cancel dismisses the notification when it is tapped. The content intent
+				// opens the configured activity.
+				var builder = new NotificationCompat.Builder(context, ChannelId)
+					.SetSmallIcon(_settings.ImageService.LowBatteryNotifyIcon.GetResourceId())
+					.SetAutoCancel(true)
+					.SetContentTitle(title)
+					.SetTicker(title)
+					.SetContentText(text)
+					.SetStyle(new NotificationCompat.BigTextStyle().BigText(text))
+					.SetContentIntent(AndroidNotifications.CreateOpenApplicationIntent(_settings.ActivityType));
+
+				// Display the notification
+				notificationManager.Notify(10, builder.Build());
 			}
 			catch (Exception ex)
 			{
