@@ -83,7 +83,7 @@ namespace SolteLio.Net.Smpp
 
                     if (!packets.IsEmpty()) { return packets; }
 
-                    if (_readBufferStream.Position > 32 * 1024) { _readBufferStream.MoveRemainingBuffer(_readBufferStream.Position); }
+                    if (_readBufferStream.Position > 32 * 1024) { _readBufferStream.MoveRemainingBuffer(0); }
 
                     var bytesRead = await Stream.ReadAsync(_readBuffer, 0, ReadBufferSize, asyncOptions.CancellationToken);
                     _readBufferStream.Append(_readBuffer, 0, bytesRead);
