@@ -48,8 +48,6 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
             .UseMauiApp<Application>()
             .UseMauiCompatibility()
             .ConfigureMauiHandlers(handlers => handlers.AddSolteLioRenderers()).Build();
-        // MAUI for plain net10.0 has no Android context or saved-state overloads; neither is passed.
-        // Forms is named in full beside the SolteLio.Forms namespace.
         var mauiContext = new MauiContext(mauiApp.Services);
 
         Microsoft.Maui.Controls.Compatibility.Forms.Init(new ActivationState(mauiContext));
@@ -122,8 +120,7 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
 
     /// <summary>
     /// Attaches the page to a parent application by reflection on a property with a non-public
-    /// setter and a public property (MAUI 10 keeps RealParent in a weak reference, not a compiler
-    /// backing field). A rename of either in MAUI makes these statics null and fails at first use.
+    /// setter and a public property. A rename of either in MAUI makes these statics null and fails at first use.
     /// </summary>
     private class DummyApplication : Application
     {

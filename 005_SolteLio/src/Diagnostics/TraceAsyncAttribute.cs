@@ -42,9 +42,6 @@ namespace SolteLio.Diagnostics
     public sealed class TraceAsyncAttribute
         : TraceAsyncBase
     {
-        /// <summary>
-        /// Callers pass a flag for the aspect; as nothing is woven here, it has no effect.
-        /// </summary>
         public TraceAsyncAttribute(bool value)
             : this()
         {

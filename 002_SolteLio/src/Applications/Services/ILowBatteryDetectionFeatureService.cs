@@ -5,7 +5,7 @@ using SolteLio.UI;
 namespace SolteLio.Applications.Services {
     /// <summary>
     /// Exposes the low-battery feature switch and its two thresholds. A null threshold means that
-    /// level is not configured. INotifyPropertyChanged is what [Model] would weave in; nothing is woven here.
+    /// level is not configured.
     /// </summary>
     [Model]
     [CancelAsync(Priority = AsyncPriority.High, TargetMembers = "regex:^.+Async$", TargetParameters = "regex:^(cancellationToken|asyncOptions)$")]
