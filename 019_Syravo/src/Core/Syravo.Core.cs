@@ -408,6 +408,9 @@ namespace Syravo.Core
 	[Register ("syravo/core/ActionHandler", "", "Syravo.Core.IActionHandlerInvoker")]
 	public partial interface IActionHandler : IJavaObject, IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='syravo.core']/interface[@name='ActionHandler']/method[@name='getActionDescription' and count(parameter)=0]"
+		// The third Register argument names a static method on the invoker type, in
+		// "Method:Type, Assembly" form, that supplies the native callback. Renaming the
+		// invoker, the method or the assembly breaks binding at run time.
 		[Register ("getActionDescription", "()Lsyravo/core/ActionDescription;", "GetGetActionDescriptionHandler:Syravo.Core.IActionHandlerInvoker, Syravo.Support")]
 		global::Syravo.Core.ActionDescription? ActionDescription {
 			get;
@@ -419,10 +422,18 @@ namespace Syravo.Core
 			get;
 		}
 
+		/// <summary>
+		/// The JNI descriptor must match the Java method exactly. Changing the parameter type here
+		/// without changing "(Ljava/lang/String;)Z" makes the lookup fail.
+		/// </summary>
 		// Metadata.xml XPath method reference: path="/api/package[@name='syravo.core']/interface[@name='ActionHandler']/method[@name='canHandle' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("canHandle", "(Ljava/lang/String;)Z", "GetCanHandle_Ljava_lang_String_Handler:Syravo.Core.IActionHandlerInvoker, Syravo.Support")]
 		bool CanHandle (string? action);
 
+		/// <summary>
+		/// The Java side receives a java.util.Map and an android.content.Context, so the dictionary
+		/// is marshalled across the boundary.
+		/// </summary>
 		// Metadata.xml XPath method reference: path="/api/package[@name='syravo.core']/interface[@name='ActionHandler']/method[@name='handle' and count(parameter)=2 and parameter[1][@type='java.util.Map&lt;java.lang.String, java.lang.Object&gt;'] and parameter[2][@type='android.content.Context']]"
 		[Register ("handle", "(Ljava/util/Map;Landroid/content/Context;)V", "GetHandle_Ljava_util_Map_Landroid_content_Context_Handler:Syravo.Core.IActionHandlerInvoker, Syravo.Support")]
 		void Handle (global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object?> actionData, global::Android.Content.Context? context);

@@ -70,18 +70,26 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
         {
             // Cancellation is removed so the acknowledgement is never dropped after the request
             // has been consumed.
+            // Cancellation is dropped so the reply and property updates are not abandoned halfway
+            // once the query is being answered.
             asyncOptions = asyncOptions.With(System.Threading.CancellationToken.None);
             var query = (XQuery)element;
             var request = (XSoftwareInfo)query.RequestOrResponse;
 
             // Metadata is removed from the form before it is stored, so only the identifying
             // fields are kept on the stream.
+            // Metadata is stripped from the data form before the request is stored on the stream.
             request.DataForm = request.DataForm.WithoutMetadata();
             // The acknowledgement is written before the properties are stored, so a failed write
             // leaves the feature marked as not negotiated.
-            await Stream.WriteElementAsync(query.ToResult(), asyncOptions);
+            // The result is sent before the properties change, so a failed write leaves the stream
+            // marked as not negotiated.
+            await Stream.WriteElementAsync(query.ToResult(), asyncOptions)
+                .ConfigureAwait(false);
 
+            // Update the stream negotiation properties.
             Stream.Properties.SetValue(SoftwareInfoProperties.SoftwareInfo, request);
+            // Set last so IsNegotiated only reads true once the software details are stored.
             Stream.Properties.SetValue(SoftwareInfoProperties.IsNegotiated, true);
             return true;
         }
