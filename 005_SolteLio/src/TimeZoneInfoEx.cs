@@ -14,14 +14,6 @@ namespace SolteLio {
         /// </summary>
         static TimeZoneInfoEx() {
             var windowsZones = UnicodeOrgMetadataLoader.LoadWindowsZones();
-            if (windowsZones == null) {
-                // Without the CLDR table in the build, the platform's zones and its own IANA to
-                // Windows conversion fill the map.
-                foreach (var zone in TimeZoneInfo.GetSystemTimeZones())
-                    if (TimeZoneInfo.TryConvertIanaIdToWindowsId(zone.Id, out var windowsId))
-                        IanaToTimeZoneId[zone.Id] = windowsId;
-                return;
-            }
             foreach (var mapZone in windowsZones.MapTimezones.MapZone)
                 foreach (var type in mapZone.Type.Split(' ', StringSplitOptions.RemoveEmptyEntries))
                     IanaToTimeZoneId[type] = mapZone.Other;

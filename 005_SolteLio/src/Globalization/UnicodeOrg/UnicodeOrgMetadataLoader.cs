@@ -51,14 +51,11 @@ namespace SolteLio.Globalization.UnicodeOrg
                 if (_windowsZones != null) return _windowsZones;
                 using (var stream = typeof(WindowsZones).GetTypeInfo().Assembly.GetManifestResourceStream(
                     Culture.Invariant($"SolteLio.Globalization.UnicodeOrg.Supplemental.windowsZones.xml")))
+                using (var reader = XmlReader.Create(stream, new XmlReaderSettings {DtdProcessing = DtdProcessing.Ignore})
+                )
                 {
-                    // As for the locales, a build without the table gives null.
-                    if (stream == null) return null;
-                    using (var reader = XmlReader.Create(stream, new XmlReaderSettings {DtdProcessing = DtdProcessing.Ignore}))
-                    {
-                        return _windowsZones =
-                            ((SupplementalData) SupplementalDataSerializer.Value.Deserialize(reader)).WindowsZones;
-                    }
+                    return _windowsZones =
+                        ((SupplementalData) SupplementalDataSerializer.Value.Deserialize(reader)).WindowsZones;
                 }
             }
         }
