@@ -42,6 +42,11 @@ namespace SolteLio.Threading.Tasks
         /// </summary>
         public bool ConfigureAwaitOption { get; }
 
+        /// <summary>
+        /// Called with the fault of the operation before its callers see it; none by default.
+        /// </summary>
+        public Action<Exception> FaultFunction { get; init; }
+
         public bool IsCancellationRequested => CancellationToken.IsCancellationRequested;
 
         public void ThrowIfCancellationRequested() => CancellationToken.ThrowIfCancellationRequested();

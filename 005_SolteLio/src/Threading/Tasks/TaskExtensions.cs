@@ -314,6 +314,26 @@ namespace SolteLio.Threading.Tasks
         }
 
         /// <summary>
+        /// Passes a fault of the task to <paramref name="faultFunction"/>, when one is given, before
+        /// the returned task faults with it.
+        /// </summary>
+        /// <param name="task">The task to watch.</param>
+        /// <param name="faultFunction">The function called with the fault.</param>
+        /// <returns>The task to await.</returns>
+        public static async Task<TResult> OnFault<TResult>([NotNull] this Task<TResult> task, Action<Exception> faultFunction)
+        {
+            try
+            {
+                return await task;
+            }
+            catch (Exception exception)
+            {
+                faultFunction?.Invoke(exception);
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Adds a continuation that will run if the provided task faults. This is synonymous with
         /// <see cref="Task.ConfigureAwait(bool)"/>, with <c>continueOnCapturedContext</c> false.
         /// </summary>
@@ -382,6 +402,16 @@ namespace SolteLio.Threading.Tasks
         {
             await task;
             return resultFunction();
+        }
+
+        /// <summary>
+        /// The task without its result.
+        /// </summary>
+        /// <param name="task">The task.</param>
+        /// <returns>The same task.</returns>
+        public static Task ToTask<TResult>([NotNull] this Task<TResult> task)
+        {
+            return task;
         }
 
         /// <summary>

@@ -21,6 +21,11 @@ namespace SolteLio.SafeZone.Users.Protocol
         private static readonly XName EmailAddressName = "email";
 
         /// <summary>
+        /// The safe zone name.
+        /// </summary>
+        private static readonly XName SafeZoneIdName = "safezone";
+
+        /// <summary>
         /// The XML name.
         /// </summary>
         public static readonly XName XName = XSafeZoneUserNames.Namespace.GetName("reset-password");
@@ -35,6 +40,15 @@ namespace SolteLio.SafeZone.Users.Protocol
             // ArgumentValidate checks that.
             get => this.Get<EmailAddress>(EmailAddressName);
             set => this.Set(EmailAddressName, value);
+        }
+
+        /// <summary>
+        /// The safe zone the request is addressed to, if any.
+        /// </summary>
+        public XServerId SafeZoneId
+        {
+            get => this.Get<XServerId>(SafeZoneIdName);
+            set => this.Set(SafeZoneIdName, value);
         }
 
         /// <summary>

@@ -32,6 +32,15 @@ namespace SolteLio.SafeZone.Users.Protocol
 		}
 
 		/// <summary>
+		/// Gets/sets the safe zone the request is addressed to, if any.
+		/// </summary>
+		public XServerId SafeZoneId
+		{
+			get { return this.Get<XServerId>(SafeZoneIdName); }
+			set { this.Set(SafeZoneIdName, value); }
+		}
+
+		/// <summary>
 		/// The address is the only required field; the send fails validation when it is null.
 		/// </summary>
 		public override void ArgumentValidate(string context)
@@ -40,5 +49,7 @@ namespace SolteLio.SafeZone.Users.Protocol
 		}
 
 		static readonly XName EmailAddressName = "email";
+
+		static readonly XName SafeZoneIdName = "safezone";
 	}
 }

@@ -12,12 +12,20 @@ namespace SolteLio.SafeZone.Users.Protocol
 
         static readonly XName EmailTokenName = XSafeZoneUserNames.Namespace.GetName("email-token");
 
+        static readonly XName SafeZoneIdName = "safezone";
+
         public static explicit operator XSafeZoneUserVerifyEmail(XElement value) => XFragment<XSafeZoneUserVerifyEmail>.Cast(value);
 
         public string? EmailToken
         {
             get => GetElem<string>(EmailTokenName);
             set => SetElem(EmailTokenName, value);
+        }
+
+        public XServerId? SafeZoneId
+        {
+            get => Get<XServerId>(SafeZoneIdName);
+            set => Set(SafeZoneIdName, value);
         }
 
         /// <summary>

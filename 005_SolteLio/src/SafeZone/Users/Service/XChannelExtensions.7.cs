@@ -18,27 +18,40 @@ namespace SolteLio.SafeZone.Users.Service
         private partial class ChannelClient : ISafeZoneUserClient, IFaultable
         {
             /// <summary>
-            /// Each account request goes out as one set query addressed by the request's own
-            /// SafeZoneId, with the sender left null; reset-password and the e-mail verification
-            /// requests carry no SafeZoneId and go unaddressed. A failed query faults the task.
+            /// Each account request goes out as one query addressed by the request's own
+            /// SafeZoneId, with the third target argument left null. Faults go to
+            /// asyncOptions.FaultFunction before the observable becomes a Task, so that hook sees
+            /// the failure before any awaiting caller does.
             /// </summary>
             public Task ChangeEmailAsync([NotNull] XSafeZoneUserChangeEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             public Task ResetPasswordAsync([NotNull] XSafeZoneUserResetPassword request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             public Task VerifyAsync([NotNull] XSafeZoneUserVerify request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             public Task VerifyEmailAsync([NotNull] XSafeZoneUserVerifyEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             public Task SendVerifyEmailAsync([NotNull] XSafeZoneUserSendVerifyEmail request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             public Task UnprotectAsync([NotNull] XSafeZoneUserUnprotect request, AsyncOptions asyncOptions) => _channel
-                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions);
+                .QueryAsync(XQuery.Build.SetRequest(request, request.SafeZoneId, null), asyncOptions)
+                .OnFault(asyncOptions.FaultFunction)
+                .ToTask();
 
             /// <summary>
             /// The photo is sent by PutPhotoAsync, a PUT of the stream to the given zone's user
