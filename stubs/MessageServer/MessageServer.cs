@@ -42,7 +42,7 @@ namespace MessageServer
 		public Task SendAsync (XStanza stanza) => Server.WriteAsync (this, stanza);
 	}
 
-	public class MessageServer : IDisposable
+	public partial class MessageServer : IDisposable
 	{
 		public static readonly XServerId ServerId = (XServerId) "soltelio.local";
 
