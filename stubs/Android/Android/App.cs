@@ -1,5 +1,6 @@
-// Stand-in for android.app as the code calls it: one Application, activities started in-process with their lifecycle calls, services and notifications as plain peers.
+// Stand-in for android.app as the code calls it: one Application, activities started in-process with their lifecycle calls and kept in order as Android's task keeps them (another app's screen over them sends them to the background), services and notifications as plain peers.
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -36,28 +37,135 @@ namespace Android.App
 		protected virtual void OnStop () { }
 		protected virtual void OnDestroy () { }
 
+		static readonly List<Activity> task = new List<Activity> ();
+		static Activity otherAppResultTo;
+		static int otherAppRequestCode = -1;
+
+		// The started, not yet finished activities in the order they started, the front one last, as in Android's task.
+		public static IReadOnlyList<Activity> StartedActivities { get { lock (task) return task.ToArray (); } }
+
+		// The intent of another app's screen (settings, dialer, browser, mail) shown over this app's activities; null when the app is in front.
+		public static Intent OtherAppIntent { get; private set; }
+
+		bool creating, started, resumed;
+
+		// As on Android, the activity leaves the screen first; the one under it comes back before this one stops and is destroyed.
 		public virtual void Finish ()
 		{
+			if (IsFinishing)
+				return;
 			IsFinishing = true;
-			OnPause ();
-			OnStop ();
-			OnDestroy ();
+			lock (task)
+				task.Remove (this);
+			if (creating)
+				return;
+			Pause ();
 			DeliverResult ();
+			BringFrontUp ();
+			Stop ();
+			OnDestroy ();
 		}
 
-		// Creates the activity the intent names and runs it up to the resumed state, as the system would.
+		// Back from the other app's screen: a result asked of it comes back canceled, and the front activity restarts and resumes.
+		public static void ReturnFromOtherApp ()
+		{
+			if (OtherAppIntent == null)
+				return;
+			OtherAppIntent = null;
+			var caller = otherAppResultTo;
+			otherAppResultTo = null;
+			if (caller != null && otherAppRequestCode >= 0)
+				caller.OnActivityResult (otherAppRequestCode, Result.Canceled, null);
+			BringFrontUp ();
+		}
+
+		// Creates the activity the intent names and runs it up to the resumed state over the one in front, as the system would; an intent with no activity of this app opens another app, which sends this app's front activity to the background.
 		internal static void Start (Context from, Intent intent, Activity resultTo = null, int requestCode = -1)
 		{
+			if (intent != null && intent.Component == null && intent.Action != null) {
+				var front = Front;
+				OtherAppIntent = intent;
+				otherAppResultTo = resultTo;
+				otherAppRequestCode = requestCode;
+				front?.Pause ();
+				front?.Stop ();
+				return;
+			}
 			if (intent?.Component == null || !typeof (Activity).IsAssignableFrom (intent.Component))
 				return;
+			Front?.Pause ();
+			OtherAppIntent = null;
 			var activity = (Activity) System.Activator.CreateInstance (intent.Component);
 			activity.Intent = intent;
 			activity.IsTaskRoot = !(from is Activity);
 			activity.ForResult (resultTo, requestCode);
-			activity.OnCreate (null);
-			activity.OnStart ();
-			activity.OnPostCreate (null);
-			activity.OnResume ();
+			lock (task)
+				task.Add (activity);
+			activity.creating = true;
+			try {
+				activity.OnCreate (null);
+			} catch {
+				lock (task)
+					task.Remove (activity);
+				throw;
+			} finally {
+				activity.creating = false;
+			}
+			// An activity that finishes in OnCreate is destroyed at once: it never starts or resumes.
+			if (activity.IsFinishing) {
+				activity.OnDestroy ();
+				activity.DeliverResult ();
+			} else {
+				activity.started = true;
+				activity.OnStart ();
+				activity.OnPostCreate (null);
+				activity.resumed = true;
+				activity.OnResume ();
+			}
+			BringFrontUp ();
+		}
+
+		static Activity Front { get { lock (task) return task.Count > 0 ? task [task.Count - 1] : null; } }
+
+		// The front activity is started and resumed; every activity under it is paused and stopped.
+		static void BringFrontUp ()
+		{
+			if (OtherAppIntent != null)
+				return;
+			var activities = StartedActivities;
+			var front = activities.Count > 0 ? activities [activities.Count - 1] : null;
+			if (front != null && !front.creating) {
+				if (!front.started) {
+					front.started = true;
+					front.OnStart ();
+				}
+				if (!front.resumed) {
+					front.resumed = true;
+					front.OnResume ();
+				}
+			}
+			foreach (var activity in activities) {
+				if (activity != front) {
+					activity.Pause ();
+					activity.Stop ();
+				}
+			}
+		}
+
+		void Pause ()
+		{
+			if (!resumed)
+				return;
+			resumed = false;
+			OnPause ();
+		}
+
+		void Stop ()
+		{
+			if (!started)
+				return;
+			started = false;
+			OnStop ();
 		}
 	}
 
