@@ -1,4 +1,4 @@
-// Stand-in for Google Play services (android.gms common, location and activity recognition) as the library calls them: services are available, and no location or activity update ever arrives.
+// Stand-in for Google Play services (android.gms common, location and activity recognition) as the library calls them: services are available; the device's location is the one a run moves it to (LocationServices.MoveDevice), heard by the requested callbacks and pending intents and checked against the registered geofences; no activity update arrives.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -67,14 +67,37 @@ namespace Android.Gms.Location
 		public virtual void OnLocationResult (LocationResult result) { }
 	}
 
+	// The requests are the device's, whichever client made them; each location goes to every callback (on the main looper) and pending intent.
 	[Register ("com/google/android/gms/location/FusedLocationProviderClient", DoNotGenerateAcw = true)]
 	public class FusedLocationProviderClient : Java.Lang.Object
 	{
-		public Task<Location> GetLastLocationAsync () => Task.FromResult<Location> (null);
-		public Task RequestLocationUpdatesAsync (LocationRequest request, LocationCallback callback, Looper looper) => Task.CompletedTask;
-		public Task RequestLocationUpdatesAsync (LocationRequest request, PendingIntent callbackIntent) => Task.CompletedTask;
-		public Task RemoveLocationUpdatesAsync (LocationCallback callback) => Task.CompletedTask;
-		public Task RemoveLocationUpdatesAsync (PendingIntent callbackIntent) => Task.CompletedTask;
+		static readonly List<LocationCallback> callbacks = new List<LocationCallback> ();
+		static readonly List<PendingIntent> intents = new List<PendingIntent> ();
+		static Location last;
+
+		public Task<Location> GetLastLocationAsync () => Task.FromResult (last);
+		public Task RequestLocationUpdatesAsync (LocationRequest request, LocationCallback callback, Looper looper) { lock (callbacks) callbacks.Add (callback); return Task.CompletedTask; }
+		public Task RequestLocationUpdatesAsync (LocationRequest request, PendingIntent callbackIntent) { lock (callbacks) intents.Add (callbackIntent); return Task.CompletedTask; }
+		public Task RemoveLocationUpdatesAsync (LocationCallback callback) { lock (callbacks) callbacks.Remove (callback); return Task.CompletedTask; }
+		public Task RemoveLocationUpdatesAsync (PendingIntent callbackIntent) { lock (callbacks) intents.Remove (callbackIntent); return Task.CompletedTask; }
+
+		internal static void Deliver (Location location)
+		{
+			LocationCallback [] toCall;
+			PendingIntent [] toSend;
+			lock (callbacks) {
+				last = location;
+				toCall = callbacks.ToArray ();
+				toSend = intents.ToArray ();
+			}
+			var result = new LocationResult (new [] { location });
+			foreach (var callback in toCall)
+				new Handler (Looper.MainLooper).Post (() => callback.OnLocationResult (result));
+			foreach (var intent in toSend) {
+				intent.Intent.PutExtra (LocationResult.ExtraKey, result);
+				intent.Send ();
+			}
+		}
 	}
 
 	public interface IGeofence : IJavaObject
@@ -135,6 +158,17 @@ namespace Android.Gms.Location
 		public GeofenceBuilder SetExpirationDuration (long durationMillis) { geofence.ExpirationDuration = durationMillis; return this; }
 		public GeofenceBuilder SetTransitionTypes (int transitionTypes) { geofence.TransitionTypes = transitionTypes; return this; }
 
+		// Whether the location is within the geofence's circle (great-circle distance on a sphere of the earth's mean radius).
+		internal static bool Contains (IGeofence geofence, Location location)
+		{
+			var circle = (CircularGeofence) geofence;
+			double Radians (double degrees) => degrees * Math.PI / 180;
+			var dLat = Radians (location.Latitude - circle.Latitude);
+			var dLon = Radians (location.Longitude - circle.Longitude);
+			var a = Math.Sin (dLat / 2) * Math.Sin (dLat / 2) + Math.Cos (Radians (circle.Latitude)) * Math.Cos (Radians (location.Latitude)) * Math.Sin (dLon / 2) * Math.Sin (dLon / 2);
+			return 2 * 6371008.8 * Math.Asin (Math.Min (1, Math.Sqrt (a))) <= circle.Radius;
+		}
+
 		public IGeofence Build () => new CircularGeofence { RequestId = geofence.RequestId, Latitude = geofence.Latitude, Longitude = geofence.Longitude, Radius = geofence.Radius, ExpirationDuration = geofence.ExpirationDuration, TransitionTypes = geofence.TransitionTypes };
 	}
 
@@ -162,11 +196,12 @@ namespace Android.Gms.Location
 		}
 	}
 
-	// Keeps the registered geofences; with no location coming in, none is ever crossed.
+	// Keeps the registered geofences of the device; a location that crosses one (or starts inside one, as the request's initial trigger asks) sends its pending intent the transition.
 	[Register ("com/google/android/gms/location/GeofencingClient", DoNotGenerateAcw = true)]
 	public class GeofencingClient : Java.Lang.Object
 	{
-		readonly List<(GeofencingRequest Request, PendingIntent Intent)> registrations = new List<(GeofencingRequest, PendingIntent)> ();
+		static readonly List<(GeofencingRequest Request, PendingIntent Intent)> registrations = new List<(GeofencingRequest, PendingIntent)> ();
+		static readonly Dictionary<IGeofence, bool> inside = new Dictionary<IGeofence, bool> ();
 
 		public Task AddGeofencesAsync (GeofencingRequest request, PendingIntent pendingIntent)
 		{
@@ -181,12 +216,47 @@ namespace Android.Gms.Location
 				registrations.RemoveAll (r => r.Intent == pendingIntent);
 			return Task.CompletedTask;
 		}
+
+		internal static void Deliver (Location location)
+		{
+			var events = new List<(PendingIntent Intent, GeofencingEvent Event)> ();
+			lock (registrations) {
+				foreach (var (request, intent) in registrations) {
+					foreach (var transition in new [] { Geofence.GeofenceTransitionEnter, Geofence.GeofenceTransitionExit }) {
+						var crossed = new List<IGeofence> ();
+						foreach (var geofence in request.Geofences) {
+							var now = GeofenceBuilder.Contains (geofence, location);
+							var known = inside.TryGetValue (geofence, out var before);
+							var entered = now && (known ? !before : (request.InitialTrigger & GeofencingRequest.InitialTriggerEnter) != 0);
+							var exited = !now && known && before;
+							if (transition == Geofence.GeofenceTransitionEnter ? entered : exited)
+								crossed.Add (geofence);
+						}
+						if (crossed.Count > 0)
+							events.Add ((intent, new GeofencingEvent (-1, transition, crossed, location)));
+					}
+					foreach (var geofence in request.Geofences)
+						inside [geofence] = GeofenceBuilder.Contains (geofence, location);
+				}
+			}
+			foreach (var (intent, geofencingEvent) in events) {
+				intent.Intent.PutExtra (GeofencingEvent.ExtraKey, geofencingEvent);
+				intent.Send ();
+			}
+		}
 	}
 
 	public static class LocationServices
 	{
 		public static FusedLocationProviderClient GetFusedLocationProviderClient (Context context) => new FusedLocationProviderClient ();
 		public static GeofencingClient GetGeofencingClient (Context context) => new GeofencingClient ();
+
+		// The device moves there: the location requests and the geofences hear it, as Play services delivers them.
+		public static void MoveDevice (Location location)
+		{
+			FusedLocationProviderClient.Deliver (location);
+			GeofencingClient.Deliver (location);
+		}
 	}
 
 	[Register ("com/google/android/gms/location/DetectedActivity", DoNotGenerateAcw = true)]
