@@ -1,5 +1,7 @@
+using Android.App;
 using Android.Content;
 using SolteLio.UI;
+using Service = SolteLio.UI.Service;
 
 namespace SolteLio.Applications.Services.Android
 {
@@ -14,9 +16,11 @@ namespace SolteLio.Applications.Services.Android
 
 		public string HostName
 		{
-			// Always returns this fixed host. Setting the value has no effect.
-			get { return "messages.example"; }
-			set { } // Ignore assignments to HostName
+			get { return Preferences.GetString(MessageServerPreferenceKey, null) ?? "messages.example"; }
+			set { Preferences.Edit().PutString(MessageServerPreferenceKey, value).Apply(); }
 		}
+
+		private static ISharedPreferences Preferences =>
+			Application.Context.GetSharedPreferences(DevTestPreferencesFileName, FileCreationMode.Private);
 	}
 }
