@@ -76,7 +76,8 @@ namespace MessageServer
 				.CreateSelfSigned (DateTimeOffset.UtcNow.AddDays (-1), DateTimeOffset.UtcNow.AddYears (1));
 			var authenticators = new SaslAuthenticatorCollection (new ISaslAuthenticator [] {
 				new AnonymousAuthenticator (ServerId), new ScramAuthenticator (Accounts, Accounts), new JwtAuthenticator (Accounts) });
-			var settings = new XReceiverStreamSettings (ServerId, _certificate, new BindProvider (), authenticators);
+			// The receiver stream adds SASL, bind and keepalive receivers itself; keepalive is offered only when allowed.
+			var settings = new XReceiverStreamSettings (ServerId, _certificate, new BindProvider (), authenticators) { IsKeepaliveAllowed = true };
 			_acceptor = new XTcpAcceptor (new XTcpAcceptorSettings (Endpoint) {
 				StreamFactory = (s, socket) => new PlainReceiverStream (new NetworkStream (socket, true), s)
 			});

@@ -23,6 +23,11 @@ namespace MessageServer
 			public string Email { get; set; }
 			public string Password { get; set; }
 			public List<string> Applications { get; set; } = new List<string> ();
+			// An account the safe zone made for the user, who has not signed up yet (signs in with the password given, then signs up).
+			public bool PreRegistered { get; set; }
+			// The profile form's fields (name → value) and the user groups the account is a member of.
+			public JObject Profile { get; set; }
+			public List<string> Groups { get; set; } = new List<string> ();
 		}
 	}
 }
