@@ -121,7 +121,14 @@ namespace Examples
 				}
 			}
 			WaitUntilIdle(TimeSpan.FromSeconds(5));
-			output.Append(Screen());
+			try
+			{
+				output.Append(Screen());
+			}
+			catch (Exception e)
+			{
+				output.AppendLine(e.ToString());
+			}
 			return output.ToString();
 		}
 
