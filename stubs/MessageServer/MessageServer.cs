@@ -114,7 +114,7 @@ namespace MessageServer
 					}
 				}
 			} catch (Exception e) {
-				Log ($"closed {stream.To}: {e.GetType ().Name}: {e.Message}");
+				Log ($"closed {(_sessions.ContainsKey (session) ? stream.To.ToString () : "(not open)")}: {e.GetType ().Name}: {e.Message}");
 			} finally {
 				_sessions.TryRemove (session, out _);
 				stream.Dispose ();
