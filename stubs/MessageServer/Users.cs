@@ -23,6 +23,7 @@ namespace MessageServer
 			server.Answer (XSafeZoneUserSignInInfo.XName, SignInInfo);
 			server.Answer (XSafeZoneUserSignInStatus.XName, SignInStatus);
 			server.Answer (XSafeZoneUserToken.XName, Token);
+			server.Answer (XSafeZoneUserInvalidateTokens.XName, (session, query) => AccountOf (session) == null ? query.ToError (XStanzaErrors.NotAuthorized) : query.ToResult ());
 			server.Answer (XSafeZoneUserSignUp.XName, SignUp);
 			server.Answer (XSafeZoneUserProfiles.XName, Profiles);
 			server.Answer (XSafeZoneUserProfile.XName, Profile);

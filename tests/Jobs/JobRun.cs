@@ -24,16 +24,25 @@ namespace SolteLio.Tests.Jobs
 			var folder = Path.Combine(Path.GetTempPath(), "job-tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
-			var open = (IDictionary)typeof(Activity).Assembly.GetType("Android.Content.SharedPreferences")
-				.GetField("open", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			lock (open) open.Clear();
+			ForgetOpenPreferences();
 			Server = new MessageServer(ServerData.Load(Path.Combine(AppContext.BaseDirectory, "Jobs", "jobs-data.json")), TextWriter.Null);
 			Server.Start();
+			_app = app;
 			App = AndroidHost.Start(app, "localhost");
 		}
 
+		readonly string _app;
+
 		public MessageServer Server { get; }
-		public AndroidHost App { get; }
+		public AndroidHost App { get; private set; }
+
+		// A new process reads the preferences from the data folder again.
+		static void ForgetOpenPreferences()
+		{
+			var open = (IDictionary)typeof(Activity).Assembly.GetType("Android.Content.SharedPreferences")
+				.GetField("open", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			lock (open) open.Clear();
+		}
 
 		public static JobRun Start(string app) => new JobRun(app);
 
@@ -62,6 +71,15 @@ namespace SolteLio.Tests.Jobs
 			Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
 			Run($"type PasswordEditText {password}");
 			Run("tap SignInButton");
+			Until(() => App.FrontActivity?.GetType().Name == "SafeZoneAppMainActivity");
+		}
+
+		// The app closed and started again in the same data folder, as after a reboot or a swipe from the recent apps.
+		public void Restart()
+		{
+			CloseScreens();
+			ForgetOpenPreferences();
+			App = AndroidHost.Start(_app, "localhost");
 		}
 
 		// Waits until the condition holds (at most 30 s), letting the main looper run.
@@ -76,6 +94,12 @@ namespace SolteLio.Tests.Jobs
 
 		public void Dispose()
 		{
+			CloseScreens();
+			Server.Dispose();
+		}
+
+		void CloseScreens()
+		{
 			// The app is closed as a user closes it: every screen finished, on the main thread.
 			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
 			{
@@ -89,7 +113,6 @@ namespace SolteLio.Tests.Jobs
 				}
 			});
 			App.WaitUntilIdle(TimeSpan.FromSeconds(5));
-			Server.Dispose();
 		}
 	}
 }

@@ -1,0 +1,77 @@
+// The SafeZone jobs of signing in and out (JOBS.md 2, 3, 4 and 16), each run as a user does it against the message-server stand-in.
+namespace SafeZoneApp.Tests.Jobs
+{
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Xml.Linq;
+	using Android.App;
+	using SolteLio.Messaging.Stanzas;
+	using SolteLio.SafeZone.Users.Protocol;
+	using SolteLio.Tests.Jobs;
+	using Xunit;
+
+	[Collection("Dispatchers.Main")]
+	public class SignInJobTests
+	{
+		static IEnumerable<XElement> Requests(JobRun run, XName name) =>
+			run.Server.Received.Where(x => x.IsQuery).Select(x => ((XQuery)x).RequestOrResponse).Where(x => x?.Name == name);
+
+		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
+
+		[Fact]
+		public void AnEmailLeadsToThePasswordScreenThePreSignInOrTheOrganisationList()
+		{
+			using var run = JobRun.Start("SafeZone");
+
+			run.Run("type emailText bob@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "PreSignInActivity");
+			run.Run("menu Home");
+			run.Run("type emailText alice@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignInActivity");
+			run.Run("menu Home");
+			run.Run("type emailText nobody@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignUpSelectSafeZoneActivity");
+
+			Assert.Equal(new[] { "bob@example.com", "alice@example.com", "nobody@example.com" },
+				Requests(run, XSafeZoneUserSignInInfo.XName).Select(x => (string)x.Attribute("email")).Distinct());
+		}
+
+		[Fact]
+		public void ForgotPasswordSendsTheResetAndTheRightPasswordReachesTheMainScreen()
+		{
+			using var run = JobRun.Start("SafeZone");
+			run.Run($"type emailText {JobRun.Email}");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignInActivity");
+
+			var screen = run.Run("tap forgot_password_link");
+			run.Until(() => Requests(run, XSafeZoneUserResetPassword.XName).Any());
+			Assert.Equal(JobRun.Email, (string)Requests(run, XSafeZoneUserResetPassword.XName).Single().Attribute("email"));
+			run.Until(() => run.Run("screen").Contains(run.App.Application.GetString(Resource.String.PasswordResetSentDialogTitle)));
+
+			run.Run($"type PasswordEditText {JobRun.Password}");
+			run.Run("tap SignInButton");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			Assert.Single(Requests(run, XSafeZoneUserToken.XName));
+		}
+
+		[Fact]
+		public void SignOutFromTheDrawerInvalidatesTheTokenAndLeadsToTheWelcomeScreen()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			var text = run.App.Application;
+
+			run.Run("menu Home");
+			var screen = run.Run("menu SignOut");
+			Assert.Contains(text.GetString(Resource.String.signoutconfirm_description), screen);
+			run.Run("tap " + text.GetString(Resource.String.signoutconfirm_ok));
+
+			run.Until(() => Front(run) == "WelcomeActivity");
+			Assert.Single(Requests(run, XSafeZoneUserInvalidateTokens.XName));
+			Assert.False(AndroidSafeZoneAppStaticServices.Current.SignInService.HasSavedCredentials);
+		}
+	}
+}
