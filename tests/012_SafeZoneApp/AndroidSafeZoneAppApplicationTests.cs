@@ -1,33 +1,32 @@
 namespace SafeZoneApp.Tests
 {
-	using System;
-	using System.Diagnostics;
-	using System.Threading;
-	using Examples;
 	using SafeZoneApp;
+	using SolteLio.Tests.Jobs;
 	using Xunit;
 
 	[Collection("Dispatchers.Main")]
 	public class AndroidSafeZoneAppApplicationTests
 	{
 		[Fact]
-		public void TheStartResolvesEveryServiceTheApplicationRegisters()
+		public void TheStartShowsTheWelcomeScreenThenWithSavedCredentialsTheMainScreen()
 		{
 			// As Android does: the [Application] class is created and OnCreate runs on the main
 			// thread, then the MainLauncher activity (the splash screen) starts; it resolves the services.
-			var application = (AndroidSafeZoneAppApplication)AndroidHost.Start("SafeZone").Application;
+			using var run = JobRun.Start("SafeZone");
+			var application = (AndroidSafeZoneAppApplication)run.App.Application;
 
-			var stopwatch = Stopwatch.StartNew();
-			while (!application.AreServicesResolved && stopwatch.Elapsed < TimeSpan.FromSeconds(60))
-			{
-				Thread.Sleep(50);
-			}
-			Assert.True(application.AreServicesResolved);
+			run.Until(() => application.AreServicesResolved);
 			var services = AndroidSafeZoneAppStaticServices.Current;
 			foreach (var property in typeof(AndroidSafeZoneAppStaticServices).GetProperties())
 			{
 				Assert.NotNull(property.GetValue(services));
 			}
+			run.Until(() => run.App.FrontActivity?.GetType().Name == "WelcomeActivity");
+
+			run.SignIn();
+			run.Restart();
+			run.Until(() => run.App.FrontActivity?.GetType().Name == "SafeZoneAppMainActivity");
+			Assert.Equal(JobRun.Email, (string)AndroidSafeZoneAppStaticServices.Current.SignInService.UserId);
 		}
 	}
 }
