@@ -69,6 +69,12 @@ namespace SolteLio.Tests.Jobs
 			Run($"type emailText {Email}");
 			Run("tap nextButton");
 			Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
+			SignInWithPassword(password);
+		}
+
+		// On the password screen: the password, then up to the main screen.
+		public void SignInWithPassword(string password = Password)
+		{
 			Run($"type PasswordEditText {password}");
 			Run("tap SignInButton");
 			Until(() => App.FrontActivity?.GetType().Name == "SafeZoneAppMainActivity");

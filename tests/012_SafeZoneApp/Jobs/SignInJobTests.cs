@@ -40,21 +40,21 @@ namespace SafeZoneApp.Tests.Jobs
 		}
 
 		[Fact]
-		public void ForgotPasswordSendsTheResetAndTheRightPasswordReachesTheMainScreen()
+		public void ForgotPasswordSendsTheResetAndThePasswordReachesTheMainScreen()
 		{
 			using var run = JobRun.Start("SafeZone");
 			run.Run($"type emailText {JobRun.Email}");
 			run.Run("tap nextButton");
 			run.Until(() => Front(run) == "SignInActivity");
 
-			var screen = run.Run("tap forgot_password_link");
+			var text = run.App.Application;
+			run.Run("tap forgot_password_link");
 			run.Until(() => Requests(run, XSafeZoneUserResetPassword.XName).Any());
 			Assert.Equal(JobRun.Email, (string)Requests(run, XSafeZoneUserResetPassword.XName).Single().Attribute("email"));
-			run.Until(() => run.Run("screen").Contains(run.App.Application.GetString(Resource.String.PasswordResetSentDialogTitle)));
+			run.Until(() => run.Run("screen").Contains(text.GetString(Resource.String.PasswordResetSentDialogTitle)));
+			run.Run("tap " + text.GetString(Resource.String.DialogButtonOk));
 
-			run.Run($"type PasswordEditText {JobRun.Password}");
-			run.Run("tap SignInButton");
-			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			run.SignInWithPassword();
 			Assert.Single(Requests(run, XSafeZoneUserToken.XName));
 		}
 
