@@ -1,10 +1,9 @@
-// The SafeZone jobs of signing in and out (JOBS.md 2, 3, 4 and 16), each run as a user does it against the message-server stand-in.
+// The SafeZone jobs of signing in and out (JOBS.md 2, 3 and 16; job 1 is the start test), each run as a user does it against the message-server stand-in.
 namespace SafeZoneApp.Tests.Jobs
 {
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Xml.Linq;
-	using Android.App;
 	using SolteLio.Messaging.Stanzas;
 	using SolteLio.SafeZone.Users.Protocol;
 	using SolteLio.Tests.Jobs;
