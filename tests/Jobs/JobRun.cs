@@ -18,8 +18,11 @@ namespace SolteLio.Tests.Jobs
 		public const string Email = "alice@example.com";
 		public const string Password = "alice-password";
 
+		readonly string _app;
+
 		JobRun(string app)
 		{
+			_app = app;
 			// A fresh data folder, as a newly installed app has: the stand-in keeps preferences per folder.
 			var folder = Path.Combine(Path.GetTempPath(), "job-tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
@@ -33,7 +36,7 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		public MessageServer Server { get; }
-		public AndroidHost App { get; }
+		public AndroidHost App { get; private set; }
 
 		public static JobRun Start(string app) => new JobRun(app);
 
@@ -57,11 +60,42 @@ namespace SolteLio.Tests.Jobs
 
 		public void SignIn(string password = Password)
 		{
+			if (_app == "SafeTrans")
+			{
+				// The e-mail screen asks for the device permissions first; the user grants them, one prompt after another.
+				// Each prompt comes a moment after the last is answered: done once none came for two seconds.
+				for (var quiet = 0; quiet < 10;)
+				{
+					if (PromptButton() is string button)
+					{
+						Run($"tap {button}");
+						quiet = 0;
+					}
+					else
+					{
+						App.WaitUntilIdle(TimeSpan.FromMilliseconds(200));
+						quiet++;
+					}
+				}
+				Run($"type signInEmailEdit {Email}");
+				Run("tap nextButton");
+				Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
+				Run($"type password {password}");
+				Run("tap SignInButton");
+				return;
+			}
 			Run($"type emailText {Email}");
 			Run("tap nextButton");
 			Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
 			Run($"type PasswordEditText {password}");
 			Run("tap SignInButton");
+		}
+
+		// The button of the device-permission prompt showing, if one is.
+		public string PromptButton()
+		{
+			var text = Dialog.Showing.OfType<AlertDialog>().LastOrDefault()?.GetButton((int)Android.Content.DialogButtonType.Positive)?.Text;
+			return text == "DevicePermissionsOkButton" || text == "DevicePermissionsNextButton" ? text : null;
 		}
 
 		// Waits until the condition holds (at most 30 s), letting the main looper run.
@@ -72,6 +106,24 @@ namespace SolteLio.Tests.Jobs
 				App.WaitUntilIdle(TimeSpan.FromMilliseconds(100));
 			}
 			Assert.True(condition());
+		}
+
+		// The user closes the app and starts it again: the same data folder and server, a new start of the app.
+		public void Restart()
+		{
+			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+			{
+				foreach (var activity in Activity.StartedActivities.Reverse())
+				{
+					activity.Finish();
+				}
+				foreach (var dialog in Dialog.Showing)
+				{
+					dialog.Dismiss();
+				}
+			});
+			App.WaitUntilIdle(TimeSpan.FromSeconds(5));
+			App = AndroidHost.Start(_app, "localhost");
 		}
 
 		public void Dispose()

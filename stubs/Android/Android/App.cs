@@ -93,6 +93,21 @@ namespace Android.App
 			}
 			if (intent?.Component == null || !typeof (Activity).IsAssignableFrom (intent.Component))
 				return;
+			// ClearTop: an activity of that class in the task is destroyed with every one above it (no other comes back meanwhile); a new one is started.
+			if ((intent.Flags & ActivityFlags.ClearTop) != 0) {
+				Activity [] cleared;
+				lock (task) {
+					var index = task.FindLastIndex (a => a.GetType () == intent.Component);
+					cleared = index < 0 ? new Activity [0] : task.GetRange (index, task.Count - index).ToArray ();
+					task.RemoveRange (index < 0 ? 0 : index, cleared.Length);
+				}
+				for (var i = cleared.Length - 1; i >= 0; i--) {
+					cleared [i].IsFinishing = true;
+					cleared [i].Pause ();
+					cleared [i].Stop ();
+					cleared [i].OnDestroy ();
+				}
+			}
 			Front?.Pause ();
 			OtherAppIntent = null;
 			var activity = (Activity) System.Activator.CreateInstance (intent.Component);

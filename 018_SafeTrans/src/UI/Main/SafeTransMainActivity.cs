@@ -9,6 +9,7 @@ using SolteLio.Applications.Services;
 using SolteLio.Drawing;
 using SolteLio.Reactive;
 using SolteLio.Reactive.Threading.Tasks;
+using SolteLio.Threading.Tasks;
 using SolteLio.UI;
 
 namespace SafeTrans.UI.Main
@@ -67,6 +68,16 @@ namespace SafeTrans.UI.Main
             _adapter = new DrawerAdapter(this);
             listView.Adapter = _adapter;
             listView.ItemClick += OnItemClick;
+
+            // Non-critical prompts (the EULA prompt) are held back for five seconds after start,
+            // as the SafeZone app's main screen does; the e-mail screen suppressed them.
+            TaskEx.Delay(TimeSpan.FromSeconds(5))
+                .ContinueOnContext((_) =>
+                {
+                    if (!IsAlive) return;
+
+                    AndroidSafeTransApplication.Current.AllowNonCriticalPrompts();
+                });
         }
 
         private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)

@@ -319,11 +319,6 @@ public class SignInActivity : SolteLioActivityLegacy
                     Toast.MakeText(this, Resource.String.login_invalid_email, ToastLength.Short).Show();
                     return;
             }
-
-            PleaseWaitDialog.Message = PleaseWaitDialog.Message = Resources.GetString(Resource.String.getting_token_progress_message);
-            PleaseWaitDialog.Show();
-            var getToken = UserClientService.UserClient.GetTokenAsync(ApplicationIds.SafeTransId, HardwareInfoService.DeviceId, AsyncOptions);
-            UIHelper.ContinueOnContextSafe(getToken, OnGetTokenCompleted);
         }
         else
         {
