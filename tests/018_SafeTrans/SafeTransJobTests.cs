@@ -5,12 +5,16 @@ namespace SafeTrans.Tests
 	using System.Linq;
 	using System.Xml.Linq;
 	using Android.App;
+	using AndroidX.Work;
+	using SafeTrans.AndroidServices;
 	using SafeTrans.UI.Main;
 	using SafeTrans.UI.PrivacyPolicy;
 	using SafeTrans.UI.SignIn;
 	using SafeTrans.UI.TermsAndConditions;
+	using SafeTrans.Workers;
 	using SolteLio.Messaging;
 	using SolteLio.Messaging.Stanzas;
+	using SolteLio.SafeZone.Assets.Protocol;
 	using SolteLio.SafeZone.Users.Protocol;
 	using SolteLio.Tests.Jobs;
 	using Xunit;
@@ -24,6 +28,14 @@ namespace SafeTrans.Tests
 		public SafeTransJobTests(ITestOutputHelper output)
 		{
 			_output = output;
+		}
+
+		// The app's background service as the system runs it (the stand-in keeps the started services by type).
+		static Service BackgroundService()
+		{
+			var running = (System.Collections.IDictionary)typeof(Android.Content.Context)
+				.GetField("runningServices", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+			lock (running) return (Service)running[typeof(SafeTransBackgroundAndroidService)];
 		}
 
 		static bool Front<TActivity>(JobRun run) => run.App.FrontActivity is TActivity;
@@ -120,6 +132,57 @@ namespace SafeTrans.Tests
 			run.Run("menu TermsAndConditions");
 			run.Until(() => Front<SafeTransViewEulaActivity>(run));
 			Assert.Equal("http://localhost/eula.html", run.App.FrontActivity.Intent.DataString);
+		}
+
+		// Job 25: the drawer shows the profile and version; profile, support and version leave the main screen; sign out goes back to the e-mail screen.
+		[Fact]
+		public void TheDrawerShowsTheProfileAndSignOutGoesBackToTheEmailScreen()
+		{
+			using var run = JobRun.SignedIn("SafeTrans");
+			run.Until(() => Front<SafeTransPromptEulaActivity>(run));
+			run.Run("tap deferButton");
+			run.Until(() => Front<SafeTransMainActivity>(run));
+			var screen = Screen(run);
+			Assert.Contains($"[0] Profile \"Alice Archer\" | \"{JobRun.Email}\"", screen);
+			Assert.Contains("VersionButton \"Version\" | \"0.0.0.0\"", screen);
+			foreach (var row in new[] { "Profile", "Feedback", "VersionButton" })
+			{
+				Assert.Contains("== SafeTrans.UI.Main.SafeTransMainActivity", Screen(run, "menu " + row));
+			}
+
+			run.Run("menu SignOut");
+			run.Until(() => Front<SignInEmailActivity>(run));
+			Assert.IsType<SignInEmailActivity>(Assert.Single(Activity.StartedActivities));
+			Assert.False(AndroidSafeTransStaticServices.Current.SignInService.HasSavedCredentials);
+			Assert.Single(Requests(run, XSafeZoneUserInvalidateTokens.XName));
+		}
+
+		// Job 27: with saved credentials the workers are scheduled and publish the software; boot starts the boot worker; in service the
+		// "active" notification shows and the asset reports its status and the places it moves to.
+		[Fact]
+		public void SignedInTheWorkersRunAndInServiceTheAssetReportsItsPlaces()
+		{
+			using var run = JobRun.SignedIn("SafeTrans");
+			run.Until(() => Front<SafeTransMainActivity>(run));
+			var work = WorkManager.GetInstance(run.App.Application);
+			Assert.NotNull(work.GetUniqueWork(SafeTransVersionCheckWorker.JobId));
+			Assert.NotNull(work.GetUniqueWork(SafeTransConfigRefreshWorker.JobId));
+			Assert.NotNull(work.GetUniqueWork(SafeTransSoftwarePublishingWorker.JobId));
+			Assert.Null(work.GetUniqueWork(SafeTransWatchDogWorker.JobId));
+			run.Until(() => Requests(run, XName.Get("softwareinfo", "urn:xmpp:dataforms:softwareinfo")).Any());
+			Assert.DoesNotContain("Exception", Screen(run, "boot"));
+
+			// In service has no screen in this version: the setting is set as the app's settings keep it.
+			AndroidSafeTransStaticServices.Current.ConfigService.IsInService = true;
+			run.Until(() => work.GetUniqueWork(SafeTransWatchDogWorker.JobId) != null);
+			run.Until(() => BackgroundService()?.ForegroundNotification?.Title == "SafeTrans is active");
+			var asset = (XAccountId)JobRun.Email;
+			run.Until(() => run.Server.Assets.StatusOf(asset) != XSafeZoneAssetStatuses.Offline);
+			run.Until(() =>
+			{
+				run.Run("location 52.3731 4.8922");
+				return run.Server.Assets.Locations.Any(x => x.Id == asset && x.Location?.Latitude == 52.3731);
+			});
 		}
 	}
 }
