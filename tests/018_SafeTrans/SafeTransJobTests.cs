@@ -57,13 +57,9 @@ namespace SafeTrans.Tests
 		{
 			using var run = JobRun.Start("SafeTrans");
 			Assert.Contains("== SafeTrans.UI.SignIn.SignInEmailActivity", Screen(run));
-			// Without the location permission (a new install) the initial permission prompt comes first.
-			if (AndroidX.Core.Content.ContextCompat.CheckSelfPermission(run.App.Application, Android.Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted)
-			{
-				run.Until(() => run.PromptButton() == "DevicePermissionsOkButton");
-				Assert.Contains("DevicePermissionsInitialPermissionsPreludeTitle", Screen(run));
-				Assert.Contains("DevicePermissionsForegroundLocationPermissionRequestMessage", Screen(run, "tap DevicePermissionsOkButton"));
-			}
+			run.Until(() => run.PromptButton() == "DevicePermissionsOkButton");
+			Assert.Contains("DevicePermissionsInitialPermissionsPreludeTitle", Screen(run));
+			Assert.Contains("DevicePermissionsForegroundLocationPermissionRequestMessage", Screen(run, "tap DevicePermissionsOkButton"));
 
 			// Every service the application registers resolves.
 			var services = AndroidSafeTransStaticServices.Current;
@@ -110,17 +106,17 @@ namespace SafeTrans.Tests
 		public void TheEulaPromptDefersThenAcceptsAndTermsThenShowsTheEula()
 		{
 			using var run = JobRun.SignedIn("SafeTrans");
-			run.Until(() => Front<SafeTransMainActivity>(run));
-			run.Run("menu PrivacyPolicy");
-			run.Until(() => Front<SafeTransPrivacyPolicyActivity>(run));
-			run.Run("back");
-			run.Until(() => Front<SafeTransMainActivity>(run));
 
 			// The agreement is not accepted yet: the prompt comes by itself once the main screen allows prompts.
 			run.Until(() => Front<SafeTransPromptEulaActivity>(run));
 			run.Run("tap deferButton");
 			run.Until(() => Front<SafeTransMainActivity>(run));
 			Assert.Empty(Requests(run, XSafeZoneUserEulaAccept.XName));
+
+			run.Run("menu PrivacyPolicy");
+			run.Until(() => Front<SafeTransPrivacyPolicyActivity>(run));
+			run.Run("back");
+			run.Until(() => Front<SafeTransMainActivity>(run));
 
 			run.Run("menu TermsAndConditions");
 			run.Until(() => Front<SafeTransPromptEulaActivity>(run));

@@ -30,6 +30,19 @@ namespace SolteLio.Tests.Jobs
 			var open = (IDictionary)typeof(Activity).Assembly.GetType("Android.Content.SharedPreferences")
 				.GetField("open", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 			lock (open) open.Clear();
+			// Nor any setting: the library keeps the default preferences it opened first for the whole process.
+			var settings = (Lazy<SolteLio.Configuration.AndroidSettingsProvider>)typeof(SolteLio.Configuration.AndroidSettingsProvider)
+				.GetField("_defaultSharedPreferences", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			if (settings.IsValueCreated)
+			{
+				var preferences = typeof(SolteLio.Configuration.AndroidSettingsProvider).GetField("_preferences", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settings.Value);
+				var values = (IDictionary)preferences.GetType().GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preferences);
+				lock (values) values.Clear();
+			}
+			// Nor any permission granted: the stand-in keeps the grants per process.
+			var granted = (System.Collections.Generic.HashSet<string>)typeof(AndroidX.Core.Content.ContextCompat)
+				.GetField("granted", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			lock (granted) granted.Clear();
 			Server = new MessageServer(ServerData.Load(Path.Combine(AppContext.BaseDirectory, "Jobs", "jobs-data.json")), TextWriter.Null);
 			Server.Start();
 			App = AndroidHost.Start(app, "localhost");
@@ -64,6 +77,7 @@ namespace SolteLio.Tests.Jobs
 			{
 				// The e-mail screen asks for the device permissions first; the user grants them, one prompt after another.
 				// Each prompt comes a moment after the last is answered: done once none came for two seconds.
+				Until(() => PromptButton() != null);
 				for (var quiet = 0; quiet < 10;)
 				{
 					if (PromptButton() is string button)
