@@ -18,20 +18,33 @@ namespace SolteLio.Tests.Jobs
 		public const string Email = "alice@example.com";
 		public const string Password = "alice-password";
 
+		readonly string _app;
+
 		JobRun(string app)
 		{
+			_app = app;
 			// A fresh data folder, as a newly installed app has: the stand-in keeps preferences per folder.
 			var folder = Path.Combine(Path.GetTempPath(), "job-tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
 			ForgetOpenPreferences();
+			// Nor any setting: the library keeps the default preferences it opened first for the whole process.
+			var settings = (Lazy<SolteLio.Configuration.AndroidSettingsProvider>)typeof(SolteLio.Configuration.AndroidSettingsProvider)
+				.GetField("_defaultSharedPreferences", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			if (settings.IsValueCreated)
+			{
+				var preferences = typeof(SolteLio.Configuration.AndroidSettingsProvider).GetField("_preferences", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settings.Value);
+				var values = (IDictionary)preferences.GetType().GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preferences);
+				lock (values) values.Clear();
+			}
+			// Nor any permission granted: the stand-in keeps the grants per process.
+			var granted = (System.Collections.Generic.HashSet<string>)typeof(AndroidX.Core.Content.ContextCompat)
+				.GetField("granted", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			lock (granted) granted.Clear();
 			Server = new MessageServer(ServerData.Load(Path.Combine(AppContext.BaseDirectory, "Jobs", "jobs-data.json")), TextWriter.Null);
 			Server.Start();
-			_app = app;
 			App = AndroidHost.Start(app, "localhost");
 		}
-
-		readonly string _app;
 
 		public MessageServer Server { get; }
 		public AndroidHost App { get; private set; }
@@ -66,6 +79,31 @@ namespace SolteLio.Tests.Jobs
 
 		public void SignIn(string password = Password)
 		{
+			if (_app == "SafeTrans")
+			{
+				// The e-mail screen asks for the device permissions first; the user grants them, one prompt after another.
+				// Each prompt comes a moment after the last is answered: done once none came for two seconds.
+				Until(() => PromptButton() != null);
+				for (var quiet = 0; quiet < 10;)
+				{
+					if (PromptButton() is string button)
+					{
+						Run($"tap {button}");
+						quiet = 0;
+					}
+					else
+					{
+						App.WaitUntilIdle(TimeSpan.FromMilliseconds(200));
+						quiet++;
+					}
+				}
+				Run($"type signInEmailEdit {Email}");
+				Run("tap nextButton");
+				Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
+				Run($"type password {password}");
+				Run("tap SignInButton");
+				return;
+			}
 			Run($"type emailText {Email}");
 			Run("tap nextButton");
 			Until(() => App.FrontActivity?.GetType().Name == "SignInActivity");
@@ -86,6 +124,13 @@ namespace SolteLio.Tests.Jobs
 			CloseScreens();
 			ForgetOpenPreferences();
 			App = AndroidHost.Start(_app, "localhost");
+		}
+
+		// The button of the device-permission prompt showing, if one is.
+		public string PromptButton()
+		{
+			var text = Dialog.Showing.OfType<AlertDialog>().LastOrDefault()?.GetButton((int)Android.Content.DialogButtonType.Positive)?.Text;
+			return text == "DevicePermissionsOkButton" || text == "DevicePermissionsNextButton" ? text : null;
 		}
 
 		// Waits until the condition holds (at most 30 s), letting the main looper run.
