@@ -70,9 +70,10 @@ namespace Examples
 		/// <summary>
 		/// Starts the app named <paramref name="appName"/> ("SafeZone" or "SafeTrans") as Android does; with a
 		/// <paramref name="messageServerHost"/>, first writes it into the app's devtest preferences, as a tester would.
-		/// Returns once OnCreate and the launcher activity's start ran and the main looper is idle.
+		/// Returns once OnCreate and the launcher activity's start ran and the main looper is idle. Without
+		/// <paramref name="launch"/> no activity starts, as when Android starts the process for a broadcast (boot).
 		/// </summary>
-		public static AndroidHost Start(string appName, string messageServerHost = null)
+		public static AndroidHost Start(string appName, string messageServerHost = null, bool launch = true)
 		{
 			if (!Applications.TryGetValue(appName, out var applicationType))
 			{
@@ -91,7 +92,10 @@ namespace Examples
 			host.OnMain(() =>
 			{
 				application.OnCreate();
-				application.StartActivity(new Intent(application, launcher));
+				if (launch)
+				{
+					application.StartActivity(new Intent(application, launcher));
+				}
 			}, TimeSpan.FromSeconds(60));
 			host.WaitUntilIdle(TimeSpan.FromSeconds(10));
 			return host;
@@ -300,7 +304,21 @@ namespace Examples
 			{
 				return $"{Application.GetType().Name} has no messaging service";
 			}
-			var data = args.Select(x => x.Split('=', 2)).ToDictionary(x => x[0], x => x.Length > 1 ? x[1] : "");
+			// A word without '=' goes on the value before it, so a value may hold spaces.
+			var data = new Dictionary<string, string>();
+			string key = null;
+			foreach (var pair in args.Select(x => x.Split('=', 2)))
+			{
+				if (pair.Length > 1 || key == null)
+				{
+					key = pair[0];
+					data[key] = pair.Length > 1 ? pair[1] : "";
+				}
+				else
+				{
+					data[key] += " " + pair[0];
+				}
+			}
 			if (_messagingService == null)
 			{
 				OnMain(() =>

@@ -345,16 +345,18 @@ namespace Android.Gms.Extensions
 
 namespace Firebase.Messaging
 {
-	// No Google Play services here: a token request fails as it does on a device without them.
+	// The app instance's registration token: made on the first request and the same on each later one (pushes are handed in by the start).
 	[Register ("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
 	public class FirebaseMessaging : Java.Lang.Object
 	{
 		public static FirebaseMessaging Instance { get; } = new FirebaseMessaging ();
 
+		readonly string token = Guid.NewGuid ().ToString ("N");
+
 		public Android.Gms.Tasks.Task GetToken ()
 		{
 			var task = new Android.Gms.Tasks.Task ();
-			task.Source.SetException (new Java.Lang.Exception ("SERVICE_NOT_AVAILABLE"));
+			task.Source.SetResult (new Java.Lang.String (token));
 			return task;
 		}
 	}

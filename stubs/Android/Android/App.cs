@@ -27,8 +27,8 @@ namespace Android.App
 
 		public Intent Intent { get; set; }
 		public bool IsFinishing { get; private set; }
-		// False when another activity started this one; an activity started from elsewhere roots its own task.
-		public bool IsTaskRoot { get; private set; } = true;
+		// The first activity of the task is its root.
+		public bool IsTaskRoot { get { lock (task) return task.Count > 0 && task [0] == this; } }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
@@ -97,7 +97,6 @@ namespace Android.App
 			OtherAppIntent = null;
 			var activity = (Activity) System.Activator.CreateInstance (intent.Component);
 			activity.Intent = intent;
-			activity.IsTaskRoot = !(from is Activity);
 			activity.ForResult (resultTo, requestCode);
 			lock (task)
 				task.Add (activity);

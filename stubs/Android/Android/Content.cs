@@ -17,7 +17,14 @@ namespace Android.Content
 
 		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo => new Android.Content.PM.ApplicationInfo { PackageName = PackageName };
 
-		public virtual void StartActivity (Intent intent) => Android.App.Activity.Start (this, intent);
+		// The activity runs on the main thread, whichever thread asked for it.
+		public virtual void StartActivity (Intent intent)
+		{
+			if (Looper.MyLooper () == Looper.MainLooper)
+				Android.App.Activity.Start (this, intent);
+			else
+				new Handler (Looper.MainLooper).Post (() => Android.App.Activity.Start (this, intent));
+		}
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]

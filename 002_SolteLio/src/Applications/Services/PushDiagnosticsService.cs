@@ -211,7 +211,7 @@ namespace SolteLio.Applications.Services
         public void OnPush()
         {
             // TrySetResult ignores a second push for the same check.
-            this._tcs.TrySetResult();
+            this._tcs?.TrySetResult();
 
             this.Status = PushDiagnosticsStatus.Received;
         }

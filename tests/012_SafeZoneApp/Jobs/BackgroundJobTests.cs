@@ -1,0 +1,95 @@
+// The jobs that run by themselves while the user is signed in: a push message, the boot, and what the app does in the background.
+namespace SafeZoneApp.Tests.Jobs
+{
+	using System;
+	using System.Linq;
+	using System.Xml.Linq;
+	using Android.App;
+	using Android.Content;
+	using Examples;
+	using SolteLio.Messaging.Modules.PushNotifications.Protocol;
+	using SolteLio.Messaging.Modules.SoftwareInformation.Protocol;
+	using SolteLio.SafeZone.Core.Protocol;
+	using SolteLio.Tests.Jobs;
+	using Xunit;
+
+	[Collection("Dispatchers.Main")]
+	public class BackgroundJobTests
+	{
+		static NotificationManager Notifications => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
+
+		// Signed in, past the EULA prompt, on the main screen, with the app's push token registered at the server.
+		static JobRun SignedInOnMainScreen()
+		{
+			var run = JobRun.SignedIn("SafeZone");
+			try
+			{
+				run.Until(() => run.App.FrontActivity?.GetType().Name == "SafeZoneAppPromptEulaActivity");
+				run.Run("tap AcceptButton");
+				run.Until(() => run.App.FrontActivity?.GetType().Name == "SafeZoneAppMainActivity");
+				run.Until(() => run.Server.Received.Any(x => ((XElement)x).Descendants(XPushRegistration.XName).Any()));
+			}
+			catch
+			{
+				run.Dispose();
+				throw;
+			}
+			return run;
+		}
+
+		static bool Receipted(JobRun run, string pushId) => run.Server.Notifications.Receipts.Any(x => x.PushId?.ToString() == pushId);
+
+		[Fact]
+		public void APushOpensItsMessageInFrontOrPostsANotificationWhoseLinkActionOpensTheLink()
+		{
+			using var run = SignedInOnMainScreen();
+
+			// The app in front: the message opens over the main screen; its link opens in the browser.
+			run.Run("push id=news-1 service=soltelio.local title=Campus alert=The north gate is closed tonight url=http://localhost/news.html");
+			run.Until(() => run.App.FrontActivity?.GetType().Name == "NotificationActivity");
+			Assert.Contains("dialog: title \"Campus\" message \"The north gate is closed tonight\"", run.Run("screen"));
+			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/news.html", run.Run("tap Open url"));
+			run.Until(() => Receipted(run, "news-1"));
+
+			// The browser in front, the app behind it: the next message is a notification with its link and check-in actions.
+			run.Run("push id=walk-1 service=soltelio.local title=Campus alert=Lights are out on the east path url=http://localhost/paths.html action=checkin");
+			run.Until(() => Receipted(run, "walk-1"));
+			var (id, notification) = Notifications.Posted.Single(x => x.Value.Text == "Lights are out on the east path");
+			Assert.Equal("Campus", notification.Title);
+			Assert.Equal("NotificationActivity", notification.ContentIntent.Intent.Component.Name);
+			Assert.Contains(notification.Actions, x => x.Intent.Intent.Component.Name == "CheckInActivity");
+
+			// Its link action opens the link and clears the notification.
+			notification.Actions.Single(x => x.Intent.Intent.Component.Name == "UrlActivity").Intent.Send();
+			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/paths.html", run.Run("screen"));
+			Assert.DoesNotContain(id, Notifications.Posted.Keys);
+		}
+
+		[Fact]
+		public void AfterTheRestartTheBootBringsTheSignedInAppUpToDateWithTheServer()
+		{
+			using var run = SignedInOnMainScreen();
+
+			// The phone restarts: the app's screens go with its process; Android starts the process again for the
+			// boot broadcast alone, with no screen, and hands it to the boot receiver.
+			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+			{
+				foreach (var activity in Activity.StartedActivities.Reverse())
+				{
+					activity.Finish();
+				}
+			});
+			run.App.WaitUntilIdle(TimeSpan.FromSeconds(5));
+			run.Server.Received.Clear();
+			var phone = AndroidHost.Start("SafeZone", "localhost", launch: false);
+			Assert.Empty(run.Server.Received);
+			phone.Run("boot");
+
+			// The workers bring the signed-in app up to date: the safe zone's configuration, the software it runs, its push token.
+			run.Until(() => run.Server.Received.Any(x => ((XElement)x).Descendants(XSafeZones.XName).Any()));
+			run.Until(() => run.Server.Received.Any(x => ((XElement)x).Descendants(XSoftwareInfo.XName).Any()));
+			run.Until(() => run.Server.Received.Any(x => ((XElement)x).Descendants(XPushRegistration.XName).Any()));
+			Assert.Null(phone.FrontActivity);
+		}
+	}
+}
