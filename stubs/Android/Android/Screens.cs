@@ -223,16 +223,7 @@ namespace Android.App
 		// The focused view, if it is one of this activity's.
 		public View CurrentFocus => View.Focused?.Context == this ? View.Focused : null;
 
-		// The task goes behind the home screen: its activities pause and stop until one is started or brought up again.
-		public bool MoveTaskToBack (bool nonRoot)
-		{
-			IsTaskInBackground = true;
-			foreach (var activity in StartedActivities) {
-				activity.Pause ();
-				activity.Stop ();
-			}
-			return true;
-		}
+		public bool MoveTaskToBack (bool nonRoot) => IsTaskInBackground = true;
 	}
 }
 
