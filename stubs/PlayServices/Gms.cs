@@ -345,7 +345,7 @@ namespace Android.Gms.Extensions
 
 namespace Firebase.Messaging
 {
-	// The app instance's registration token: made on the first request and the same on each later one (pushes are handed in by the start).
+	// The app instance's registration token, the same on each request (pushes are handed in by the start).
 	[Register ("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
 	public class FirebaseMessaging : Java.Lang.Object
 	{
