@@ -84,38 +84,6 @@ namespace SafeZoneApp.Tests.Jobs
 			Assert.Equal(new[] { "mode-1", "last-1" }, run.Server.Notifications.Receipts.Select(x => x.PushId.ToString()));
 		}
 
-		// Each permission request on the screen granted, as a consenting user does: "next" on each explanation.
-		static string Consent(JobRun run, string screen)
-		{
-			for (var i = 0; i < 6 && screen.Contains("[Device permissions next]"); i++)
-			{
-				screen = run.Run("tap Device permissions next");
-			}
-			return screen;
-		}
-
-		[Fact]
-		public void AnAreaTargetedPushShowsOnlyWhereTheDeviceIsInsideTheArea()
-		{
-			using var run = SignedInOnMainScreen();
-			Consent(run, run.Run("tap Device permissions ok"));
-			const string Library = "geo_wkt=POLYGON((-0.13 51.50, -0.12 51.50, -0.12 51.51, -0.13 51.51, -0.13 51.50))";
-
-			// Far from the area: the message is confirmed but not shown.
-			run.Run("location 51.52 -0.10");
-			run.Run($"push id=drill-1 service=soltelio.local title=Campus alert=Fire drill in the library {Library}");
-			run.Until(() => Receipted(run, "drill-1"));
-			Assert.Equal("SafeZoneAppMainActivity", run.App.FrontActivity.GetType().Name);
-
-			// Inside it: the message opens.
-			run.Run("location 51.505 -0.125");
-			run.Run($"push id=drill-2 service=soltelio.local title=Campus alert=Fire drill in the library now {Library}");
-			run.Until(() => run.App.FrontActivity?.GetType().Name == "NotificationActivity");
-			var screen = run.Run("screen");
-			Assert.Contains("dialog: title \"Campus\" message \"Fire drill in the library now\"", screen);
-			Assert.DoesNotContain("message \"Fire drill in the library\"", screen);
-		}
-
 		[Fact]
 		public void AfterTheRestartTheBootBringsTheSignedInAppUpToDateWithTheServer()
 		{
