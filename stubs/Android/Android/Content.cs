@@ -18,13 +18,8 @@ namespace Android.Content
 		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo => new Android.Content.PM.ApplicationInfo { PackageName = PackageName };
 
 		// The activity runs on the main thread, whichever thread asked for it.
-		public virtual void StartActivity (Intent intent)
-		{
-			if (Looper.MyLooper () == Looper.MainLooper)
-				Android.App.Activity.Start (this, intent);
-			else
-				new Handler (Looper.MainLooper).Post (() => Android.App.Activity.Start (this, intent));
-		}
+		// As on Android, the start is queued: it runs on the main looper after the current step.
+		public virtual void StartActivity (Intent intent) => new Handler (Looper.MainLooper).Post (() => Android.App.Activity.Start (this, intent));
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]

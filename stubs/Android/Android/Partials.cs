@@ -82,7 +82,7 @@ namespace Android.App
 		public virtual void OnBackPressed () => Finish ();
 
 		// Starts it as StartActivity does; when it finishes, its result comes back to OnActivityResult with the request code.
-		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => Start (this, intent, this, requestCode);
+		public virtual void StartActivityForResult (Android.Content.Intent intent, int requestCode) => new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => Start (this, intent, this, requestCode));
 	}
 }
 
