@@ -36,6 +36,8 @@ namespace MessageServer
 			var account = Find (userId.ToString ());
 			if (account == null)
 				return Task.FromResult<ScramSecrets> (null);
+			if (account.Secrets != null)
+				return Task.FromResult (account.Secrets);
 			var password = ScramAlgorithmSuites.Sha1.CreatePassword (account.Password);
 			return Task.FromResult (new ScramSecrets (userId, password.ServerKey, password.StoredKey, password.Salt, password.IterationCount));
 		}

@@ -18,7 +18,7 @@ namespace MessageServer
 
 		public static ServerData Load (string path) => JsonConvert.DeserializeObject<ServerData> (File.ReadAllText (path));
 
-		public class Account
+		public partial class Account
 		{
 			public string Email { get; set; }
 			public string Password { get; set; }

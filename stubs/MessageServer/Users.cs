@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: the users area (sign-in info and status, tokens, sign-up, password reset and verification mail, profiles, EULAs, user groups), answered with 005's own stanza classes from the data file; what the apps set is kept in memory.
+// Stand-in for the apps' message server: the users area (sign-in info and status, tokens, password reset, profiles, EULAs, user groups), answered with 005's own stanza classes from the data file; what the apps set is kept in memory.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace MessageServer
 {
 	// Data file: per account "preRegistered", "profile" { form field → value }, "groups" [ group id ];
 	// "userGroups": [ { "id", "type", "fields": { form field → value } } ]; "eula": { "url", "timestamp" }.
-	// Sign-up, password reset and verification mail are taken and nothing is sent: the requests stay in server.Received.
+	// Password reset is taken and nothing is sent: the request stays in server.Received (sign-up and verification mail: SignUps.cs).
 	public class Users : IArea
 	{
 		public void Register (MessageServer server)
@@ -24,7 +24,6 @@ namespace MessageServer
 			server.Answer (XSafeZoneUserSignInStatus.XName, SignInStatus);
 			server.Answer (XSafeZoneUserToken.XName, Token);
 			server.Answer (XSafeZoneUserInvalidateTokens.XName, (session, query) => AccountOf (session) == null ? query.ToError (XStanzaErrors.NotAuthorized) : query.ToResult ());
-			server.Answer (XSafeZoneUserSignUp.XName, SignUp);
 			server.Answer (XSafeZoneUserProfiles.XName, Profiles);
 			server.Answer (XSafeZoneUserProfile.XName, Profile);
 			server.Answer (XSafeZoneUserEulas.XName, Eulas);
@@ -61,7 +60,7 @@ namespace MessageServer
 			return query.ToResult (new XSafeZoneUserSignInStatus {
 				SafeZoneId = SafeZones.IdOf (Data),
 				UserId = (XAccountId) account.Email,
-				Status = account.PreRegistered ? XSafeZoneUserStatuses.Pre : XSafeZoneUserStatuses.Registered,
+				Status = account.PreRegistered ? XSafeZoneUserStatuses.Pre : account.Pending ? XSafeZoneUserStatuses.Pending : XSafeZoneUserStatuses.Registered,
 				ApplicationIds = account.Applications.Select (a => (XServerId) a).ToArray ()
 			});
 		}
@@ -80,14 +79,6 @@ namespace MessageServer
 				ApplicationId = request.ApplicationId,
 				Token = _server.Accounts.TokenOf (account.Email)
 			});
-		}
-
-		XQuery SignUp (Session session, XQuery query)
-		{
-			var signUp = ((XSafeZoneUserSignUp) query.RequestOrResponse).DeepClone ();
-			signUp.SafeZoneId ??= SafeZones.IdOf (Data);
-			signUp.UserId ??= (XAccountId) (string) signUp.EmailAddress;
-			return query.ToResult (signUp);
 		}
 
 		XSafeZoneUserProfile ProfileOf (ServerData.Account account) => _profiles.GetOrAdd (account.Email.ToLowerInvariant (), _ => {

@@ -1,0 +1,76 @@
+// The SafeZone job of signing up (JOBS.md 4), run as a user does it against the message-server stand-in: an unknown e-mail, the organisation,
+// the data form (an empty required field refused once), the EULA, a user group, then the verify e-mail screen. No photo: the gallery (the stand-in's
+// only picture source, it has no camera) is another app, which gives no picture back to RequestPhotoActivity, so CropActivity is never reached.
+namespace SafeZoneApp.Tests.Jobs
+{
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Reflection;
+	using Android.Views;
+	using Android.Widget;
+	using SafeZoneApp.UI.DataForm;
+	using SolteLio.Messaging.Stanzas;
+	using SolteLio.SafeZone.Users.Protocol;
+	using SolteLio.Tests.Jobs;
+	using Xunit;
+
+	[Collection("Dispatchers.Main")]
+	public class SignUpJobTests
+	{
+		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
+
+		// The form's text fields by field name: they share one view id, so each is typed into by its field.
+		static Dictionary<string, DataFormTextSingleInputView> TextFields(JobRun run)
+		{
+			var form = run.App.FrontActivity.FindViewById<LinearLayout>(Resource.Id.signUpFormLayout);
+			var children = (List<View>)typeof(ViewGroup).GetField("children", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return children.OfType<DataFormTextSingleInputView>().ToDictionary(x => x.DataField.Name.ToString());
+		}
+
+		[Fact]
+		public void SignUpThroughTheDataFormThenVerifyEmail()
+		{
+			using var run = JobRun.Start("SafeZone");
+			var text = run.App.Application;
+			run.Run("type emailText carol@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignUpSelectSafeZoneActivity" && run.Run("screen").Contains("[0]  \"Campus\""));
+
+			run.Run("tap SafeZoneListView 0");
+			run.Until(() => Front(run) == "SignUpActivity");
+			var fields = TextFields(run);
+			Assert.Equal("carol@example.com", fields["email"].TextField.Text);
+			run.Run("type data_form_password_input_textfield_password Carol-pa55word!");
+			run.Run("type data_form_password_input_textfield_confirm Carol-pa55word!");
+			fields["given_name"].TextField.Text = "Carol";
+
+			// The family name left empty: the form is refused and stays.
+			run.Run("tap btSignUpSignIn");
+			Assert.Equal("SignUpActivity", Front(run));
+			Assert.Equal(text.GetString(Resource.String.FieldValidationError), Toast.Showing?.Text);
+
+			fields["family_name"].TextField.Text = "Carter";
+			run.Run("tap btSignUpSignIn");
+			Assert.Equal("SignUpEulaActivity", Front(run));
+			run.Run("tap DoneButton");
+			run.Until(() => Front(run) == "SignUpUserGroupsActivity" && run.Run("screen").Contains("\"Residents\""));
+
+			var groups = run.App.FrontActivity.FindViewById<ListView>(Resource.Id.ListView);
+			groups.Adapter.GetView(1, null, groups).FindViewById(Resource.Id.Checkbox).PerformClick();
+			run.Until(() => run.Server.Received.Where(x => x.IsQuery).Select(x => ((XQuery)x).RequestOrResponse)
+				.Any(x => x?.Name == XSafeZoneUserGroupAdd.XName && (string)x.Attribute("group") == "residents"));
+			run.Run("tap DoneButton");
+			run.Until(() => Front(run) == "VerifyEmailActivity");
+			Assert.Contains("emailTextView (TextView) \"carol@example.com\"", run.Run("screen"));
+
+			run.Run("tap resendButton");
+			run.Until(() => run.Server.SignUps.VerifyRequests.Any());
+
+			var signUp = run.Server.SignUps.Taken.Single();
+			Assert.Equal("carol@example.com", (string)signUp.EmailAddress);
+			Assert.Equal(new[] { "Carol", "Carter" }, new[] { XSafeZoneUserFields.GivenName, XSafeZoneUserFields.FamilyName }.Select(x => signUp.DataForm.GetValue(x)));
+			Assert.Equal("http://localhost/eula.html", signUp.AcceptedEula.ToString());
+			Assert.Equal("carol@example.com", (string)run.Server.SignUps.VerifyRequests.Single().EmailAddress);
+		}
+	}
+}
