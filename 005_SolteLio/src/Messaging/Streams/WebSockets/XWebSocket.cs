@@ -379,7 +379,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
                                 if (length == 0)
                                     throw new WebSocketException(WebSocketError.ConnectionClosedPrematurely);
 
-                                _receiveBufferStream.Append(_buffer, 0, length);
+                                _receiveBufferStream.Append(_buffer, 0, length, true);
                             }
                         }
                     }
@@ -519,7 +519,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
                         if (count == 0)
                             throw new WebSocketException(WebSocketError.ConnectionClosedPrematurely);
 
-                        _receiveBufferStream.Append(_buffer, 0, count);
+                        _receiveBufferStream.Append(_buffer, 0, count, true);
                     }
                 }
             }
