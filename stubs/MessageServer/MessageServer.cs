@@ -92,6 +92,7 @@ namespace MessageServer
 					_ = Task.Run (() => ServeAsync (stream));
 				}
 			});
+			_webSockets = WebSockets.Listen (settings, ServeAsync, _stop.Token);
 		}
 
 		async Task ServeAsync (IXStream stream)
@@ -159,6 +160,7 @@ namespace MessageServer
 			foreach (var session in _sessions.Keys)
 				session.Stream.Dispose ();
 			_acceptor?.Dispose ();
+			_webSockets?.Stop ();
 			_certificate?.Dispose ();
 			_rsa?.Dispose ();
 		}
@@ -169,6 +171,7 @@ namespace MessageServer
 		readonly ConcurrentDictionary<Session, bool> _sessions = new ConcurrentDictionary<Session, bool> ();
 		readonly CancellationTokenSource _stop = new CancellationTokenSource ();
 		XTcpAcceptor _acceptor;
+		TcpListener _webSockets;
 		X509Certificate2 _certificate;
 		RSA _rsa;
 
