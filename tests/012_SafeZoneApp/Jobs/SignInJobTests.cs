@@ -58,6 +58,24 @@ namespace SafeZoneApp.Tests.Jobs
 		}
 
 		[Fact]
+		public void WrongPasswordShowsTheAppsError()
+		{
+			using var run = JobRun.Start("SafeZone");
+			run.Run($"type emailText {JobRun.Email}");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignInActivity");
+
+			var text = run.App.Application;
+			run.Run("type PasswordEditText not-the-password");
+			run.Run("tap SignInButton");
+			run.Until(() => run.App.Screen().Contains(text.GetString(Resource.String.ErrorSignInIdentityIncorrectMessage)));
+
+			run.Run("tap " + text.GetString(Resource.String.OK));
+			Assert.Equal("SignInActivity", Front(run));
+			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
+		}
+
+		[Fact]
 		public void SignOutFromTheDrawerInvalidatesTheTokenAndLeadsToTheWelcomeScreen()
 		{
 			using var run = JobRun.SignedIn("SafeZone");
