@@ -76,7 +76,7 @@ namespace SafeTrans.Tests
 			Assert.DoesNotContain("DevicePermissionsInitialPermissionsPreludeTitle", Screen(run));
 		}
 
-		// Job 22: the e-mail, then the password screen (forgot password sends the reset), then the main screen.
+		// Job 22: the e-mail, then the password screen (forgot password sends the reset; a wrong password shows the app's error), then the main screen.
 		[Fact]
 		public void SignInTakesTheEmailThenThePasswordToTheMainScreenAndForgotPasswordSendsTheReset()
 		{
@@ -90,6 +90,14 @@ namespace SafeTrans.Tests
 			run.Until(() => Screen(run).Contains("Password reset sent"));
 			Assert.Equal(JobRun.Email, (string)Assert.Single(Requests(run, XSafeZoneUserResetPassword.XName)).Attribute("email"));
 			run.Run("tap OK");
+
+			// A wrong password: the app's own error, and the password screen stays.
+			run.Run("type password not-the-password");
+			run.Run("tap SignInButton");
+			run.Until(() => run.App.Screen().Contains("The email address or password is incorrect."));
+			run.Run("tap OK");
+			Assert.True(Front<SignInActivity>(run));
+			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
 
 			run.Run($"type password {JobRun.Password}");
 			run.Run("tap SignInButton");
