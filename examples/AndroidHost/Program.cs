@@ -225,8 +225,14 @@ namespace Examples
 				var position = int.Parse(args[1]);
 				return list.PerformItemClick(RowView(list, position), position, list.Adapter.GetItemId(position)) ? null : $"{args[0]}: the list takes no taps";
 			}
-			return view.PerformClick() ? null : $"{args[0]}: nothing listens to a tap on it";
+			// A finger's tap: the touch (down, then up) reaches the view's touch handlers first; a touch they leave is a click.
+			var touched = view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, MetaKeyStates.None))
+				| view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
+			return touched || view.PerformClick() || HearsTouch(view) ? null : $"{args[0]}: nothing listens to a tap on it";
 		}
+
+		static bool HearsTouch(View view) =>
+			new[] { "Touch", "touchListener" }.Any(x => typeof(View).GetField(x, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(view) != null);
 
 		string TypeText(string name, string text)
 		{

@@ -1,0 +1,59 @@
+namespace SolteLio.Tests.Jobs
+{
+	using System;
+	using System.Linq;
+	using System.Text.RegularExpressions;
+	using Xunit;
+
+	[Collection("Dispatchers.Main")]
+	public class AlertJobTests
+	{
+		[Fact]
+		public void HelpCountsDownThenRaisesTheHelpAlertWithThePlaceAndShowsItsProgress()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("TitleView (TextView) \"Alert cancel\"", run.Run("tap HelpButton"));
+			Assert.Empty(run.Server.Alerts.Raised);
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			var alert = Assert.Single(run.Server.Alerts.Raised);
+			Assert.Equal("help", alert.Type);
+			Assert.Equal(51.5, alert.Location.Latitude.Value, 2);
+			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
+		}
+
+		// After the sign-in, as a user does: the permission prompts answered as they come, the EULA accepted,
+		// back on the main screen with no prompt left.
+		internal static void Ready(JobRun run)
+		{
+			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+			run.Run("tap AcceptButton");
+			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppMainActivity");
+		}
+
+		// The device walks north (about 11 m a step, as a phone reports its fixes) until the condition holds.
+		internal static void WalkUntil(JobRun run, Func<bool> condition)
+		{
+			for (var step = 0; step < 40 && !condition(); step++)
+			{
+				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.12"));
+			}
+			Assert.True(condition());
+		}
+
+		// Taps the permission prompt showing, if any; true once none shows.
+		static bool AnswerPermissions(JobRun run)
+		{
+			var prompt = Regex.Match(run.App.Screen(), @"buttons: \[(Device permissions \w+)\]");
+			if (prompt.Success)
+			{
+				run.Run("tap " + prompt.Groups[1].Value);
+			}
+			return !prompt.Success;
+		}
+
+		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
+	}
+}
