@@ -41,6 +41,8 @@ namespace Examples
 		readonly Handler _main = new Handler(Looper.MainLooper);
 		readonly Dictionary<int, string> _idNames = new Dictionary<int, string>();
 		readonly Dictionary<string, int> _ids = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+		// Names that differ only in case (CancelButton, cancelButton) are told apart by the exact name first.
+		readonly Dictionary<string, int> _exactIds = new Dictionary<string, int>();
 		FirebaseMessagingService _messagingService;
 		TileService _tileService;
 		Toast _lastToast;
@@ -58,6 +60,7 @@ namespace Examples
 				var id = (int)field.GetRawConstantValue();
 				_idNames.TryAdd(id, field.Name);
 				_ids.TryAdd(field.Name, id);
+				_exactIds.TryAdd(field.Name, id);
 			}
 		}
 
@@ -368,7 +371,7 @@ namespace Examples
 		View FindView(string name, out string problem)
 		{
 			problem = null;
-			if (!_ids.TryGetValue(name, out var id))
+			if (!_exactIds.TryGetValue(name, out var id) && !_ids.TryGetValue(name, out id))
 			{
 				problem = $"unknown id {name}";
 				return null;
@@ -464,9 +467,18 @@ namespace Examples
 
 		static View RowView(ListView list, int position) => list.Adapter.GetView(position, null, list);
 
-		// A row's name is its item's Type (the drawer's rows), if it has one.
-		static string RowName(ListView list, int position) =>
-			list.Adapter.GetItem(position)?.GetType().GetProperty("Type")?.GetValue(list.Adapter.GetItem(position))?.ToString();
+		// A row's name is its item's Type (the drawer's rows), if it has one; an adapter that gives no item (the chat's, whose rows are no Java objects) names none.
+		static string RowName(ListView list, int position)
+		{
+			try
+			{
+				return list.Adapter.GetItem(position)?.GetType().GetProperty("Type")?.GetValue(list.Adapter.GetItem(position))?.ToString();
+			}
+			catch (InvalidCastException)
+			{
+				return null;
+			}
+		}
 
 		static View ContentOf(Activity activity) => (View)ContentViewField.GetValue(activity);
 

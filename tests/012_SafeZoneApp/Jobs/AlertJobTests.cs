@@ -24,6 +24,56 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
 		}
 
+		[Fact]
+		public void ASecondPressDuringTheCountdownCancelsIt()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("TitleView (TextView) \"Alert cancel\"", run.Run("tap FirstAidButton"));
+			Assert.Contains("TitleView (TextView) \"Alert default first aid\"", run.Run("tap FirstAidButton"));
+
+			// Past the five-second countdown, with the device's fixes coming in, the buttons still show and nothing was raised.
+			run.Run("wait 5.5");
+			var fixes = 0;
+			WalkUntil(run, () => fixes++ >= 8);
+			Assert.Contains("TitleView (TextView) \"Alert default first aid\"", run.App.Screen());
+			Assert.Empty(run.Server.Alerts.Raised);
+		}
+
+		[Fact]
+		public void FiveRapidPressesRaiseADuressAlert()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			for (var i = 0; i < 5; i++)
+			{
+				run.Run("tap EmergencyButton");
+			}
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			Assert.Equal("duress", Assert.Single(run.Server.Alerts.Raised).Type);
+		}
+
+		// Job 6: the responder acknowledges the raised alert; the user cancels it, confirming.
+		[Fact]
+		public void AnAcknowledgedAlertShowsSoAndTheUserCancelsIt()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+			run.Run("tap HelpButton");
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			run.Server.Alerts.Acknowledge(run.Server.Alerts.Raised[0].Id);
+			run.Until(() => run.App.Screen().Contains("StatusLabel (TextView) \"Alert progress acknowledged\""));
+			Assert.Contains("buttons: [Yes] [No]", run.Run("tap cancelButton"));
+			run.Run("tap Yes");
+
+			run.Until(() => run.Server.Alerts.Raised[0].State == SolteLio.SafeZone.Alerts.Protocol.XSafeZoneAlertStates.Canceled);
+			run.Until(() => run.App.Screen().Contains("TitleView (TextView) \"Alert default help\""));
+		}
+
 		// After the sign-in, as a user does: the permission prompts answered as they come, the EULA accepted,
 		// back on the main screen with no prompt left.
 		internal static void Ready(JobRun run)
