@@ -74,6 +74,20 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => run.App.Screen().Contains("TitleView (TextView) \"Alert default help\""));
 		}
 
+		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown.
+		[Fact]
+		public void TheQuickSettingsTileRaisesTheAlert()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("StatusLabel (TextView) \"Alert progress getting location\"", run.Run("tile"));
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			Assert.Equal(51.5, Assert.Single(run.Server.Alerts.Raised).Location.Latitude.Value, 2);
+			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
+		}
+
 		// After the sign-in, as a user does: the permission prompts answered as they come, the EULA accepted,
 		// back on the main screen with no prompt left.
 		internal static void Ready(JobRun run)
@@ -83,18 +97,19 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppMainActivity");
 		}
 
-		// The device walks north (about 11 m a step, as a phone reports its fixes) until the condition holds.
+		// The device walks north (about 11 m a step, as a phone reports its fixes; a permission prompt met on the way is answered) until the condition holds.
 		internal static void WalkUntil(JobRun run, Func<bool> condition)
 		{
 			for (var step = 0; step < 40 && !condition(); step++)
 			{
+				AnswerPermissions(run);
 				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.12"));
 			}
 			Assert.True(condition());
 		}
 
 		// Taps the permission prompt showing, if any; true once none shows.
-		static bool AnswerPermissions(JobRun run)
+		internal static bool AnswerPermissions(JobRun run)
 		{
 			var prompt = Regex.Match(run.App.Screen(), @"buttons: \[(Device permissions \w+)\]");
 			if (prompt.Success)
