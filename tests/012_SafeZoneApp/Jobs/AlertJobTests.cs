@@ -103,7 +103,7 @@ namespace SolteLio.Tests.Jobs
 			for (var step = 0; step < 40 && !condition(); step++)
 			{
 				AnswerPermissions(run);
-				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.12"));
+				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.10"));
 			}
 			Assert.True(condition());
 		}
