@@ -3,6 +3,8 @@ namespace SolteLio.Tests.Jobs
 	using System;
 	using System.Linq;
 	using System.Text.RegularExpressions;
+	using System.Xml.Linq;
+	using SolteLio.Messaging;
 	using Xunit;
 
 	[Collection("Dispatchers.Main")]
@@ -72,6 +74,29 @@ namespace SolteLio.Tests.Jobs
 
 			run.Until(() => run.Server.Alerts.Raised[0].State == SolteLio.SafeZone.Alerts.Protocol.XSafeZoneAlertStates.Canceled);
 			run.Until(() => run.App.Screen().Contains("TitleView (TextView) \"Alert default help\""));
+		}
+
+		// Job 6: a responder writes in the user's room; the user opens the chat from the alert, reads the history and answers.
+		[Fact]
+		public void DuringAnAlertTheUserChatsWithTheResponder()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+			run.Run("tap HelpButton");
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+			var alert = run.Server.Alerts.Raised[0];
+			run.Server.Chat.Post(alert.SafeZoneId, (XStringId)(XId)alert.RaiserId, (XAccountId)"responder@soltelio.local", "We are on our way");
+			run.Until(() => run.App.Screen().Contains("chatButton (View)" + Environment.NewLine));
+
+			run.Run("tap chatButton");
+			run.Until(() => run.App.Screen().Contains("\"We are on our way\""));
+			run.Run("type ChatInputTextField Thank you");
+			run.Run("tap SendChatMessageButton");
+
+			var room = Assert.Single(run.Server.Chat.Rooms);
+			run.Until(() => room.Events.Any(e => e.Message?.Text == "Thank you" && e.ParticipantId == (XAccountId)JobRun.Email));
+			Assert.Contains(run.Server.Received, s => ((XElement)s).Descendants().Any(x => x.Name.LocalName == "typing"));
+			Assert.Contains("\"Thank you\"", run.App.Screen());
 		}
 
 		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown.
