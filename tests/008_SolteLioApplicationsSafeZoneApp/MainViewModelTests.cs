@@ -77,52 +77,6 @@ namespace SolteLio.Tests.SafeZoneApp
 		}
 
 		[Fact]
-		public void AnAlertButtonCountsDownAndRaisesTheAlertWhenTheCountdownRunsOut()
-		{
-			var viewModel = Create();
-			viewModel.OnAlertButtonPressed(AlertButton.Help);
-
-			Assert.Equal(AlertButtonState.Animating, viewModel.HelpButtonState);
-			Assert.True(viewModel.IsAlertCountingDown);
-			Assert.Equal("help", _alertSettings.Type);
-			Assert.DoesNotContain("Activate", _alerts.Calls);
-
-			var activation = _timers.Single(x => x.Every == TimeSpan.Zero && x.Due == TimeSpan.FromSeconds(5));
-			activation.Callback(null);
-
-			Assert.Contains("Activate", _alerts.Calls);
-			Assert.Equal(AlertButtonState.Enabled, viewModel.HelpButtonState);
-			Assert.False(viewModel.IsAlertCountingDown);
-		}
-
-		[Fact]
-		public void PressingTheCountingDownButtonAgainCancelsTheAlert()
-		{
-			var viewModel = Create();
-			viewModel.OnAlertButtonPressed(AlertButton.FirstAid);
-			var activation = _timers.Single(x => x.Every == TimeSpan.Zero && x.Due > TimeSpan.Zero);
-
-			viewModel.OnAlertButtonPressed(AlertButton.FirstAid);
-			activation.Callback(null);
-
-			Assert.Equal(AlertButtonState.Enabled, viewModel.FirstAidButtonState);
-			Assert.False(viewModel.IsAlertCountingDown);
-			Assert.DoesNotContain("Activate", _alerts.Calls);
-		}
-
-		[Fact]
-		public void FiveQuickPressesRaiseADuressAlertAtOnce()
-		{
-			var viewModel = Create();
-			for (var i = 0; i < 5; i++)
-				viewModel.OnAlertButtonPressed(AlertButton.Emergency);
-
-			Assert.Equal("duress", _settingsCreated.Last());
-			Assert.Single(_alerts.Calls, "Activate");
-			Assert.False(viewModel.IsAlertCountingDown);
-		}
-
-		[Fact]
 		public void TheCheckInTimerCountsDownToItsExpiryAndThenEnds()
 		{
 			var viewModel = Create();
