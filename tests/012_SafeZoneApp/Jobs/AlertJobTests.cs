@@ -1,0 +1,149 @@
+namespace SolteLio.Tests.Jobs
+{
+	using System;
+	using System.Linq;
+	using System.Text.RegularExpressions;
+	using System.Xml.Linq;
+	using SolteLio.Messaging;
+	using Xunit;
+
+	[Collection("Dispatchers.Main")]
+	public class AlertJobTests
+	{
+		[Fact]
+		public void HelpCountsDownThenRaisesTheHelpAlertWithThePlaceAndShowsItsProgress()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("TitleView (TextView) \"Alert cancel\"", run.Run("tap HelpButton"));
+			Assert.Empty(run.Server.Alerts.Raised);
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			var alert = Assert.Single(run.Server.Alerts.Raised);
+			Assert.Equal("help", alert.Type);
+			Assert.Equal(51.5, alert.Location.Latitude.Value, 2);
+			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
+		}
+
+		[Fact]
+		public void ASecondPressDuringTheCountdownCancelsIt()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("TitleView (TextView) \"Alert cancel\"", run.Run("tap FirstAidButton"));
+			Assert.Contains("TitleView (TextView) \"Alert default first aid\"", run.Run("tap FirstAidButton"));
+
+			// Past the five-second countdown, with the device's fixes coming in, the buttons still show and nothing was raised.
+			run.Run("wait 5.5");
+			var fixes = 0;
+			WalkUntil(run, () => fixes++ >= 8);
+			Assert.Contains("TitleView (TextView) \"Alert default first aid\"", run.App.Screen());
+			Assert.Empty(run.Server.Alerts.Raised);
+		}
+
+		[Fact]
+		public void FiveRapidPressesRaiseADuressAlert()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			for (var i = 0; i < 5; i++)
+			{
+				run.Run("tap EmergencyButton");
+			}
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			Assert.Equal("duress", Assert.Single(run.Server.Alerts.Raised).Type);
+		}
+
+		// Job 6: the responder acknowledges the raised alert; the user cancels it, confirming.
+		[Fact]
+		public void AnAcknowledgedAlertShowsSoAndTheUserCancelsIt()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+			run.Run("tap HelpButton");
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			run.Server.Alerts.Acknowledge(run.Server.Alerts.Raised[0].Id);
+			run.Until(() => run.App.Screen().Contains("StatusLabel (TextView) \"Alert progress acknowledged\""));
+			Assert.Contains("buttons: [Yes] [No]", run.Run("tap cancelButton"));
+			run.Run("tap Yes");
+
+			run.Until(() => run.Server.Alerts.Raised[0].State == SolteLio.SafeZone.Alerts.Protocol.XSafeZoneAlertStates.Canceled);
+			run.Until(() => run.App.Screen().Contains("TitleView (TextView) \"Alert default help\""));
+		}
+
+		// Job 6: a responder writes in the user's room; the user opens the chat from the alert, reads the history and answers.
+		[Fact]
+		public void DuringAnAlertTheUserChatsWithTheResponder()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+			run.Run("tap HelpButton");
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+			var alert = run.Server.Alerts.Raised[0];
+			run.Server.Chat.Post(alert.SafeZoneId, (XStringId)(XId)alert.RaiserId, (XAccountId)"responder@soltelio.local", "We are on our way");
+			run.Until(() => run.App.Screen().Contains("chatButton (View)" + Environment.NewLine));
+
+			run.Run("tap chatButton");
+			run.Until(() => run.App.Screen().Contains("\"We are on our way\""));
+			run.Run("type ChatInputTextField Thank you");
+			run.Run("tap SendChatMessageButton");
+
+			var room = Assert.Single(run.Server.Chat.Rooms);
+			run.Until(() => room.Events.Any(e => e.Message?.Text == "Thank you" && e.ParticipantId == (XAccountId)JobRun.Email));
+			Assert.Contains(run.Server.Received, s => ((XElement)s).Descendants().Any(x => x.Name.LocalName == "typing"));
+			Assert.Contains("\"Thank you\"", run.App.Screen());
+		}
+
+		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown.
+		[Fact]
+		public void TheQuickSettingsTileRaisesTheAlert()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+
+			Assert.Contains("StatusLabel (TextView) \"Alert progress getting location\"", run.Run("tile"));
+			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+
+			Assert.Equal(51.5, Assert.Single(run.Server.Alerts.Raised).Location.Latitude.Value, 2);
+			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
+		}
+
+		// After the sign-in, as a user does: the permission prompts answered as they come, the EULA accepted,
+		// back on the main screen with no prompt left.
+		internal static void Ready(JobRun run)
+		{
+			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+			run.Run("tap AcceptButton");
+			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppMainActivity");
+		}
+
+		// The device walks north (about 11 m a step, as a phone reports its fixes; a permission prompt met on the way is answered) until the condition holds.
+		internal static void WalkUntil(JobRun run, Func<bool> condition)
+		{
+			for (var step = 0; step < 40 && !condition(); step++)
+			{
+				AnswerPermissions(run);
+				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.10"));
+			}
+			Assert.True(condition());
+		}
+
+		// Taps the permission prompt showing, if any; true once none shows.
+		internal static bool AnswerPermissions(JobRun run)
+		{
+			var prompt = Regex.Match(run.App.Screen(), @"buttons: \[(Device permissions \w+)\]");
+			if (prompt.Success)
+			{
+				run.Run("tap " + prompt.Groups[1].Value);
+			}
+			return !prompt.Success;
+		}
+
+		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
+	}
+}
