@@ -37,7 +37,7 @@ namespace SolteLio.SafeZone.Notifications.Service
             AsyncOptions asyncOptions = null)
         {
             var request = XSafeZoneMyNotifications.Build.Get();
-            return client.GetMyNotificationsAsync(request, asyncOptions);
+            return client.GetMyNotificationsAsync(request, asyncOptions ?? AsyncOptions.None);
         }
 
         public static Task DeleteTemplateAsync(

@@ -35,7 +35,7 @@ namespace SolteLio.SafeZone.Tips.Service
         {
             return client.GetCategoriesAsync(
                     XSafeZoneTipCategories.Build.GetRegistered(),
-                    asyncOptions)
+                    asyncOptions ?? AsyncOptions.None)
                 .ToResult(x => x.Categories);
         }
 

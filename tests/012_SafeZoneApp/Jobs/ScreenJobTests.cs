@@ -1,0 +1,152 @@
+namespace SolteLio.Tests.Jobs
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Reflection;
+	using System.Xml.Linq;
+	using Android.App;
+	using SolteLio.Messaging.Stanzas;
+	using SolteLio.SafeZone.Notifications.Protocol;
+	using SolteLio.SafeZone.Users.Protocol;
+	using Xunit;
+
+	// The SafeZone jobs of the drawer's screens (notification history, user groups, profile, settings) and of the EULA prompt,
+	// each through the app's start, the sign-in and the screens, against the message-server stand-in.
+	[Collection("Dispatchers.Main")]
+	public class ScreenJobTests
+	{
+		// Signs in and goes on to the main screen as a new user does: the permission prompts are granted,
+		// then the EULA prompt is accepted or deferred.
+		internal static JobRun SignedInToMain(bool acceptEula = false)
+		{
+			var run = JobRun.SignedIn("SafeZone");
+			try
+			{
+				run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+				run.Run(acceptEula ? "tap AcceptButton" : "tap DeferButton");
+				run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			}
+			catch
+			{
+				run.Dispose();
+				throw;
+			}
+			return run;
+		}
+
+		// Taps the next button of a permission prompt that shows; true when none shows.
+		internal static bool PassPermissionPrompts(JobRun run)
+		{
+			var prompt = Dialog.Showing.OfType<AlertDialog>().Select(d => d.GetButton((int)Android.Content.DialogButtonType.Positive)?.Text)
+				.LastOrDefault(t => t != null && t.StartsWith("Device permissions", StringComparison.Ordinal));
+			if (prompt == null)
+			{
+				return true;
+			}
+			run.Run("tap " + prompt);
+			return false;
+		}
+
+		internal static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
+
+		// The queries the stand-in received whose request is of this name and kind ("get" or "set").
+		internal static XElement[] Requests(JobRun run, XName name, string type) => run.Server.Received.Where(s => s.IsQuery).Select(s => (XQuery)s)
+			.Where(q => q.RequestOrResponse?.Name == name && ((XElement)q).Attribute("type")?.Value == type).Select(q => q.RequestOrResponse).ToArray();
+
+		[Fact]
+		public void TheNotificationHistoryListsTheAccountsNotifications()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu Notifications");
+
+			run.Until(() => run.Run("screen").Contains("Welcome\" | \"Check in when you walk home late"));
+			Assert.Equal("HistoricalNotificationsActivity", Front(run));
+			Assert.NotEmpty(Requests(run, XSafeZoneMyNotifications.XName, "get"));
+		}
+
+		[Fact]
+		public void AGroupTickedOnTheUserGroupsScreenBecomesAMembership()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Notifications");
+			run.Run("tap user_group_manage_button");
+			run.Until(() => run.Run("screen").Contains("\"Residents\""));
+			Assert.Equal("UserGroupsActivity", Front(run));
+
+			TapInRow(run, "Residents", global::SafeZoneApp.Resource.Id.Checkbox);
+
+			run.Until(() => Requests(run, XSafeZoneUserGroupAdd.XName, "set").Length == 1);
+			Assert.Equal("residents", (string)((XSafeZoneUserGroupAdd)Requests(run, XSafeZoneUserGroupAdd.XName, "set")[0]).GroupId);
+		}
+
+		// A tap on a view of the list row that shows this text, as a finger on the row's own control.
+		internal static void TapInRow(JobRun run, string rowText, int viewId)
+		{
+			var done = new System.Threading.ManualResetEventSlim();
+			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+			{
+				try
+				{
+					var content = (Android.Views.View)typeof(Activity).GetField("contentView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(run.App.FrontActivity);
+					var list = Views(content).OfType<Android.Widget.ListView>()
+						.First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
+					var position = Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText));
+					list.Adapter.GetView(position, null, list).FindViewById(viewId).PerformClick();
+				}
+				finally
+				{
+					done.Set();
+				}
+			});
+			done.Wait();
+			run.App.WaitUntilIdle(TimeSpan.FromSeconds(5));
+		}
+
+		static bool RowHas(Android.Widget.ListView list, int position, string text) =>
+			Views(list.Adapter.GetView(position, null, list)).OfType<Android.Widget.TextView>().Any(t => t.Text == text);
+
+		// The views under the root, the root first, as the start example walks them.
+		static IEnumerable<Android.Views.View> Views(Android.Views.View root)
+		{
+			yield return root;
+			if (root is Android.Views.ViewGroup group)
+			{
+				var children = (List<Android.Views.View>)typeof(Android.Views.ViewGroup).GetField("children", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(group);
+				foreach (var view in children.ToArray().SelectMany(Views))
+				{
+					yield return view;
+				}
+			}
+		}
+
+		[Fact]
+		public void TheAcceptedEulaIsSentAndThePromptClosesToTheMainScreen()
+		{
+			using var run = SignedInToMain(acceptEula: true);
+
+			Assert.NotEmpty(Requests(run, XSafeZoneUserEulaAccept.XName, "set"));
+		}
+
+		[Fact]
+		public void SettingsKeepTheAutoCheckInAndNewVersionChoices()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Settings");
+			run.Until(() => Front(run) == "SettingsActivity");
+
+			run.Run("tap activity_settings_auto_check_in_check_box");
+			run.Run("tap activity_settings_new_app_update_available_check_box");
+			run.Run("tap activity_settings_location_profile_high_accuracy");
+			run.Until(() => PassPermissionPrompts(run));
+			run.Run("back");
+			run.Run("menu Settings");
+
+			var screen = run.Run("screen");
+			Assert.Contains("activity_settings_auto_check_in_check_box (CheckBox) checked", screen);
+			Assert.Contains("activity_settings_new_app_update_available_check_box (CheckBox) unchecked", screen);
+			Assert.Contains("activity_settings_location_profile_high_accuracy (RadioButton) checked", screen);
+		}
+	}
+}
