@@ -1,15 +1,17 @@
-// Stand-in for the apps' message server: the safe zone the server owns (urn:soltelio:x:safezone), with its configuration and features from the data file, answered with 005's own stanza classes.
+// Stand-in for the apps' message server: the safe zone the server owns (urn:soltelio:x:safezone), with its configuration, regions and features from the data file, answered with 005's own stanza classes.
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.DataForms.Protocol;
+using SolteLio.Messaging.Modules.Geography.Protocol;
 using SolteLio.Messaging.Stanzas;
 using SolteLio.Messaging.Stanzas.Errors;
 using SolteLio.SafeZone.Core.Protocol;
 
 namespace MessageServer
 {
-	// Data file: "safeZone": { "id", "config": { form field → value }, "features": [ { "name", "fields": { form field → value } } ] }.
+	// Data file: "safeZone": { "id", "config": { form field → value }, "features": [ { "name", "fields": { form field → value } } ],
+	// "regions": [ { "id", "fields": { form field → value }, "polygon": [ [ latitude, longitude ]… ] } ] }.
 	public class SafeZones : IArea
 	{
 		public void Register (MessageServer server)
@@ -27,6 +29,12 @@ namespace MessageServer
 		public static XSafeZone Of (ServerData data) => new XSafeZone {
 			Id = IdOf (data),
 			Config = new XSafeZoneConfig { DataForm = FormOf (data.SafeZone ["config"] as JObject) },
+			Regions = (data.SafeZone ["regions"] as JArray ?? new JArray ()).Select (r => new XSafeZoneRegion {
+				SafeZoneId = IdOf (data),
+				Id = (XStringId) (string) r ["id"],
+				DataForm = FormOf (r ["fields"] as JObject),
+				Polygon = new XGeoPolygon { Coordinates = (r ["polygon"] as JArray ?? new JArray ()).Select (c => new XGeoCoordinates { Latitude = (double) c [0], Longitude = (double) c [1] }).ToArray () }
+			}).ToArray (),
 			Features = (data.SafeZone ["features"] as JArray ?? new JArray ()).Select (f => new XSafeZoneFeature {
 				Name = (XStringId) (string) f ["name"],
 				DataForm = FormOf (f ["fields"] as JObject)

@@ -7,7 +7,9 @@ namespace SolteLio.Tests.Jobs
 	using System.Xml.Linq;
 	using Android.App;
 	using SolteLio.Messaging.Stanzas;
+	using SolteLio.Messaging;
 	using SolteLio.SafeZone.Notifications.Protocol;
+	using SolteLio.SafeZone.Tips.Protocol;
 	using SolteLio.SafeZone.Users.Protocol;
 	using Xunit;
 
@@ -81,19 +83,62 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal("residents", (string)((XSafeZoneUserGroupAdd)Requests(run, XSafeZoneUserGroupAdd.XName, "set")[0]).GroupId);
 		}
 
-		// A tap on a view of the list row that shows this text, as a finger on the row's own control.
-		internal static void TapInRow(JobRun run, string rowText, int viewId)
+		[Fact]
+		public void ATipOfAPickedCategoryIsSentWithItsTextAndThePlace()
 		{
+			using var run = SignedInToMain();
+			run.Run("location 51.5 -0.1");
+
+			run.Run("menu ReportTip");
+			run.Until(() => Front(run) == "TipCategoryListActivity" && Items(FormsPage(run).Content).Count() == 4);
+			OnMain(run, () =>
+			{
+				var list = (Xamarin.Forms.ListView)FormsPage(run).Content;
+				var group = list.ItemsSource.Cast<System.Collections.IEnumerable>().Select((g, i) => (Group: i, Row: g.Cast<XSafeZoneTipCategory>().ToList().FindIndex(c => c.Id == (XStringId)"theft"))).First(x => x.Row >= 0);
+				list.NotifyRowTapped(group.Group, group.Row, null);
+			});
+			run.Until(() => Front(run) == "TipComposerActivity");
+			OnMain(run, () =>
+			{
+				var page = FormsPage(run);
+				page.Descendants().OfType<Xamarin.Forms.Editor>().Single().Text = "Bike taken from the rack";
+				var send = page.Descendants().OfType<Xamarin.Forms.Button>().Last();
+				((Xamarin.Forms.IButtonController)send).SendClicked();
+			});
+
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			var tip = run.Server.Tips.Sent.Single();
+			Assert.Equal((XStringId)"theft", tip.CategoryId);
+			Assert.Equal("Bike taken from the rack", tip.Summary);
+			Assert.Equal(51.5, tip.Location.Latitude);
+			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
+		}
+
+		// The Forms page the front activity hosts.
+		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run)
+		{
+			var activity = (AndroidX.AppCompat.App.AppCompatActivity)run.App.FrontActivity;
+			var fragment = activity.SupportFragmentManager.FindFragmentByTag("main");
+			return (Xamarin.Forms.ContentPage)fragment?.GetType().GetProperty("Page").GetValue(fragment);
+		}
+
+		static IEnumerable<object> Items(Xamarin.Forms.View list) =>
+			((list as Xamarin.Forms.ListView)?.ItemsSource?.Cast<System.Collections.IEnumerable>() ?? Enumerable.Empty<System.Collections.IEnumerable>()).SelectMany(g => g.Cast<object>());
+
+		// Runs a user's touch on the main looper, as Android delivers it, and waits until the app is idle.
+		internal static void OnMain(JobRun run, Action action)
+		{
+			Exception failure = null;
 			var done = new System.Threading.ManualResetEventSlim();
 			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
 			{
 				try
 				{
-					var content = (Android.Views.View)typeof(Activity).GetField("contentView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(run.App.FrontActivity);
-					var list = Views(content).OfType<Android.Widget.ListView>()
-						.First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
-					var position = Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText));
-					list.Adapter.GetView(position, null, list).FindViewById(viewId).PerformClick();
+					action();
+				}
+				catch (Exception e)
+				{
+					failure = e;
 				}
 				finally
 				{
@@ -102,6 +147,19 @@ namespace SolteLio.Tests.Jobs
 			});
 			done.Wait();
 			run.App.WaitUntilIdle(TimeSpan.FromSeconds(5));
+			Assert.Null(failure);
+		}
+
+		// A tap on a view of the list row that shows this text, as a finger on the row's own control.
+		internal static void TapInRow(JobRun run, string rowText, int viewId)
+		{
+			OnMain(run, () =>
+			{
+				var content = (Android.Views.View)typeof(Activity).GetField("contentView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(run.App.FrontActivity);
+				var list = Views(content).OfType<Android.Widget.ListView>().First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
+				var position = Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText));
+				list.Adapter.GetView(position, null, list).FindViewById(viewId).PerformClick();
+			});
 		}
 
 		static bool RowHas(Android.Widget.ListView list, int position, string text) =>
