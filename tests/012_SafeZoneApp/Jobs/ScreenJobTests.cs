@@ -114,6 +114,88 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
 		}
 
+		[Fact]
+		public void TheEulaAndThePrivacyPolicyOpenTheirPages()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+
+			run.Run("tap EulaUrlLabel");
+			run.Until(() => Front(run) == "SafeZoneAppViewEulaActivity");
+			Assert.Equal("http://localhost/eula.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+			run.Run("menu Home");
+			run.Until(() => Front(run) == "SafeZoneAppPromptEulaActivity");
+			run.Run("tap DeferButton");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+
+			run.Run("menu PrivacyPolicy");
+			run.Until(() => Front(run) == "SafeZoneAppPrivacyPolicyActivity");
+			Assert.StartsWith("https://", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+		}
+
+		[Fact]
+		public void ARegionPickedFromTheListShowsOnTheMap()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu Regions");
+			run.Until(() => run.Run("screen").Contains("\"The Quad\""));
+			run.Run("tap selectRegionListView " + RowOf(run, "The Quad"));
+
+			run.Until(() => Front(run) == "RegionsActivity");
+			Assert.Contains("regionLabel (TextView) \"The Quad\"", run.Run("screen"));
+		}
+
+		[Fact]
+		public void DiagnosticsShowTheChecks()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu Diagnostics");
+			run.Until(() => Front(run) == "DiagnosticsActivity");
+			string[] cells = null;
+			run.Until(() =>
+			{
+				OnMain(run, () => cells = Cells(FormsPage(run)).ToArray());
+				return cells.Contains("Diagnostics cell TCP: Diagnostics ready");
+			});
+			Assert.Equal(7, cells.Length);
+			Assert.Contains("Diagnostics cell SMS: Sms diagnostics unsupported", cells);
+			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
+			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
+		}
+
+		// The phone stand-in has no camera flash: the torch button asks for the camera and then says the torch is unavailable.
+		[Fact]
+		public void TheTorchButtonAsksForTheCameraAndSaysWhetherATorchIsThere()
+		{
+			using var run = SignedInToMain();
+
+			var screen = run.Run("tap action_button_1");
+
+			Assert.Contains("message \"Device permissions torch permission request\"", screen);
+			run.Until(() => PassPermissionPrompts(run));
+			Assert.Contains("label (TextView) \"Torch unavailable\"", run.Run("tap action_button_1"));
+		}
+
+		// Each cell of the page's table as "title: subtitle".
+		static string[] Cells(Xamarin.Forms.ContentPage page) =>
+			page.Descendants().OfType<Xamarin.Forms.TableView>().Single().Root.SelectMany(section => section)
+				.Select(cell => $"{cell.GetType().GetProperty("Title")?.GetValue(cell)}: {cell.GetType().GetProperty("Subtitle")?.GetValue(cell)}").ToArray();
+
+		// The position of the list row that shows this text.
+		static int RowOf(JobRun run, string rowText)
+		{
+			var position = -1;
+			OnMain(run, () =>
+			{
+				var content = (Android.Views.View)typeof(Activity).GetField("contentView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(run.App.FrontActivity);
+				var list = Views(content).OfType<Android.Widget.ListView>().First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
+				position = Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText));
+			});
+			return position;
+		}
+
 		// The Forms page the front activity hosts.
 		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run)
 		{

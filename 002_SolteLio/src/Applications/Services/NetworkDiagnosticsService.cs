@@ -38,7 +38,7 @@ namespace SolteLio.Applications.Services
         private static readonly TimeSpan UnavailableLatency = TimeSpan.FromSeconds(30.0);
         private static readonly TimeSpan VeryGoodLatency = TimeSpan.FromMilliseconds(500.0);
 
-        private readonly AutoResetCancellationTokenSource _checkCts;
+        private readonly AutoResetCancellationTokenSource _checkCts = new AutoResetCancellationTokenSource();
         private readonly EventTask _checkHttpEventTask;
         private readonly EventTask _checkTcpEventTask;
         private readonly EventTask _checkWebSocketsEventTask;
