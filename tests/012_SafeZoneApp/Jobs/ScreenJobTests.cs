@@ -178,6 +178,24 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("label (TextView) \"Torch unavailable\"", run.Run("tap action_button_1"));
 		}
 
+		[Fact]
+		public void TheSiteInformationAndBusesRowsOpenTheSitesPages()
+		{
+			using var run = SignedInToMain();
+			run.Run("location 51.5 -0.1");
+
+			run.Until(() => run.Run("screen").Contains("] Information"));
+			run.Run("menu Information");
+			run.Until(() => Front(run) == "SafeZoneAppInformationActivity");
+			Assert.Equal("http://localhost/campus/information.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+			run.Run("menu Home");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+
+			run.Run("menu Buses");
+			run.Until(() => Front(run) == "BusesActivity");
+			Assert.Equal("http://localhost/campus/buses.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+		}
+
 		// Each cell of the page's table as "title: subtitle".
 		static string[] Cells(Xamarin.Forms.ContentPage page) =>
 			page.Descendants().OfType<Xamarin.Forms.TableView>().Single().Root.SelectMany(section => section)
