@@ -214,11 +214,11 @@ namespace SolteLio.Tests.Jobs
 			return position;
 		}
 
-		// The Forms page the front activity hosts.
-		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run)
+		// The Forms page the front activity hosts (in the fragment of this tag).
+		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run, string tag = "main")
 		{
 			var activity = (AndroidX.AppCompat.App.AppCompatActivity)run.App.FrontActivity;
-			var fragment = activity.SupportFragmentManager.FindFragmentByTag("main");
+			var fragment = activity.SupportFragmentManager.FindFragmentByTag(tag);
 			return (Xamarin.Forms.ContentPage)fragment?.GetType().GetProperty("Page").GetValue(fragment);
 		}
 
@@ -288,7 +288,7 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
-		public void SettingsKeepTheAutoCheckInAndNewVersionChoices()
+		public void SettingsKeepTheChoicesAndShowTheLanguagePage()
 		{
 			using var run = SignedInToMain();
 			run.Run("menu Settings");
@@ -305,6 +305,9 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("activity_settings_auto_check_in_check_box (CheckBox) checked", screen);
 			Assert.Contains("activity_settings_new_app_update_available_check_box (CheckBox) unchecked", screen);
 			Assert.Contains("activity_settings_location_profile_high_accuracy (RadioButton) checked", screen);
+			string[] labels = null;
+			OnMain(run, () => labels = FormsPage(run, "languages").Descendants().OfType<Xamarin.Forms.Label>().Select(l => l.Text).ToArray());
+			Assert.Equal(new[] { "Language instructions", "Language dutch", "Language english", "Language french", "Language german", "Language portuguese", "Language spanish", "Language welsh" }, labels);
 		}
 	}
 }
