@@ -115,7 +115,7 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
-		public void TheEulaAndThePrivacyPolicyOpenTheirPages()
+		public void TheEulaOpensFromItsPromptWhichDefersAndThePrivacyPolicyOpens()
 		{
 			using var run = JobRun.SignedIn("SafeZone");
 			run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
@@ -127,6 +127,7 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => Front(run) == "SafeZoneAppPromptEulaActivity");
 			run.Run("tap DeferButton");
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			Assert.Empty(Requests(run, XSafeZoneUserEulaAccept.XName, "set"));
 
 			run.Run("menu PrivacyPolicy");
 			run.Until(() => Front(run) == "SafeZoneAppPrivacyPolicyActivity");
@@ -134,9 +135,20 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
-		public void ARegionPickedFromTheListShowsOnTheMap()
+		public void TheMapShowsTheZonesAndARegionPickedFromTheList()
 		{
 			using var run = SignedInToMain();
+			run.Run("location 51.5 -0.1");
+
+			run.Run("menu menu_item_map");
+			run.Until(() => Front(run) == "MapActivity");
+			var activity = (AndroidX.AppCompat.App.AppCompatActivity)run.App.FrontActivity;
+			var fragment = activity.SupportFragmentManager.FindFragmentByTag("SupportMapFragment");
+			var map = (Android.Gms.Maps.GoogleMap)fragment.GetType().GetField("map", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fragment);
+			Assert.Single(map.Polygons);
+			Assert.Equal(51.5, map.CameraPosition.Target.Latitude);
+			run.Run("menu Home");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 
 			run.Run("menu Regions");
 			run.Until(() => run.Run("screen").Contains("\"The Quad\""));
