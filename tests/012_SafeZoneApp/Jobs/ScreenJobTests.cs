@@ -292,6 +292,26 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
+		public void AProfileChangeIsSentToTheServer()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Profile");
+			run.Until(() => run.Run("screen").Contains("\"Alice\""));
+
+			// A user touches a field before typing into it: it takes the focus.
+			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_text_field_input).RequestFocus());
+			run.Run("type data_form_text_field_input Alicia");
+			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_input_mobile_number_number).RequestFocus());
+			run.Run("type data_form_input_mobile_number_number +447400123456");
+			run.Run("tap buttonOk");
+
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			var set = (XSafeZoneUserProfile)Requests(run, XSafeZoneUserProfile.XName, "set").Single();
+			Assert.Equal("Alicia", set.Fields.GivenName);
+			Assert.Equal("+447400123456", set.Fields.MobilePhone.ToString());
+		}
+
+		[Fact]
 		public void TheAcceptedEulaIsSentAndThePromptClosesToTheMainScreen()
 		{
 			using var run = SignedInToMain(acceptEula: true);
