@@ -27,6 +27,18 @@ namespace SolteLio.Tests.Jobs
 			var open = (IDictionary)typeof(Activity).Assembly.GetType("Android.Content.SharedPreferences")
 				.GetField("open", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 			lock (open) open.Clear();
+			// As in a fresh process, the main dispatcher and synchronization context are the main looper's (other tests of the
+			// collection set their own, or first touched the platform from their own thread).
+			SolteLio.Threading.Dispatchers.Main = SolteLio.OS.LooperDispatcher.Main;
+			using (var set = new ManualResetEventSlim())
+			{
+				new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+				{
+					SolteLio.Threading.SynchronizationContexts.Main = SynchronizationContext.Current;
+					set.Set();
+				});
+				set.Wait();
+			}
 			Server = new MessageServer(ServerData.Load(Path.Combine(AppContext.BaseDirectory, "Jobs", "jobs-data.json")), TextWriter.Null);
 			Server.Start();
 			App = AndroidHost.Start(app, "localhost");

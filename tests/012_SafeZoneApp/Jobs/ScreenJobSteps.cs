@@ -36,7 +36,7 @@ namespace SolteLio.Tests.Jobs
 		internal static bool PassPermissionPrompts(JobRun run)
 		{
 			var prompt = Dialog.Showing.OfType<AlertDialog>().Select(d => d.GetButton((int)Android.Content.DialogButtonType.Positive)?.Text)
-				.LastOrDefault(t => t != null && t.StartsWith("Device permissions", StringComparison.Ordinal));
+				.LastOrDefault(t => t == "Device permissions ok" || t == "Device permissions next");
 			if (prompt == null)
 			{
 				return true;

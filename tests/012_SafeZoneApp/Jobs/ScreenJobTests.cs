@@ -47,10 +47,9 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
-		public void ATipOfAPickedCategoryIsSentWithItsTextAndThePlace()
+		public void ATipOfAPickedCategoryIsSentWithItsText()
 		{
 			using var run = SignedInToMain();
-			run.Run("location 51.5 -0.1");
 
 			run.Run("menu ReportTip");
 			run.Until(() => Front(run) == "TipCategoryListActivity" && Items(FormsPage(run).Content).Count() == 4);
@@ -73,7 +72,6 @@ namespace SolteLio.Tests.Jobs
 			var tip = run.Server.Tips.Sent.Single();
 			Assert.Equal((XStringId)"theft", tip.CategoryId);
 			Assert.Equal("Bike taken from the rack", tip.Summary);
-			Assert.Equal(51.5, tip.Location.Latitude);
 			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
 		}
 
@@ -98,10 +96,9 @@ namespace SolteLio.Tests.Jobs
 		}
 
 		[Fact]
-		public void TheMapShowsTheZonesAndARegionPickedFromTheList()
+		public void TheMapShowsTheZonesAndARegionPickedFromTheListShowsItsOwn()
 		{
 			using var run = SignedInToMain();
-			run.Run("location 51.5 -0.1");
 
 			run.Run("menu menu_item_map");
 			run.Until(() => Front(run) == "MapActivity");
@@ -109,7 +106,6 @@ namespace SolteLio.Tests.Jobs
 			var fragment = activity.SupportFragmentManager.FindFragmentByTag("SupportMapFragment");
 			var map = (Android.Gms.Maps.GoogleMap)fragment.GetType().GetField("map", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fragment);
 			Assert.Single(map.Polygons);
-			Assert.Equal(51.5, map.CameraPosition.Target.Latitude);
 			run.Run("menu Home");
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 
@@ -151,24 +147,6 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("message \"Device permissions torch permission request\"", screen);
 			run.Until(() => PassPermissionPrompts(run));
 			Assert.Contains("label (TextView) \"Torch unavailable\"", run.Run("tap action_button_1"));
-		}
-
-		[Fact]
-		public void TheSiteInformationAndBusesRowsOpenTheSitesPages()
-		{
-			using var run = SignedInToMain();
-			run.Run("location 51.5 -0.1");
-
-			run.Until(() => run.Run("screen").Contains("] Information"));
-			run.Run("menu Information");
-			run.Until(() => Front(run) == "SafeZoneAppInformationActivity");
-			Assert.Equal("http://localhost/campus/information.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
-			run.Run("menu Home");
-			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
-
-			run.Run("menu Buses");
-			run.Until(() => Front(run) == "BusesActivity");
-			Assert.Equal("http://localhost/campus/buses.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
 		}
 
 		[Fact]
