@@ -1,0 +1,203 @@
+namespace SolteLio.Tests.Jobs
+{
+	using System;
+	using System.Linq;
+	using System.Reflection;
+	using System.Xml.Linq;
+	using Android.App;
+	using SolteLio.Messaging.Stanzas;
+	using SolteLio.Messaging;
+	using SolteLio.SafeZone.Notifications.Protocol;
+	using SolteLio.SafeZone.Tips.Protocol;
+	using SolteLio.SafeZone.Users.Protocol;
+	using Xunit;
+	using static ScreenJobSteps;
+
+	// The SafeZone jobs of the main screen's drawer and buttons (tips, map and regions, notification history and user groups,
+	// profile, settings and languages, diagnostics, the EULA and the web pages, the torch), each through the app's start,
+	// the sign-in and the screens, against the message-server stand-in.
+	[Collection("Dispatchers.Main")]
+	public class ScreenJobTests
+	{
+		[Fact]
+		public void TheNotificationHistoryListsTheAccountsNotifications()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu Notifications");
+
+			run.Until(() => run.Run("screen").Contains("Welcome\" | \"Check in when you walk home late"));
+			Assert.Equal("HistoricalNotificationsActivity", Front(run));
+			Assert.NotEmpty(Requests(run, XSafeZoneMyNotifications.XName, "get"));
+		}
+
+		[Fact]
+		public void AGroupTickedOnTheUserGroupsScreenBecomesAMembership()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Notifications");
+			run.Run("tap user_group_manage_button");
+			run.Until(() => run.Run("screen").Contains("\"Residents\""));
+			Assert.Equal("UserGroupsActivity", Front(run));
+
+			TapInRow(run, "Residents", global::SafeZoneApp.Resource.Id.Checkbox);
+
+			run.Until(() => Requests(run, XSafeZoneUserGroupAdd.XName, "set").Length == 1);
+			Assert.Equal("residents", (string)((XSafeZoneUserGroupAdd)Requests(run, XSafeZoneUserGroupAdd.XName, "set")[0]).GroupId);
+		}
+
+		[Fact]
+		public void ATipOfAPickedCategoryIsSentWithItsText()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu ReportTip");
+			run.Until(() => Front(run) == "TipCategoryListActivity" && Items(FormsPage(run).Content).Count() == 4);
+			OnMain(run, () =>
+			{
+				var list = (Xamarin.Forms.ListView)FormsPage(run).Content;
+				var group = list.ItemsSource.Cast<System.Collections.IEnumerable>().Select((g, i) => (Group: i, Row: g.Cast<XSafeZoneTipCategory>().ToList().FindIndex(c => c.Id == (XStringId)"theft"))).First(x => x.Row >= 0);
+				list.NotifyRowTapped(group.Group, group.Row, null);
+			});
+			run.Until(() => Front(run) == "TipComposerActivity");
+			OnMain(run, () =>
+			{
+				var page = FormsPage(run);
+				page.Descendants().OfType<Xamarin.Forms.Editor>().Single().Text = "Bike taken from the rack";
+				var send = page.Descendants().OfType<Xamarin.Forms.Button>().Last();
+				((Xamarin.Forms.IButtonController)send).SendClicked();
+			});
+
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			var tip = run.Server.Tips.Sent.Single();
+			Assert.Equal((XStringId)"theft", tip.CategoryId);
+			Assert.Equal("Bike taken from the rack", tip.Summary);
+			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
+		}
+
+		[Fact]
+		public void TheEulaOpensFromItsPromptWhichDefersAndThePrivacyPolicyOpens()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+
+			run.Run("tap EulaUrlLabel");
+			run.Until(() => Front(run) == "SafeZoneAppViewEulaActivity");
+			Assert.Equal("http://localhost/eula.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+			run.Run("menu Home");
+			run.Until(() => Front(run) == "SafeZoneAppPromptEulaActivity");
+			run.Run("tap DeferButton");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			Assert.Empty(Requests(run, XSafeZoneUserEulaAccept.XName, "set"));
+
+			run.Run("menu PrivacyPolicy");
+			run.Until(() => Front(run) == "SafeZoneAppPrivacyPolicyActivity");
+			Assert.StartsWith("https://", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+		}
+
+		[Fact]
+		public void TheMapShowsTheZonesAndARegionPickedFromTheListShowsItsOwn()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu menu_item_map");
+			run.Until(() => Front(run) == "MapActivity");
+			var activity = (AndroidX.AppCompat.App.AppCompatActivity)run.App.FrontActivity;
+			var fragment = activity.SupportFragmentManager.FindFragmentByTag("SupportMapFragment");
+			var map = (Android.Gms.Maps.GoogleMap)fragment.GetType().GetField("map", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fragment);
+			Assert.Single(map.Polygons);
+			run.Run("menu Home");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+
+			run.Run("menu Regions");
+			run.Until(() => run.Run("screen").Contains("\"The Quad\""));
+			run.Run("tap selectRegionListView " + RowOf(run, "The Quad"));
+
+			run.Until(() => Front(run) == "RegionsActivity");
+			Assert.Contains("regionLabel (TextView) \"The Quad\"", run.Run("screen"));
+		}
+
+		[Fact]
+		public void DiagnosticsShowTheChecks()
+		{
+			using var run = SignedInToMain();
+
+			run.Run("menu Diagnostics");
+			run.Until(() => Front(run) == "DiagnosticsActivity");
+			string[] cells = null;
+			run.Until(() =>
+			{
+				OnMain(run, () => cells = Cells(FormsPage(run)).ToArray());
+				return cells.Contains("Diagnostics cell TCP: Diagnostics ready");
+			});
+			Assert.Equal(7, cells.Length);
+			Assert.Contains("Diagnostics cell SMS: Sms diagnostics unsupported", cells);
+			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
+			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
+		}
+
+		// The phone stand-in has no camera flash: the torch button asks for the camera and then says the torch is unavailable.
+		[Fact]
+		public void TheTorchButtonAsksForTheCameraAndSaysWhetherATorchIsThere()
+		{
+			using var run = SignedInToMain();
+
+			var screen = run.Run("tap action_button_1");
+
+			Assert.Contains("message \"Device permissions torch permission request\"", screen);
+			run.Until(() => PassPermissionPrompts(run));
+			Assert.Contains("label (TextView) \"Torch unavailable\"", run.Run("tap action_button_1"));
+		}
+
+		[Fact]
+		public void AProfileChangeIsSentToTheServer()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Profile");
+			run.Until(() => run.Run("screen").Contains("\"Alice\""));
+
+			// A user touches a field before typing into it: it takes the focus.
+			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_text_field_input).RequestFocus());
+			run.Run("type data_form_text_field_input Alicia");
+			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_input_mobile_number_number).RequestFocus());
+			run.Run("type data_form_input_mobile_number_number +447400123456");
+			run.Run("tap buttonOk");
+
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			var set = (XSafeZoneUserProfile)Requests(run, XSafeZoneUserProfile.XName, "set").Single();
+			Assert.Equal("Alicia", set.Fields.GivenName);
+			Assert.Equal("+447400123456", set.Fields.MobilePhone.ToString());
+		}
+
+		[Fact]
+		public void TheAcceptedEulaIsSentAndThePromptClosesToTheMainScreen()
+		{
+			using var run = SignedInToMain(acceptEula: true);
+
+			Assert.NotEmpty(Requests(run, XSafeZoneUserEulaAccept.XName, "set"));
+		}
+
+		[Fact]
+		public void SettingsKeepTheChoicesAndShowTheLanguagePage()
+		{
+			using var run = SignedInToMain();
+			run.Run("menu Settings");
+			run.Until(() => Front(run) == "SettingsActivity");
+
+			run.Run("tap activity_settings_auto_check_in_check_box");
+			run.Run("tap activity_settings_new_app_update_available_check_box");
+			run.Run("tap activity_settings_location_profile_high_accuracy");
+			run.Until(() => PassPermissionPrompts(run));
+			run.Run("back");
+			run.Run("menu Settings");
+
+			var screen = run.Run("screen");
+			Assert.Contains("activity_settings_auto_check_in_check_box (CheckBox) checked", screen);
+			Assert.Contains("activity_settings_new_app_update_available_check_box (CheckBox) unchecked", screen);
+			Assert.Contains("activity_settings_location_profile_high_accuracy (RadioButton) checked", screen);
+			string[] labels = null;
+			OnMain(run, () => labels = FormsPage(run, "languages").Descendants().OfType<Xamarin.Forms.Label>().Select(l => l.Text).ToArray());
+			Assert.Equal(new[] { "Language instructions", "Language dutch", "Language english", "Language french", "Language german", "Language portuguese", "Language spanish", "Language welsh" }, labels);
+		}
+	}
+}
