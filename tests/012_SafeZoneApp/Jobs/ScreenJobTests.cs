@@ -184,7 +184,9 @@ namespace SolteLio.Tests.Jobs
 			run.Run("menu Settings");
 			run.Until(() => Front(run) == "SettingsActivity");
 
+			// Auto check-in asks for the location permissions first; the user answers before going on.
 			run.Run("tap activity_settings_auto_check_in_check_box");
+			run.Until(() => PassPermissionPrompts(run));
 			run.Run("tap activity_settings_new_app_update_available_check_box");
 			run.Run("tap activity_settings_location_profile_high_accuracy");
 			run.Until(() => PassPermissionPrompts(run));

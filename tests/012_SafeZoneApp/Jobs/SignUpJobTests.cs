@@ -43,6 +43,7 @@ namespace SafeZoneApp.Tests.Jobs
 			run.Run("type data_form_password_input_textfield_password Carol-pa55word!");
 			run.Run("type data_form_password_input_textfield_confirm Carol-pa55word!");
 			fields["given_name"].TextField.Text = "Carol";
+			fields["family_name"].TextField.Text = "";
 
 			// The family name left empty: the form is refused and stays.
 			run.Run("tap btSignUpSignIn");
