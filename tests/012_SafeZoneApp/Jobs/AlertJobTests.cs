@@ -2,10 +2,10 @@ namespace SolteLio.Tests.Jobs
 {
 	using System;
 	using System.Linq;
-	using System.Text.RegularExpressions;
 	using System.Xml.Linq;
 	using SolteLio.Messaging;
 	using Xunit;
+	using static ScreenJobSteps;
 
 	[Collection("Dispatchers.Main")]
 	public class AlertJobTests
@@ -117,9 +117,9 @@ namespace SolteLio.Tests.Jobs
 		// back on the main screen with no prompt left.
 		internal static void Ready(JobRun run)
 		{
-			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
+			run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppPromptEulaActivity");
 			run.Run("tap AcceptButton");
-			run.Until(() => AnswerPermissions(run) && Front(run) == "SafeZoneAppMainActivity");
+			run.Until(() => PassPermissionPrompts(run) && Front(run) == "SafeZoneAppMainActivity");
 		}
 
 		// The device walks north (about 11 m a step, as a phone reports its fixes; a permission prompt met on the way is answered) until the condition holds.
@@ -127,23 +127,10 @@ namespace SolteLio.Tests.Jobs
 		{
 			for (var step = 0; step < 40 && !condition(); step++)
 			{
-				AnswerPermissions(run);
+				PassPermissionPrompts(run);
 				run.Run(FormattableString.Invariant($"location {51.5 + step * 0.0001} -0.10"));
 			}
 			Assert.True(condition());
 		}
-
-		// Taps the permission prompt showing, if any; true once none shows.
-		internal static bool AnswerPermissions(JobRun run)
-		{
-			var prompt = Regex.Match(run.App.Screen(), @"buttons: \[(Device permissions \w+)\]");
-			if (prompt.Success)
-			{
-				run.Run("tap " + prompt.Groups[1].Value);
-			}
-			return !prompt.Success;
-		}
-
-		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
 	}
 }
