@@ -46,6 +46,8 @@ namespace Examples
 		FirebaseMessagingService _messagingService;
 		TileService _tileService;
 		Toast _lastToast;
+		// The notifications already printed, in the order they were posted.
+		readonly List<Notification> _notifications = new List<Notification>();
 
 		AndroidHost(Application application)
 		{
@@ -194,8 +196,16 @@ namespace Examples
 					return OnMain(Tile);
 				case "location":
 					return OnMain(() => MoveTo(args));
+				case "notifications":
+					return ListShade();
+				case "notification":
+					return OnMain(() => TapNotification(string.Join(" ", args)));
+				case "picture":
+					return OnMain(() => GivePicture(string.Join(" ", args)));
+				case "battery":
+					return OnMain(() => Battery(args));
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
+					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, notifications, notification [BUTTON|TITLE], picture FILE, battery LEVEL [plugged], quit";
 			}
 		}
 
@@ -383,6 +393,96 @@ namespace Examples
 			return null;
 		}
 
+		// The notifications posted now (cancelled ones are gone), as Android keeps them by id.
+		static Dictionary<int, Notification> Posted()
+		{
+			var posted = ((NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService)).Posted;
+			lock (posted)
+			{
+				return new Dictionary<int, Notification>(posted);
+			}
+		}
+
+		static string DescribeNotification(Notification notification) =>
+			$"notification: title \"{notification.Title}\" text \"{notification.Text}\"" + string.Concat(notification.Actions.Select(x => $" [{x.Title}]"));
+
+		// Each notification posted since the last screen, once.
+		void DescribeNewNotifications(StringBuilder text)
+		{
+			foreach (var notification in Posted().Values.Where(x => !_notifications.Contains(x)))
+			{
+				_notifications.Add(notification);
+				text.AppendLine(DescribeNotification(notification));
+			}
+		}
+
+		// The notification shade: what is posted now, the newest first.
+		List<Notification> Shade()
+		{
+			var posted = Posted();
+			return _notifications.Where(posted.ContainsValue).Concat(posted.Values.Where(x => !_notifications.Contains(x))).Reverse().ToList();
+		}
+
+		string ListShade()
+		{
+			var shade = Shade();
+			return shade.Count == 0 ? "no notifications" : string.Join(System.Environment.NewLine, shade.Select(DescribeNotification));
+		}
+
+		// As a finger in the shade: the button of that title on the newest notification that has one, else the newest
+		// notification of that title (or the newest of all) is tapped, and its pending intent is sent; a tapped
+		// auto-cancel notification goes.
+		string TapNotification(string name)
+		{
+			var shade = Shade();
+			var withButton = shade.FirstOrDefault(x => x.Actions.Any(a => string.Equals(a.Title, name, StringComparison.OrdinalIgnoreCase)));
+			if (withButton != null)
+			{
+				withButton.Actions.First(a => string.Equals(a.Title, name, StringComparison.OrdinalIgnoreCase)).Intent.Send();
+				return null;
+			}
+			var notification = shade.FirstOrDefault(x => name.Length == 0 || string.Equals(x.Title, name, StringComparison.OrdinalIgnoreCase));
+			if (notification == null)
+			{
+				return name.Length == 0 ? "no notifications" : $"no notification or notification button {name}";
+			}
+			if (notification.AutoCancel)
+			{
+				((NotificationManager)Application.GetSystemService(Context.NotificationService)).Cancel(Posted().First(x => x.Value == notification).Key);
+			}
+			notification.ContentIntent?.Send();
+			return null;
+		}
+
+		// As the gallery (or a file manager) answers a request for a picture: the chosen file comes back as the result.
+		string GivePicture(string path)
+		{
+			var intent = Activity.OtherAppIntent;
+			if (intent == null || intent.Action != Intent.ActionPick || intent.Type?.StartsWith("image/", StringComparison.Ordinal) != true)
+			{
+				return "no app asked for a picture";
+			}
+			if (!System.IO.File.Exists(path))
+			{
+				return $"no file {path}";
+			}
+			var result = new Intent();
+			result.SetData(Android.Net.Uri.FromFile(new Java.IO.File(System.IO.Path.GetFullPath(path))));
+			Activity.ReturnFromOtherApp(Result.Ok, result);
+			return null;
+		}
+
+		// The system's battery broadcast with the level in percent, on or off the charger.
+		string Battery(string[] args)
+		{
+			var intent = new Intent(Intent.ActionBatteryChanged);
+			intent.PutExtra(BatteryManager.ExtraLevel, int.Parse(args[0], System.Globalization.CultureInfo.InvariantCulture));
+			intent.PutExtra(BatteryManager.ExtraScale, 100);
+			intent.PutExtra(BatteryManager.ExtraPlugged, args.Length > 1 && args[1] == "plugged" ? 1 : 0);
+			Application.SendBroadcast(intent);
+			return null;
+		}
+
 		Type AppType(Type baseType, Func<Type, bool> match = null) =>
 			Application.GetType().Assembly.GetTypes().FirstOrDefault(t => baseType.IsAssignableFrom(t) && !t.IsAbstract && (match == null || match(t)));
 
@@ -411,6 +511,7 @@ namespace Examples
 			{
 				var intent = Activity.OtherAppIntent;
 				text.AppendLine($"== another app: {intent.Action} {intent.Data} (back returns to the app)");
+				DescribeNewNotifications(text);
 				return text.ToString();
 			}
 			var activity = FrontActivity;
@@ -434,6 +535,7 @@ namespace Examples
 					Describe(ContentOf(dialog), text);
 				}
 			}
+			DescribeNewNotifications(text);
 			var toast = Toast.Showing;
 			if (toast != null && toast != _lastToast)
 			{

@@ -91,7 +91,7 @@ namespace AndroidX.Core.App
 			public Builder (Context context, string channelId) { notification.ChannelId = channelId; }
 
 			public Builder SetSmallIcon (int icon) => this;
-			public Builder SetAutoCancel (bool autoCancel) => this;
+			public Builder SetAutoCancel (bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
 			public Builder SetOngoing (bool ongoing) => this;
 			public Builder SetPriority (int pri) => this;
 			public Builder SetTicker (string tickerText) => this;

@@ -63,6 +63,9 @@ namespace MessageServer
 		public ConcurrentQueue<XStanza> Received { get; } = new ConcurrentQueue<XStanza> ();
 		public IEnumerable<Session> Sessions => _sessions.Keys;
 
+		// Every upload over HTTP (a user's photo): its path and bytes, in order.
+		public ConcurrentQueue<(string Path, byte [] Body)> Uploads { get; } = new ConcurrentQueue<(string, byte [])> ();
+
 		// Answers a query whose request or response element has this name; the answer is the whole reply.
 		public void Answer (XName name, Func<Session, XQuery, XQuery> answer) => _answers [name] = answer;
 
@@ -92,7 +95,10 @@ namespace MessageServer
 					_ = Task.Run (() => ServeAsync (stream));
 				}
 			});
-			_webSockets = WebSockets.Listen (settings, ServeAsync, _stop.Token);
+			_webSockets = WebSockets.Listen (settings, ServeAsync, (path, body) => {
+				Uploads.Enqueue ((path, body));
+				Log ($"put {path} {body.Length} bytes");
+			}, _stop.Token);
 		}
 
 		async Task ServeAsync (IXStream stream)

@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream.
+// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a PUT on the same port (the user's photo) is taken whole and answered 200.
 // The apps try TCP and WebSockets at once and report the first failure: without it a refused WebSocket connect hides a failed sign-in.
 using System;
 using System.IO;
@@ -19,7 +19,7 @@ namespace MessageServer
 		public static readonly IPEndPoint Endpoint = new IPEndPoint (IPAddress.Loopback, 5080);
 
 		// Accepts connections until stopped; each upgraded connection is served as a stream.
-		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, CancellationToken stop)
+		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, Action<string, byte []> put, CancellationToken stop)
 		{
 			var listener = new TcpListener (Endpoint);
 			listener.Start ();
@@ -33,7 +33,11 @@ namespace MessageServer
 					}
 					_ = Task.Run (async () => {
 						try {
-							var socket = await UpgradeAsync (client.GetStream (), stop);
+							var socket = await UpgradeAsync (client.GetStream (), put, stop);
+							if (socket == null) {
+								client.Dispose ();
+								return;
+							}
 							await serve (new XWebSocketReceiverStream (socket, true, settings));
 						} catch (Exception) {
 							client.Dispose ();
@@ -44,8 +48,9 @@ namespace MessageServer
 			return listener;
 		}
 
-		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol.
-		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, CancellationToken stop)
+		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A PUT's body is read
+		// (its Content-Length) and handed on with its path, then answered; no socket then.
+		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Action<string, byte []> put, CancellationToken stop)
 		{
 			var request = new StringBuilder ();
 			var one = new byte [1];
@@ -58,6 +63,18 @@ namespace MessageServer
 			foreach (var line in request.ToString ().Split ("\r\n"))
 				if (line.StartsWith ("Sec-WebSocket-Key:", StringComparison.OrdinalIgnoreCase))
 					key = line.Substring (line.IndexOf (':') + 1).Trim ();
+			var lines = request.ToString ().Split ("\r\n");
+			if (lines [0].StartsWith ("PUT ", StringComparison.Ordinal)) {
+				var length = 0;
+				foreach (var line in lines)
+					if (line.StartsWith ("Content-Length:", StringComparison.OrdinalIgnoreCase))
+						length = int.Parse (line.Substring (line.IndexOf (':') + 1).Trim ());
+				var body = new byte [length];
+				await stream.ReadExactlyAsync (body, stop);
+				put (lines [0].Split (' ') [1], body);
+				await stream.WriteAsync (Encoding.ASCII.GetBytes ("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"), stop);
+				return null;
+			}
 			var accept = Convert.ToBase64String (SHA1.HashData (Encoding.ASCII.GetBytes (key + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11")));
 			var response = "HTTP/1.1 101 Switching Protocols\r\nUpgrade: websocket\r\nConnection: Upgrade\r\n" +
 				$"Sec-WebSocket-Accept: {accept}\r\nSec-WebSocket-Protocol: xmpp\r\n\r\n";

@@ -66,8 +66,8 @@ namespace Android.App
 			OnDestroy ();
 		}
 
-		// Back from the other app's screen: a result asked of it comes back canceled, and the front activity restarts and resumes.
-		public static void ReturnFromOtherApp ()
+		// Back from the other app's screen: a result asked of it comes back (canceled, unless the other app gave one), and the front activity restarts and resumes.
+		public static void ReturnFromOtherApp (Result resultCode = Result.Canceled, Intent data = null)
 		{
 			if (OtherAppIntent == null)
 				return;
@@ -75,7 +75,7 @@ namespace Android.App
 			var caller = otherAppResultTo;
 			otherAppResultTo = null;
 			if (caller != null && otherAppRequestCode >= 0)
-				caller.OnActivityResult (otherAppRequestCode, Result.Canceled, null);
+				caller.OnActivityResult (otherAppRequestCode, resultCode, data);
 			BringFrontUp ();
 		}
 

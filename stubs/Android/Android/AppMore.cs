@@ -60,7 +60,15 @@ namespace Android.App
 
 		public Notification ForegroundNotification { get; private set; }
 
-		public void StartForeground (int id, Notification notification) => ForegroundNotification = notification;
+		internal int ForegroundId { get; private set; }
+
+		// As on Android, the foreground service's notification is posted under its id; it goes when the service stops.
+		public void StartForeground (int id, Notification notification)
+		{
+			ForegroundNotification = notification;
+			ForegroundId = id;
+			((NotificationManager) GetSystemService (NotificationService)).Notify (id, notification);
+		}
 	}
 
 	// A pending intent keeps the intent and how to start it; Send starts it in-process.
@@ -115,6 +123,8 @@ namespace Android.App
 		public string Title { get; set; }
 		public string Text { get; set; }
 		public PendingIntent ContentIntent { get; set; }
+		// Tapping the notification itself cancels it.
+		public bool AutoCancel { get; set; }
 	}
 }
 

@@ -121,6 +121,8 @@ namespace Android.Content
 					return false;
 			}
 			service.OnDestroy ();
+			if (service.ForegroundNotification != null)
+				((NotificationManager) GetSystemService (NotificationService)).Cancel (service.ForegroundId);
 			return true;
 		}
 
