@@ -2,11 +2,13 @@
 using System;
 using Android.Content;
 using Android.Graphics;
+using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
 namespace Com.Theartofdev.Edmodo.Cropper
 {
+	[Register ("com/theartofdev/edmodo/cropper/CropImageView", DoNotGenerateAcw = true)]
 	public class CropImageView : FrameLayout
 	{
 		Bitmap image;

@@ -5,7 +5,6 @@ namespace SafeZoneApp.Tests.Jobs
 	using System.Linq;
 	using System.Xml.Linq;
 	using Android.App;
-	using Android.Content;
 	using Examples;
 	using SolteLio.Messaging.Modules.PushNotifications.Protocol;
 	using SolteLio.Messaging.Modules.SoftwareInformation.Protocol;
@@ -16,8 +15,6 @@ namespace SafeZoneApp.Tests.Jobs
 	[Collection("Dispatchers.Main")]
 	public class BackgroundJobTests
 	{
-		static NotificationManager Notifications => (NotificationManager)Application.Context.GetSystemService(Context.NotificationService);
-
 		// Signed in, past the EULA prompt, on the main screen, with the app's push token registered at the server.
 		static JobRun SignedInOnMainScreen()
 		{
@@ -40,7 +37,7 @@ namespace SafeZoneApp.Tests.Jobs
 		static bool Receipted(JobRun run, string pushId) => run.Server.Notifications.Receipts.Any(x => x.PushId?.ToString() == pushId);
 
 		[Fact]
-		public void APushOpensItsMessageInFrontOrPostsANotificationWhoseLinkActionOpensTheLink()
+		public void APushOpensItsMessageInFrontOrPostsANotificationWhoseButtonsOpenTheLinkOrTheCheckIn()
 		{
 			using var run = SignedInOnMainScreen();
 
@@ -51,25 +48,23 @@ namespace SafeZoneApp.Tests.Jobs
 			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/news.html", run.Run("tap Open url"));
 			run.Until(() => Receipted(run, "news-1"));
 
-			// The browser in front, the app behind it: the next message is a notification with its link and check-in actions.
-			run.Run("push id=walk-1 service=soltelio.local title=Campus alert=Lights are out on the east path url=http://localhost/paths.html action=checkin");
+			// The browser in front, the app behind it: the next message is a notification with its link and check-in buttons.
+			var screen = run.Run("push id=walk-1 service=soltelio.local title=Campus alert=Lights are out on the east path url=http://localhost/paths.html action=checkin");
+			Assert.Contains("notification: title \"Campus\" text \"Lights are out on the east path\" [Notification open link action] [Check in checked out prompt action]", screen);
 			run.Until(() => Receipted(run, "walk-1"));
-			var (id, notification) = Notifications.Posted.Single(x => x.Value.Text == "Lights are out on the east path");
-			Assert.Equal("Campus", notification.Title);
-			Assert.Equal("NotificationActivity", notification.ContentIntent.Intent.Component.Name);
-			Assert.Contains(notification.Actions, x => x.Intent.Intent.Component.Name == "CheckInActivity");
 
-			// Its link action opens the link and clears the notification.
-			notification.Actions.Single(x => x.Intent.Intent.Component.Name == "UrlActivity").Intent.Send();
-			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/paths.html", run.Run("screen"));
-			Assert.DoesNotContain(id, Notifications.Posted.Keys);
+			// Its link button opens the link and clears the notification; the next one's check-in button opens the check-in.
+			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/paths.html", run.Run("notification Notification open link action"));
+			Assert.DoesNotContain("Lights are out", run.Run("notifications"));
+			run.Run("push id=walk-2 service=soltelio.local title=Campus alert=Check in when you leave action=checkin");
+			Assert.Contains("== SafeZoneApp.UI.Notification.CheckInActivity", run.Run("notification Check in checked out prompt action"));
 		}
 
 		[Fact]
 		public void ABackgroundModePushIsANotificationEvenInFrontAndARepeatedOrTestPushIsDropped()
 		{
 			using var run = SignedInOnMainScreen();
-			int Shown(string text) => Notifications.Posted.Values.Count(x => x.Text == text);
+			int Shown(string text) => run.Run("notifications").Split('\n').Count(x => x.Contains($"text \"{text}\""));
 
 			run.Run("push id=mode-1 service=soltelio.local mode=back title=Campus alert=Library closes at ten");
 			run.Run("push id=mode-1 service=soltelio.local mode=back title=Campus alert=Library closes at ten");

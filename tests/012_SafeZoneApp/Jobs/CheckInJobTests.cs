@@ -5,12 +5,12 @@ namespace SolteLio.Tests.Jobs
 	using Xunit;
 	using static AlertJobTests;
 
-	// Job 7: check in and out on the main screen (the device walks inside the campus region as it does so).
+	// Job 7: check in and out on the main screen (the device walks inside the campus region as it does so); job 20's low-battery warning while checked in.
 	[Collection("Dispatchers.Main")]
 	public class CheckInJobTests
 	{
 		[Fact]
-		public void CheckInThenCheckOutAreSentAndConfirmed()
+		public void CheckInThenCheckOutAreSentAndConfirmedAndALowBatteryWhileCheckedInIsWarnedOf()
 		{
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
@@ -22,6 +22,9 @@ namespace SolteLio.Tests.Jobs
 			Assert.Null(checkIn.EscalateTimestamp);
 			run.Until(() => run.App.Screen().Contains("dialog: title \"Datacheckedin\""));
 			run.Run("tap Ok");
+
+			// Checked in, the battery runs down to the site's warning level (five above its alert level of 10): the user is warned.
+			Assert.Contains("notification: title \"Low battery", run.Run("battery 14"));
 
 			Assert.Contains("dialog: title \"Checkout data saved\"", run.Run("tap check_in_button"));
 			run.Until(() => run.Server.CheckIns.All[0].CheckOutTimestamp != null);

@@ -1,6 +1,6 @@
 // The SafeZone job of signing up (JOBS.md 4), run as a user does it against the message-server stand-in: an unknown e-mail, the organisation,
-// the data form (an empty required field refused once), the EULA, a user group, then the verify e-mail screen. No photo: the gallery (the stand-in's
-// only picture source, it has no camera) is another app, which gives no picture back to RequestPhotoActivity, so CropActivity is never reached.
+// the data form (an empty required field refused once; a photo picked in the gallery, then cropped), the EULA, a user group, then the verify
+// e-mail screen.
 namespace SafeZoneApp.Tests.Jobs
 {
 	using System.Collections.Generic;
@@ -45,6 +45,14 @@ namespace SafeZoneApp.Tests.Jobs
 			fields["given_name"].TextField.Text = "Carol";
 			fields["family_name"].TextField.Text = "";
 
+			// The photo: from the gallery (another app), which hands back a picture file; then cropped.
+			run.Run("tap data_form_photo_input_view");
+			run.Run("tap " + text.GetString(Resource.String.SelectPhotoFromLibraryText));
+			var picture = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			Assert.Contains("== SafeZoneApp.UI.PhotoTaking.CropActivity", run.Run("picture " + picture));
+			Assert.Contains("== SafeZoneApp.UI.SignUp.SignUpActivity", run.Run("tap crop_saveButton"));
+
 			// The family name left empty: the form is refused and stays.
 			run.Run("tap btSignUpSignIn");
 			Assert.Equal("SignUpActivity", Front(run));
@@ -71,6 +79,7 @@ namespace SafeZoneApp.Tests.Jobs
 			Assert.Equal("carol@example.com", (string)signUp.EmailAddress);
 			Assert.Equal(new[] { "Carol", "Carter" }, new[] { XSafeZoneUserFields.GivenName, XSafeZoneUserFields.FamilyName }.Select(x => signUp.DataForm.GetValue(x)));
 			Assert.Equal("http://localhost/eula.html", signUp.AcceptedEula.ToString());
+			Assert.Equal("/api/safezones/campus.soltelio.local/user/photo", run.Server.Uploads.Single().Path);
 			Assert.Equal("carol@example.com", (string)run.Server.SignUps.VerifyRequests.Single().EmailAddress);
 		}
 	}
