@@ -163,7 +163,7 @@ namespace Examples
 			}
 		}
 
-		/// <summary>The screen as text: the front activity, its visible views, the dialogs showing and a new toast.</summary>
+		/// <summary>The screen as text: the front activity, its visible views, the dialogs showing, new notifications and a new toast.</summary>
 		public string Screen()
 		{
 			string screen = null;
