@@ -194,8 +194,12 @@ namespace Examples
 					return OnMain(Tile);
 				case "location":
 					return OnMain(() => MoveTo(args));
+				case "taps":
+					return Taps(int.Parse(args[0]), args.Skip(1).ToArray());
+				case "pick":
+					return OnMain(() => Pick(args[0], args[1]));
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
+					return $"unknown command {verb}; commands: screen, tap ID, taps N ID, type ID TEXT, pick ID VALUE, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
 			}
 		}
 
@@ -225,7 +229,7 @@ namespace Examples
 			var view = FindView(args[0], out var problem);
 			if (view == null)
 			{
-				return problem;
+				return TapOnPage(name, out var said) ? said : problem;
 			}
 			if (args.Length > 1 && view is ListView list)
 			{
@@ -246,7 +250,7 @@ namespace Examples
 			var view = FindView(name, out var problem);
 			if (view == null)
 			{
-				return problem;
+				return TypeOnPage(name, text, out var said) ? said : problem;
 			}
 			if (view is not TextView textView)
 			{
@@ -418,6 +422,7 @@ namespace Examples
 			if (activity != null)
 			{
 				Describe(ContentOf(activity), text);
+				DescribePages(activity, text);
 			}
 			foreach (var dialog in Dialog.Showing)
 			{
@@ -467,6 +472,7 @@ namespace Examples
 				{
 					line.Append(compound.Checked ? " checked" : " unchecked");
 				}
+				line.Append(PickerValue(view));
 				if (!view.Enabled)
 				{
 					line.Append(" disabled");
@@ -521,6 +527,233 @@ namespace Examples
 				}
 			}
 		}
+
+		// Several presses of one view in quick succession, a finger's pace (about 100 ms apart): the main looper runs
+		// between them, but the example does not wait for it to be idle as it does after each command.
+		string Taps(int count, string[] args)
+		{
+			string said = null;
+			for (var i = 0; i < count; i++)
+			{
+				said ??= OnMain(() => Tap(args));
+				Thread.Sleep(100);
+			}
+			return said;
+		}
+
+		// A finger turning a picker: a number picker to a number in its range, a time picker to HH:MM (the hour, then
+		// the minute, each heard by its listener).
+		string Pick(string name, string value)
+		{
+			var view = FindView(name, out var problem);
+			switch (view)
+			{
+				case null:
+					return problem;
+				case NumberPicker number:
+					var picked = int.Parse(value);
+					if (picked < number.MinValue || picked > number.MaxValue)
+					{
+						return $"{name} goes from {number.MinValue} to {number.MaxValue}";
+					}
+					number.Value = picked;
+					return null;
+				case TimePicker time:
+					var parts = value.Split(':');
+					time.Hour = int.Parse(parts[0]);
+					time.Minute = int.Parse(parts[1]);
+					return null;
+				default:
+					return $"{name} is a {view.GetType().Name}, not a picker";
+			}
+		}
+
+		static string PickerValue(View view) => view switch
+		{
+			NumberPicker number => $" value {number.Value} \"{number.Formatter?.Format(number.Value) ?? number.Value.ToString()}\"",
+			TimePicker time => $" value {time.Hour:00}:{time.Minute:00}",
+			_ => "",
+		};
+
+		// The pages (Xamarin.Forms, or MAUI for SafeTrans) that fragments of the activity show on the screen; the stand-in
+		// gives a Forms page no Android views.
+		static IEnumerable<object> Pages(Activity activity)
+		{
+			var shown = Views(ContentOf(activity)).ToList();
+			var fragments = (activity as AndroidX.Fragment.App.FragmentActivity)?.SupportFragmentManager.Fragments ?? new List<AndroidX.Fragment.App.Fragment>();
+			return fragments.Where(f => shown.Contains(f.View)).Select(f => f.GetType().GetProperty("Page")?.GetValue(f)).Where(x => x != null);
+		}
+
+		static IEnumerable<Xamarin.Forms.Page> FormsPages(Activity activity) => Pages(activity).OfType<Xamarin.Forms.Page>();
+
+		// Each page as the views are: its elements with an AutomationId or a text, a list's rows and a table's cells after it.
+		void DescribePages(Activity activity, StringBuilder text)
+		{
+			foreach (var page in FormsPages(activity))
+			{
+				text.AppendLine($"  page {page.GetType().Name}" + (string.IsNullOrEmpty(page.Title) ? "" : $" \"{page.Title}\""));
+				foreach (var element in FormsElements(page).Skip(1))
+				{
+					var said = element switch
+					{
+						Xamarin.Forms.Label label => string.IsNullOrEmpty(label.Text) ? null : $" \"{label.Text}\"",
+						Xamarin.Forms.InputView input => string.IsNullOrEmpty(input.Text) ? (string.IsNullOrEmpty(input.Placeholder) ? "" : $" hint \"{input.Placeholder}\"") : $" \"{input.Text}\"",
+						Xamarin.Forms.Button button => $" \"{button.Text}\"",
+						Xamarin.Forms.Switch toggle => toggle.IsToggled ? " checked" : " unchecked",
+						Xamarin.Forms.WebView web => $" {(web as SolteLio.Applications.Forms.WebView.SolteLioWebView)?.Url ?? (web.Source as Xamarin.Forms.UrlWebViewSource)?.Url}",
+						Xamarin.Forms.ListView or Xamarin.Forms.TableView => "",
+						_ => string.IsNullOrEmpty(element.AutomationId) ? null : "",
+					};
+					if (said == null)
+					{
+						continue;
+					}
+					var enabled = (element as Xamarin.Forms.VisualElement)?.IsEnabled != false;
+					text.AppendLine($"    {element.AutomationId ?? "-"} ({element.GetType().Name}){said}{(enabled ? "" : " disabled")}");
+					foreach (var (cell, group, row) in Cells(element))
+					{
+						text.AppendLine(row < 0 ? $"      -- \"{CellText(cell)}\"" : $"      \"{CellText(cell)}\"");
+					}
+				}
+			}
+			// A MAUI page (SafeTrans' web views) shows its web views' addresses.
+			foreach (var page in Pages(activity).OfType<Microsoft.Maui.Controls.Page>())
+			{
+				text.AppendLine($"  page {page.GetType().Name}" + (string.IsNullOrEmpty(page.Title) ? "" : $" \"{page.Title}\""));
+				foreach (var web in Microsoft.Maui.VisualTreeElementExtensions.GetVisualTreeDescendants(page).OfType<Microsoft.Maui.Controls.WebView>())
+				{
+					text.AppendLine($"    - ({web.GetType().Name}) {(web as SolteLio.Applications.Maui.WebView.SolteLioWebView)?.Url ?? (web.Source as Microsoft.Maui.Controls.UrlWebViewSource)?.Url}");
+				}
+			}
+		}
+
+		// A tap on a page's element by its AutomationId, else a button's, list row's or table cell's text, else the first of
+		// that type (e.g. Switch), as the platform hands a finger's tap to Forms.
+		bool TapOnPage(string name, out string said)
+		{
+			said = null;
+			var activity = FrontActivity;
+			var elements = activity == null ? new List<Xamarin.Forms.Element>() : FormsPages(activity).SelectMany(FormsElements).ToList();
+			var element = elements.FirstOrDefault(x => x.AutomationId == name) ?? elements.OfType<Xamarin.Forms.Button>().FirstOrDefault(x => x.Text == name);
+			if (element == null)
+			{
+				foreach (var (owner, cell, group, row) in elements.SelectMany(x => Cells(x).Select(c => (x, c.Cell, c.Group, c.Row))))
+				{
+					if (row >= 0 && CellText(cell) is string cellText && (cellText == name || cellText.StartsWith(name + ": ", StringComparison.Ordinal)))
+					{
+						if (owner is Xamarin.Forms.TableView table)
+						{
+							((Xamarin.Forms.ITableViewController)table).Model.RowSelected(group, row);
+						}
+						else if (group < 0)
+						{
+							((Xamarin.Forms.ListView)owner).NotifyRowTapped(row, cell);
+						}
+						else
+						{
+							((Xamarin.Forms.ListView)owner).NotifyRowTapped(group, row, cell);
+						}
+						return true;
+					}
+				}
+				element = elements.FirstOrDefault(x => x.GetType().Name == name);
+			}
+			if (element == null)
+			{
+				return false;
+			}
+			if ((element as Xamarin.Forms.VisualElement)?.IsEnabled == false)
+			{
+				said = $"{name} is disabled";
+				return true;
+			}
+			switch (element)
+			{
+				case Xamarin.Forms.Button button:
+					((Xamarin.Forms.IButtonController)button).SendClicked();
+					break;
+				case Xamarin.Forms.Switch toggle:
+					((Xamarin.Forms.IElementController)toggle).SetValueFromRenderer(Xamarin.Forms.Switch.IsToggledProperty, !toggle.IsToggled);
+					break;
+				case Xamarin.Forms.View view when view.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().Any():
+					foreach (var recognizer in view.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>())
+					{
+						recognizer.SendTapped(view);
+					}
+					break;
+				default:
+					said = $"{name}: nothing listens to a tap on it";
+					break;
+			}
+			return true;
+		}
+
+		// Text typed into a page's entry or editor (by its AutomationId, else the first of that type, e.g. Editor).
+		bool TypeOnPage(string name, string text, out string said)
+		{
+			said = null;
+			var activity = FrontActivity;
+			var elements = activity == null ? new List<Xamarin.Forms.Element>() : FormsPages(activity).SelectMany(FormsElements).ToList();
+			var element = elements.FirstOrDefault(x => x.AutomationId == name) ?? elements.FirstOrDefault(x => x.GetType().Name == name);
+			if (element == null)
+			{
+				return false;
+			}
+			if (element is not Xamarin.Forms.InputView input)
+			{
+				said = $"{name} is a {element.GetType().Name}, not a text field";
+				return true;
+			}
+			((Xamarin.Forms.IElementController)input).SetValueFromRenderer(Xamarin.Forms.InputView.TextProperty, text);
+			return true;
+		}
+
+		// The visible elements under the root, the root first, in layout order.
+		static IEnumerable<Xamarin.Forms.Element> FormsElements(Xamarin.Forms.Element root)
+		{
+			if ((root as Xamarin.Forms.VisualElement)?.IsVisible == false)
+			{
+				yield break;
+			}
+			yield return root;
+			foreach (var child in ((Xamarin.Forms.IElementController)root).LogicalChildren.ToArray())
+			{
+				foreach (var element in FormsElements(child))
+				{
+					yield return element;
+				}
+			}
+		}
+
+		// A list's cells (a group's header with row -1) or a table's, with the group and row of each.
+		static IEnumerable<(Xamarin.Forms.Cell Cell, int Group, int Row)> Cells(Xamarin.Forms.Element element)
+		{
+			if (element is Xamarin.Forms.TableView table)
+			{
+				return table.Root.SelectMany((section, i) => section.Select((cell, row) => (cell, i, row)));
+			}
+			if (element is not Xamarin.Forms.ListView list)
+			{
+				return Enumerable.Empty<(Xamarin.Forms.Cell, int, int)>();
+			}
+			var items = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems;
+			if (!list.IsGroupingEnabled)
+			{
+				return items.Select((cell, row) => (cell, -1, row));
+			}
+			return Enumerable.Range(0, items.Count).SelectMany(group => new[] { (items.GetGroup(group).HeaderContent, group, -1) }
+				.Concat(items.GetGroup(group).Select((cell, row) => (cell, group, row))));
+		}
+
+		// What a cell shows: a text cell's text and detail, a view cell's labels, as "title: subtitle".
+		static string CellText(Xamarin.Forms.Cell cell) => cell switch
+		{
+			Xamarin.Forms.TextCell textCell => string.IsNullOrEmpty(textCell.Detail) ? textCell.Text : $"{textCell.Text}: {textCell.Detail}",
+			Xamarin.Forms.SwitchCell switchCell => $"{switchCell.Text}: {(switchCell.On ? "checked" : "unchecked")}",
+			Xamarin.Forms.EntryCell entryCell => $"{entryCell.Label}: {entryCell.Text}",
+			Xamarin.Forms.ViewCell viewCell => string.Join(": ", FormsElements(viewCell.View).OfType<Xamarin.Forms.Label>().Select(x => x.Text).Where(x => !string.IsNullOrEmpty(x))),
+			_ => null,
+		};
 
 		string OnMain(Func<string> action)
 		{
