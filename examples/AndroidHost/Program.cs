@@ -533,9 +533,9 @@ namespace Examples
 		string Taps(int count, string[] args)
 		{
 			string said = null;
-			for (var i = 0; i < count; i++)
+			for (var i = 0; i < count && said == null; i++)
 			{
-				said ??= OnMain(() => Tap(args));
+				said = OnMain(() => Tap(args));
 				Thread.Sleep(100);
 			}
 			return said;

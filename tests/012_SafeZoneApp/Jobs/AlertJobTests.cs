@@ -49,10 +49,7 @@ namespace SolteLio.Tests.Jobs
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
 
-			for (var i = 0; i < 5; i++)
-			{
-				run.Run("tap EmergencyButton");
-			}
+			run.Run("taps 5 HelpButton");
 			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
 
 			Assert.Equal("duress", Assert.Single(run.Server.Alerts.Raised).Type);

@@ -27,5 +27,23 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => run.Server.CheckIns.All[0].CheckOutTimestamp != null);
 			Assert.Contains("== SafeZoneApp.UI.Main.SafeZoneAppMainActivity", run.Run("tap Ok"));
 		}
+
+		// The timer's countdown pickers turned to 1 h 30 min (the device's place known): the check-in escalates that long after it is made.
+		[Fact]
+		public void ATimedCheckInEscalatesAfterThePickedCountdown()
+		{
+			using var run = JobRun.SignedIn("SafeZone");
+			Ready(run);
+			run.Run("location 51.5 -0.10");
+
+			run.Run("tap check_in_timer_button");
+			run.Run("pick countdown_hours_picker 1");
+			Assert.Contains("countdown_minutes_picker (NumberPicker) value 30", run.Run("pick countdown_minutes_picker 30"));
+			run.Run("tap check_in_timer_configuration_confirm_button");
+			WalkUntil(run, () => run.Server.CheckIns.All.Count > 0);
+
+			var checkIn = Assert.Single(run.Server.CheckIns.All);
+			Assert.Equal(90, (checkIn.EscalateTimestamp.Value - checkIn.CheckInTimestamp.Value).TotalMinutes, 0);
+		}
 	}
 }

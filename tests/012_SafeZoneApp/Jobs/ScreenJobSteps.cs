@@ -10,7 +10,7 @@ namespace SolteLio.Tests.Jobs
 	using Xunit;
 
 	// What the SafeZone screen job tests do as a user on the screens the start example's commands do not reach
-	// (Forms pages, a control inside a list row), and the steps they share.
+	// (a control inside a list row), and the steps they share.
 	static class ScreenJobSteps
 	{
 		// Signs in and goes on to the main screen as a new user does: the permission prompts are granted,
@@ -51,11 +51,6 @@ namespace SolteLio.Tests.Jobs
 		internal static XElement[] Requests(JobRun run, XName name, string type) => run.Server.Received.Where(s => s.IsQuery).Select(s => (XQuery)s)
 			.Where(q => q.RequestOrResponse?.Name == name && ((XElement)q).Attribute("type")?.Value == type).Select(q => q.RequestOrResponse).ToArray();
 
-		// Each cell of the page's table as "title: subtitle".
-		internal static string[] Cells(Xamarin.Forms.ContentPage page) =>
-			page.Descendants().OfType<Xamarin.Forms.TableView>().Single().Root.SelectMany(section => section)
-				.Select(cell => $"{cell.GetType().GetProperty("Title")?.GetValue(cell)}: {cell.GetType().GetProperty("Subtitle")?.GetValue(cell)}").ToArray();
-
 		// The position of the list row that shows this text.
 		internal static int RowOf(JobRun run, string rowText)
 		{
@@ -71,17 +66,6 @@ namespace SolteLio.Tests.Jobs
 			var list = Views(content).OfType<Android.Widget.ListView>().First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
 			return (list, Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText)));
 		}
-
-		// The Forms page the front activity hosts (in the fragment of this tag).
-		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run, string tag = "main")
-		{
-			var activity = (AndroidX.AppCompat.App.AppCompatActivity)run.App.FrontActivity;
-			var fragment = activity.SupportFragmentManager.FindFragmentByTag(tag);
-			return (Xamarin.Forms.ContentPage)fragment?.GetType().GetProperty("Page").GetValue(fragment);
-		}
-
-		internal static IEnumerable<object> Items(Xamarin.Forms.View list) =>
-			((list as Xamarin.Forms.ListView)?.ItemsSource?.Cast<System.Collections.IEnumerable>() ?? Enumerable.Empty<System.Collections.IEnumerable>()).SelectMany(g => g.Cast<object>());
 
 		// Runs a user's touch on the main looper, as Android delivers it, and waits until the app is idle.
 		internal static void OnMain(JobRun run, Action action)

@@ -52,21 +52,11 @@ namespace SolteLio.Tests.Jobs
 			using var run = SignedInToMain();
 
 			run.Run("menu ReportTip");
-			run.Until(() => Front(run) == "TipCategoryListActivity" && Items(FormsPage(run).Content).Count() == 4);
-			OnMain(run, () =>
-			{
-				var list = (Xamarin.Forms.ListView)FormsPage(run).Content;
-				var group = list.ItemsSource.Cast<System.Collections.IEnumerable>().Select((g, i) => (Group: i, Row: g.Cast<XSafeZoneTipCategory>().ToList().FindIndex(c => c.Id == (XStringId)"theft"))).First(x => x.Row >= 0);
-				list.NotifyRowTapped(group.Group, group.Row, null);
-			});
+			run.Until(() => run.Run("screen").Contains("      \"Theft\""));
+			run.Run("tap Theft");
 			run.Until(() => Front(run) == "TipComposerActivity");
-			OnMain(run, () =>
-			{
-				var page = FormsPage(run);
-				page.Descendants().OfType<Xamarin.Forms.Editor>().Single().Text = "Bike taken from the rack";
-				var send = page.Descendants().OfType<Xamarin.Forms.Button>().Last();
-				((Xamarin.Forms.IButtonController)send).SendClicked();
-			});
+			Assert.Contains("- (Editor) \"Bike taken from the rack\"", run.Run("type Editor Bike taken from the rack"));
+			run.Run("tap Tips send");
 
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 			var tip = run.Server.Tips.Sent.Single();
@@ -83,7 +73,7 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("tap EulaUrlLabel");
 			run.Until(() => Front(run) == "SafeZoneAppViewEulaActivity");
-			Assert.Equal("http://localhost/eula.html", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+			Assert.Contains("- (SolteLioWebView) http://localhost/eula.html", run.Run("screen"));
 			run.Run("menu Home");
 			run.Until(() => Front(run) == "SafeZoneAppPromptEulaActivity");
 			run.Run("tap DeferButton");
@@ -92,7 +82,7 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("menu PrivacyPolicy");
 			run.Until(() => Front(run) == "SafeZoneAppPrivacyPolicyActivity");
-			Assert.StartsWith("https://", ((SolteLio.Applications.Forms.WebView.SolteLioWebViewPage)FormsPage(run)).WebView.Url);
+			Assert.Contains("- (SolteLioWebView) https://", run.Run("screen"));
 		}
 
 		[Fact]
@@ -124,16 +114,12 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("menu Diagnostics");
 			run.Until(() => Front(run) == "DiagnosticsActivity");
-			string[] cells = null;
-			run.Until(() =>
-			{
-				OnMain(run, () => cells = Cells(FormsPage(run)).ToArray());
-				return cells.Contains("Diagnostics cell TCP: Diagnostics ready");
-			});
+			run.Until(() => run.Run("screen").Contains("\"Diagnostics cell TCP: Diagnostics ready\""));
+			var cells = run.Run("screen").Split(Environment.NewLine).SkipWhile(l => !l.Contains("(TableView)")).Skip(1).TakeWhile(l => l.StartsWith("      \"", StringComparison.Ordinal)).ToArray();
 			Assert.Equal(7, cells.Length);
-			Assert.Contains("Diagnostics cell SMS: Sms diagnostics unsupported", cells);
-			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
-			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
+			Assert.Contains("      \"Diagnostics cell SMS: Sms diagnostics unsupported\"", cells);
+			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
+			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
 		}
 
 		// The phone stand-in has no camera flash: the torch button asks for the camera and then says the torch is unavailable.
@@ -197,8 +183,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("activity_settings_auto_check_in_check_box (CheckBox) checked", screen);
 			Assert.Contains("activity_settings_new_app_update_available_check_box (CheckBox) unchecked", screen);
 			Assert.Contains("activity_settings_location_profile_high_accuracy (RadioButton) checked", screen);
-			string[] labels = null;
-			OnMain(run, () => labels = FormsPage(run, "languages").Descendants().OfType<Xamarin.Forms.Label>().Select(l => l.Text).ToArray());
+			var labels = screen.Split(Environment.NewLine).Where(l => l.StartsWith("    - (Label) ", StringComparison.Ordinal)).Select(l => l.Substring(14).Trim('"')).ToArray();
 			Assert.Equal(new[] { "Language instructions", "Language dutch", "Language english", "Language french", "Language german", "Language portuguese", "Language spanish", "Language welsh" }, labels);
 		}
 	}
