@@ -83,6 +83,11 @@ namespace Examples
 				throw new ArgumentException($"No app {appName}; the apps are {string.Join(", ", Applications.Keys)}.", nameof(appName));
 			}
 			var application = (Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+			// Android gives the process the app's own files folder (.NET's Personal, where the app keeps its caches), under
+			// the data folder as its preferences are; without it the caches go to the working folder and outlive the data.
+			var files = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), application.PackageName, "files");
+			System.IO.Directory.CreateDirectory(files);
+			System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
 			if (messageServerHost != null)
 			{
 				application.GetSharedPreferences(AndroidMessageServerService.DevTestPreferencesFileName, FileCreationMode.Private).Edit()
@@ -195,7 +200,7 @@ namespace Examples
 				case "location":
 					return OnMain(() => MoveTo(args));
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
+					return $"unknown command {verb}; commands: screen, tap ID[#N], tap LIST ROW [ID], type ID[#N] TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
 			}
 		}
 
@@ -229,13 +234,33 @@ namespace Examples
 			}
 			if (args.Length > 1 && view is ListView list)
 			{
-				var position = int.Parse(args[1]);
+				var count = list.Adapter?.Count ?? 0;
+				if (!int.TryParse(args[1], out var position) || position < 0 || position >= count)
+				{
+					return $"{args[0]} has no row {args[1]} (it has {count})";
+				}
+				if (args.Length > 2)
+				{
+					// A view of the row, as a finger on the row's own control (the user groups' checkbox).
+					var control = IdOf(args[2], out var id) ? RowView(list, position).FindViewById(id) : null;
+					return control == null ? $"row {position} of {args[0]} has no view {args[2]}" : Touch(control, args[2]);
+				}
 				return list.PerformItemClick(RowView(list, position), position, list.Adapter.GetItemId(position)) ? null : $"{args[0]}: the list takes no taps";
 			}
-			// A finger's tap: the touch (down, then up) reaches the view's touch handlers first; a touch they leave is a click.
+			return Touch(view, args[0]);
+		}
+
+		// A finger's tap: the touch (down, then up) reaches the view's touch handlers first; a touch they leave is a click.
+		// A disabled view takes no tap.
+		static string Touch(View view, string name)
+		{
+			if (!view.Enabled)
+			{
+				return $"{name} is disabled";
+			}
 			var touched = view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, MetaKeyStates.None))
 				| view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
-			return touched || view.PerformClick() || HearsTouch(view) ? null : $"{args[0]}: nothing listens to a tap on it";
+			return touched || view.PerformClick() || HearsTouch(view) ? null : $"{name}: nothing listens to a tap on it";
 		}
 
 		static bool HearsTouch(View view) =>
@@ -252,6 +277,12 @@ namespace Examples
 			{
 				return $"{name} is a {view.GetType().Name}, not a text field";
 			}
+			if (!view.Enabled)
+			{
+				return $"{name} is disabled";
+			}
+			// A finger touches the field first: it takes the focus (its focus listeners run), then the text is typed.
+			textView.RequestFocus();
 			textView.Text = text;
 			return null;
 		}
@@ -386,17 +417,25 @@ namespace Examples
 		Type AppType(Type baseType, Func<Type, bool> match = null) =>
 			Application.GetType().Assembly.GetTypes().FirstOrDefault(t => baseType.IsAssignableFrom(t) && !t.IsAbstract && (match == null || match(t)));
 
+		bool IdOf(string name, out int id) => _exactIds.TryGetValue(name, out id) || _ids.TryGetValue(name, out id);
+
+		// ID#N names the Nth visible view of an id that several views share (the screen prints them so).
 		View FindView(string name, out string problem)
 		{
 			problem = null;
-			if (!_exactIds.TryGetValue(name, out var id) && !_ids.TryGetValue(name, out id))
+			var parts = name.Split('#', 2);
+			var nth = 1;
+			if (!IdOf(parts[0], out var id) || parts.Length > 1 && (!int.TryParse(parts[1], out nth) || nth < 1))
 			{
 				problem = $"unknown id {name}";
 				return null;
 			}
 			var activity = FrontActivity;
-			var view = Dialog.Showing.Reverse().Select(d => ContentOf(d)?.FindViewById(id)).FirstOrDefault(v => v != null)
-				?? (activity == null ? null : ContentOf(activity)?.FindViewById(id));
+			var view = parts.Length > 1
+				? Dialog.Showing.Reverse().Select(d => ContentOf(d)).Append(activity == null ? null : ContentOf(activity))
+					.Select(root => Views(root).Where(v => v.Id == id).ElementAtOrDefault(nth - 1)).FirstOrDefault(v => v != null)
+				: Dialog.Showing.Reverse().Select(d => ContentOf(d)?.FindViewById(id)).FirstOrDefault(v => v != null)
+					?? (activity == null ? null : ContentOf(activity)?.FindViewById(id));
 			if (view == null)
 			{
 				problem = $"no view {name} on the screen";
@@ -446,9 +485,15 @@ namespace Examples
 		// Each visible view with an id or a text, in layout order; a list's rows follow it.
 		void Describe(View root, StringBuilder text)
 		{
+			var seen = new Dictionary<int, int>();
 			foreach (var view in Views(root))
 			{
 				_idNames.TryGetValue(view.Id, out var name);
+				// The second and later views of one id are marked ID#N, as tap and type name them.
+				if (name != null && (seen[view.Id] = seen.GetValueOrDefault(view.Id) + 1) > 1)
+				{
+					name += "#" + seen[view.Id];
+				}
 				var textView = view as TextView;
 				if (name == null && string.IsNullOrEmpty(textView?.Text) && view is not ListView)
 				{

@@ -3,14 +3,13 @@ namespace SolteLio.Tests.Jobs
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using System.Reflection;
 	using System.Xml.Linq;
 	using Android.App;
 	using SolteLio.Messaging.Stanzas;
 	using Xunit;
 
 	// What the SafeZone screen job tests do as a user on the screens the start example's commands do not reach
-	// (Forms pages, a control inside a list row), and the steps they share.
+	// (Forms pages), and the steps they share.
 	static class ScreenJobSteps
 	{
 		// Signs in and goes on to the main screen as a new user does: the permission prompts are granted,
@@ -56,22 +55,6 @@ namespace SolteLio.Tests.Jobs
 			page.Descendants().OfType<Xamarin.Forms.TableView>().Single().Root.SelectMany(section => section)
 				.Select(cell => $"{cell.GetType().GetProperty("Title")?.GetValue(cell)}: {cell.GetType().GetProperty("Subtitle")?.GetValue(cell)}").ToArray();
 
-		// The position of the list row that shows this text.
-		internal static int RowOf(JobRun run, string rowText)
-		{
-			var position = -1;
-			OnMain(run, () => position = ListRow(run, rowText).Position);
-			return position;
-		}
-
-		// The list on the screen with a row that shows this text, and the row's position (on the main looper).
-		static (Android.Widget.ListView List, int Position) ListRow(JobRun run, string rowText)
-		{
-			var content = (Android.Views.View)typeof(Activity).GetField("contentView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(run.App.FrontActivity);
-			var list = Views(content).OfType<Android.Widget.ListView>().First(l => Enumerable.Range(0, l.Adapter.Count).Any(i => RowHas(l, i, rowText)));
-			return (list, Enumerable.Range(0, list.Adapter.Count).First(i => RowHas(list, i, rowText)));
-		}
-
 		// The Forms page the front activity hosts (in the fragment of this tag).
 		internal static Xamarin.Forms.ContentPage FormsPage(JobRun run, string tag = "main")
 		{
@@ -106,33 +89,6 @@ namespace SolteLio.Tests.Jobs
 			done.Wait();
 			run.App.WaitUntilIdle(TimeSpan.FromSeconds(5));
 			Assert.Null(failure);
-		}
-
-		// A tap on a view of the list row that shows this text, as a finger on the row's own control.
-		internal static void TapInRow(JobRun run, string rowText, int viewId)
-		{
-			OnMain(run, () =>
-			{
-				var (list, position) = ListRow(run, rowText);
-				list.Adapter.GetView(position, null, list).FindViewById(viewId).PerformClick();
-			});
-		}
-
-		static bool RowHas(Android.Widget.ListView list, int position, string text) =>
-			Views(list.Adapter.GetView(position, null, list)).OfType<Android.Widget.TextView>().Any(t => t.Text == text);
-
-		// The views under the root, the root first, as the start example walks them.
-		static IEnumerable<Android.Views.View> Views(Android.Views.View root)
-		{
-			yield return root;
-			if (root is Android.Views.ViewGroup group)
-			{
-				var children = (List<Android.Views.View>)typeof(Android.Views.ViewGroup).GetField("children", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(group);
-				foreach (var view in children.ToArray().SelectMany(Views))
-				{
-					yield return view;
-				}
-			}
 		}
 	}
 }

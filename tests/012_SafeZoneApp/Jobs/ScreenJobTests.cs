@@ -37,10 +37,10 @@ namespace SolteLio.Tests.Jobs
 			using var run = SignedInToMain();
 			run.Run("menu Notifications");
 			run.Run("tap user_group_manage_button");
-			run.Until(() => run.Run("screen").Contains("\"Residents\""));
+			run.Until(() => run.Run("screen").Contains("[2]  \"Residents\""));
 			Assert.Equal("UserGroupsActivity", Front(run));
 
-			TapInRow(run, "Residents", global::SafeZoneApp.Resource.Id.Checkbox);
+			run.Run("tap ListView 2 Checkbox");
 
 			run.Until(() => Requests(run, XSafeZoneUserGroupAdd.XName, "set").Length == 1);
 			Assert.Equal("residents", (string)((XSafeZoneUserGroupAdd)Requests(run, XSafeZoneUserGroupAdd.XName, "set")[0]).GroupId);
@@ -110,8 +110,8 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 
 			run.Run("menu Regions");
-			run.Until(() => run.Run("screen").Contains("\"The Quad\""));
-			run.Run("tap selectRegionListView " + RowOf(run, "The Quad"));
+			run.Until(() => run.Run("screen").Contains("[1]  \"The Quad\""));
+			run.Run("tap selectRegionListView 1");
 
 			run.Until(() => Front(run) == "RegionsActivity");
 			Assert.Contains("regionLabel (TextView) \"The Quad\"", run.Run("screen"));
@@ -155,17 +155,15 @@ namespace SolteLio.Tests.Jobs
 			using var run = SignedInToMain();
 			run.Run("menu Profile");
 			run.Until(() => run.Run("screen").Contains("\"Alice\""));
-
-			// A user touches a field before typing into it: it takes the focus.
-			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_text_field_input).RequestFocus());
 			run.Run("type data_form_text_field_input Alicia");
-			OnMain(run, () => run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.data_form_input_mobile_number_number).RequestFocus());
+			run.Run("type data_form_text_field_input#2 Atkins");
 			run.Run("type data_form_input_mobile_number_number +447400123456");
 			run.Run("tap buttonOk");
 
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 			var set = (XSafeZoneUserProfile)Requests(run, XSafeZoneUserProfile.XName, "set").Single();
 			Assert.Equal("Alicia", set.Fields.GivenName);
+			Assert.Equal("Atkins", set.Fields.FamilyName);
 			Assert.Equal("+447400123456", set.Fields.MobilePhone.ToString());
 		}
 

@@ -3,12 +3,8 @@
 // only picture source, it has no camera) is another app, which gives no picture back to RequestPhotoActivity, so CropActivity is never reached.
 namespace SafeZoneApp.Tests.Jobs
 {
-	using System.Collections.Generic;
 	using System.Linq;
-	using System.Reflection;
-	using Android.Views;
 	using Android.Widget;
-	using SafeZoneApp.UI.DataForm;
 	using SolteLio.Messaging.Stanzas;
 	using SolteLio.SafeZone.Users.Protocol;
 	using SolteLio.Tests.Jobs;
@@ -18,14 +14,6 @@ namespace SafeZoneApp.Tests.Jobs
 	public class SignUpJobTests
 	{
 		static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
-
-		// The form's text fields by field name: they share one view id, so each is typed into by its field.
-		static Dictionary<string, DataFormTextSingleInputView> TextFields(JobRun run)
-		{
-			var form = run.App.FrontActivity.FindViewById<LinearLayout>(Resource.Id.signUpFormLayout);
-			var children = (List<View>)typeof(ViewGroup).GetField("children", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-			return children.OfType<DataFormTextSingleInputView>().ToDictionary(x => x.DataField.Name.ToString());
-		}
 
 		[Fact]
 		public void SignUpThroughTheDataFormThenVerifyEmail()
@@ -38,26 +26,25 @@ namespace SafeZoneApp.Tests.Jobs
 
 			run.Run("tap SafeZoneListView 0");
 			run.Until(() => Front(run) == "SignUpActivity");
-			var fields = TextFields(run);
-			Assert.Equal("carol@example.com", fields["email"].TextField.Text);
+			// The form's text fields share one id: the e-mail, the given name (#2), the family name (#3).
+			Assert.Contains("data_form_text_field_input (EditText) \"carol@example.com\" disabled", run.Run("screen"));
 			run.Run("type data_form_password_input_textfield_password Carol-pa55word!");
 			run.Run("type data_form_password_input_textfield_confirm Carol-pa55word!");
-			fields["given_name"].TextField.Text = "Carol";
-			fields["family_name"].TextField.Text = "";
+			run.Run("type data_form_text_field_input#2 Carol");
+			run.Run("type data_form_text_field_input#3");
 
 			// The family name left empty: the form is refused and stays.
 			run.Run("tap btSignUpSignIn");
 			Assert.Equal("SignUpActivity", Front(run));
 			Assert.Equal(text.GetString(Resource.String.FieldValidationError), Toast.Showing?.Text);
 
-			fields["family_name"].TextField.Text = "Carter";
+			run.Run("type data_form_text_field_input#3 Carter");
 			run.Run("tap btSignUpSignIn");
 			Assert.Equal("SignUpEulaActivity", Front(run));
 			run.Run("tap DoneButton");
 			run.Until(() => Front(run) == "SignUpUserGroupsActivity" && run.Run("screen").Contains("\"Residents\""));
 
-			var groups = run.App.FrontActivity.FindViewById<ListView>(Resource.Id.ListView);
-			groups.Adapter.GetView(1, null, groups).FindViewById(Resource.Id.Checkbox).PerformClick();
+			run.Run("tap ListView 1 Checkbox");
 			run.Until(() => run.Server.Received.Where(x => x.IsQuery).Select(x => ((XQuery)x).RequestOrResponse)
 				.Any(x => x?.Name == XSafeZoneUserGroupAdd.XName && (string)x.Attribute("group") == "residents"));
 			run.Run("tap DoneButton");
