@@ -419,7 +419,7 @@ namespace Examples
 
 		bool IdOf(string name, out int id) => _exactIds.TryGetValue(name, out id) || _ids.TryGetValue(name, out id);
 
-		// ID#N names the Nth visible view of an id that several views share (the screen prints them so).
+		// ID#N names the Nth visible view of an id that several views share (the screen ends their lines in #N).
 		View FindView(string name, out string problem)
 		{
 			problem = null;
@@ -489,11 +489,7 @@ namespace Examples
 			foreach (var view in Views(root))
 			{
 				_idNames.TryGetValue(view.Id, out var name);
-				// The second and later views of one id are marked ID#N, as tap and type name them.
-				if (name != null && (seen[view.Id] = seen.GetValueOrDefault(view.Id) + 1) > 1)
-				{
-					name += "#" + seen[view.Id];
-				}
+				var nth = name == null ? 0 : seen[view.Id] = seen.GetValueOrDefault(view.Id) + 1;
 				var textView = view as TextView;
 				if (name == null && string.IsNullOrEmpty(textView?.Text) && view is not ListView)
 				{
@@ -515,6 +511,11 @@ namespace Examples
 				if (!view.Enabled)
 				{
 					line.Append(" disabled");
+				}
+				// The second and later views of one id end in #N: tap and type name them ID#N.
+				if (nth > 1)
+				{
+					line.Append($" #{nth}");
 				}
 				text.AppendLine(line.ToString());
 				if (view is ListView list)
