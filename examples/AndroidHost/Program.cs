@@ -194,8 +194,12 @@ namespace Examples
 					return OnMain(Tile);
 				case "location":
 					return OnMain(() => MoveTo(args));
+				case "button":
+					// A Bluetooth button comes in range and advertises its services.
+					Android.Bluetooth.BluetoothAdapter.Announce(args[0], args[1], args.Skip(2).Select(Java.Util.UUID.FromString));
+					return null;
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, quit";
+					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, button ADDRESS NAME SERVICE-ID..., quit";
 			}
 		}
 

@@ -1,6 +1,8 @@
-// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: a device without a Bluetooth radio (the adapter is off, scans find nothing, GATT calls fail).
+// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: the adapter is on; its LE scanner hears the buttons announced to it (BluetoothAdapter.Announce: address, name, advertised service ids), a GATT connection to one of them connects and its service discovery finds those services (no characteristics, so reads and writes fail).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Runtime;
 using Java.Util;
@@ -26,7 +28,7 @@ namespace Android.Bluetooth
 	public sealed class BluetoothManager : Java.Lang.Object
 	{
 		public BluetoothAdapter Adapter { get; } = new BluetoothAdapter ();
-		public ProfileState GetConnectionState (BluetoothDevice device, ProfileType profile) => ProfileState.Disconnected;
+		public ProfileState GetConnectionState (BluetoothDevice device, ProfileType profile) => BluetoothGatt.IsConnected (device.Address) ? ProfileState.Connected : ProfileState.Disconnected;
 	}
 
 	[Register ("android/bluetooth/BluetoothAdapter", DoNotGenerateAcw = true)]
@@ -35,9 +37,28 @@ namespace Android.Bluetooth
 		public const string ActionStateChanged = "android.bluetooth.adapter.action.STATE_CHANGED";
 		public const string ExtraState = "android.bluetooth.adapter.extra.STATE";
 
-		public bool IsEnabled => false;
+		// The buttons in range by address: their names and the service ids they advertise.
+		static readonly Dictionary<string, (string Name, UUID [] Services)> buttons = new Dictionary<string, (string, UUID [])> (StringComparer.OrdinalIgnoreCase);
+
+		public bool IsEnabled => true;
 		public LE.BluetoothLeScanner BluetoothLeScanner { get; } = new LE.BluetoothLeScanner ();
 		public BluetoothDevice GetRemoteDevice (string address) => new BluetoothDevice (address);
+
+		// A button comes in range and advertises: the running scans hear it.
+		public static void Announce (string address, string name, IEnumerable<UUID> services)
+		{
+			lock (buttons)
+				buttons [address] = (name, services.ToArray ());
+			LE.BluetoothLeScanner.Hear (address);
+		}
+
+		internal static (string Name, UUID [] Services)? Button (string address)
+		{
+			lock (buttons)
+				return buttons.TryGetValue (address, out var button) ? button : null;
+		}
+
+		internal static string [] Addresses { get { lock (buttons) return buttons.Keys.ToArray (); } }
 	}
 
 	[Register ("android/bluetooth/BluetoothDevice", DoNotGenerateAcw = true)]
@@ -45,19 +66,56 @@ namespace Android.Bluetooth
 	{
 		internal BluetoothDevice (string address) { Address = address; }
 		public string Address { get; }
-		public string Name => null;
-		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt ();
+		public string Name => BluetoothAdapter.Button (Address)?.Name;
+		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt (Address, callback);
 	}
 
-	// No peer answers: each request reports that it could not be started.
+	// A link to a button in range: connect, disconnect and service discovery answer on another thread through the callback, as the system's do; a button has no characteristics, so the other requests report that they could not be started.
 	[Register ("android/bluetooth/BluetoothGatt", DoNotGenerateAcw = true)]
 	public sealed class BluetoothGatt : Java.Lang.Object
 	{
+		static readonly HashSet<string> connected = new HashSet<string> (StringComparer.OrdinalIgnoreCase);
+		readonly string address;
+		readonly BluetoothGattCallback callback;
+
+		internal BluetoothGatt (string address, BluetoothGattCallback callback) { this.address = address; this.callback = callback; }
+
+		internal static bool IsConnected (string address) { lock (connected) return connected.Contains (address); }
+
 		public IList<BluetoothGattService> Services { get; } = new List<BluetoothGattService> ();
-		public bool Connect () => false;
-		public void Disconnect () { }
-		public void Close () { }
-		public bool DiscoverServices () => false;
+
+		public bool Connect ()
+		{
+			if (BluetoothAdapter.Button (address) == null)
+				return false;
+			lock (connected)
+				connected.Add (address);
+			Task.Run (() => callback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Connected));
+			return true;
+		}
+
+		public void Disconnect ()
+		{
+			bool was;
+			lock (connected)
+				was = connected.Remove (address);
+			if (was)
+				Task.Run (() => callback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Disconnected));
+		}
+
+		public void Close () { lock (connected) connected.Remove (address); }
+
+		public bool DiscoverServices ()
+		{
+			var button = BluetoothAdapter.Button (address);
+			if (button == null || !IsConnected (address))
+				return false;
+			Services.Clear ();
+			foreach (var uuid in button.Value.Services)
+				Services.Add (new BluetoothGattService (uuid));
+			Task.Run (() => callback.OnServicesDiscovered (this, GattStatus.Success));
+			return true;
+		}
 		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic) => false;
 		public bool ReadRemoteRssi () => false;
 		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable) => false;
@@ -124,8 +182,38 @@ namespace Android.Bluetooth.LE
 	[Register ("android/bluetooth/le/BluetoothLeScanner", DoNotGenerateAcw = true)]
 	public sealed class BluetoothLeScanner : Java.Lang.Object
 	{
-		public void StartScan (ScanCallback callback) { }
-		public void StopScan (ScanCallback callback) { }
+		static readonly List<ScanCallback> scans = new List<ScanCallback> ();
+
+		// A scan hears the buttons in range now and those announced while it runs, each on another thread.
+		public void StartScan (ScanCallback callback)
+		{
+			lock (scans)
+				scans.Add (callback);
+			foreach (var address in BluetoothAdapter.Addresses)
+				Report (callback, address);
+		}
+
+		public void StopScan (ScanCallback callback) { lock (scans) scans.Remove (callback); }
+
+		internal static void Hear (string address)
+		{
+			ScanCallback [] running;
+			lock (scans)
+				running = scans.ToArray ();
+			foreach (var callback in running)
+				Report (callback, address);
+		}
+
+		// A button beside the phone: a strong signal.
+		static void Report (ScanCallback callback, string address)
+		{
+			var services = BluetoothAdapter.Button (address)?.Services ?? new UUID [0];
+			System.Threading.Tasks.Task.Run (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult {
+				Device = new BluetoothDevice (address),
+				Rssi = -50,
+				ScanRecord = new ScanRecord { ServiceUuids = services.Select (x => new Android.OS.ParcelUuid (x)).ToList () },
+			}));
+		}
 	}
 
 	[Register ("android/bluetooth/le/ScanCallback", DoNotGenerateAcw = true)]

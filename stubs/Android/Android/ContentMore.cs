@@ -1,7 +1,8 @@
-// Stand-in for more of android.content and android.content.pm/res as the library calls them: system services by name, receivers kept in a list, services started in-process, shared preferences in a file under the app's data folder.
+// Stand-in for more of android.content and android.content.pm/res as the library calls them: system services by name, receivers kept in a list, services started in-process, shared preferences in a file under the app's data folder; the other apps of the phone (dialer, messaging, browser) answer intents.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 using Android.App;
 using Android.OS;
@@ -327,11 +328,24 @@ namespace Android.Content.PM
 		public ActivityInfo ActivityInfo { get; set; }
 	}
 
-	// No other app is installed: no activity answers an intent.
+	// The phone's own apps beside this one: a dialer (tel:), messaging (sms:, smsto:, mms:) and a browser (http:, https:); no camera app.
 	[Register ("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
 	public class PackageManager : Java.Lang.Object
 	{
-		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
+		static readonly (string Package, string [] Actions, string [] Schemes) [] otherApps = {
+			("com.android.dialer", new [] { Intent.ActionCall, Intent.ActionDial, Intent.ActionView }, new [] { "tel" }),
+			("com.android.messaging", new [] { Intent.ActionSendto, Intent.ActionView }, new [] { "sms", "smsto", "mms" }),
+			("com.android.browser", new [] { Intent.ActionView }, new [] { "http", "https" }),
+		};
+
+		// The activities of the other apps whose filter takes the intent's action and the scheme of its data.
+		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags)
+		{
+			var data = intent?.Data?.ToString ();
+			var scheme = data == null || data.IndexOf (':') < 0 ? null : data.Substring (0, data.IndexOf (':')).ToLowerInvariant ();
+			return otherApps.Where (x => System.Array.IndexOf (x.Actions, intent?.Action) >= 0 && System.Array.IndexOf (x.Schemes, scheme) >= 0)
+				.Select (x => new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = x.Package } }).ToList ();
+		}
 		public ResolveInfo ResolveActivity (Intent intent, PackageInfoFlags flags) => null;
 
 		public const string FeatureCameraFlash = "android.hardware.camera.flash";

@@ -1,4 +1,4 @@
-// Stand-in for android.hardware sensors, android.telephony, android.telecom, android.provider and the manifest's permission names as the library calls them: a device with no sensors and no SIM.
+// Stand-in for android.hardware sensors, android.telephony, android.telecom, android.provider and the manifest's permission names as the library calls them: a GSM phone with no sensors and no SIM.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -45,7 +45,7 @@ namespace Android.Telephony
 	{
 		public const string ExtraState = "state";
 
-		public PhoneType PhoneType => PhoneType.None;
+		public PhoneType PhoneType => PhoneType.Gsm;
 		public string NetworkOperatorName => "";
 		public string NetworkCountryIso => "";
 		public string NetworkOperator => "";

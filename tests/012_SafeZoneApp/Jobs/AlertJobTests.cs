@@ -58,9 +58,9 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal("duress", Assert.Single(run.Server.Alerts.Raised).Type);
 		}
 
-		// Job 6: the responder acknowledges the raised alert; the user cancels it, confirming.
+		// Job 6: the responder acknowledges the raised alert; the user calls the responders, then cancels the alert, confirming.
 		[Fact]
-		public void AnAcknowledgedAlertShowsSoAndTheUserCancelsIt()
+		public void AnAcknowledgedAlertShowsSoAndTheUserCallsThenCancelsIt()
 		{
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
@@ -69,6 +69,10 @@ namespace SolteLio.Tests.Jobs
 
 			run.Server.Alerts.Acknowledge(run.Server.Alerts.Raised[0].Id);
 			run.Until(() => run.App.Screen().Contains("StatusLabel (TextView) \"Alert progress acknowledged\""));
+			// The call button dials the region's help number (the safe zone's helpcall feature) in the phone's dialer.
+			run.Run("tap callButtonButton");
+			run.Until(() => PassPermissionPrompts(run) && run.App.Screen().Contains("== another app: android.intent.action.CALL tel:+15550100200"));
+			run.Run("back");
 			Assert.Contains("buttons: [Yes] [No]", run.Run("tap cancelButton"));
 			run.Run("tap Yes");
 

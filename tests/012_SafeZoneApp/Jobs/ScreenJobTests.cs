@@ -131,7 +131,8 @@ namespace SolteLio.Tests.Jobs
 				return cells.Contains("Diagnostics cell TCP: Diagnostics ready");
 			});
 			Assert.Equal(7, cells.Length);
-			Assert.Contains("Diagnostics cell SMS: Sms diagnostics unsupported", cells);
+			// The stand-in is a GSM phone without a SIM: no network to send an SMS on.
+			Assert.Contains("Diagnostics cell SMS: Sms diagnostics no network", cells);
 			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
 			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
 		}

@@ -7,8 +7,8 @@ using Service = SolteLio.UI.Service;
 namespace SolteLio.Applications.Services.Android
 {
 	/// <summary>
-	/// The device's Bluetooth central. It is available while the adapter is on, and enabled while
-	/// any handle from Enable is held.
+	/// The device's Bluetooth central. It is available and enabled while the adapter is on; the
+	/// handles from Enable are counted.
 	/// </summary>
 	public class AndroidBluetoothService : Service, IBluetoothService
 	{
@@ -21,13 +21,14 @@ namespace SolteLio.Applications.Services.Android
 			Central = central;
 			Disposable.Add(central);
 			Link(central, x => nameof(x.IsEnabled), nameof(IsAvailable));
+			Link(central, x => nameof(x.IsEnabled), nameof(IsEnabled));
 		}
 
 		public IBluetoothCentral Central { get; }
 
 		public bool IsAvailable => Central.IsEnabled;
 
-		public bool IsEnabled => _enableCount > 0;
+		public bool IsEnabled => Central.IsEnabled;
 
 		/// <summary>
 		/// Only the first handle and the release of the last one announce a change.

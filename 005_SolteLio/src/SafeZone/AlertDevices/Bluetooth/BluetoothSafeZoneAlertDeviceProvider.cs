@@ -70,7 +70,9 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth
                 .Verbose($"Disconnecting from device: {settings.Peripheral.Name}");
             await settings.Peripheral.DisconnectAsync(asyncOptions);
 
-            return null;
+            // The peripheral is of this device type only when it offers every service the type
+            // needs; otherwise the next provider is tried.
+            return ServiceIds.All(serviceIds.Contains) ? Create(settings) : null;
         }
     }
 }
