@@ -195,11 +195,12 @@ namespace Examples
 				case "location":
 					return OnMain(() => MoveTo(args));
 				case "button":
-					// A Bluetooth button comes in range and advertises its services.
-					Android.Bluetooth.BluetoothAdapter.Announce(args[0], args[1], args.Skip(2).Select(Java.Util.UUID.FromString));
+					// A Bluetooth button comes in range and advertises its services, each SERVICE-ID/CHARACTERISTIC-ID,… with its characteristics.
+					Android.Bluetooth.BluetoothAdapter.Announce(args[0], args[1], args.Skip(2).Select(x => x.Split('/')).ToDictionary(x => Java.Util.UUID.FromString(x[0]),
+						x => x.Skip(1).SelectMany(c => c.Split(',')).Select(Java.Util.UUID.FromString).ToArray()));
 					return null;
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, button ADDRESS NAME SERVICE-ID..., quit";
+					return $"unknown command {verb}; commands: screen, tap ID, type ID TEXT, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, button ADDRESS NAME SERVICE-ID[/CHARACTERISTIC-ID,...]..., quit";
 			}
 		}
 

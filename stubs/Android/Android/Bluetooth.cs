@@ -1,4 +1,4 @@
-// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: the adapter is on; its LE scanner hears the buttons announced to it (BluetoothAdapter.Announce: address, name, advertised service ids), a GATT connection to one of them connects and its service discovery finds those services (no characteristics, so reads and writes fail).
+// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: the adapter is on; its LE scanner hears the buttons announced to it (BluetoothAdapter.Announce: address, name, advertised services with their characteristics), a GATT connection to one of them connects, its service discovery finds those services, and it takes writes and notification requests of their characteristics (reads fail).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,21 +38,21 @@ namespace Android.Bluetooth
 		public const string ExtraState = "android.bluetooth.adapter.extra.STATE";
 
 		// The buttons in range by address: their names and the service ids they advertise.
-		static readonly Dictionary<string, (string Name, UUID [] Services)> buttons = new Dictionary<string, (string, UUID [])> (StringComparer.OrdinalIgnoreCase);
+		static readonly Dictionary<string, (string Name, IDictionary<UUID, UUID []> Services)> buttons = new Dictionary<string, (string, IDictionary<UUID, UUID []>)> (StringComparer.OrdinalIgnoreCase);
 
 		public bool IsEnabled => true;
 		public LE.BluetoothLeScanner BluetoothLeScanner { get; } = new LE.BluetoothLeScanner ();
 		public BluetoothDevice GetRemoteDevice (string address) => new BluetoothDevice (address);
 
-		// A button comes in range and advertises: the running scans hear it.
-		public static void Announce (string address, string name, IEnumerable<UUID> services)
+		// A button comes in range and advertises its services (each with its characteristics): the running scans hear it.
+		public static void Announce (string address, string name, IDictionary<UUID, UUID []> services)
 		{
 			lock (buttons)
-				buttons [address] = (name, services.ToArray ());
+				buttons [address] = (name, services);
 			LE.BluetoothLeScanner.Hear (address);
 		}
 
-		internal static (string Name, UUID [] Services)? Button (string address)
+		internal static (string Name, IDictionary<UUID, UUID []> Services)? Button (string address)
 		{
 			lock (buttons)
 				return buttons.TryGetValue (address, out var button) ? button : null;
@@ -70,7 +70,7 @@ namespace Android.Bluetooth
 		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt (Address, callback);
 	}
 
-	// A link to a button in range: connect, disconnect and service discovery answer on another thread through the callback, as the system's do; a button has no characteristics, so the other requests report that they could not be started.
+	// A link to a button in range: connect, disconnect, service discovery and writes answer on another thread through the callback, as the system's do; reads and the older write calls report that they could not be started.
 	[Register ("android/bluetooth/BluetoothGatt", DoNotGenerateAcw = true)]
 	public sealed class BluetoothGatt : Java.Lang.Object
 	{
@@ -111,18 +111,42 @@ namespace Android.Bluetooth
 			if (button == null || !IsConnected (address))
 				return false;
 			Services.Clear ();
-			foreach (var uuid in button.Value.Services)
-				Services.Add (new BluetoothGattService (uuid));
+			// Each characteristic can be read, written and notify; its configuration descriptor turns notifications on.
+			foreach (var service in button.Value.Services) {
+				var gattService = new BluetoothGattService (service.Key);
+				foreach (var uuid in service.Value) {
+					var characteristic = new BluetoothGattCharacteristic (uuid, GattProperty.Read | GattProperty.Write | GattProperty.Notify);
+					characteristic.AddDescriptor (new BluetoothGattDescriptor (UUID.FromString ("00002902-0000-1000-8000-00805f9b34fb")));
+					gattService.Characteristics.Add (characteristic);
+				}
+				Services.Add (gattService);
+			}
 			Task.Run (() => callback.OnServicesDiscovered (this, GattStatus.Success));
 			return true;
 		}
 		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic) => false;
 		public bool ReadRemoteRssi () => false;
-		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable) => false;
+		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable) => IsConnected (address) && characteristic.Properties.HasFlag (GattProperty.Notify);
 		public bool WriteCharacteristic (BluetoothGattCharacteristic characteristic) => false;
-		public int WriteCharacteristic (BluetoothGattCharacteristic characteristic, byte [] value, int writeType) => (int) GattStatus.Failure;
 		public bool WriteDescriptor (BluetoothGattDescriptor descriptor) => false;
-		public int WriteDescriptor (BluetoothGattDescriptor descriptor, byte [] value) => (int) GattStatus.Failure;
+
+		public int WriteCharacteristic (BluetoothGattCharacteristic characteristic, byte [] value, int writeType)
+		{
+			if (!IsConnected (address))
+				return (int) GattStatus.Failure;
+			characteristic.SetValue (value);
+			Task.Run (() => callback.OnCharacteristicWrite (this, characteristic, GattStatus.Success));
+			return BluetoothStatusCodes.Success;
+		}
+
+		public int WriteDescriptor (BluetoothGattDescriptor descriptor, byte [] value)
+		{
+			if (!IsConnected (address))
+				return (int) GattStatus.Failure;
+			descriptor.SetValue (value);
+			Task.Run (() => callback.OnDescriptorWrite (this, descriptor, GattStatus.Success));
+			return BluetoothStatusCodes.Success;
+		}
 	}
 
 	[Register ("android/bluetooth/BluetoothGattService", DoNotGenerateAcw = true)]
@@ -145,6 +169,7 @@ namespace Android.Bluetooth
 		public byte [] GetValue () => value;
 		public bool SetValue (byte [] value) { this.value = value; return true; }
 		public BluetoothGattDescriptor GetDescriptor (UUID uuid) => descriptors.Find (d => d.Uuid.Equals (uuid));
+		public bool AddDescriptor (BluetoothGattDescriptor descriptor) { descriptors.Add (descriptor); return true; }
 	}
 
 	[Register ("android/bluetooth/BluetoothGattDescriptor", DoNotGenerateAcw = true)]
@@ -207,7 +232,7 @@ namespace Android.Bluetooth.LE
 		// A button beside the phone: a strong signal.
 		static void Report (ScanCallback callback, string address)
 		{
-			var services = BluetoothAdapter.Button (address)?.Services ?? new UUID [0];
+			var services = BluetoothAdapter.Button (address)?.Services.Keys ?? new UUID [0];
 			System.Threading.Tasks.Task.Run (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult {
 				Device = new BluetoothDevice (address),
 				Rssi = -50,
