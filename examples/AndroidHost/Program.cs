@@ -213,8 +213,13 @@ namespace Examples
 					return Taps(int.Parse(args[0]), args.Skip(1).ToArray());
 				case "pick":
 					return OnMain(() => Pick(args[0], args[1]));
+				case "button":
+					// A Bluetooth button comes in range and advertises its services, each SERVICE-ID/CHARACTERISTIC-ID,… with its characteristics.
+					Android.Bluetooth.BluetoothAdapter.Announce(args[0], args[1], args.Skip(2).Select(x => x.Split('/')).ToDictionary(x => Java.Util.UUID.FromString(x[0]),
+						x => x.Skip(1).SelectMany(c => c.Split(',')).Select(Java.Util.UUID.FromString).ToArray()));
+					return null;
 				default:
-					return $"unknown command {verb}; commands: screen, tap ID[#N], tap LIST ROW [ID], taps N ID, type ID[#N] TEXT, pick ID VALUE, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, notifications, notification [BUTTON|TITLE], picture FILE, battery LEVEL [plugged], quit";
+					return $"unknown command {verb}; commands: screen, tap ID[#N], tap LIST ROW [ID], taps N ID, type ID[#N] TEXT, pick ID VALUE, menu ID, back, wait SECONDS, push KEY=VALUE..., boot, tile, location LAT LON, notifications, notification [BUTTON|TITLE], picture FILE, battery LEVEL [plugged], button ADDRESS NAME SERVICE-ID[/CHARACTERISTIC-ID,...]..., quit";
 			}
 		}
 

@@ -1,6 +1,8 @@
-// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: a device without a Bluetooth radio (the adapter is off, scans find nothing, GATT calls fail).
+// Stand-in for android.bluetooth and android.bluetooth.le as the code calls them: the adapter is on; its LE scanner hears the buttons announced to it (BluetoothAdapter.Announce: address, name, advertised services with their characteristics), a GATT connection to one of them connects, its service discovery finds those services, and it takes writes and notification requests of their characteristics (reads fail).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Runtime;
 using Java.Util;
@@ -26,7 +28,7 @@ namespace Android.Bluetooth
 	public sealed class BluetoothManager : Java.Lang.Object
 	{
 		public BluetoothAdapter Adapter { get; } = new BluetoothAdapter ();
-		public ProfileState GetConnectionState (BluetoothDevice device, ProfileType profile) => ProfileState.Disconnected;
+		public ProfileState GetConnectionState (BluetoothDevice device, ProfileType profile) => BluetoothGatt.IsConnected (device.Address) ? ProfileState.Connected : ProfileState.Disconnected;
 	}
 
 	[Register ("android/bluetooth/BluetoothAdapter", DoNotGenerateAcw = true)]
@@ -35,9 +37,28 @@ namespace Android.Bluetooth
 		public const string ActionStateChanged = "android.bluetooth.adapter.action.STATE_CHANGED";
 		public const string ExtraState = "android.bluetooth.adapter.extra.STATE";
 
-		public bool IsEnabled => false;
+		// The buttons in range by address: their names and the service ids they advertise.
+		static readonly Dictionary<string, (string Name, IDictionary<UUID, UUID []> Services)> buttons = new Dictionary<string, (string, IDictionary<UUID, UUID []>)> (StringComparer.OrdinalIgnoreCase);
+
+		public bool IsEnabled => true;
 		public LE.BluetoothLeScanner BluetoothLeScanner { get; } = new LE.BluetoothLeScanner ();
 		public BluetoothDevice GetRemoteDevice (string address) => new BluetoothDevice (address);
+
+		// A button comes in range and advertises its services (each with its characteristics): the running scans hear it.
+		public static void Announce (string address, string name, IDictionary<UUID, UUID []> services)
+		{
+			lock (buttons)
+				buttons [address] = (name, services);
+			LE.BluetoothLeScanner.Hear (address);
+		}
+
+		internal static (string Name, IDictionary<UUID, UUID []> Services)? Button (string address)
+		{
+			lock (buttons)
+				return buttons.TryGetValue (address, out var button) ? button : null;
+		}
+
+		internal static string [] Addresses { get { lock (buttons) return buttons.Keys.ToArray (); } }
 	}
 
 	[Register ("android/bluetooth/BluetoothDevice", DoNotGenerateAcw = true)]
@@ -45,26 +66,87 @@ namespace Android.Bluetooth
 	{
 		internal BluetoothDevice (string address) { Address = address; }
 		public string Address { get; }
-		public string Name => null;
-		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt ();
+		public string Name => BluetoothAdapter.Button (Address)?.Name;
+		public BluetoothGatt ConnectGatt (Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt (Address, callback);
 	}
 
-	// No peer answers: each request reports that it could not be started.
+	// A link to a button in range: connect, disconnect, service discovery and writes answer on another thread through the callback, as the system's do; reads and the older write calls report that they could not be started.
 	[Register ("android/bluetooth/BluetoothGatt", DoNotGenerateAcw = true)]
 	public sealed class BluetoothGatt : Java.Lang.Object
 	{
+		static readonly HashSet<string> connected = new HashSet<string> (StringComparer.OrdinalIgnoreCase);
+		readonly string address;
+		readonly BluetoothGattCallback callback;
+
+		internal BluetoothGatt (string address, BluetoothGattCallback callback) { this.address = address; this.callback = callback; }
+
+		internal static bool IsConnected (string address) { lock (connected) return connected.Contains (address); }
+
 		public IList<BluetoothGattService> Services { get; } = new List<BluetoothGattService> ();
-		public bool Connect () => false;
-		public void Disconnect () { }
-		public void Close () { }
-		public bool DiscoverServices () => false;
+
+		public bool Connect ()
+		{
+			if (BluetoothAdapter.Button (address) == null)
+				return false;
+			lock (connected)
+				connected.Add (address);
+			Task.Run (() => callback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Connected));
+			return true;
+		}
+
+		public void Disconnect ()
+		{
+			bool was;
+			lock (connected)
+				was = connected.Remove (address);
+			if (was)
+				Task.Run (() => callback.OnConnectionStateChange (this, GattStatus.Success, ProfileState.Disconnected));
+		}
+
+		public void Close () { lock (connected) connected.Remove (address); }
+
+		public bool DiscoverServices ()
+		{
+			var button = BluetoothAdapter.Button (address);
+			if (button == null || !IsConnected (address))
+				return false;
+			Services.Clear ();
+			// Each characteristic can be read, written and notify; its configuration descriptor turns notifications on.
+			foreach (var service in button.Value.Services) {
+				var gattService = new BluetoothGattService (service.Key);
+				foreach (var uuid in service.Value) {
+					var characteristic = new BluetoothGattCharacteristic (uuid, GattProperty.Read | GattProperty.Write | GattProperty.Notify);
+					characteristic.AddDescriptor (new BluetoothGattDescriptor (UUID.FromString ("00002902-0000-1000-8000-00805f9b34fb")));
+					gattService.Characteristics.Add (characteristic);
+				}
+				Services.Add (gattService);
+			}
+			Task.Run (() => callback.OnServicesDiscovered (this, GattStatus.Success));
+			return true;
+		}
 		public bool ReadCharacteristic (BluetoothGattCharacteristic characteristic) => false;
 		public bool ReadRemoteRssi () => false;
-		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable) => false;
+		public bool SetCharacteristicNotification (BluetoothGattCharacteristic characteristic, bool enable) => IsConnected (address) && characteristic.Properties.HasFlag (GattProperty.Notify);
 		public bool WriteCharacteristic (BluetoothGattCharacteristic characteristic) => false;
-		public int WriteCharacteristic (BluetoothGattCharacteristic characteristic, byte [] value, int writeType) => (int) GattStatus.Failure;
 		public bool WriteDescriptor (BluetoothGattDescriptor descriptor) => false;
-		public int WriteDescriptor (BluetoothGattDescriptor descriptor, byte [] value) => (int) GattStatus.Failure;
+
+		public int WriteCharacteristic (BluetoothGattCharacteristic characteristic, byte [] value, int writeType)
+		{
+			if (!IsConnected (address))
+				return (int) GattStatus.Failure;
+			characteristic.SetValue (value);
+			Task.Run (() => callback.OnCharacteristicWrite (this, characteristic, GattStatus.Success));
+			return BluetoothStatusCodes.Success;
+		}
+
+		public int WriteDescriptor (BluetoothGattDescriptor descriptor, byte [] value)
+		{
+			if (!IsConnected (address))
+				return (int) GattStatus.Failure;
+			descriptor.SetValue (value);
+			Task.Run (() => callback.OnDescriptorWrite (this, descriptor, GattStatus.Success));
+			return BluetoothStatusCodes.Success;
+		}
 	}
 
 	[Register ("android/bluetooth/BluetoothGattService", DoNotGenerateAcw = true)]
@@ -87,6 +169,7 @@ namespace Android.Bluetooth
 		public byte [] GetValue () => value;
 		public bool SetValue (byte [] value) { this.value = value; return true; }
 		public BluetoothGattDescriptor GetDescriptor (UUID uuid) => descriptors.Find (d => d.Uuid.Equals (uuid));
+		public bool AddDescriptor (BluetoothGattDescriptor descriptor) { descriptors.Add (descriptor); return true; }
 	}
 
 	[Register ("android/bluetooth/BluetoothGattDescriptor", DoNotGenerateAcw = true)]
@@ -124,8 +207,38 @@ namespace Android.Bluetooth.LE
 	[Register ("android/bluetooth/le/BluetoothLeScanner", DoNotGenerateAcw = true)]
 	public sealed class BluetoothLeScanner : Java.Lang.Object
 	{
-		public void StartScan (ScanCallback callback) { }
-		public void StopScan (ScanCallback callback) { }
+		static readonly List<ScanCallback> scans = new List<ScanCallback> ();
+
+		// A scan hears the buttons in range now and those announced while it runs, each on another thread.
+		public void StartScan (ScanCallback callback)
+		{
+			lock (scans)
+				scans.Add (callback);
+			foreach (var address in BluetoothAdapter.Addresses)
+				Report (callback, address);
+		}
+
+		public void StopScan (ScanCallback callback) { lock (scans) scans.Remove (callback); }
+
+		internal static void Hear (string address)
+		{
+			ScanCallback [] running;
+			lock (scans)
+				running = scans.ToArray ();
+			foreach (var callback in running)
+				Report (callback, address);
+		}
+
+		// A button beside the phone: a strong signal.
+		static void Report (ScanCallback callback, string address)
+		{
+			var services = BluetoothAdapter.Button (address)?.Services.Keys ?? new UUID [0];
+			System.Threading.Tasks.Task.Run (() => callback.OnScanResult (ScanCallbackType.AllMatches, new ScanResult {
+				Device = new BluetoothDevice (address),
+				Rssi = -50,
+				ScanRecord = new ScanRecord { ServiceUuids = services.Select (x => new Android.OS.ParcelUuid (x)).ToList () },
+			}));
+		}
 	}
 
 	[Register ("android/bluetooth/le/ScanCallback", DoNotGenerateAcw = true)]
