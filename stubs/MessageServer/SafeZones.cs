@@ -11,7 +11,7 @@ using SolteLio.SafeZone.Core.Protocol;
 namespace MessageServer
 {
 	// Data file: "safeZone": { "id", "config": { form field → value }, "features": [ { "name", "fields": { form field → value } } ],
-	// "regions": [ { "id", "fields": { form field → value }, "polygon": [ [ latitude, longitude ]… ] } ] }.
+	// "regions": [ { "id", "fields": { form field → value }, "polygon": [ [ latitude, longitude ]… ], "features": [ as the safe zone's ] } ] }.
 	public class SafeZones : IArea
 	{
 		public void Register (MessageServer server)
@@ -33,13 +33,16 @@ namespace MessageServer
 				SafeZoneId = IdOf (data),
 				Id = (XStringId) (string) r ["id"],
 				DataForm = FormOf (r ["fields"] as JObject),
-				Polygon = new XGeoPolygon { Coordinates = (r ["polygon"] as JArray ?? new JArray ()).Select (c => new XGeoCoordinates { Latitude = (double) c [0], Longitude = (double) c [1] }).ToArray () }
+				Polygon = new XGeoPolygon { Coordinates = (r ["polygon"] as JArray ?? new JArray ()).Select (c => new XGeoCoordinates { Latitude = (double) c [0], Longitude = (double) c [1] }).ToArray () },
+				Features = FeaturesOf (r ["features"] as JArray)
 			}).ToArray (),
-			Features = (data.SafeZone ["features"] as JArray ?? new JArray ()).Select (f => new XSafeZoneFeature {
-				Name = (XStringId) (string) f ["name"],
-				DataForm = FormOf (f ["fields"] as JObject)
-			}).ToArray ()
+			Features = FeaturesOf (data.SafeZone ["features"] as JArray)
 		};
+
+		static XSafeZoneFeature [] FeaturesOf (JArray features) => (features ?? new JArray ()).Select (f => new XSafeZoneFeature {
+			Name = (XStringId) (string) f ["name"],
+			DataForm = FormOf (f ["fields"] as JObject)
+		}).ToArray ();
 
 		// A form with a field per JSON property: its name and value (a list for several values).
 		public static XDataForm FormOf (JObject fields)
