@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: the alerts the apps raise (with their type and place; a later raise of the same alert moves its place), their cancel and their state, kept in memory; a responder's acknowledgement is sent to the raiser.
+// Stand-in for the apps' message server: the alerts the apps raise (with their type and place; a later raise of the same alert moves its place), their cancel and their state, kept in memory; a responder's acknowledgement or resolution is sent to the raiser.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,15 +34,27 @@ namespace MessageServer
 		// A responder acknowledges an alert: its state becomes acknowledged and the raiser's sessions are told.
 		public void Acknowledge (XStringId alertId)
 		{
-			XSafeZoneAlert alert;
+			var alert = Change (alertId, a => { a.State = XSafeZoneAlertStates.Acknowledged; a.AcknowledgedTimestamp = DateTimeOffset.UtcNow; });
+			if (alert != null)
+				_server.Push (alert.RaiserId, new XSafeZoneAlertAcknowledge { Id = alert.Id, RaiserId = alert.RaiserId, SafeZoneId = alert.SafeZoneId }.Element);
+		}
+
+		// A responder resolves an alert: its state becomes resolved and the raiser's sessions are told.
+		public void Resolve (XStringId alertId)
+		{
+			var alert = Change (alertId, a => { a.State = XSafeZoneAlertStates.Resolved; a.ResolvedTimestamp = DateTimeOffset.UtcNow; });
+			if (alert != null)
+				_server.Push (alert.RaiserId, new XSafeZoneAlertResolve { Id = alert.Id, RaiserId = alert.RaiserId, SafeZoneId = alert.SafeZoneId, Timestamp = alert.ResolvedTimestamp }.Element);
+		}
+
+		XSafeZoneAlert Change (XStringId alertId, Action<XSafeZoneAlert> change)
+		{
 			lock (_raised) {
-				alert = _raised.FirstOrDefault (a => a.Id == alertId);
-				if (alert == null)
-					return;
-				alert.State = XSafeZoneAlertStates.Acknowledged;
-				alert.AcknowledgedTimestamp = DateTimeOffset.UtcNow;
+				var alert = _raised.FirstOrDefault (a => a.Id == alertId);
+				if (alert != null)
+					change (alert);
+				return alert;
 			}
-			_server.Push (alert.RaiserId, new XSafeZoneAlertAcknowledge { Id = alert.Id, RaiserId = alert.RaiserId, SafeZoneId = alert.SafeZoneId }.Element);
 		}
 
 		XQuery Raise (Session session, XQuery query)

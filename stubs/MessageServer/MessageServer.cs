@@ -146,7 +146,8 @@ namespace MessageServer
 			await session.Stream.WriteAsync (new [] { stanza }, AsyncOptions.None);
 		}
 
-		void Log (string line)
+		// One line of the log, as each stanza in and out is.
+		public void Log (string line)
 		{
 			lock (_log)
 				_log.WriteLine ($"{DateTime.Now:HH:mm:ss.fff} {line}");

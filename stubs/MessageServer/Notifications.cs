@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: the notifications it keeps for each account (from the data file's "notifications": email, id, title, body, optional action and timestamp), given back as the history, and the push delivery receipts the apps send, kept in memory. No push is delivered: pushes are handed to the app by its start.
+// Stand-in for the apps' message server: the notifications it keeps for each account (from the data file's "notifications": email, id, title, body, optional action and timestamp), given back as the history, and the push delivery receipts the apps send, kept in memory. No push is delivered: pushes are handed to the app by its start, so a test push asked for (diagnostics' push check) is kept and the push it must carry is printed for the user to hand in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +38,7 @@ namespace MessageServer
 				}));
 			server.Answer (XSafeZoneMyNotifications.XName, History);
 			server.Answer (XPushDeliveryReceipt.XName, Receipt);
+			server.Answer (XPushTest.XName, (session, query) => Test (server, query));
 		}
 
 		// The notifications kept for an account, oldest first.
@@ -57,6 +58,20 @@ namespace MessageServer
 			return query.ToResult (history.Element);
 		}
 
+		// Each test push asked for, in order (DeviceId).
+		public IReadOnlyList<XPushTest> Tests {
+			get { lock (_tests) return _tests.ToArray (); }
+		}
+
+		// The test push is what Firebase would deliver: its id, the service and the type the app knows as a test.
+		XQuery Test (MessageServer server, XQuery query)
+		{
+			lock (_tests)
+				_tests.Add ((XPushTest) new XElement (query.RequestOrResponse));
+			server.Log ($"test push asked: hand it in with `push id={new XStringId ()} service={MessageServer.ServerId} type=test`");
+			return query.ToResult ();
+		}
+
 		XQuery Receipt (Session session, XQuery query)
 		{
 			var receipt = (XPushDeliveryReceipt) new XElement (query.RequestOrResponse);
@@ -69,5 +84,6 @@ namespace MessageServer
 
 		readonly List<(XAccountId Account, XSafeZoneNotification Notification)> _kept = new List<(XAccountId, XSafeZoneNotification)> ();
 		readonly List<XPushDeliveryReceipt> _receipts = new List<XPushDeliveryReceipt> ();
+		readonly List<XPushTest> _tests = new List<XPushTest> ();
 	}
 }

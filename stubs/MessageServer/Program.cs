@@ -15,6 +15,10 @@ namespace MessageServer
 			using (var server = new MessageServer (ServerData.Load (args [0]), Console.Out)) {
 				server.Start ();
 				Console.WriteLine ($"message server stand-in listening on {server.Endpoint}");
+				// The responders' desk reads typed lines until the input ends (none when started in the background).
+				string line;
+				while ((line = Console.ReadLine ()) != null)
+					Desk.Do (server, line);
 				Thread.Sleep (Timeout.Infinite);
 			}
 			return 0;

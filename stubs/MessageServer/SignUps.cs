@@ -68,13 +68,17 @@ namespace MessageServer
 			EmailAddress = (SolteLio.Net.EmailAddress) email
 		};
 
-		// The organisations found by the e-mail's domain (none by place: the data file names no place).
+		// The organisations found by the e-mail's domain (none by place: the data file names no place); asked with neither, by a signed-in
+		// pre-registered account, the safe zone that made it, for its e-mail.
 		XQuery Infos (Session session, XQuery query)
 		{
 			var request = (XSafeZoneUserSignUpInfos) query.RequestOrResponse;
 			var result = new XSafeZoneUserSignUpInfos { DomainName = request.DomainName };
+			var account = session.From == null ? null : _server.Accounts.Find (session.From.ToBareString ());
 			if (Serves (request.DomainName?.ToString ()))
 				result.Add (InfoOf (null));
+			else if (Data.SignUp != null && request.DomainName == null && request.Latitude == null && account?.PreRegistered == true)
+				result.Add (InfoOf (account.Email));
 			return query.ToResult (result);
 		}
 
@@ -96,14 +100,16 @@ namespace MessageServer
 			return query.ToResult (info);
 		}
 
-		// A sign-up makes a pending account signing in with the password's secrets; an e-mail with an account is refused.
+		// A sign-up makes a pending account signing in with the password's secrets (a pre-registered account's is replaced); an e-mail with another account is refused.
 		XQuery SignUp (Session session, XQuery query)
 		{
 			var signUp = ((XSafeZoneUserSignUp) query.RequestOrResponse).DeepClone ();
 			var email = (string) signUp.EmailAddress;
 			lock (_taken) {
-				if (email == null || _server.Accounts.Find (email) != null)
+				var existing = email == null ? null : _server.Accounts.Find (email);
+				if (email == null || existing != null && !existing.PreRegistered)
 					return query.ToError (XStanzaErrors.Conflict);
+				Data.Accounts.Remove (existing);
 				_taken.Add (signUp);
 				var password = signUp.Password;
 				Data.Accounts.Add (new ServerData.Account {
