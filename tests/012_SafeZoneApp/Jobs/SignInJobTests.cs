@@ -6,6 +6,7 @@ namespace SafeZoneApp.Tests.Jobs
 	using System.Xml.Linq;
 	using SolteLio.Messaging.Stanzas;
 	using SolteLio.SafeZone.Users.Protocol;
+	using SolteLio.SafeZone.Users.Protocol.SignUp;
 	using SolteLio.Tests.Jobs;
 	using Xunit;
 
@@ -36,6 +37,23 @@ namespace SafeZoneApp.Tests.Jobs
 
 			Assert.Equal(new[] { "bob@example.com", "alice@example.com", "nobody@example.com" },
 				Requests(run, XSafeZoneUserSignInInfo.XName).Select(x => (string)x.Attribute("email")).Distinct());
+		}
+
+		// A pre-registered account signs in with the password it was given, then signs up to the organisation that made it.
+		[Fact]
+		public void APreRegisteredSignInGoesOnToTheSignUpForm()
+		{
+			using var run = JobRun.Start("SafeZone");
+			run.Run("type emailText bob@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "PreSignInActivity");
+
+			run.Run("type PasswordEditText bob-password");
+			run.Run("tap SignInButton");
+			run.Until(() => Front(run) == "SignUpActivity");
+
+			Assert.Contains("data_form_text_field_input (EditText) \"bob@example.com\" disabled", run.Run("screen"));
+			Assert.Null(Requests(run, XSafeZoneUserSignUpInfos.XName).Single().Attribute("domain"));
 		}
 
 		[Fact]
