@@ -315,6 +315,11 @@ namespace Examples
 			{
 				return "no activity on the screen";
 			}
+			var contextMenu = ShownContextMenu(activity);
+			if (contextMenu != null && _ids.TryGetValue(name, out var itemId) && contextMenu.PerformIdentifierAction(itemId))
+			{
+				return null;
+			}
 			if (_ids.TryGetValue(name, out var id))
 			{
 				return activity.OnOptionsItemSelected(new MenuItem(id)) ? null : $"{activity.GetType().Name} does not handle menu item {name}";
@@ -350,6 +355,11 @@ namespace Examples
 			if (activity == null)
 			{
 				return "no activity on the screen";
+			}
+			if (ShownContextMenu(activity) is { } contextMenu)
+			{
+				contextMenu.Close();
+				return null;
 			}
 			activity.OnBackPressed();
 			return null;
@@ -568,6 +578,10 @@ namespace Examples
 			{
 				Describe(ContentOf(activity), text);
 				DescribePages(activity, text);
+				if (ShownContextMenu(activity) is { } contextMenu)
+				{
+					text.AppendLine($"context menu \"{contextMenu.HeaderTitle}\": " + string.Join(" ", contextMenu.Items.Select(x => $"[{(_idNames.TryGetValue(x.ItemId, out var item) ? item : x.ItemId.ToString())}]")));
+				}
 			}
 			foreach (var dialog in Dialog.Showing)
 			{
@@ -641,6 +655,9 @@ namespace Examples
 				}
 			}
 		}
+
+		// The context menu a list of the activity shows for a tapped row (picked with `menu ITEM`), or null.
+		static ContextMenu ShownContextMenu(Activity activity) => Views(ContentOf(activity)).OfType<AdapterView>().Select(x => x.ShownContextMenu).FirstOrDefault(x => x != null);
 
 		static View RowView(ListView list, int position) => list.Adapter.GetView(position, null, list);
 

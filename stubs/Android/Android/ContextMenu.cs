@@ -24,8 +24,9 @@ namespace Android.Views
 	{
 		readonly Android.App.Activity activity;
 		readonly IContextMenuContextMenuInfo menuInfo;
+		readonly Android.Widget.AdapterView owner;
 
-		internal ContextMenu (Android.App.Activity activity, IContextMenuContextMenuInfo menuInfo) { this.activity = activity; this.menuInfo = menuInfo; }
+		internal ContextMenu (Android.App.Activity activity, IContextMenuContextMenuInfo menuInfo, Android.Widget.AdapterView owner) { this.activity = activity; this.menuInfo = menuInfo; this.owner = owner; }
 
 		public string HeaderTitle { get; private set; }
 		public List<IMenuItem> Items { get; } = new List<IMenuItem> ();
@@ -39,12 +40,17 @@ namespace Android.Views
 			return item;
 		}
 
-		// Picking the item with that id, as a tap on it does.
+		// Picking the item with that id, as a tap on it does: the menu closes and the activity hears the item.
 		public bool PerformIdentifierAction (int id)
 		{
 			var item = Items.Find (x => x.ItemId == id);
+			if (item != null)
+				Close ();
 			return item != null && activity.OnContextItemSelected (item);
 		}
+
+		// Closing the menu (back, or an item picked).
+		public void Close () => owner.ShownContextMenu = null;
 
 		sealed class Item : Java.Lang.Object, IMenuItem
 		{
@@ -82,15 +88,15 @@ namespace Android.Widget
 		int lastClickedPosition = -1;
 		long lastClickedId;
 
-		// The menu for a row the list was tapped on (PerformItemClick); null when the list is not registered for a context menu.
-		public ContextMenu ShownContextMenu { get; private set; }
+		// The menu for a row the list was tapped on (PerformItemClick) while it shows; null when the list is not registered for a context menu or the menu closed.
+		public ContextMenu ShownContextMenu { get; internal set; }
 
 		public bool ShowContextMenuForChild (View originalView)
 		{
 			if (ContextMenuActivity == null)
 				return false;
 			var info = new AdapterContextMenuInfo (originalView, originalView == lastClickedView ? lastClickedPosition : -1, lastClickedId);
-			ShownContextMenu = new ContextMenu (ContextMenuActivity, info);
+			ShownContextMenu = new ContextMenu (ContextMenuActivity, info, this);
 			ContextMenuActivity.OnCreateContextMenu (ShownContextMenu, this, info);
 			return true;
 		}

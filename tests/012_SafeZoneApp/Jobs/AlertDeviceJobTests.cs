@@ -27,17 +27,13 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("[1]  \"Panic\" | \"Alert devices not connected description\"", screen);
 			Assert.DoesNotContain("Thermometer", screen);
 
-			run.Run("tap list_view 1");
-			PickFromContextMenu(run, global::SafeZoneApp.Resource.Id.enable);
+			Assert.Contains("context menu \"Panic\": [enable] [disable]", run.Run("tap list_view 1"));
+			run.Run("menu enable");
 			run.Until(() => run.App.Screen().Contains("[1]  \"Panic\" | \"Alert devices connected description\""));
 
 			run.Run("tap list_view 1");
-			PickFromContextMenu(run, global::SafeZoneApp.Resource.Id.disable);
+			run.Run("menu disable");
 			run.Until(() => run.App.Screen().Contains("[1]  \"Panic\" | \"Alert devices not connected description\""));
 		}
-
-		// The context menu of the list row last tapped: its item of this id, as a tap on it picks it.
-		static void PickFromContextMenu(JobRun run, int itemId) =>
-			OnMain(run, () => Assert.True(((Android.Widget.ListView)run.App.FrontActivity.FindViewById(global::SafeZoneApp.Resource.Id.list_view)).ShownContextMenu.PerformIdentifierAction(itemId)));
 	}
 }

@@ -48,31 +48,5 @@ namespace SolteLio.Tests.Jobs
 		// The queries the stand-in received whose request is of this name and kind ("get" or "set").
 		internal static XElement[] Requests(JobRun run, XName name, string type) => run.Server.Received.Where(s => s.IsQuery).Select(s => (XQuery)s)
 			.Where(q => q.RequestOrResponse?.Name == name && ((XElement)q).Attribute("type")?.Value == type).Select(q => q.RequestOrResponse).ToArray();
-
-
-		// Runs a user's touch on the main looper, as Android delivers it, and waits until the app is idle.
-		internal static void OnMain(JobRun run, Action action)
-		{
-			Exception failure = null;
-			var done = new System.Threading.ManualResetEventSlim();
-			new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
-			{
-				try
-				{
-					action();
-				}
-				catch (Exception e)
-				{
-					failure = e;
-				}
-				finally
-				{
-					done.Set();
-				}
-			});
-			done.Wait();
-			run.App.WaitUntilIdle(TimeSpan.FromSeconds(5));
-			Assert.Null(failure);
-		}
 	}
 }
