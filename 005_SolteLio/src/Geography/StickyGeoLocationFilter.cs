@@ -34,7 +34,12 @@ namespace SolteLio.Geography
 
 		public GeoLocationFilterResult Filter(GeoLocation oldLocation, GeoLocation newLocation)
 		{
-			var result = _filter.Filter(oldLocation ?? LastAccepted, newLocation);
+			var lastAccepted = LastAccepted;
+			// The fix last accepted is not stood in for itself: judged again with no old location,
+			// it stays accepted.
+			if (oldLocation == null && newLocation != null && ReferenceEquals(newLocation, lastAccepted))
+				return GeoLocationFilterResult.Accept;
+			var result = _filter.Filter(oldLocation ?? lastAccepted, newLocation);
 			if (result.HasFlag(GeoLocationFilterResult.Accept))
 				Volatile.Write(ref _lastAccepted, newLocation);
 			return result;

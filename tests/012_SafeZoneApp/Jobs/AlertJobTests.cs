@@ -24,6 +24,10 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal("help", alert.Type);
 			Assert.Equal(51.5, alert.Location.Latitude.Value, 2);
 			run.Until(() => run.App.Screen().Contains("Alert progress sent"));
+
+			// The device moves on: a later place reaches the server as the alert's.
+			var first = alert.Location.Latitude.Value;
+			WalkUntil(run, () => alert.Location.Latitude.Value != first);
 		}
 
 		[Fact]

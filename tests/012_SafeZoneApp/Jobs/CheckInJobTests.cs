@@ -4,6 +4,7 @@ namespace SolteLio.Tests.Jobs
 	using System.Linq;
 	using Xunit;
 	using static AlertJobTests;
+	using static ScreenJobSteps;
 
 	// Job 7: check in and out on the main screen (the device walks inside the campus region as it does so).
 	[Collection("Dispatchers.Main")]
@@ -15,7 +16,9 @@ namespace SolteLio.Tests.Jobs
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
 
+			// The check-in is confirmed (its permission prompts answered) before the device has a fix.
 			run.Run("tap check_in_button");
+			run.Until(() => PassPermissionPrompts(run) && run.App.Screen().Contains("label (TextView) \"Check out\""));
 			WalkUntil(run, () => run.Server.CheckIns.All.Count > 0);
 			var checkIn = Assert.Single(run.Server.CheckIns.All);
 			Assert.Equal(51.5, checkIn.Location.Latitude.Value, 2);

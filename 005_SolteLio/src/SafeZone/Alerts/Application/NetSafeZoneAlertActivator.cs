@@ -108,7 +108,7 @@ public class NetSafeZoneAlertActivator : SafeZoneAlertActivator
             parameters = parameters.AsSealed();
             State = SafeZoneAlertState.GettingLocation;
             // A null previous location means the filter judges the first fix on its own merits.
-            var location = await _settings.GeoLocationProvider.GetLocationAsync(x => _settings.GeoLocationFilter.Accept(null, x), asyncOptions);
+            var location = await _settings.GeoLocationProvider.GetLocationAsync(x => _locationFilter.Accept(null, x), asyncOptions);
             State = SafeZoneAlertState.SendingLocation;
 
             var alert = CreateAlert(parameters, location);

@@ -234,7 +234,7 @@ namespace SolteLio.SafeZone.CheckIns.Application
                         return;
 
                     var transitions = _settings.TransitionMonitor;
-                    if (state.ShouldCheckIn && transitions.HadTransition && !transitions.Inside.Any() &&
+                    if (state.ShouldCheckIn && transitions.HadTransition && !transitions.IsInsideSafeZone(location) &&
                         GetFeatureFieldValue(XSafeZoneCheckInFeatureFields.IsGlobal, transitions.All) != true)
                     {
                         SetInternalState(x => x.OnCheckInRefused(state));
