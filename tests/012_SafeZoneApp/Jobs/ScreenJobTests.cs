@@ -75,6 +75,25 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
 		}
 
+		// The safe zone sets the action button to a preselected category: its tap opens the composer with that category.
+		[Fact]
+		public void ThePreselectedTipButtonOpensTheComposerWithItsCategory()
+		{
+			using var run = JobRun.Start("SafeZone");
+			var fields = (Newtonsoft.Json.Linq.JObject)run.Server.Data.SafeZone["features"].First(f => (string)f["name"] == "com.soltelio.safezoneapp")["fields"];
+			fields.Add("action_button_1_mode_id", "tip_reporting_preselected");
+			fields.Add("action_button_1_preselected_tip_category", "theft");
+			fields.Add("action_button_1_preselected_tip_category_text", "Report theft");
+			run.SignIn();
+			AlertJobTests.Ready(run);
+
+			Assert.Contains("label (TextView) \"Report theft\"", run.Run("screen"));
+			run.Run("tap action_button_1");
+
+			run.Until(() => Front(run) == "TipComposerActivity");
+			Assert.Equal("Theft", run.App.FrontActivity.Title);
+		}
+
 		[Fact]
 		public void TheEulaOpensFromItsPromptWhichDefersAndThePrivacyPolicyOpens()
 		{

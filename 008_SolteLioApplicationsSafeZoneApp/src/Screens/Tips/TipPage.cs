@@ -32,7 +32,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Tips
         
         public static async Task Show(ISafeZoneTipClient client, XServerId safeZoneId, XStringId categoryId, Action<XSafeZoneTipCategory> showComposerPage)
         {
-            var category = (await client.GetCategoriesAsync(safeZoneId, null)).FirstOrDefault(x => x.Id == categoryId);
+            var category = (await client.GetCategoriesAsync(safeZoneId)).FirstOrDefault(x => x.Id == categoryId);
             // When no category matches the id, nothing is shown and the call completes without
             // navigating.
             if (category != null)

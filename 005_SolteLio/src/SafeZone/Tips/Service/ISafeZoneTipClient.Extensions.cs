@@ -20,13 +20,13 @@ namespace SolteLio.SafeZone.Tips.Service
         public static Task<IEnumerable<XSafeZoneTipCategory>> GetCategoriesAsync(
             [NotNull] this ISafeZoneTipClient client,
             [NotNull] XServerId safeZoneId,
-            AsyncOptions asyncOptions)
+            AsyncOptions asyncOptions = null)
         {
             // Unwraps the reply so callers get only its Categories sequence, not the containing
             // message.
             return client.GetCategoriesAsync(
                     XSafeZoneTipCategories.Build.Get(safeZoneId),
-                    asyncOptions)
+                    asyncOptions ?? AsyncOptions.None)
                 .ToResult(x => x.Categories);
         }
 
