@@ -89,6 +89,13 @@ namespace SafeZoneApp.Tests.Jobs
 			run.Until(() => Front(run) == "WelcomeActivity");
 			Assert.Single(Requests(run, XSafeZoneUserInvalidateTokens.XName));
 			Assert.False(AndroidSafeZoneAppStaticServices.Current.SignInService.HasSavedCredentials);
+
+			// Signed in again in the same process, the user signs out again: each runs again.
+			run.SignIn();
+			run.Run("menu Home");
+			run.Run("menu SignOut");
+			run.Run("tap " + text.GetString(Resource.String.signoutconfirm_ok));
+			run.Until(() => Requests(run, XSafeZoneUserInvalidateTokens.XName).Count() == 2);
 		}
 	}
 }

@@ -233,7 +233,7 @@ namespace SolteLio.Applications.Services
         public async void SignIn()
         {
             // GetOrSet makes concurrent calls share one sign-in run instead of starting a second
-            // one.
+            // one; a finished run is started again by a later call.
             await _signInTask.GetOrSet(
                 async () =>
                 {
@@ -287,7 +287,7 @@ namespace SolteLio.Applications.Services
                         Tracer.For(this).With(x).Critical($@"Failed to sign in.");
                         State = SignInState.SignedOut;
                     }
-                });
+                }, true, true, true);
         }
 
         public async void SignOut()
@@ -358,7 +358,7 @@ namespace SolteLio.Applications.Services
                         State = SignInState.SignedOut;
                         Tracer.For(this).Verbose($@"Signed out from account {SensitiveInformation.PersonallyIdentifiable(UserId)}");
                     }
-                });
+                }, true, true, true);
         }
 
         public IObservable<System.Reactive.Unit> CredentialsChanged => _settings.CredentialsProviderService.CredentialsProvider.CredentialsChanged;
