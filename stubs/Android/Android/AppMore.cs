@@ -1,6 +1,7 @@
-// Stand-in for more of android.app as the library calls it: services' start commands and foreground notification, pending intents, notification channels and the job scheduler, kept in memory.
+// Stand-in for more of android.app as the library calls it: services' start commands and foreground notification (refused as Android refuses it when the app's manifest lacks the service's type or its permissions), pending intents, notification channels and the job scheduler, kept in memory.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -60,7 +61,11 @@ namespace Android.App
 
 		public Notification ForegroundNotification { get; private set; }
 
-		public void StartForeground (int id, Notification notification) => ForegroundNotification = notification;
+		public void StartForeground (int id, Notification notification)
+		{
+			Android.Content.Res.AppResources.CheckForegroundService (this);
+			ForegroundNotification = notification;
+		}
 	}
 
 	// A pending intent keeps the intent and how to start it; Send starts it in-process.
@@ -148,4 +153,30 @@ namespace Android.Views
 {
 	[Flags]
 	public enum SoftInput { StateAlwaysHidden = 3, AdjustPan = 0x20 }
+}
+
+namespace Android.Content.Res
+{
+	internal static partial class AppResources
+	{
+		// As Android does for the app's target SDK: from 28 a foreground service needs FOREGROUND_SERVICE; from 34 its manifest entry
+		// names its foregroundServiceType and the app holds each type's FOREGROUND_SERVICE_TYPE permission.
+		public static void CheckForegroundService (Android.App.Service service)
+		{
+			var manifest = Load (service, "AndroidManifest.xml")?.Root;
+			var target = (int?) manifest?.Element ("uses-sdk")?.Attribute (AndroidNs + "targetSdkVersion") ?? 0;
+			var permissions = manifest?.Elements ("uses-permission").Select (p => (string) p.Attribute (AndroidNs + "name")).ToList ();
+			if (target >= 28 && !permissions.Contains ("android.permission.FOREGROUND_SERVICE"))
+				throw new Java.Lang.SecurityException ("Permission Denial: startForeground requires android.permission.FOREGROUND_SERVICE");
+			if (target < 34)
+				return;
+			var entry = manifest.Element ("application")?.Elements ("service")
+				.FirstOrDefault (e => string.Equals ((string) e.Attribute (AndroidNs + "name"), service.GetType ().FullName, StringComparison.OrdinalIgnoreCase));
+			var types = (string) entry?.Attribute (AndroidNs + "foregroundServiceType")
+				?? throw new Java.Lang.IllegalStateException ($"Starting FGS without a type: {service.GetType ().FullName}");
+			foreach (var type in types.Split ('|'))
+				if (!permissions.Contains ("android.permission.FOREGROUND_SERVICE_" + type.ToUpperInvariant ()))
+					throw new Java.Lang.SecurityException ($"Starting FGS with type {type} requires android.permission.FOREGROUND_SERVICE_{type.ToUpperInvariant ()}");
+		}
+	}
 }

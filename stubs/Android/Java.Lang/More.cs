@@ -12,6 +12,12 @@ namespace Java.Lang
 		public SecurityException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException (string message) : base (message) { }
+	}
+
 	[Register ("java/lang/Error", DoNotGenerateAcw = true)]
 	public class Error : Throwable
 	{

@@ -24,6 +24,9 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal(51.5, checkIn.Location.Latitude.Value, 2);
 			Assert.Null(checkIn.EscalateTimestamp);
 			run.Until(() => run.App.Screen().Contains("dialog: title \"Datacheckedin\""));
+			// Job 20: checked in, the background service runs in the foreground with its notification.
+			var running = (System.Collections.IDictionary)typeof(Android.Content.Context).GetField("runningServices", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+			run.Until(() => { lock (running) return (running[typeof(global::SafeZoneApp.AndroidServices.SafeZoneAppBackgroundAndroidService)] as Android.App.Service)?.ForegroundNotification != null; });
 			run.Run("tap Ok");
 
 			Assert.Contains("dialog: title \"Checkout data saved\"", run.Run("tap check_in_button"));

@@ -160,6 +160,8 @@ namespace SolteLio.Tests.Jobs
 		public void TheTorchButtonAsksForTheCameraAndSaysWhetherATorchIsThere()
 		{
 			using var run = SignedInToMain();
+			// The wellbeing feature is off: its button does not show.
+			Assert.DoesNotContain("button_panel_wellbeing", run.Run("screen"));
 
 			var screen = run.Run("tap action_button_1");
 
