@@ -149,10 +149,14 @@ namespace SolteLio.Tests.Jobs
 				OnMain(run, () => cells = Cells(FormsPage(run)).ToArray());
 				return cells.Contains("Diagnostics cell TCP: Diagnostics ready");
 			});
-			Assert.Equal(7, cells.Length);
+			// Each value the view models expose shows: network with latency, location, push, SMS and phone.
+			Assert.Equal(15, cells.Length);
+			Assert.DoesNotContain(cells, c => c.EndsWith(": ", StringComparison.Ordinal));
 			Assert.Contains("Diagnostics cell SMS: Sms diagnostics unsupported", cells);
 			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
 			Assert.Contains(cells, c => c.StartsWith("Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
+			// The push check runs on opening the page: its test request reaches the server.
+			run.Until(() => Requests(run, SolteLio.Messaging.Modules.PushNotifications.Protocol.XPushTest.XName, "set").Length > 0);
 		}
 
 		// The phone stand-in has no camera flash: the torch button asks for the camera and then says the torch is unavailable.

@@ -35,7 +35,9 @@ namespace SolteLio.Applications.Services.Android
 			private set
 			{
 				Set(ref _state, value);
-				Set(ref _isForeground, value == ActivityTrackingState.Foreground, nameof(IsForeground));
+				// Moving from one activity to the next is no stay in the background: the app is in the
+				// foreground until the background delay passes.
+				Set(ref _isForeground, value != ActivityTrackingState.Background, nameof(IsForeground));
 			}
 		}
 
