@@ -51,7 +51,9 @@ namespace SafeZoneApp.Tests.Jobs
 			Assert.Contains("== another app: android.intent.action.VIEW http://localhost/news.html", run.Run("tap Open url"));
 			run.Until(() => Receipted(run, "news-1"));
 
-			// The browser in front, the app behind it: the next message is a notification with its link and check-in actions.
+			// The browser in front, the app behind it (past the second the app takes to count as in the background): the next
+			// message is a notification with its link and check-in actions.
+			run.Run("wait 1.5");
 			run.Run("push id=walk-1 service=soltelio.local title=Campus alert=Lights are out on the east path url=http://localhost/paths.html action=checkin");
 			run.Until(() => Receipted(run, "walk-1"));
 			var (id, notification) = Notifications.Posted.Single(x => x.Value.Text == "Lights are out on the east path");
