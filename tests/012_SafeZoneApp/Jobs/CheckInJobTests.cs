@@ -4,6 +4,7 @@ namespace SolteLio.Tests.Jobs
 	using System.Linq;
 	using Xunit;
 	using static AlertJobTests;
+	using static ScreenJobSteps;
 
 	// Job 7: check in and out on the main screen (the device walks inside the campus region as it does so); job 20's low-battery warning while checked in.
 	[Collection("Dispatchers.Main")]
@@ -15,12 +16,16 @@ namespace SolteLio.Tests.Jobs
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
 
+			// The check-in is confirmed (its permission prompts answered) before the device has a fix.
 			run.Run("tap check_in_button");
+			run.Until(() => PassPermissionPrompts(run) && run.App.Screen().Contains("label (TextView) \"Check out\""));
 			WalkUntil(run, () => run.Server.CheckIns.All.Count > 0);
 			var checkIn = Assert.Single(run.Server.CheckIns.All);
 			Assert.Equal(51.5, checkIn.Location.Latitude.Value, 2);
 			Assert.Null(checkIn.EscalateTimestamp);
 			run.Until(() => run.App.Screen().Contains("dialog: title \"Datacheckedin\""));
+			// Job 20: checked in, the background service runs in the foreground with its notification.
+			run.Until(() => run.Run("notifications").Contains("notification: title \"Checked in notification\""));
 			run.Run("tap Ok");
 
 			// Checked in, the battery runs down to the site's warning level (five above its alert level of 10): the user is warned.

@@ -65,6 +65,25 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
 		}
 
+		// The safe zone sets the action button to a preselected category: its tap opens the composer with that category.
+		[Fact]
+		public void ThePreselectedTipButtonOpensTheComposerWithItsCategory()
+		{
+			using var run = JobRun.Start("SafeZone");
+			var fields = (Newtonsoft.Json.Linq.JObject)run.Server.Data.SafeZone["features"].First(f => (string)f["name"] == "com.soltelio.safezoneapp")["fields"];
+			fields.Add("action_button_1_mode_id", "tip_reporting_preselected");
+			fields.Add("action_button_1_preselected_tip_category", "theft");
+			fields.Add("action_button_1_preselected_tip_category_text", "Report theft");
+			run.SignIn();
+			AlertJobTests.Ready(run);
+
+			Assert.Contains("label (TextView) \"Report theft\"", run.Run("screen"));
+			run.Run("tap action_button_1");
+
+			run.Until(() => Front(run) == "TipComposerActivity");
+			Assert.Equal("Theft", run.App.FrontActivity.Title);
+		}
+
 		[Fact]
 		public void TheEulaOpensFromItsPromptWhichDefersAndThePrivacyPolicyOpens()
 		{
@@ -116,11 +135,15 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => Front(run) == "DiagnosticsActivity");
 			run.Until(() => run.Run("screen").Contains("\"Diagnostics cell TCP: Diagnostics ready\""));
 			var cells = run.Run("screen").Split(Environment.NewLine).SkipWhile(l => !l.Contains("(TableView)")).Skip(1).TakeWhile(l => l.StartsWith("      \"", StringComparison.Ordinal)).ToArray();
-			Assert.Equal(7, cells.Length);
+			// Each value the view models expose shows: network with latency, location, push, SMS and phone.
+			Assert.Equal(15, cells.Length);
+			Assert.DoesNotContain(cells, c => c.EndsWith(": \"", StringComparison.Ordinal));
 			// The stand-in is a GSM phone without a SIM: no network to send an SMS on.
 			Assert.Contains("      \"Diagnostics cell SMS: Sms diagnostics no network\"", cells);
 			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
 			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
+			// The push check runs on opening the page: its test request reaches the server.
+			run.Until(() => Requests(run, SolteLio.Messaging.Modules.PushNotifications.Protocol.XPushTest.XName, "set").Length > 0);
 		}
 
 		// The phone stand-in has no camera flash: the torch button asks for the camera and then says the torch is unavailable.
@@ -128,6 +151,8 @@ namespace SolteLio.Tests.Jobs
 		public void TheTorchButtonAsksForTheCameraAndSaysWhetherATorchIsThere()
 		{
 			using var run = SignedInToMain();
+			// The wellbeing feature is off: its button does not show.
+			Assert.DoesNotContain("button_panel_wellbeing", run.Run("screen"));
 
 			var screen = run.Run("tap action_button_1");
 
