@@ -30,14 +30,6 @@ namespace SafeTrans.Tests
 			_output = output;
 		}
 
-		// The app's background service as the system runs it (the stand-in keeps the started services by type).
-		static Service BackgroundService()
-		{
-			var running = (System.Collections.IDictionary)typeof(Android.Content.Context)
-				.GetField("runningServices", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-			lock (running) return (Service)running[typeof(SafeTransBackgroundAndroidService)];
-		}
-
 		static bool Front<TActivity>(JobRun run) => run.App.FrontActivity is TActivity;
 
 		static XElement[] Requests(JobRun run, XName name) =>
@@ -179,7 +171,7 @@ namespace SafeTrans.Tests
 			// In service has no screen in this version: the setting is set as the app's settings keep it.
 			AndroidSafeTransStaticServices.Current.ConfigService.IsInService = true;
 			run.Until(() => work.GetUniqueWork(SafeTransWatchDogWorker.JobId) != null);
-			run.Until(() => BackgroundService()?.ForegroundNotification?.Title == "SafeTrans is active");
+			run.Until(() => run.Run("notifications").Contains("notification: title \"SafeTrans is active\""));
 			var asset = (XAccountId)JobRun.Email;
 			run.Until(() => run.Server.Assets.StatusOf(asset) != XSafeZoneAssetStatuses.Offline);
 			run.Until(() =>
