@@ -315,13 +315,12 @@ namespace Examples
 			{
 				return "no activity on the screen";
 			}
-			var contextMenu = ShownContextMenu(activity);
-			if (contextMenu != null && _ids.TryGetValue(name, out var itemId) && contextMenu.PerformIdentifierAction(itemId))
-			{
-				return null;
-			}
 			if (_ids.TryGetValue(name, out var id))
 			{
+				if (ShownContextMenu(activity)?.PerformIdentifierAction(id) == true)
+				{
+					return null;
+				}
 				return activity.OnOptionsItemSelected(new MenuItem(id)) ? null : $"{activity.GetType().Name} does not handle menu item {name}";
 			}
 			foreach (var list in Views(ContentOf(activity)).OfType<ListView>())
@@ -802,8 +801,7 @@ namespace Examples
 		bool TapOnPage(string name, out string said)
 		{
 			said = null;
-			var activity = FrontActivity;
-			var elements = activity == null ? new List<Xamarin.Forms.Element>() : FormsPages(activity).SelectMany(FormsElements).ToList();
+			var elements = PageElements();
 			var element = elements.FirstOrDefault(x => x.AutomationId == name) ?? elements.OfType<Xamarin.Forms.Button>().FirstOrDefault(x => x.Text == name);
 			if (element == null)
 			{
@@ -862,8 +860,7 @@ namespace Examples
 		bool TypeOnPage(string name, string text, out string said)
 		{
 			said = null;
-			var activity = FrontActivity;
-			var elements = activity == null ? new List<Xamarin.Forms.Element>() : FormsPages(activity).SelectMany(FormsElements).ToList();
+			var elements = PageElements();
 			var element = elements.FirstOrDefault(x => x.AutomationId == name) ?? elements.FirstOrDefault(x => x.GetType().Name == name);
 			if (element == null)
 			{
@@ -876,6 +873,13 @@ namespace Examples
 			}
 			((Xamarin.Forms.IElementController)input).SetValueFromRenderer(Xamarin.Forms.InputView.TextProperty, text);
 			return true;
+		}
+
+		// The visible elements of the pages the front activity shows.
+		List<Xamarin.Forms.Element> PageElements()
+		{
+			var activity = FrontActivity;
+			return activity == null ? new List<Xamarin.Forms.Element>() : FormsPages(activity).SelectMany(FormsElements).ToList();
 		}
 
 		// The visible elements under the root, the root first, in layout order.
