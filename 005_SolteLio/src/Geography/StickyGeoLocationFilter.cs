@@ -4,8 +4,7 @@ using PostSharp.Patterns.Contracts;
 namespace SolteLio.Geography
 {
 	/// <summary>
-	/// Keeps the last location the wrapped filter accepted and stands it in for a missing old
-	/// location, so a caller without one is still held to the rules for later updates.
+	/// Keeps the last location the wrapped filter accepted.
 	/// </summary>
 	public class StickyGeoLocationFilter : IGeoLocationFilter
 	{
@@ -23,23 +22,19 @@ namespace SolteLio.Geography
 		public GeoLocation LastAccepted => Volatile.Read(ref _lastAccepted);
 
 		/// <summary>
-		/// The wrapped filter, for comparisons that must not stand in the last accepted location.
+		/// The wrapped filter, for comparisons that must not change the last accepted location.
 		/// </summary>
 		public IGeoLocationFilter InnerFilter => _filter;
 
 		/// <summary>
-		/// Forgets the last accepted location, so the next location is judged as a first one.
+		/// Forgets the last accepted location.
 		/// </summary>
 		public void Reset() => Volatile.Write(ref _lastAccepted, null);
 
 		public GeoLocationFilterResult Filter(GeoLocation oldLocation, GeoLocation newLocation)
 		{
-			var lastAccepted = LastAccepted;
-			// The fix last accepted is not stood in for itself: judged again with no old location,
-			// it stays accepted.
-			if (oldLocation == null && newLocation != null && ReferenceEquals(newLocation, lastAccepted))
-				return GeoLocationFilterResult.Accept;
-			var result = _filter.Filter(oldLocation ?? lastAccepted, newLocation);
+			// No old location is stood in: a fix without one is judged on its own merits.
+			var result = _filter.Filter(oldLocation, newLocation);
 			if (result.HasFlag(GeoLocationFilterResult.Accept))
 				Volatile.Write(ref _lastAccepted, newLocation);
 			return result;

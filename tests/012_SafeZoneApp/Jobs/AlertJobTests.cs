@@ -15,10 +15,12 @@ namespace SolteLio.Tests.Jobs
 		{
 			using var run = JobRun.SignedIn("SafeZone");
 			Ready(run);
+			run.Run("location 51.5 -0.10");
 
+			// The device stands where it already was: the fix it has is the alert's place.
 			Assert.Contains("TitleView (TextView) \"Alert cancel\"", run.Run("tap HelpButton"));
 			Assert.Empty(run.Server.Alerts.Raised);
-			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);
+			run.Until(() => run.Server.Alerts.Raised.Count > 0);
 
 			var alert = Assert.Single(run.Server.Alerts.Raised);
 			Assert.Equal("help", alert.Type);
