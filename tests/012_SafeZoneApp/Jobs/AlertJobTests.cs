@@ -104,12 +104,17 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("\"Thank you\"", run.App.Screen());
 		}
 
-		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown.
+		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown; before the sign-in
+		// it raises nothing (as an alert device's button), so the signed-in user meets the EULA prompt as ever.
 		[Fact]
 		public void TheQuickSettingsTileRaisesTheAlert()
 		{
-			using var run = JobRun.SignedIn("SafeZone");
+			using var run = JobRun.Start("SafeZone");
+			run.Run("tile");
+			run.SignIn();
+			Assert.DoesNotContain("Alert progress", run.App.Screen());
 			Ready(run);
+			Assert.Empty(run.Server.Alerts.Raised);
 
 			Assert.Contains("StatusLabel (TextView) \"Alert progress getting location\"", run.Run("tile"));
 			WalkUntil(run, () => run.Server.Alerts.Raised.Count > 0);

@@ -16,17 +16,19 @@ namespace SolteLio.Applications.Services.Android
 		private readonly IAlertService _alertService;
 		private readonly IAlertTile18nService _i18nService;
 		private readonly ITileImageService _imageService;
+		private readonly ISignInService _signInService;
 		private Icon _icon;
 		private string _label;
 		private TileState _state;
 
 		[Preserve]
 		public AndroidAlertTileService([NotNull] IAlertService alertService, [NotNull] IAlertTile18nService i18nService,
-			[NotNull] ITileImageService imageService)
+			[NotNull] ITileImageService imageService, [NotNull] ISignInService signInService)
 		{
 			_alertService = alertService;
 			_i18nService = i18nService;
 			_imageService = imageService;
+			_signInService = signInService;
 			Bind(alertService, x => nameof(x.State), x => x.State, OnAlertStateChanged);
 		}
 
@@ -49,10 +51,16 @@ namespace SolteLio.Applications.Services.Android
 		}
 
 		/// <summary>
-		/// An alert already activating, active or being cancelled is left as it is.
+		/// An alert already activating, active or being cancelled is left as it is. As an alert device's
+		/// press (AlertDeviceService), a tap while no user is signed in or signing in raises nothing.
 		/// </summary>
 		public void OnTilePressed()
 		{
+			if (_signInService.State != SignInState.SignedIn && _signInService.State != SignInState.SigningIn)
+			{
+				return;
+			}
+
 			switch (_alertService.State)
 			{
 				case AlertServiceState.Error:
