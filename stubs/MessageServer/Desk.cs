@@ -1,5 +1,5 @@
 // Stand-in for the apps' message server: the responders' desk, one typed line (stdin) each — `ack` and `resolve` the open alert
-// (the latest raised that is neither canceled nor resolved), `say TEXT` in its raiser's chat room as the responder; each is logged.
+// (the latest raised that is neither canceled nor resolved), `say TEXT` in its raiser's chat room as the responder (and prints the message's push to hand in); each is logged.
 using System.Linq;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Alerts.Protocol;
@@ -25,8 +25,11 @@ namespace MessageServer
 				server.Alerts.Acknowledge (alert.Id);
 			else if (words [0] == "resolve")
 				server.Alerts.Resolve (alert.Id);
-			else
+			else {
 				server.Chat.Post (alert.SafeZoneId, (XStringId) (XId) alert.RaiserId, Responder, words [1]);
+				// The message also goes out as a push to the raiser's phone, which Firebase would deliver.
+				server.Log ($"message push: hand it in with `push id={new XStringId ()} service={MessageServer.ServerId} type=message title={server.Data.SafeZone? ["config"]? ["display_name"]} alert={words [1]}`");
+			}
 		}
 	}
 }

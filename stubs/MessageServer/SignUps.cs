@@ -135,7 +135,7 @@ namespace MessageServer
 			return query.ToResult ();
 		}
 
-		static readonly XDataField [] KnownFields = typeof (XSafeZoneUserFields).GetFields (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+		internal static readonly XDataField [] KnownFields = typeof (XSafeZoneUserFields).GetFields (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
 			.Select (f => f.GetValue (null)).OfType<XDataField> ().ToArray ();
 
 		MessageServer _server;

@@ -85,6 +85,9 @@ namespace MessageServer
 			var form = SafeZones.FormOf (account.Profile);
 			if (!form.Contains (XSafeZoneUserFields.EmailAddress.Name))
 				form.SetValue (XSafeZoneUserFields.EmailAddress.Name, account.Email);
+			// Each field carries its label, as the core defines it (the sign-up form's too).
+			foreach (var field in form.Fields)
+				field.Label = SignUps.KnownFields.FirstOrDefault (k => k.Name == field.Name)?.Label;
 			return new XSafeZoneUserProfile { SafeZoneId = SafeZones.IdOf (Data), UserId = (XAccountId) account.Email, DataForm = form };
 		});
 
