@@ -63,7 +63,7 @@ namespace MessageServer
 		public ConcurrentQueue<XStanza> Received { get; } = new ConcurrentQueue<XStanza> ();
 		public IEnumerable<Session> Sessions => _sessions.Keys;
 
-		// Every upload over HTTP (a user's photo): its path and bytes, in order.
+		// Every upload over HTTP (a user's photo, a chat photo): its path and bytes, in order.
 		public ConcurrentQueue<(string Path, byte [] Body)> Uploads { get; } = new ConcurrentQueue<(string, byte [])> ();
 
 		// Answers a query whose request or response element has this name; the answer is the whole reply.

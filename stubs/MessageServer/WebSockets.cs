@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a PUT on the same port (the user's photo) is taken whole and answered 200.
+// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a PUT or POST on the same port (the user's photo, a chat photo) is taken whole and answered 200.
 // The apps try TCP and WebSockets at once and report the first failure: without it a refused WebSocket connect hides a failed sign-in.
 using System;
 using System.IO;
@@ -48,8 +48,8 @@ namespace MessageServer
 			return listener;
 		}
 
-		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A PUT's body is read
-		// (its Content-Length) and handed on with its path, then answered; no socket then.
+		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A PUT's or POST's body is
+		// read (its Content-Length) and handed on with its path, then answered; no socket then.
 		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Action<string, byte []> put, CancellationToken stop)
 		{
 			var request = new StringBuilder ();
@@ -64,7 +64,7 @@ namespace MessageServer
 				if (line.StartsWith ("Sec-WebSocket-Key:", StringComparison.OrdinalIgnoreCase))
 					key = line.Substring (line.IndexOf (':') + 1).Trim ();
 			var lines = request.ToString ().Split ("\r\n");
-			if (lines [0].StartsWith ("PUT ", StringComparison.Ordinal)) {
+			if (lines [0].StartsWith ("PUT ", StringComparison.Ordinal) || lines [0].StartsWith ("POST ", StringComparison.Ordinal)) {
 				var length = 0;
 				foreach (var line in lines)
 					if (line.StartsWith ("Content-Length:", StringComparison.OrdinalIgnoreCase))

@@ -49,6 +49,14 @@ namespace SolteLio.Graphics
 				return path;
 			}
 
+			// A local file (a picked photo) is copied in: there is nothing to download.
+			if (url.IsFile)
+			{
+				Directory.CreateDirectory(_directory);
+				File.Copy(url.LocalPath, path, true);
+				return path;
+			}
+
 			using (var request = new HttpRequestMessage(System.Net.Http.HttpMethod.Get, url))
 			{
 				_credentialsProvider.GetCredentials(url)?.Apply(request);

@@ -102,6 +102,15 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => room.Events.Any(e => e.Message?.Text == "Thank you" && e.ParticipantId == (XAccountId)JobRun.Email));
 			Assert.Contains(run.Server.Received, s => ((XElement)s).Descendants().Any(x => x.Name.LocalName == "typing"));
 			Assert.Contains("\"Thank you\"", run.App.Screen());
+
+			// A photo from the gallery (another app) goes up as a file of the user's own room.
+			run.Run("tap TakeChatPhotoButton");
+			run.Run("tap Select photo from library");
+			var picture = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			Assert.Contains("== SafeZoneApp.UI.Chat.ChatActivity", run.Run("picture " + picture));
+			run.Until(() => run.Server.Uploads.Any(u => u.Path.StartsWith("/api/safezone/messages/rooms/default/files?timestamp=", StringComparison.Ordinal)));
+			Assert.Equal(System.IO.File.ReadAllBytes(picture), run.Server.Uploads.Single().Body);
 		}
 
 		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown.

@@ -56,6 +56,12 @@ namespace SolteLio.Tests.Jobs
 			run.Run("tap Theft");
 			run.Until(() => Front(run) == "TipComposerActivity");
 			Assert.Contains("- (Editor) \"Bike taken from the rack\"", run.Run("type Editor Bike taken from the rack"));
+			// A photo from the gallery (another app), which hands back a picture file.
+			run.Run("tap Tips add photo");
+			run.Run("tap Select photo from library");
+			var picture = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			Assert.Contains("== SafeZoneApp.UI.Tips.TipComposerActivity", run.Run("picture " + picture));
 			run.Run("tap Tips send");
 
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
@@ -63,6 +69,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal((XStringId)"theft", tip.CategoryId);
 			Assert.Equal("Bike taken from the rack", tip.Summary);
 			Assert.Equal((XAccountId)JobRun.Email, tip.RaiserId);
+			Assert.True(tip.HasPhoto);
 		}
 
 		// The safe zone sets the action button to a preselected category: its tap opens the composer with that category.
