@@ -1,7 +1,8 @@
-// Stand-in for the apps' message server: the chat rooms (a user's own room, with the responders who join it) — join, leave and messages become room events kept in memory, typing is passed on; each event is published on the room's pubsub node to every session of the room's members, and a node resumed from a version gets the events after it (from the start when none), which is the room's history.
+// Stand-in for the apps' message server: the chat rooms (a user's own room, with the responders who join it) — join, leave, messages and the photos posted over HTTP become room events kept in memory (a photo's URL answers a GET with its bytes), typing is passed on; each event is published on the room's pubsub node to every session of the room's members, and a node resumed from a version gets the events after it (from the start when none), which is the room's history.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.PublishSubscribe.Protocol;
@@ -61,6 +62,31 @@ namespace MessageServer
 				JoinRoom (room, participant);
 				Keep (room, new XSafeZoneMessageEvent { Message = new XSafeZoneMessage { SafeZoneId = safeZoneId, RoomId = roomId, ParticipantId = participant, Text = text, Timestamp = DateTimeOffset.UtcNow } }, participant);
 			}
+		}
+
+		// A photo posted to a room (api/safezone/messages/rooms/default/files: the user's own room; else api/safezones/ZONE/messages/rooms/ROOM/files)
+		// becomes the room's file event, from the account whose token the request bears, with the app's timestamp and a URL to its bytes.
+		public void Upload (string [] request, byte [] body)
+		{
+			string Header (string name) => request.FirstOrDefault (l => l.StartsWith (name + ":", StringComparison.OrdinalIgnoreCase))?.Substring (name.Length + 1).Trim ();
+			var match = Regex.Match (request [0], @"^POST (/api/(safezone|safezones/(?<zone>[^/]+))/messages/rooms/(?<room>[^/]+)/files)\?timestamp=(?<time>[^ &]+) ");
+			var account = _server.Accounts.AccountOf (Header ("Authorization")?.Replace ("Bearer ", "") ?? "");
+			if (!match.Success || account == null)
+				return;
+			lock (_rooms) {
+				var room = Open (match.Groups ["zone"].Success ? (XServerId) match.Groups ["zone"].Value : null, (XStringId) (match.Groups ["room"].Value == "default" ? account : match.Groups ["room"].Value));
+				var url = new Uri ($"http://{Header ("Host")}{match.Groups [1].Value}/{_files.Count}");
+				_files [url.AbsolutePath] = body;
+				Keep (room, new XSafeZoneMessageEvent { File = new XSafeZoneMessageFile { SafeZoneId = room.SafeZoneId, RoomId = room.Id, ParticipantId = (XAccountId) account,
+					Timestamp = DateTimeOffset.Parse (Uri.UnescapeDataString (match.Groups ["time"].Value)), Url = url, MediaType = Header ("Content-Type"), Size = body.Length } }, (XAccountId) account);
+			}
+		}
+
+		// The bytes of a posted photo at this path (any query, such as the app's size, aside), or null.
+		public byte [] Download (string path)
+		{
+			lock (_rooms)
+				return _files.GetValueOrDefault (path.Split ('?') [0]);
 		}
 
 		XQuery Join (Session session, XQuery query)
@@ -205,5 +231,6 @@ namespace MessageServer
 
 		MessageServer _server;
 		readonly List<Room> _rooms = new List<Room> ();
+		readonly Dictionary<string, byte []> _files = new Dictionary<string, byte []> ();
 	}
 }

@@ -95,9 +95,18 @@ namespace MessageServer
 					_ = Task.Run (() => ServeAsync (stream));
 				}
 			});
-			_webSockets = WebSockets.Listen (settings, ServeAsync, (path, body) => {
+			// A GET is a chat photo asked for; a PUT or POST an upload, which the chat takes when it is a room's photo.
+			_webSockets = WebSockets.Listen (settings, ServeAsync, (request, body) => {
+				var path = request [0].Split (' ') [1];
+				if (request [0].StartsWith ("GET ", StringComparison.Ordinal)) {
+					var file = Chat.Download (path);
+					Log ($"get {path} {(file == null ? "not found" : file.Length + " bytes")}");
+					return file;
+				}
 				Uploads.Enqueue ((path, body));
 				Log ($"put {path} {body.Length} bytes");
+				Chat.Upload (request, body);
+				return new byte [0];
 			}, _stop.Token);
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a PUT or POST on the same port (the user's photo, a chat photo) is taken whole and answered 200.
+// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a plain HTTP request on the same port is handed on: a PUT or POST (the user's photo, a chat photo) taken whole and answered 200, a GET (a chat photo) answered with what the server holds, else 404.
 // The apps try TCP and WebSockets at once and report the first failure: without it a refused WebSocket connect hides a failed sign-in.
 using System;
 using System.IO;
@@ -19,7 +19,7 @@ namespace MessageServer
 		public static readonly IPEndPoint Endpoint = new IPEndPoint (IPAddress.Loopback, 5080);
 
 		// Accepts connections until stopped; each upgraded connection is served as a stream.
-		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, Action<string, byte []> put, CancellationToken stop)
+		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, Func<string [], byte [], byte []> http, CancellationToken stop)
 		{
 			var listener = new TcpListener (Endpoint);
 			listener.Start ();
@@ -33,7 +33,7 @@ namespace MessageServer
 					}
 					_ = Task.Run (async () => {
 						try {
-							var socket = await UpgradeAsync (client.GetStream (), put, stop);
+							var socket = await UpgradeAsync (client.GetStream (), http, stop);
 							if (socket == null) {
 								client.Dispose ();
 								return;
@@ -48,9 +48,9 @@ namespace MessageServer
 			return listener;
 		}
 
-		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A PUT's or POST's body is
-		// read (its Content-Length) and handed on with its path, then answered; no socket then.
-		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Action<string, byte []> put, CancellationToken stop)
+		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A request without a key is
+		// plain HTTP: its body is read (its Content-Length) and handed on with its lines, then answered; no socket then.
+		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Func<string [], byte [], byte []> http, CancellationToken stop)
 		{
 			var request = new StringBuilder ();
 			var one = new byte [1];
@@ -64,15 +64,16 @@ namespace MessageServer
 				if (line.StartsWith ("Sec-WebSocket-Key:", StringComparison.OrdinalIgnoreCase))
 					key = line.Substring (line.IndexOf (':') + 1).Trim ();
 			var lines = request.ToString ().Split ("\r\n");
-			if (lines [0].StartsWith ("PUT ", StringComparison.Ordinal) || lines [0].StartsWith ("POST ", StringComparison.Ordinal)) {
+			if (key == null) {
 				var length = 0;
 				foreach (var line in lines)
 					if (line.StartsWith ("Content-Length:", StringComparison.OrdinalIgnoreCase))
 						length = int.Parse (line.Substring (line.IndexOf (':') + 1).Trim ());
 				var body = new byte [length];
 				await stream.ReadExactlyAsync (body, stop);
-				put (lines [0].Split (' ') [1], body);
-				await stream.WriteAsync (Encoding.ASCII.GetBytes ("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"), stop);
+				var answer = http (lines, body);
+				await stream.WriteAsync (Encoding.ASCII.GetBytes ($"HTTP/1.1 {(answer == null ? "404 Not Found" : "200 OK")}\r\nContent-Length: {answer?.Length ?? 0}\r\nConnection: close\r\n\r\n"), stop);
+				await stream.WriteAsync (answer ?? new byte [0], stop);
 				return null;
 			}
 			var accept = Convert.ToBase64String (SHA1.HashData (Encoding.ASCII.GetBytes (key + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11")));

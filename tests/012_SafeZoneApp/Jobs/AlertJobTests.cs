@@ -105,7 +105,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains(run.Server.Received, s => ((XElement)s).Descendants().Any(x => x.Name.LocalName == "typing"));
 			Assert.Contains("\"Thank you\"", run.App.Screen());
 
-			// A photo from the gallery (another app) goes up as a file of the user's own room.
+			// A photo from the gallery (another app) goes up as a file of the user's own room, which holds it as a file event.
 			run.Run("tap TakeChatPhotoButton");
 			run.Run("tap Select photo from library");
 			var picture = System.IO.Path.GetTempFileName();
@@ -113,6 +113,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Contains("== SafeZoneApp.UI.Chat.ChatActivity", run.Run("picture " + picture));
 			run.Until(() => run.Server.Uploads.Any(u => u.Path.StartsWith("/api/safezone/messages/rooms/default/files?timestamp=", StringComparison.Ordinal)));
 			Assert.Equal(System.IO.File.ReadAllBytes(picture), run.Server.Uploads.Single().Body);
+			run.Until(() => room.Events.Any(e => e.IsImage && e.ParticipantId == (XAccountId)JobRun.Email));
 		}
 
 		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown; before the sign-in
