@@ -8,13 +8,17 @@ namespace SolteLio.Tests.SafeZoneApp
 	using SolteLio.Applications.Services;
 	using SolteLio.SafeZone.Messages.Application;
 	using SolteLio.SafeZone.Messages.Protocol;
+	using SolteLio.Threading;
 	using Xunit;
 
+	[Collection("Dispatchers.Main")]
 	public class MessageRoomViewModelTests
 	{
 		[Fact]
 		public void EnteredTextGoesToTheRoomAndReceivedMessagesShowInTheHistory()
 		{
+			// The view model takes the room's events on the main thread; here that is the test's own.
+			SynchronizationContexts.Main = new DispatcherSynchronizationContext(new TestSupport.InlineDispatcher());
 			var added = new Subject<IEnumerable<ISafeZoneMessageEvent>>();
 			string sent = null;
 			var (room, roomFake) = Fake<ISafeZoneMessageRoom>.Create(new Dictionary<string, Func<object[], object>>

@@ -95,6 +95,9 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("tap chatButton");
 			run.Until(() => run.App.Screen().Contains("\"We are on our way\""));
+			// The responder writes again while the history shows: the list takes it as the screen reads it.
+			run.Server.Chat.Post(alert.SafeZoneId, (XStringId)(XId)alert.RaiserId, (XAccountId)"responder@soltelio.local", "Stay where you are");
+			run.Until(() => run.App.Screen().Contains("\"Stay where you are\""));
 			run.Run("type ChatInputTextField Thank you");
 			run.Run("tap SendChatMessageButton");
 

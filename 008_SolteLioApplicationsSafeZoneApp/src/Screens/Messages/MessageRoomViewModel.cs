@@ -5,6 +5,7 @@ using SolteLio.Applications.Services;
 using SolteLio.Applications.SafeZoneApp.Services;
 using SolteLio.Diagnostics;
 using SolteLio.Drawing;
+using SolteLio.Reactive;
 using SolteLio.Reactive.ObjectModel;
 using SolteLio.SafeZone.Messages.Application;
 using SolteLio.SafeZone.Messages.Protocol;
@@ -120,18 +121,19 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.Messages
         public void OnTypingStarted() => _room.QueueTyping();
 
         /// <summary>
-        /// Shows the room's history, follows its events, participants and typing notices, and
-        /// joins the room.
+        /// Shows the room's history, follows its events, participants and typing notices (on the
+        /// main thread, where the views read the history; the room raises them on its own tasks),
+        /// and joins the room.
         /// </summary>
         public void OnViewOpened()
         {
             _roomSubscriptions?.Dispose();
             _roomSubscriptions = new Disposable();
-            _roomSubscriptions.Add(_room.EventsAdded.Subscribe(OnEventsAdded));
-            _roomSubscriptions.Add(_room.EventsRemoved.Subscribe(OnEventsRemoved));
-            _roomSubscriptions.Add(_room.ParticipantJoined.Subscribe(_ => OnPropertyChanged(nameof(PresenceIcon))));
-            _roomSubscriptions.Add(_room.ParticipantRemoved.Subscribe(_ => OnPropertyChanged(nameof(PresenceIcon))));
-            _roomSubscriptions.Add(_room.ParticipantTyping.Subscribe(OnParticipantTyping));
+            _roomSubscriptions.Add(_room.EventsAdded.OnMain().Subscribe(OnEventsAdded));
+            _roomSubscriptions.Add(_room.EventsRemoved.OnMain().Subscribe(OnEventsRemoved));
+            _roomSubscriptions.Add(_room.ParticipantJoined.OnMain().Subscribe(_ => OnPropertyChanged(nameof(PresenceIcon))));
+            _roomSubscriptions.Add(_room.ParticipantRemoved.OnMain().Subscribe(_ => OnPropertyChanged(nameof(PresenceIcon))));
+            _roomSubscriptions.Add(_room.ParticipantTyping.OnMain().Subscribe(OnParticipantTyping));
 
             OnEventsAdded(_room.SnapshotEvents());
             OnPropertyChanged(nameof(PresenceIcon));
