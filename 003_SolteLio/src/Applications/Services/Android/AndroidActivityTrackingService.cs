@@ -64,6 +64,8 @@ namespace SolteLio.Applications.Services.Android
 
 			State = ActivityTrackingState.TransitioningToBackground;
 
+			// The background step runs on the main thread, as the pause and the resume do, so a resume that comes as the
+			// delay runs out is not undone by it.
 			Task.Delay(BackgroundDelay).ContinueWith(_ =>
 			{
 				lock (SyncRoot)
@@ -77,7 +79,7 @@ namespace SolteLio.Applications.Services.Android
 
 				State = ActivityTrackingState.Background;
 				TopActivity = null;
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 	}
 }
