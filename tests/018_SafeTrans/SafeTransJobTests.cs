@@ -60,11 +60,12 @@ namespace SafeTrans.Tests
 				Assert.NotNull(property.GetValue(services));
 			}
 
+			// The main screen opens; the EULA prompt, still pending, may already stand over it.
 			run.SignIn();
-			run.Until(() => Front<SafeTransMainActivity>(run));
+			run.Until(() => Front<SafeTransMainActivity>(run) || Front<SafeTransPromptEulaActivity>(run));
 
 			run.Restart();
-			run.Until(() => Front<SafeTransMainActivity>(run));
+			run.Until(() => Front<SafeTransMainActivity>(run) || Front<SafeTransPromptEulaActivity>(run));
 			Assert.DoesNotContain("DevicePermissionsInitialPermissionsPreludeTitle", Screen(run));
 		}
 
