@@ -1,4 +1,4 @@
-// Stand-in for android.util, android.net, android.locations (a device whose location providers are off and whose geocoder finds nothing), android.nfc and android.service.quicksettings as the code names them.
+// Stand-in for android.util, android.net, android.locations (a device whose gps and network location providers are on and whose geocoder finds nothing), android.nfc and android.service.quicksettings as the code names them.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -50,7 +50,7 @@ namespace Android.Locations
 		public const string GpsProvider = "gps";
 		public const string NetworkProvider = "network";
 
-		public bool IsProviderEnabled (string provider) => false;
+		public bool IsProviderEnabled (string provider) => provider == GpsProvider || provider == NetworkProvider;
 	}
 
 	[Register ("android/location/Address", DoNotGenerateAcw = true)]

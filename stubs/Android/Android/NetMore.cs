@@ -1,10 +1,10 @@
-// Stand-in for android.net connectivity and wifi as the library calls them: a device with no network callbacks firing, wifi switched off and wifi locks that count acquisitions.
+// Stand-in for android.net connectivity and wifi as the library calls them: a device with one network up, Wi-Fi with internet (a default-network callback hears it, posted through the main looper), wifi switched on and wifi locks that count acquisitions.
 using System;
 using Android.Runtime;
 
 namespace Android.Net
 {
-	public enum NetCapability { Internet = 12 }
+	public enum NetCapability { Internet = 12, Validated = 16 }
 	public enum TransportType { Cellular = 0, Wifi = 1, Ethernet = 3 }
 	public enum ConnectivityType { Mobile = 0, Wifi = 1, MobileMms = 2, MobileSupl = 3, MobileDun = 4, MobileHipri = 5, Ethernet = 9 }
 
@@ -16,8 +16,11 @@ namespace Android.Net
 	[Register ("android/net/NetworkCapabilities", DoNotGenerateAcw = true)]
 	public sealed class NetworkCapabilities : Java.Lang.Object
 	{
-		public bool HasCapability (NetCapability capability) => false;
-		public bool HasTransport (TransportType transportType) => false;
+		readonly NetCapability [] capabilities;
+		readonly TransportType [] transports;
+		internal NetworkCapabilities (NetCapability [] capabilities, TransportType [] transports) { this.capabilities = capabilities; this.transports = transports; }
+		public bool HasCapability (NetCapability capability) => Array.IndexOf (capabilities, capability) >= 0;
+		public bool HasTransport (TransportType transportType) => Array.IndexOf (transports, transportType) >= 0;
 	}
 
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
@@ -33,8 +36,13 @@ namespace Android.Net
 		public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE";
 
 		public NetworkInfo ActiveNetworkInfo => null;
-		public NetworkCapabilities GetNetworkCapabilities (Network network) => null;
-		public void RegisterDefaultNetworkCallback (NetworkCallback networkCallback) { }
+		// The phone's one network, the default: Wi-Fi with internet, validated.
+		static readonly Network wifi = new Network ();
+		public NetworkCapabilities GetNetworkCapabilities (Network network) => network == wifi ? new NetworkCapabilities (new [] { NetCapability.Internet, NetCapability.Validated }, new [] { TransportType.Wifi }) : null;
+		public void RegisterDefaultNetworkCallback (NetworkCallback networkCallback) => new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => {
+			networkCallback.OnAvailable (wifi);
+			networkCallback.OnCapabilitiesChanged (wifi, GetNetworkCapabilities (wifi));
+		});
 		public void UnregisterNetworkCallback (NetworkCallback networkCallback) { }
 
 		[Register ("android/net/ConnectivityManager$NetworkCallback", DoNotGenerateAcw = true)]
@@ -56,7 +64,7 @@ namespace Android.Net.Wifi
 	public sealed class WifiManager : Java.Lang.Object
 	{
 		public WifiLock CreateWifiLock (WifiMode lockType, string tag) => new WifiLock ();
-		public bool IsWifiEnabled => false;
+		public bool IsWifiEnabled => true;
 
 		[Register ("android/net/wifi/WifiManager$WifiLock", DoNotGenerateAcw = true)]
 		public sealed class WifiLock : Java.Lang.Object

@@ -140,14 +140,16 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("menu Diagnostics");
 			run.Until(() => Front(run) == "DiagnosticsActivity");
-			run.Until(() => run.Run("screen").Contains("\"Diagnostics cell TCP: Diagnostics ready\""));
+			run.Until(() => run.Run("screen").Contains("\"Diagnostics cell TCP: Diagnostics ready\"") && run.Run("screen").Contains("\"Diagnostics cell HTTPS: Diagnostics ready\""));
 			var cells = run.Run("screen").Split(Environment.NewLine).SkipWhile(l => !l.Contains("(TableView)")).Skip(1).TakeWhile(l => l.StartsWith("      \"", StringComparison.Ordinal)).ToArray();
 			// Each value the view models expose shows: network with latency, location, push, SMS and phone.
 			Assert.Equal(15, cells.Length);
 			Assert.DoesNotContain(cells, c => c.EndsWith(": \"", StringComparison.Ordinal));
 			// The stand-in is a GSM phone without a SIM: no network to send an SMS on.
 			Assert.Contains("      \"Diagnostics cell SMS: Sms diagnostics no network\"", cells);
-			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell connection: Network diagnostics ", StringComparison.Ordinal));
+			// The stand-in phone has one network up, Wi-Fi with internet, and its location providers on.
+			Assert.Contains("      \"Diagnostics cell connection: Network diagnostics connected\"", cells);
+			Assert.Contains("      \"Diagnostics cell GPS: Diagnostics ready\"", cells);
 			Assert.Contains(cells, c => c.StartsWith("      \"Diagnostics cell push notifications: Push diagnostics ", StringComparison.Ordinal));
 			// The push check runs on opening the page: its test request reaches the server.
 			run.Until(() => Requests(run, SolteLio.Messaging.Modules.PushNotifications.Protocol.XPushTest.XName, "set").Length > 0);
