@@ -111,8 +111,7 @@ namespace SolteLio.Tests.Jobs
 			// A photo from the gallery (another app) goes up as a file of the user's own room, which holds it as a file event.
 			run.Run("tap TakeChatPhotoButton");
 			run.Run("tap Select photo from library");
-			var picture = System.IO.Path.GetTempFileName();
-			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			var picture = PictureFile();
 			Assert.Contains("== SafeZoneApp.UI.Chat.ChatActivity", run.Run("picture " + picture));
 			run.Until(() => run.Server.Uploads.Any(u => u.Path.StartsWith("/api/safezone/messages/rooms/default/files?timestamp=", StringComparison.Ordinal)));
 			Assert.Equal(System.IO.File.ReadAllBytes(picture), run.Server.Uploads.Single().Body);

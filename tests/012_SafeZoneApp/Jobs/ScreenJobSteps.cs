@@ -45,6 +45,14 @@ namespace SolteLio.Tests.Jobs
 
 		internal static string Front(JobRun run) => run.App.FrontActivity?.GetType().Name;
 
+		// A picture file for the example's `picture`, as the gallery (another app) hands one back.
+		internal static string PictureFile()
+		{
+			var picture = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			return picture;
+		}
+
 		// The queries the stand-in received whose request is of this name and kind ("get" or "set").
 		internal static XElement[] Requests(JobRun run, XName name, string type) => run.Server.Received.Where(s => s.IsQuery).Select(s => (XQuery)s)
 			.Where(q => q.RequestOrResponse?.Name == name && ((XElement)q).Attribute("type")?.Value == type).Select(q => q.RequestOrResponse).ToArray();

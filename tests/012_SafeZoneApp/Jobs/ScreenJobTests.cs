@@ -59,8 +59,7 @@ namespace SolteLio.Tests.Jobs
 			// A photo from the gallery (another app), which hands back a picture file.
 			run.Run("tap Tips add photo");
 			run.Run("tap Select photo from library");
-			var picture = System.IO.Path.GetTempFileName();
-			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			var picture = PictureFile();
 			Assert.Contains("== SafeZoneApp.UI.Tips.TipComposerActivity", run.Run("picture " + picture));
 			run.Run("tap Tips send");
 

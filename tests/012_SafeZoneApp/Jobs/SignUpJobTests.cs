@@ -36,8 +36,7 @@ namespace SafeZoneApp.Tests.Jobs
 			// The photo: from the gallery (another app), which hands back a picture file; then cropped.
 			run.Run("tap data_form_photo_input_view");
 			run.Run("tap " + text.GetString(Resource.String.SelectPhotoFromLibraryText));
-			var picture = System.IO.Path.GetTempFileName();
-			System.IO.File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+			var picture = ScreenJobSteps.PictureFile();
 			Assert.Contains("== SafeZoneApp.UI.PhotoTaking.CropActivity", run.Run("picture " + picture));
 			Assert.Contains("== SafeZoneApp.UI.SignUp.SignUpActivity", run.Run("tap crop_saveButton"));
 
