@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
@@ -22,6 +23,16 @@ namespace SolteLio.Threading.Tasks
             : base(creationOptions)
         {
         }
+
+        /// <summary>
+        /// Completing a source that is already complete does nothing: the client's queue completes
+        /// a write or query whose caller's token has already cancelled it (XClient.7's cancelled items).
+        /// </summary>
+        public new void SetResult() => TrySetResult();
+
+        public new void SetException(Exception exception) => TrySetException(exception);
+
+        public new void SetCanceled() => TrySetCanceled();
 
         /// <summary>
         /// Lets the source itself be awaited: awaiting it awaits its Task.
