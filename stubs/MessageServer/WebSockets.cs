@@ -60,10 +60,10 @@ namespace MessageServer
 				request.Append ((char) one [0]);
 			}
 			string key = null;
-			foreach (var line in request.ToString ().Split ("\r\n"))
+			var lines = request.ToString ().Split ("\r\n");
+			foreach (var line in lines)
 				if (line.StartsWith ("Sec-WebSocket-Key:", StringComparison.OrdinalIgnoreCase))
 					key = line.Substring (line.IndexOf (':') + 1).Trim ();
-			var lines = request.ToString ().Split ("\r\n");
 			if (key == null) {
 				var length = 0;
 				foreach (var line in lines)

@@ -139,8 +139,9 @@ namespace SolteLio.Tests.Jobs
 
 			run.Run("menu Diagnostics");
 			run.Until(() => Front(run) == "DiagnosticsActivity");
-			run.Until(() => run.Run("screen").Contains("\"Diagnostics cell TCP: Diagnostics ready\"") && run.Run("screen").Contains("\"Diagnostics cell HTTPS: Diagnostics ready\""));
-			var cells = run.Run("screen").Split(Environment.NewLine).SkipWhile(l => !l.Contains("(TableView)")).Skip(1).TakeWhile(l => l.StartsWith("      \"", StringComparison.Ordinal)).ToArray();
+			var screen = "";
+			run.Until(() => (screen = run.Run("screen")).Contains("\"Diagnostics cell TCP: Diagnostics ready\"") && screen.Contains("\"Diagnostics cell HTTPS: Diagnostics ready\""));
+			var cells = screen.Split(Environment.NewLine).SkipWhile(l => !l.Contains("(TableView)")).Skip(1).TakeWhile(l => l.StartsWith("      \"", StringComparison.Ordinal)).ToArray();
 			// Each value the view models expose shows: network with latency, location, push, SMS and phone.
 			Assert.Equal(15, cells.Length);
 			Assert.DoesNotContain(cells, c => c.EndsWith(": \"", StringComparison.Ordinal));
