@@ -126,6 +126,9 @@ namespace SafeTrans {
 			// aapt resource value: 0x7f0a001c
 			public const int drawer_list = 2131361820;
 			
+			// aapt resource value: 0x7f0a001d
+			public const int in_service_switch = 2131361821;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
+using AndroidX.AppCompat.Widget;
 using SafeTrans.UI.PrivacyPolicy;
 using SafeTrans.UI.SignIn;
 using SolteLio.Applications.Services;
@@ -22,6 +23,8 @@ namespace SafeTrans.UI.Main
     public class SafeTransMainActivity : SolteLioActivity
     {
         private DrawerAdapter _adapter;
+
+        private SwitchCompat _inServiceSwitch;
 
         private static AndroidSafeTransStaticServices Services => AndroidSafeTransStaticServices.Current;
 
@@ -54,6 +57,14 @@ namespace SafeTrans.UI.Main
             UIHelper.Bind(Services.UserInfoService, x => nameof(x.DisplayName), x => x.DisplayName, x => _adapter.UpdateDisplayName(x));
             UIHelper.Bind(Services.UserInfoService, x => nameof(x.Photo), x => x.Photo, x => _adapter.UpdateProfilePhoto(x.GetDrawable()));
             UIHelper.Bind(Services.SafeZoneService, x => nameof(x.SafeZones), x => x.SafeZones, x => _adapter.Update(x));
+            UIHelper.Bind(Services.ConfigService, x => nameof(x.IsInService), x => x.IsInService, x =>
+            {
+                _inServiceSwitch.Checked = x;
+                _inServiceSwitch.SetText(x ? Resource.String.main_in_service : Resource.String.main_out_of_service);
+            });
+            UIHelper.Subscribe<CompoundButton.CheckedChangeEventArgs>(ev => _inServiceSwitch.CheckedChange += ev,
+                ev => _inServiceSwitch.CheckedChange -= ev,
+                (sender, args) => Services.ConfigService.IsInService = args.IsChecked);
 
             Services.UserInfoService.Refresh();
         }
@@ -68,6 +79,7 @@ namespace SafeTrans.UI.Main
             _adapter = new DrawerAdapter(this);
             listView.Adapter = _adapter;
             listView.ItemClick += OnItemClick;
+            _inServiceSwitch = FindViewById<SwitchCompat>(Resource.Id.in_service_switch);
 
             // Non-critical prompts (the EULA prompt) are held back for five seconds after start,
             // as the SafeZone app's main screen does; the e-mail screen suppressed them.
