@@ -160,6 +160,8 @@ namespace SafeTrans.Tests
 		public void SignedInTheWorkersRunAndInServiceTheAssetReportsItsPlaces()
 		{
 			using var run = JobRun.SignedIn("SafeTrans");
+			run.Until(() => Front<SafeTransPromptEulaActivity>(run));
+			run.Run("tap deferButton");
 			run.Until(() => Front<SafeTransMainActivity>(run));
 			var work = WorkManager.GetInstance(run.App.Application);
 			Assert.NotNull(work.GetUniqueWork(SafeTransVersionCheckWorker.JobId));
@@ -169,8 +171,7 @@ namespace SafeTrans.Tests
 			run.Until(() => Requests(run, XName.Get("softwareinfo", "urn:xmpp:dataforms:softwareinfo")).Any());
 			Assert.DoesNotContain("Exception", Screen(run, "boot"));
 
-			// In service has no screen in this version: the setting is set as the app's settings keep it.
-			AndroidSafeTransStaticServices.Current.ConfigService.IsInService = true;
+			Assert.Contains("in_service_switch (SwitchCompat) \"In service\" checked", Screen(run, "tap in_service_switch"));
 			run.Until(() => work.GetUniqueWork(SafeTransWatchDogWorker.JobId) != null);
 			run.Until(() => run.Run("notifications").Contains("notification: title \"SafeTrans is active\""));
 			var asset = (XAccountId)JobRun.Email;
