@@ -15,16 +15,22 @@ namespace AndroidX.Core.Content
 	{
 		static readonly HashSet<string> granted = new HashSet<string> ();
 
+		// As on a device, a grant outlives the process: it is also kept beside the app's preferences, one a line.
+		static string GrantedFile => System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), Application.Context?.PackageName ?? "app", "granted_permissions");
+
 		public static Permission CheckSelfPermission (Context context, string permission)
 		{
 			lock (granted)
-				return granted.Contains (permission) ? Permission.Granted : Permission.Denied;
+				return granted.Contains (permission) || System.IO.File.Exists (GrantedFile) && System.IO.File.ReadAllLines (GrantedFile).Contains (permission) ? Permission.Granted : Permission.Denied;
 		}
 
 		internal static void Grant (IEnumerable<string> permissions)
 		{
-			lock (granted)
+			lock (granted) {
 				granted.UnionWith (permissions);
+				System.IO.Directory.CreateDirectory (System.IO.Path.GetDirectoryName (GrantedFile));
+				System.IO.File.AppendAllLines (GrantedFile, permissions);
+			}
 		}
 
 		public static int GetColor (Context context, int id) => context.GetColor (id);
