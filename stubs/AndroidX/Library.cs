@@ -13,24 +13,18 @@ namespace AndroidX.Core.Content
 {
 	public static class ContextCompat
 	{
-		static readonly HashSet<string> granted = new HashSet<string> ();
-
-		// As on a device, a grant outlives the process: it is also kept beside the app's preferences, one a line.
-		static string GrantedFile => System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), Application.Context?.PackageName ?? "app", "granted_permissions");
+		// As on a device, a grant outlives the process: grants are kept in the stand-in's own preferences store.
+		static ISharedPreferences Granted => Application.Context.GetSharedPreferences ("granted_permissions", FileCreationMode.Private);
 
 		public static Permission CheckSelfPermission (Context context, string permission)
-		{
-			lock (granted)
-				return granted.Contains (permission) || System.IO.File.Exists (GrantedFile) && System.IO.File.ReadAllLines (GrantedFile).Contains (permission) ? Permission.Granted : Permission.Denied;
-		}
+			=> Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
 
 		internal static void Grant (IEnumerable<string> permissions)
 		{
-			lock (granted) {
-				granted.UnionWith (permissions);
-				System.IO.Directory.CreateDirectory (System.IO.Path.GetDirectoryName (GrantedFile));
-				System.IO.File.AppendAllLines (GrantedFile, permissions);
-			}
+			var editor = Granted.Edit ();
+			foreach (var permission in permissions)
+				editor.PutString (permission, "granted");
+			editor.Apply ();
 		}
 
 		public static int GetColor (Context context, int id) => context.GetColor (id);

@@ -23,7 +23,7 @@ namespace SolteLio.Tests.Jobs
 		JobRun(string app)
 		{
 			_app = app;
-			// A fresh data folder, as a newly installed app has: the stand-in keeps preferences per folder.
+			// A fresh data folder, as a newly installed app has: the stand-in keeps preferences (permission grants among them) per folder.
 			var folder = Path.Combine(Path.GetTempPath(), "job-tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
@@ -37,10 +37,6 @@ namespace SolteLio.Tests.Jobs
 				var values = (IDictionary)preferences.GetType().GetField("values", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preferences);
 				lock (values) values.Clear();
 			}
-			// Nor any permission granted: the stand-in keeps the grants per process.
-			var granted = (System.Collections.Generic.HashSet<string>)typeof(AndroidX.Core.Content.ContextCompat)
-				.GetField("granted", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			lock (granted) granted.Clear();
 			// As in a fresh process, the main dispatcher and synchronization context are the main looper's (other tests of the
 			// collection set their own, or first touched the platform from their own thread).
 			SolteLio.Threading.Dispatchers.Main = SolteLio.OS.LooperDispatcher.Main;
