@@ -102,6 +102,25 @@ namespace SafeTrans.Tests
 			Assert.IsType<SafeTransMainActivity>(Assert.Single(Activity.StartedActivities));
 		}
 
+		// Job 23: an address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); the token the
+		// page hands back signs in, without a password, up to the main screen with the account's profile.
+		[Fact]
+		public void SingleSignOnSignsInWithThePagesTokenToTheMainScreen()
+		{
+			const string email = "sam@sso.example.org";
+			using var run = JobRun.Start("SafeTrans");
+			run.Run($"type signInEmailEdit {email}");
+			run.Run("tap nextButton");
+			run.Until(() => Front<SamlActivity>(run));
+			run.Until(() => Front<SafeTransMainActivity>(run));
+			Assert.Contains($"[0] Profile \"Sam Sterling\" | \"{email}\"", Screen(run));
+			Assert.True(AndroidSafeTransStaticServices.Current.SignInService.HasSavedCredentials);
+			// The stand-in saw the token sign-in: the status asked on a stream signed in as the account, and no password token asked.
+			Assert.NotEmpty(Requests(run, XSafeZoneUserSignInStatus.XName));
+			Assert.Contains(run.Server.Sessions, x => x.From?.ToBareString() == email);
+			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
+		}
+
 		// Job 24: the privacy policy; the EULA prompt of a signed-in user defers, then (deferral used) accepts; then terms shows the EULA.
 		[Fact]
 		public void TheEulaPromptDefersThenAcceptsAndTermsThenShowsTheEula()

@@ -39,6 +39,21 @@ namespace SafeZoneApp.Tests.Jobs
 				Requests(run, XSafeZoneUserSignInInfo.XName).Select(x => (string)x.Attribute("email")).Distinct());
 		}
 
+		// An address of a single sign-on domain opens SamlActivity on the identity provider's page; its token signs in to the main screen.
+		[Fact]
+		public void ASingleSignOnAddressSignsInThroughTheIdentityProvidersPage()
+		{
+			const string email = "sam@sso.example.org";
+			using var run = JobRun.Start("SafeZone");
+			run.Run($"type emailText {email}");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SamlActivity");
+			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
+			Assert.True(AndroidSafeZoneAppStaticServices.Current.SignInService.HasSavedCredentials);
+			Assert.Contains(run.Server.Sessions, x => x.From?.ToBareString() == email);
+			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
+		}
+
 		// A pre-registered account signs in with the password it was given, then signs up to the organisation that made it.
 		[Fact]
 		public void APreRegisteredSignInGoesOnToTheSignUpForm()
