@@ -1,5 +1,8 @@
-// Stand-in for android.webkit and android.net.http's SSL error as the library calls them: a web view (and its cookie store) that records the page it is asked to load and tells its client the page started and finished.
+// Stand-in for android.webkit and android.net.http's SSL error as the library calls them: a web view (and its cookie store) that loads a page it can fetch over HTTP (its title, its scripts run by Jint), tells its client the page started and finished, and evaluates script on the page.
 using System;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -37,6 +40,7 @@ namespace Android.Content
 namespace Android.Webkit
 {
 	using Android.Net.Http;
+	using Android.OS;
 	using Android.Views;
 
 	public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
@@ -51,7 +55,7 @@ namespace Android.Webkit
 		void OnReceiveValue (Java.Lang.Object value);
 	}
 
-	// The web views' cookie store: nothing loads pages here, so it holds no cookies; a removal reports whether any were removed.
+	// The web views' cookie store: the pages loaded here keep no cookies, so it holds none; a removal reports whether any were removed.
 	[Register ("android/webkit/CookieManager", DoNotGenerateAcw = true)]
 	public class CookieManager : Java.Lang.Object
 	{
@@ -101,11 +105,13 @@ namespace Android.Webkit
 		public virtual bool ShouldOverrideUrlLoading (WebView view, IWebResourceRequest request) => false;
 	}
 
-	// Nothing is fetched: loading a page tells the client it started and finished.
+	// A page it can fetch over HTTP is fetched off the main thread, then its title is taken and its scripts run before the client hears, on the main looper, that it started and finished; any other page only tells the client so at once.
 	[Register ("android/webkit/WebView", DoNotGenerateAcw = true)]
 	public class WebView : ViewGroup
 	{
+		static readonly HttpClient http = new HttpClient (new HttpClientHandler { UseCookies = false });
 		WebViewClient client;
+		Jint.Engine page;
 
 		public WebView (Context context) : base (context) { }
 		public WebView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -120,9 +126,29 @@ namespace Android.Webkit
 		public void LoadUrl (string url)
 		{
 			Url = url;
+			if (!System.Uri.TryCreate (url, System.UriKind.Absolute, out var uri) || uri.Scheme != "http" && uri.Scheme != "https")
+				Loaded (url, null);
+			else
+				Task.Run (() => http.GetStringAsync (uri)).ContinueWith (t => new Handler (Looper.MainLooper).Post (() => { if (Url == url) Loaded (url, t.IsCompletedSuccessfully ? t.Result : null); }));
+		}
+
+		void Loaded (string url, string html)
+		{
+			var title = Regex.Match (html ?? "", "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+			Title = title.Success ? System.Net.WebUtility.HtmlDecode (title.Groups [1].Value.Trim ()) : null;
+			page = new Jint.Engine ();
+			foreach (Match script in Regex.Matches (html ?? "", "<script[^>]*>(.*?)</script>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+				try { page.Execute (script.Groups [1].Value); } catch (Exception) { }
 			client?.OnPageStarted (this, url, null);
 			client?.OnPageFinished (this, url);
 		}
+
+		// As on Android: the script's value as JSON ("null" for undefined or when the script fails), handed back on the main looper.
+		public void EvaluateJavascript (string script, IValueCallback resultCallback) => new Handler (Looper.MainLooper).Post (() => {
+			string json = null;
+			try { json = new Jint.Native.Json.JsonSerializer (page).Serialize (page.Evaluate (script)).ToString (); } catch (Exception) { }
+			resultCallback?.OnReceiveValue (new Java.Lang.String (json == null || json == "undefined" ? "null" : json));
+		});
 	}
 }
 
