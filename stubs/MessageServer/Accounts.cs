@@ -34,7 +34,8 @@ namespace MessageServer
 		public Task<ScramSecrets> FindAsync (XAccountId userId, string mechanism, AsyncOptions asyncOptions)
 		{
 			var account = Find (userId.ToString ());
-			if (account == null)
+			// An account with no password (single sign-on) has no secrets.
+			if (account == null || account.Password == null && account.Secrets == null)
 				return Task.FromResult<ScramSecrets> (null);
 			if (account.Secrets != null)
 				return Task.FromResult (account.Secrets);

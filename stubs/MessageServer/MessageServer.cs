@@ -95,18 +95,23 @@ namespace MessageServer
 					_ = Task.Run (() => ServeAsync (stream));
 				}
 			});
-			// A GET is a chat photo asked for; a PUT or POST an upload, which the chat takes when it is a room's photo.
+			// A GET is the identity provider's page or a chat photo asked for; a PUT or POST an upload, which the chat takes when it is a room's photo.
 			_webSockets = WebSockets.Listen (settings, ServeAsync, (request, body) => {
 				var path = request [0].Split (' ') [1];
+				if (request [0].StartsWith ("GET /saml?", StringComparison.Ordinal)) {
+					var page = Saml.Page (path);
+					Log ($"get {path} {(page == null ? "not found" : "page")}");
+					return (page, "text/html; charset=utf-8");
+				}
 				if (request [0].StartsWith ("GET ", StringComparison.Ordinal)) {
 					var file = Chat.Download (path);
 					Log ($"get {path} {(file == null ? "not found" : file.Length + " bytes")}");
-					return file;
+					return (file, null);
 				}
 				Uploads.Enqueue ((path, body));
 				Log ($"put {path} {body.Length} bytes");
 				Chat.Upload (request, body);
-				return new byte [0];
+				return (new byte [0], null);
 			}, _stop.Token);
 		}
 

@@ -82,13 +82,14 @@ namespace MessageServer
 			return query.ToResult (result);
 		}
 
-		// The sign-up form of the safe zone: its info and the form's fields.
+		// The sign-up form of the safe zone: its info and the form's fields; asked with a single sign-on sign-up token, with the token's address.
 		XQuery Info (Session session, XQuery query)
 		{
 			var request = (XSafeZoneUserSignUpInfo) query.RequestOrResponse;
-			if (Data.SignUp == null || request.SafeZoneId != SafeZones.IdOf (Data))
+			var email = _server.Saml.EmailOf (request.SamlToken);
+			if (Data.SignUp == null || request.SafeZoneId != SafeZones.IdOf (Data) && email == null)
 				return query.ToError (XStanzaErrors.ItemNotFound);
-			var info = InfoOf (null);
+			var info = InfoOf (email);
 			var form = new XDataForm ("form");
 			form.Fields = (Data.SignUp ["fields"] as JArray ?? new JArray ()).Select (f => {
 				// A user field the core defines (its type, label and validation rule), else a plain text field.
@@ -101,10 +102,11 @@ namespace MessageServer
 		}
 
 		// A sign-up makes a pending account signing in with the password's secrets (a pre-registered account's is replaced); an e-mail with another account is refused.
+		// One with a single sign-on sign-up token is for the token's address (it signs in with the token the server gives for it); an unknown token is refused.
 		XQuery SignUp (Session session, XQuery query)
 		{
 			var signUp = ((XSafeZoneUserSignUp) query.RequestOrResponse).DeepClone ();
-			var email = (string) signUp.EmailAddress;
+			var email = signUp.SamlToken == null ? (string) signUp.EmailAddress : _server.Saml.EmailOf (signUp.SamlToken);
 			lock (_taken) {
 				var existing = email == null ? null : _server.Accounts.Find (email);
 				if (email == null || existing != null && !existing.PreRegistered)

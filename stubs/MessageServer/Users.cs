@@ -48,7 +48,8 @@ namespace MessageServer
 				EmailAddress = request.EmailAddress,
 				Exists = account != null,
 				IsMe = account == null ? (bool?) null : true,
-				IsPreRegistered = account == null ? (bool?) null : account.PreRegistered
+				IsPreRegistered = account == null ? (bool?) null : account.PreRegistered,
+				SamlUrl = _server.Saml.UrlOf ((string) request.EmailAddress)
 			});
 		}
 
@@ -66,10 +67,11 @@ namespace MessageServer
 		}
 
 		// One token per account; asking again (or for another device) gives the same one. Invalidating it is taken.
+		// Asked with a single sign-on sign-up token (after that sign-up, not signed in), the token of the account signed up with it.
 		XQuery Token (Session session, XQuery query)
 		{
-			var account = AccountOf (session);
 			var request = (XSafeZoneUserToken) query.RequestOrResponse;
+			var account = request.SamlToken == null ? AccountOf (session) : _server.Accounts.Find (_server.Saml.EmailOf (request.SamlToken));
 			if (account == null)
 				return query.ToError (XStanzaErrors.NotAuthorized);
 			if (request.Invalidate == true)

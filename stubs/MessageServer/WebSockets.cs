@@ -1,4 +1,4 @@
-// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a plain HTTP request on the same port is handed on: a PUT or POST (the user's photo, a chat photo) taken whole and answered 200, a GET (a chat photo) answered with what the server holds, else 404.
+// Stand-in for the apps' message server: its WebSocket endpoint (ws://127.0.0.1:5080/api/ws, the local environment's), the same streams as over TCP on 005's own WebSocket receiver stream; a plain HTTP request on the same port is handed on: a PUT or POST (the user's photo, a chat photo) taken whole and answered 200, a GET (a chat photo, the identity provider's page) answered with what the server holds, else 404.
 // The apps try TCP and WebSockets at once and report the first failure: without it a refused WebSocket connect hides a failed sign-in.
 using System;
 using System.IO;
@@ -19,7 +19,7 @@ namespace MessageServer
 		public static readonly IPEndPoint Endpoint = new IPEndPoint (IPAddress.Loopback, 5080);
 
 		// Accepts connections until stopped; each upgraded connection is served as a stream.
-		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, Func<string [], byte [], byte []> http, CancellationToken stop)
+		public static TcpListener Listen (XReceiverStreamSettings settings, Func<IXStream, Task> serve, Func<string [], byte [], (byte [] Body, string Type)> http, CancellationToken stop)
 		{
 			var listener = new TcpListener (Endpoint);
 			listener.Start ();
@@ -50,7 +50,7 @@ namespace MessageServer
 
 		// The HTTP upgrade: the request's key is answered with its hash and the xmpp subprotocol. A request without a key is
 		// plain HTTP: its body is read (its Content-Length) and handed on with its lines, then answered; no socket then.
-		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Func<string [], byte [], byte []> http, CancellationToken stop)
+		static async Task<WebSocket> UpgradeAsync (NetworkStream stream, Func<string [], byte [], (byte [] Body, string Type)> http, CancellationToken stop)
 		{
 			var request = new StringBuilder ();
 			var one = new byte [1];
@@ -71,8 +71,8 @@ namespace MessageServer
 						length = int.Parse (line.Substring (line.IndexOf (':') + 1).Trim ());
 				var body = new byte [length];
 				await stream.ReadExactlyAsync (body, stop);
-				var answer = http (lines, body);
-				await stream.WriteAsync (Encoding.ASCII.GetBytes ($"HTTP/1.1 {(answer == null ? "404 Not Found" : "200 OK")}\r\nContent-Length: {answer?.Length ?? 0}\r\nConnection: close\r\n\r\n"), stop);
+				var (answer, type) = http (lines, body);
+				await stream.WriteAsync (Encoding.ASCII.GetBytes ($"HTTP/1.1 {(answer == null ? "404 Not Found" : "200 OK")}\r\n{(type == null ? "" : $"Content-Type: {type}\r\n")}Content-Length: {answer?.Length ?? 0}\r\nConnection: close\r\n\r\n"), stop);
 				await stream.WriteAsync (answer ?? new byte [0], stop);
 				return null;
 			}
