@@ -1,5 +1,6 @@
-// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init (with the platform services Forms asks for), the app-compat host activity, a page shown as a support fragment, and the web view renderer, which makes its native web view when an element is set; and Xamarin.Forms.GoogleMaps' Android init.
+// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init (with the platform services Forms asks for), the app-compat host activity, a page shown as a support fragment, and the web view renderer, which makes its native web view when an element is set and runs the element's scripts in it; and Xamarin.Forms.GoogleMaps' Android init.
 using System;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Runtime;
 
@@ -36,7 +37,30 @@ namespace Xamarin.Forms.Platform.Android
 			OnElementChanged (new ElementChangedEventArgs<Xamarin.Forms.WebView> (old, element));
 		}
 
-		protected virtual void OnElementChanged (ElementChangedEventArgs<Xamarin.Forms.WebView> e) { }
+		protected virtual void OnElementChanged (ElementChangedEventArgs<Xamarin.Forms.WebView> e)
+		{
+			if (e.OldElement is IWebViewController old)
+				old.EvaluateJavaScriptRequested -= OnEvaluateJavaScriptRequested;
+			if (e.NewElement is IWebViewController element)
+				element.EvaluateJavaScriptRequested += OnEvaluateJavaScriptRequested;
+		}
+
+		Task<string> OnEvaluateJavaScriptRequested (string script) => JavascriptResult.Evaluate (Control, script);
+	}
+
+	// The native web view runs the script and hands back its value as JSON, which the element unquotes.
+	sealed class JavascriptResult : Java.Lang.Object, global::Android.Webkit.IValueCallback
+	{
+		readonly TaskCompletionSource<string> json = new TaskCompletionSource<string> ();
+
+		public void OnReceiveValue (Java.Lang.Object value) => json.SetResult (value?.ToString ());
+
+		internal static Task<string> Evaluate (global::Android.Webkit.WebView control, string script)
+		{
+			var result = new JavascriptResult ();
+			control.EvaluateJavascript (script, result);
+			return result.json.Task;
+		}
 	}
 }
 

@@ -1,10 +1,12 @@
-// Stand-in for the Android-only parts of .NET MAUI and its Controls.Compatibility package as the library calls them: Forms.Init, UseMauiCompatibility, compatibility renderers registered as handlers, the web view renderer, which makes its native web view when an element is set, and a page shown as a support fragment, which sets each web view of the page on the renderer registered for it.
+// Stand-in for the Android-only parts of .NET MAUI and its Controls.Compatibility package as the library calls them: Forms.Init (Essentials then reports an Android device), UseMauiCompatibility, compatibility renderers registered as handlers, the web view renderer, which makes its native web view when an element is set and runs the element's scripts in it, and a page shown as a support fragment, which sets each web view of the page on the renderer registered for it.
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.Content;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Platform;
+using Microsoft.Maui.Devices;
 using Microsoft.Maui.Hosting;
 
 namespace Microsoft.Maui.Controls.Compatibility
@@ -18,7 +20,21 @@ namespace Microsoft.Maui.Controls.Compatibility
 		public static void Init (IActivationState activationState)
 		{
 			ActivationState = activationState;
+			typeof (DeviceInfo).GetMethod ("SetCurrent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke (null, new object [] { new AndroidDeviceInfo () });
 			IsInitialized = true;
+		}
+
+		// Essentials' device info as its Android build reads it from Build (whose generic brand makes it a virtual device); Init hands it to Essentials' internal SetCurrent, which has no public setter.
+		sealed class AndroidDeviceInfo : IDeviceInfo
+		{
+			public string Model => global::Android.OS.Build.Model;
+			public string Manufacturer => global::Android.OS.Build.Manufacturer;
+			public string Name => global::Android.OS.Build.Model;
+			public string VersionString => global::Android.OS.Build.VERSION.Release;
+			public Version Version => new Version (int.Parse (VersionString), 0);
+			public DevicePlatform Platform => DevicePlatform.Android;
+			public DeviceIdiom Idiom => DeviceIdiom.Phone;
+			public DeviceType DeviceType => DeviceType.Virtual;
 		}
 	}
 }
@@ -66,7 +82,15 @@ namespace Microsoft.Maui.Controls.Compatibility.Platform.Android
 			OnElementChanged (new ElementChangedEventArgs<Microsoft.Maui.Controls.WebView> (old, element));
 		}
 
-		protected virtual void OnElementChanged (ElementChangedEventArgs<Microsoft.Maui.Controls.WebView> e) { }
+		protected virtual void OnElementChanged (ElementChangedEventArgs<Microsoft.Maui.Controls.WebView> e)
+		{
+			if (e.OldElement is IWebViewController old)
+				old.EvaluateJavaScriptRequested -= OnEvaluateJavaScriptRequested;
+			if (e.NewElement is IWebViewController element)
+				element.EvaluateJavaScriptRequested += OnEvaluateJavaScriptRequested;
+		}
+
+		Task<string> OnEvaluateJavaScriptRequested (string script) => Xamarin.Forms.Platform.Android.JavascriptResult.Evaluate (Control, script);
 	}
 
 	public static class PageExtensions
