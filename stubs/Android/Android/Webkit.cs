@@ -122,7 +122,6 @@ namespace Android.Webkit
 
 		public void SetWebViewClient (WebViewClient client) => this.client = client;
 		public void ClearCache (bool includeDiskFiles) { }
-		public void EvaluateJavascript (string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue (new Java.Lang.String ("null"));
 
 		public void LoadUrl (string url)
 		{
