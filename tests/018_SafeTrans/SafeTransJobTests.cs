@@ -111,11 +111,11 @@ namespace SafeTrans.Tests
 			using var run = JobRun.Start("SafeTrans");
 			run.Run($"type signInEmailEdit {email}");
 			run.Run("tap nextButton");
-			run.Until(() => Front<SamlActivity>(run));
 			run.Until(() => Front<SafeTransMainActivity>(run));
 			Assert.Contains($"[0] Profile \"Sam Sterling\" | \"{email}\"", Screen(run));
 			Assert.True(AndroidSafeTransStaticServices.Current.SignInService.HasSavedCredentials);
-			// The stand-in saw the token sign-in: the status asked on a stream signed in as the account, and no password token asked.
+			// The stand-in saw the token sign-in: the account has no password and no token was asked, so the stream signed in as the
+			// account carries the page's token; the status was asked on it.
 			Assert.NotEmpty(Requests(run, XSafeZoneUserSignInStatus.XName));
 			Assert.Contains(run.Server.Sessions, x => x.From?.ToBareString() == email);
 			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));

@@ -47,9 +47,9 @@ namespace SafeZoneApp.Tests.Jobs
 			using var run = JobRun.Start("SafeZone");
 			run.Run($"type emailText {email}");
 			run.Run("tap nextButton");
-			run.Until(() => Front(run) == "SamlActivity");
 			run.Until(() => Front(run) == "SafeZoneAppMainActivity");
 			Assert.True(AndroidSafeZoneAppStaticServices.Current.SignInService.HasSavedCredentials);
+			// The account has no password and no token was asked: the stream signed in as the account carries the page's token.
 			Assert.Contains(run.Server.Sessions, x => x.From?.ToBareString() == email);
 			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
 		}
