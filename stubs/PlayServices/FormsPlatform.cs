@@ -1,5 +1,6 @@
-// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init (with the platform services Forms asks for), the app-compat host activity, a page shown as a support fragment, and the web view renderer, which makes its native web view when an element is set and runs the element's scripts in it; and Xamarin.Forms.GoogleMaps' Android init.
+// Stand-in for Xamarin.Forms.Platform.Android as the library calls it: Forms.Init (with the platform services Forms asks for), the app-compat host activity, a page shown as a support fragment, which sets each web view of the page on the renderer exported for it (ExportRenderer, registered by Forms.Init), and the web view renderer, which makes its native web view when an element is set and runs the element's scripts in it; and Xamarin.Forms.GoogleMaps' Android init.
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Runtime;
@@ -66,6 +67,13 @@ namespace Xamarin.Forms.Platform.Android
 
 namespace Xamarin.Forms
 {
+	// Names the platform renderer of an element type; Forms.Init registers every one of the loaded assemblies.
+	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class ExportRendererAttribute : HandlerAttribute
+	{
+		public ExportRendererAttribute (Type handler, Type target) : base (handler, target) { }
+	}
+
 	// Xamarin.Forms' Android entry point: Init records the activity the pages are shown in.
 	public static class Forms
 	{
@@ -75,8 +83,10 @@ namespace Xamarin.Forms
 		public static void Init (Context activity, global::Android.OS.Bundle bundle)
 		{
 			Context = activity;
-			if (!IsInitialized)
+			if (!IsInitialized) {
 				Device.PlatformServices = new AndroidPlatformServices ();
+				Xamarin.Forms.Internals.Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
+			}
 			IsInitialized = true;
 		}
 
@@ -154,7 +164,21 @@ namespace Xamarin.Forms.Platform.Android
 
 			public ContentPage Page { get; }
 
-			public override global::Android.Views.View OnCreateView (global::Android.Views.LayoutInflater inflater, global::Android.Views.ViewGroup container, global::Android.OS.Bundle savedInstanceState) => new global::Android.Widget.FrameLayout (inflater.Context);
+			public override global::Android.Views.View OnCreateView (global::Android.Views.LayoutInflater inflater, global::Android.Views.ViewGroup container, global::Android.OS.Bundle savedInstanceState)
+			{
+				var layout = new global::Android.Widget.FrameLayout (inflater.Context);
+				foreach (var webView in Descendants (Page).OfType<Xamarin.Forms.WebView> ()) {
+					if (Xamarin.Forms.Internals.Registrar.Registered.GetHandlerType (webView.GetType ()) is Type type && typeof (WebViewRenderer).IsAssignableFrom (type)) {
+						var renderer = (WebViewRenderer) Activator.CreateInstance (type, inflater.Context);
+						layout.AddView (renderer);
+						renderer.SetElement (webView);
+					}
+				}
+				return layout;
+			}
+
+			static System.Collections.Generic.IEnumerable<Element> Descendants (Element element) =>
+				((IElementController) element).LogicalChildren.SelectMany (x => new [] { x }.Concat (Descendants (x)));
 		}
 	}
 }

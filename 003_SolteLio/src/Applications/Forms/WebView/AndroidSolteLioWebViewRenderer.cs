@@ -15,6 +15,8 @@ using SolteLio.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(SolteLio.Applications.Forms.WebView.SolteLioWebView), typeof(SolteLio.Applications.Forms.WebView.AndroidSolteLioWebViewRenderer))]
+
 namespace SolteLio.Applications.Forms.WebView
 {
     /// <summary>
