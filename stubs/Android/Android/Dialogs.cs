@@ -1,6 +1,7 @@
 // Stand-in for android.app.AlertDialog, android.view.ContextThemeWrapper and android.content's dialog click arguments as the library calls them: a built dialog keeps its title, message and button handlers; Show marks it showing.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 
@@ -47,8 +48,10 @@ namespace Android.App
 
 		static readonly List<Dialog> showing = new List<Dialog> ();
 
-		// The dialogs on screen, oldest first, as the user sees them.
-		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.ToArray (); } }
+		// The dialogs on screen, oldest first, as the user sees them; a finished activity's dialogs leave the screen with its window, as on a device.
+		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.Where (d => Owner (d.Context)?.IsFinishing != true).ToArray (); } }
+
+		static Activity Owner (Context context) => context as Activity ?? (context is ContextWrapper wrapper && wrapper.BaseContext != null ? Owner (wrapper.BaseContext) : null);
 
 		// The first Show creates the dialog; each Show starts it and each Dismiss stops it, as on a device.
 		public virtual void Show ()
