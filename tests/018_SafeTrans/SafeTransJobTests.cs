@@ -102,13 +102,20 @@ namespace SafeTrans.Tests
 			Assert.IsType<SafeTransMainActivity>(Assert.Single(Activity.StartedActivities));
 		}
 
-		// Job 23: an address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); the token the
-		// page hands back signs in, without a password, up to the main screen with the account's profile.
+		// Job 23: an address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); a sign-up token
+		// shows the app's "not registered" dialog; the token the page hands back for an account signs in, without a password, up to the
+		// main screen with the account's profile.
 		[Fact]
 		public void SingleSignOnSignsInWithThePagesTokenToTheMainScreen()
 		{
 			const string email = "sam@sso.example.org";
 			using var run = JobRun.Start("SafeTrans");
+			run.Run("type signInEmailEdit newcomer@sso.example.org");
+			run.Run("tap nextButton");
+			run.Until(() => Front<SamlActivity>(run) && run.Run("screen").Contains("AccountNotRegisteredAlertViewTitle"));
+			run.Run("tap ErrorOkButton");
+			Assert.DoesNotContain(run.Server.Sessions, x => x.From?.ToBareString() == "newcomer@sso.example.org");
+			Screen(run, "menu Home");
 			run.Run($"type signInEmailEdit {email}");
 			run.Run("tap nextButton");
 			run.Until(() => Front<SafeTransMainActivity>(run));

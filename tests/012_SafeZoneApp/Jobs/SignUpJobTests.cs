@@ -68,5 +68,28 @@ namespace SafeZoneApp.Tests.Jobs
 			Assert.Equal("/api/safezones/campus.soltelio.local/user/photo", run.Server.Uploads.Single().Path);
 			Assert.Equal("carol@example.com", (string)run.Server.SignUps.VerifyRequests.Single().EmailAddress);
 		}
+
+		// An address of a single sign-on domain with no account: the identity provider's page hands a sign-up token; the form opens with the
+		// address, and the sign-up carries the token, up to the verify e-mail screen.
+		[Fact]
+		public void ASingleSignOnSignUpTokenOpensTheFormAndSignsUpWithIt()
+		{
+			using var run = JobRun.Start("SafeZone");
+			run.Run("type emailText newcomer@sso.example.org");
+			run.Run("tap nextButton");
+			run.Until(() => Front(run) == "SignUpActivity");
+			Assert.Contains("data_form_text_field_input (EditText) \"newcomer@sso.example.org\" disabled", run.Run("screen"));
+			run.Run("type data_form_text_field_input#2 Nina");
+			run.Run("type data_form_text_field_input#3 Newman");
+			run.Run("tap btSignUpSignIn");
+			Assert.Equal("SignUpEulaActivity", Front(run));
+			run.Run("tap DoneButton");
+			run.Until(() => Front(run) == "SignUpUserGroupsActivity");
+			run.Run("tap DoneButton");
+			run.Until(() => Front(run) == "VerifyEmailActivity");
+
+			var signUp = run.Server.SignUps.Taken.Single();
+			Assert.Equal("newcomer@sso.example.org", run.Server.Saml.EmailOf(signUp.SamlToken));
+		}
 	}
 }
