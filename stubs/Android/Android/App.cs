@@ -139,7 +139,7 @@ namespace Android.App
 			BringFrontUp ();
 		}
 
-		static Activity Front { get { lock (task) return task.Count > 0 ? task [task.Count - 1] : null; } }
+		internal static Activity Front { get { lock (task) return task.Count > 0 ? task [task.Count - 1] : null; } }
 
 		// The front activity is started and resumed; every activity under it is paused and stopped.
 		static void BringFrontUp ()

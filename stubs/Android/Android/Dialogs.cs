@@ -48,8 +48,8 @@ namespace Android.App
 
 		static readonly List<Dialog> showing = new List<Dialog> ();
 
-		// The dialogs on screen, oldest first, as the user sees them; a finished activity's dialogs leave the screen with its window, as on a device.
-		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.Where (d => Owner (d.Context)?.IsFinishing != true).ToArray (); } }
+		// The dialogs on screen, oldest first, as the user sees them: the front activity's and those of no activity; another activity's dialogs are in its window, hidden until it is back in front (a finished one's leave with it), as on a device.
+		public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.Where (d => Owner (d.Context) is not { } owner || owner == Activity.Front).ToArray (); } }
 
 		static Activity Owner (Context context) => context as Activity ?? (context is ContextWrapper wrapper && wrapper.BaseContext != null ? Owner (wrapper.BaseContext) : null);
 
