@@ -51,34 +51,38 @@ namespace AndroidX.Fragment.App
 		readonly FragmentActivity activity;
 		readonly List<Fragment> added = new List<Fragment> ();
 		readonly List<FragmentTransaction> backStack = new List<FragmentTransaction> ();
-		readonly Queue<FragmentTransaction> pending = new Queue<FragmentTransaction> ();
+		readonly Queue<Action> pending = new Queue<Action> ();
 
 		internal FragmentManager (FragmentActivity activity) { this.activity = activity; }
 
 		internal FragmentActivity Activity => activity;
 
-		public IList<Fragment> Fragments => added.ToList ();
+		public IList<Fragment> Fragments { get { lock (pending) return added.ToList (); } }
 
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
-		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
+		public Fragment FindFragmentByTag (string tag) { lock (pending) return added.LastOrDefault (f => f.Tag == tag); }
 
-		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.ContainerId == id);
+		public Fragment FindFragmentById (int id) { lock (pending) return added.LastOrDefault (f => f.ContainerId == id); }
 
-		// Commits run in order when the main looper gets to them, or at once here.
-		internal void Enqueue (FragmentTransaction transaction)
+		// Commits and pops from any thread are queued under the manager's lock and run in order on the main thread only, when its looper gets to them or at ExecutePendingTransactions there (elsewhere it runs nothing).
+		internal void Enqueue (Action action)
 		{
-			pending.Enqueue (transaction);
+			lock (pending)
+				pending.Enqueue (action);
 			new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => ExecutePendingTransactions ());
 		}
+
+		internal void Enqueue (FragmentTransaction transaction) => Enqueue (() => Run (transaction));
 
 		public bool ExecutePendingTransactions ()
 		{
 			var any = false;
-			while (pending.Count > 0) {
-				Run (pending.Dequeue ());
-				any = true;
-			}
+			lock (pending)
+				while (Android.OS.Looper.MyLooper () == Android.OS.Looper.MainLooper && pending.Count > 0) {
+					pending.Dequeue () ();
+					any = true;
+				}
 			return any;
 		}
 
@@ -107,7 +111,12 @@ namespace AndroidX.Fragment.App
 		// Undoes the transactions above the named entry (and the entry itself with PopBackStackInclusive); a null name pops the top one.
 		public void PopBackStack (string name, int flags)
 		{
+			Enqueue (() => Pop (name, flags));
 			ExecutePendingTransactions ();
+		}
+
+		void Pop (string name, int flags)
+		{
 			var index = name == null ? backStack.Count - 1 : backStack.FindLastIndex (t => t.BackStackName == name);
 			if (index < 0)
 				return;
