@@ -65,7 +65,7 @@ namespace AndroidX.Fragment.App
 
 		public Fragment FindFragmentById (int id) { lock (pending) return added.LastOrDefault (f => f.ContainerId == id); }
 
-		// Commits and pops from any thread are queued under the manager's lock and run in order on the main thread only, when its looper gets to them or at ExecutePendingTransactions there (elsewhere it runs nothing).
+		// Commits and pops from any thread are queued under the manager's lock and run in order on the main thread only, when its looper gets to them or at ExecutePendingTransactions, which only the main thread may call.
 		internal void Enqueue (Action action)
 		{
 			lock (pending)
@@ -77,14 +77,18 @@ namespace AndroidX.Fragment.App
 
 		public bool ExecutePendingTransactions ()
 		{
+			if (!OnMainThread)
+				throw new Java.Lang.IllegalStateException ("Must be called from main thread of fragment host");
 			var any = false;
 			lock (pending)
-				while (Android.OS.Looper.MyLooper () == Android.OS.Looper.MainLooper && pending.Count > 0) {
+				while (pending.Count > 0) {
 					pending.Dequeue () ();
 					any = true;
 				}
 			return any;
 		}
+
+		static bool OnMainThread => Android.OS.Looper.MyLooper () == Android.OS.Looper.MainLooper;
 
 		void Run (FragmentTransaction transaction)
 		{
@@ -112,7 +116,8 @@ namespace AndroidX.Fragment.App
 		public void PopBackStack (string name, int flags)
 		{
 			Enqueue (() => Pop (name, flags));
-			ExecutePendingTransactions ();
+			if (OnMainThread)
+				ExecutePendingTransactions ();
 		}
 
 		void Pop (string name, int flags)

@@ -104,7 +104,8 @@ namespace SolteLio.UI
         }
 
         /// <summary>
-        /// Hands the current value to the action at once, then each changed value.
+        /// Hands the current value to the action at once, then each changed value, on the
+        /// synchronization context of the binding's caller (as SolteLio.Data's Bind does).
         /// </summary>
         public void Bind<TSource, TProperty>(
             [NotNull] TSource source,
@@ -144,7 +145,7 @@ namespace SolteLio.UI
 
         private void Bind<TProperty>(IObservable<TProperty> values, Action<TProperty> action)
         {
-            Disposable.Add(values.Subscribe(action));
+            Disposable.Add(values.Subscribe(Actions.OnSynchronizationContext(action)));
         }
 
         /// <summary>
