@@ -505,6 +505,9 @@ namespace Selnora.Meridian.Maps.LevelPicker
 			}
 
 			global::Selnora.Meridian.Maps.MapInfo p0;
+			public global::Selnora.Meridian.Maps.MapInfo P0 {
+				get { return p0; }
+			}
 		}
 
 		/// <summary>
