@@ -53,7 +53,7 @@ namespace Selnora.Meridian.Requests
 		protected override unsafe void OnJSONError (global::Java.Lang.Throwable tr)
 		{
 			var __args = stackalloc JniArgumentValue [1];
-			__args [0] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) tr).Handle);
+			__args [0] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) tr).Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod ("onJSONError.(Ljava/lang/Throwable;)V", this, __args);
 			GC.KeepAlive (tr);
 		}
