@@ -299,7 +299,7 @@ namespace SolteLio.Applications.Common.DataForms
 
                 // Each field's state lives under "DataFields." plus its name; two fields with the
                 // same name would share one child state.
-                viewModel.Restore(state.Child("DataFields." + viewModel.Name));
+                viewModel.Restore(state.Child("DataFields." + field.Name));
 
                 dataFieldViewModels.Add(viewModel);
             }
