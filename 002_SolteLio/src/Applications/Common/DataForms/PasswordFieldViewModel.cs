@@ -36,6 +36,7 @@ namespace SolteLio.Applications.Common.DataForms
             this.Link(nameof(Password), nameof(ConfirmValidationIndicator));
             this.Link(nameof(PasswordStrength), nameof(IsValid));
             this.Link(nameof(PasswordStrength), nameof(PasswordValidationIndicator));
+            this.Link(nameof(PasswordStrength), nameof(PasswordStrengthImage));
             this.Link(nameof(PasswordValidationIndicator), nameof(PasswordValidationIndicatorImage));
             this.Link(nameof(IsInitialized), nameof(ConfirmValidationIndicator));
             this.Link(nameof(Confirm), nameof(ConfirmValidationIndicator));
