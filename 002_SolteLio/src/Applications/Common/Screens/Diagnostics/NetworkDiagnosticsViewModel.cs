@@ -44,6 +44,9 @@ namespace SolteLio.Applications.Common.Screens.Diagnostics
             UIHelper.Link(_settings.Service, x => nameof(x.HttpsAvailability)           , nameof(HttpsAvailabilityAnimating));
             UIHelper.Link(_settings.Service, x => nameof(x.TcpAvailability)             , nameof(TcpAvailabilityAnimating));
             UIHelper.Link(_settings.Service, x => nameof(x.WssAvailability)             , nameof(WssAvailabilityAnimating));
+            UIHelper.Link(_settings.Service, x => nameof(x.HttpsAvailability)           , nameof(HttpsAvailabilityLabelTextColor));
+            UIHelper.Link(_settings.Service, x => nameof(x.TcpAvailability)             , nameof(TcpAvailabilityLabelTextColor));
+            UIHelper.Link(_settings.Service, x => nameof(x.WssAvailability)             , nameof(WssAvailabilityLabelTextColor));
             // Latency text and colour both read ConnectionQuality and ConnectionLatency, so each
             // is linked to both.
             UIHelper.Link(_settings.Service, x => nameof(x.ConnectionQuality)           , nameof(LatencyLabelText));
