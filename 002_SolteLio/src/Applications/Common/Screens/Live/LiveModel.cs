@@ -414,14 +414,19 @@ namespace SolteLio.Applications.Common.Screens.Live
                 // if alert version has not changed
                 // update the state to acknowledged
                 //
-                if (StringComparer.Ordinal.Equals(version, alert.Alert.Version))
-                {
-                    // The alert is cloned before its state is changed, so the instance being
-                    // replaced is not mutated where others may still hold it.
-                    var updatedAlert = alert.Alert.DeepClone();
-                    updatedAlert.State = "acknowledged";
-                    alert.Alert = updatedAlert;
-                }
+                // The check and the write run on the worker, in queue order with pubsub updates.
+                _actionQueue.Enqueue(
+                    () =>
+                    {
+                        if (StringComparer.Ordinal.Equals(version, alert.Alert.Version))
+                        {
+                            // The alert is cloned before its state is changed, so the instance being
+                            // replaced is not mutated where others may still hold it.
+                            var updatedAlert = alert.Alert.DeepClone();
+                            updatedAlert.State = "acknowledged";
+                            alert.Alert = updatedAlert;
+                        }
+                    });
             }
             finally
             {
