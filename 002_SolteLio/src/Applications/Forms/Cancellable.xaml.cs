@@ -72,12 +72,14 @@ namespace SolteLio.Applications.Forms
                                            });
         }
 
-        public void SetDescription(string description) => DescriptionLabel.Text = description;
+        public void SetDescription(string description) =>
+            Device.BeginInvokeOnMainThread(() => DescriptionLabel.Text = description);
 
         /// <summary>
         /// Progress is a 0 to 1 fraction, so 0.5 fills half the bar.
         /// </summary>
-        public void SetProgress(float percentage) => ProgressBar.Progress = percentage;
+        public void SetProgress(float percentage) =>
+            Device.BeginInvokeOnMainThread(() => ProgressBar.Progress = percentage);
 
         public void Start(string description)
         {
