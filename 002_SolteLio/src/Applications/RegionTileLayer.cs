@@ -49,7 +49,7 @@ namespace SolteLio.Applications {
         try {
           var cachePath = GetCachePath(baseUri, topLeft, bottomRight, rotation, z);
           var tilePath  = Path.Combine(cachePath, $"{y}_{x}");
-          if (File.Exists(tilePath)) {
+          if (File.Exists(tilePath) && File.Exists(Path.Combine(cachePath, "cached"))) {
             return File.ReadAllBytes(tilePath);
           }
 

@@ -54,7 +54,7 @@ namespace SolteLio.Applications
         String cacheFile = Path.Combine(cachePath, $"{y}_{x}");
 
         // Attempt to return local cache
-        if (File.Exists(cacheFile)) return new Android.Gms.Maps.Model.Tile(256, 256, File.ReadAllBytes(cacheFile));
+        if (File.Exists(cacheFile) && File.Exists(Path.Combine(cachePath, "cached"))) return new Android.Gms.Maps.Model.Tile(256, 256, File.ReadAllBytes(cacheFile));
         // The "cached" marker means this zoom level's package was already unpacked, so a missing
         // tile file is really absent, not pending.
         if (File.Exists(Path.Combine(cachePath, "cached"))) return Android.Gms.Maps.Model.TileProvider.NoTile;
