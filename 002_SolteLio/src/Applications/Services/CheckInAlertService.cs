@@ -55,6 +55,7 @@ public class CheckInAlertService : Service, ICheckInAlertService
         // out as well, so the two stay consistent.
         this.Listen<AlertCanceled>(settings.EventBrokerService.EventBroker, () =>
         {
+            _escalated = false;
             if (_settings.CheckInService.State.HasFlag(SafeZoneCheckInState.Escalated))
             {
                 _settings.CheckInService.CheckOut(true);
@@ -69,7 +70,7 @@ public class CheckInAlertService : Service, ICheckInAlertService
     #region Fields
     private readonly CheckInAlertServiceSettings _settings;
     /// <summary>
-    /// Set only by escalation and never cleared. This keeps the service from canceling an alert it
+    /// Set by escalation and cleared once an alert is canceled. This keeps the service from canceling an alert it
     /// had no part in.
     /// </summary>
     private bool _escalated;
@@ -96,8 +97,9 @@ public class CheckInAlertService : Service, ICheckInAlertService
         {
             // Cancels only after an escalation has been seen, and only when the check-in is back
             // to checked in or none.
-            if (state.HasFlag(SafeZoneCheckInState.CheckedIn) || state.HasFlag(SafeZoneCheckInState.None))
+            if (state.HasFlag(SafeZoneCheckInState.CheckedIn) || state == SafeZoneCheckInState.None)
             {
+                _escalated = false;
                 _settings.AlertService.Cancel();
             }
         }
