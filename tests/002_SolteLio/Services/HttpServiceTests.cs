@@ -22,5 +22,15 @@ namespace SolteLio.Tests.Services
 			service.ClearCredentials();
 			Assert.Same(HttpCredentials.None, service.CredentialsProvider.GetCredentials(new Uri("https://files.soltelio.example/a")));
 		}
+
+		[Fact]
+		public void CredentialsDoNotGoToAnotherHostWhosePathOrQueryNamesTheServersDomain()
+		{
+			var service = new HttpService(new HttpServiceSettings { Scheme = "https", HostName = "api.soltelio.example", Port = 443 });
+			service.SetCredentials((XAccountId)"user@soltelio.example", "secret");
+
+			Assert.Same(HttpCredentials.None, service.CredentialsProvider.GetCredentials(new Uri("https://other.example/files.soltelio.example/a")));
+			Assert.Same(HttpCredentials.None, service.CredentialsProvider.GetCredentials(new Uri("https://other.example/login?next=https://files.soltelio.example/a")));
+		}
 	}
 }

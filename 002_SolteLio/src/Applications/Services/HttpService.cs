@@ -53,7 +53,7 @@ public class HttpService : Service, IHttpService
     private string HostPattern => _settings.HostName.EndsWith(
         ".soltelio.example",
         StringComparison.Ordinal)
-            ? @".+\.soltelio\.example"
+            ? @"[A-Za-z0-9-]+(?:\.[A-Za-z0-9-]+)*\.soltelio\.example"
             : Regex.Escape(_settings.HostName);
 
     /// <summary>
@@ -79,7 +79,7 @@ public class HttpService : Service, IHttpService
         // them.
         _credentialsProvider.Clear();
         _credentialsProvider.Add(
-            Invariant($@"{_settings.Scheme}://{HostPattern}{PortPattern}/.*"),
+            Invariant($@"^{_settings.Scheme}://{HostPattern}{PortPattern}/.*"),
             new BasicHttpCredentials(userId, password));
     }
 
@@ -88,7 +88,7 @@ public class HttpService : Service, IHttpService
     {
         _credentialsProvider.Clear();
         _credentialsProvider.Add(
-            Invariant($@"{_settings.Scheme}://{HostPattern}{PortPattern}/.*"),
+            Invariant($@"^{_settings.Scheme}://{HostPattern}{PortPattern}/.*"),
             new BearerHttpCredentials(token));
     }
 
