@@ -84,6 +84,7 @@ namespace SolteLio.Applications.Services
             get
             {
                 return _settings.BluetoothService.IsAvailable
+                       && _settings.BluetoothService.IsEnabled
                        && _settings.DevicePermissionsService.HasBluetoothPermission;
             }
         }
