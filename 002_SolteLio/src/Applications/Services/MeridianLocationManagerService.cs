@@ -121,9 +121,10 @@ namespace SolteLio.Applications.Services
 
             lock (this.SyncRoot)
             {
-                // Only key, token and endpoint are compared, so a change to useAnalytics alone
-                // does not rebuild the manager.
-                if (this._currentKey == this._pendingKey && this._currentToken == this._pendingToken && this._currentEndpoint == this._pendingEndpoint)
+                // Only key, token, endpoint and whether a provider should be attached are compared,
+                // so a change to useAnalytics alone does not rebuild the manager.
+                if (this._currentKey == this._pendingKey && this._currentToken == this._pendingToken && this._currentEndpoint == this._pendingEndpoint
+                    && (this._currentProvider != null) == (!string.IsNullOrEmpty(this._pendingToken) && !string.IsNullOrEmpty(this._pendingKey) && this.IsAvailable))
                     return;
 
                 pendingKey = this._pendingKey;

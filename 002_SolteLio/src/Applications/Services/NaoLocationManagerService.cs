@@ -92,13 +92,13 @@ namespace SolteLio.Applications.Services
         {
             var key = null as string;
 
-            // Runs until the applied key equals the pending key, so a change arriving mid-update
-            // is picked up on the next pass.
+            // Runs until the applied key equals the pending key and a provider is attached only
+            // when one can be, so a change arriving mid-update is picked up on the next pass.
             while (true)
             {
                 lock (SyncRoot.CheckLock())
                 {
-                    if (_currentKey == _pendingKey) break;
+                    if (_currentKey == _pendingKey && (_currentProvider != null) == (!string.IsNullOrEmpty(_pendingKey) && IsAvailable)) break;
 
                     key = _pendingKey;
                 }
