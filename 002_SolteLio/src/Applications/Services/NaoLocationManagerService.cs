@@ -137,9 +137,9 @@ namespace SolteLio.Applications.Services
 
                         Tracer.For(this).With(ex).Error("Failed to synchronize NAO data.");
 
-                        // The current key is not updated, so the loop retries the same key
-                        // immediately while it stays pending.
-                        continue;
+                        // The current key is not updated, so the same key is retried on the
+                        // next signal while it stays pending.
+                        break;
                     }
 
                     var provider = CreateNaoGeoLocationProvider(manager);
