@@ -211,7 +211,7 @@ public abstract class PushService : Service, IPushService
                                     this.Tracer().Information($"Push token registered: {SensitiveInformation.PersonallyIdentifiable(token)}.");
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception ex) when (!(ex is XStanzaErrorException))
                             {
                                 // Errors other than stanza errors are logged and swallowed here,
                                 // so the returned task still completes.
