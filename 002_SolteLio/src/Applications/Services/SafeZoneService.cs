@@ -54,6 +54,7 @@ namespace SolteLio.Applications.Services
             // These links forward changes of the monitor's Inside set as change notifications for
             // the derived name properties, which have no backing field of their own.
             this.Link(TransitionMonitor, _ => nameof(_.Inside), nameof(RegionName));
+            this.Link(TransitionMonitor, _ => nameof(_.Inside), nameof(RegionNameDisplayOption));
             this.Link(TransitionMonitor, _ => nameof(_.Inside), nameof(SafeZoneName));
             this.Link(TransitionMonitor, _ => nameof(_.IsInsideTestRegion), nameof(IsInsideTestRegion));
 
