@@ -122,9 +122,9 @@ namespace SolteLio.Applications.Services
 			bool triggerEvent;
 			lock (_syncRoot)
 			{
-				// A rejected credential leaves the next request waiting on a fresh task until new
-				// credentials are set; the failure is reported as handled in either case.
-				if (_tcs.Task.IsCompleted)
+				// A rejected credential that is still current leaves the next request waiting on a fresh
+				// task until new credentials are set; the failure is reported as handled in either case.
+				if (_tcs.Task.IsCompleted && Equals(credentials, _tcs.Task.Result))
 				{
 					_tcs = new TaskCompletionSource<ISaslCredentials>();
 				}
