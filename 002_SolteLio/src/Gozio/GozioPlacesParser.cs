@@ -169,9 +169,12 @@ namespace SolteLio.Gozio
                 return null;
             }
 
-            // Unlike the other fields, a missing map_location or map_site_id throws here instead
-            // of returning null.
-            var siteIdToken = jsonObject["map_location"].Value<JObject>()["map_site_id"];
+            // Like the other fields, a missing map_location or map_site_id leaves the site out.
+            var siteIdToken = (jsonObject["map_location"] as JObject)?["map_site_id"];
+            if (siteIdToken is null)
+            {
+                return null;
+            }
             var siteId = siteIdToken.Value<int>();
 
             var hasOutdoorIpsToken = jsonObject["outdoor_navigation_enabled"];
