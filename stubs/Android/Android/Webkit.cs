@@ -23,8 +23,9 @@ namespace Android.Net.Http
 	[Register ("android/net/http/SslError", DoNotGenerateAcw = true)]
 	public class SslError : Java.Lang.Object
 	{
-		public SslError (SslErrorType error) { PrimaryError = error; }
+		public SslError (SslErrorType error, string url) { PrimaryError = error; Url = url; }
 		public SslErrorType PrimaryError { get; }
+		public string Url { get; }
 	}
 }
 

@@ -64,7 +64,7 @@ namespace SolteLio.Applications.Forms.WebView
             {
                 // The handler lets subscribers set Ignore; if none does, the base handling is used
                 // instead of proceeding.
-                var evt = new SslFailedEventArgs(new System.Uri(view.Url), (int)error.PrimaryError);
+                var evt = new SslFailedEventArgs(new System.Uri(error.Url), (int)error.PrimaryError);
 
                 _webView.OnSslFailed(evt);
 

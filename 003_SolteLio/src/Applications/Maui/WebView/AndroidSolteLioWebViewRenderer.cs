@@ -138,7 +138,7 @@ public class AndroidSolteLioWebViewRenderer : WebViewRenderer
 
         public override void OnReceivedSslError(Android.Webkit.WebView? view, SslErrorHandler? handler, Android.Net.Http.SslError? error)
         {
-            var args = new SslFailedEventArgs(new Uri(view.Url), (int)error.PrimaryError);
+            var args = new SslFailedEventArgs(new Uri(error.Url), (int)error.PrimaryError);
             this._webView.OnSslFailed(args);
             // Proceeds only when a subscriber sets Ignore. Otherwise the base handling applies,
             // which cancels the load.
