@@ -233,9 +233,9 @@ namespace SolteLio.Applications.Forms.WebView
 
         private static string MakePdfViewerUrl(string url)
         {
-            // The target URL is appended without escaping, so a URL with its own query or fragment
-            // is split by the viewer's parser.
-            return "https://drive.google.com/viewerng/viewer?embedded=true&url=" + url;
+            // The target URL is escaped, so a URL with its own query or fragment reaches the viewer
+            // whole.
+            return "https://drive.google.com/viewerng/viewer?embedded=true&url=" + System.Uri.EscapeDataString(url);
         }
     }
 }

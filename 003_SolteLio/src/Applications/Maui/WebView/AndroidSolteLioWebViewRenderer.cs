@@ -64,7 +64,7 @@ public class AndroidSolteLioWebViewRenderer : WebViewRenderer
         {
             if (contentType == "application/pdf")
             {
-                Control.LoadUrl($"https://drive.google.com/viewerng/viewer?embedded=true&url={url}");
+                Control.LoadUrl($"https://drive.google.com/viewerng/viewer?embedded=true&url={Uri.EscapeDataString(url)}");
             }
             else
             {
