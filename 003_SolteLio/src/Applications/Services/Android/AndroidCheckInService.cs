@@ -25,10 +25,12 @@ namespace SolteLio.Applications.Services.Android
             _settings = settings.AsSealed();
 
             // Each watched property re-runs the same evaluation, so any change in sign-in, config,
-            // geofence, agent or zone state can switch tracking.
+            // permission, geofence, agent or zone state can switch tracking.
             Subscribe(settings.ConfigService, d => nameof(d.IsAutoCheckInEnabled),
                 EnableDisableLocationSubscriptions);
             Subscribe(settings.ConfigService, d => nameof(d.IsAutoCheckInForced),
+                EnableDisableLocationSubscriptions);
+            Subscribe(settings.DevicePermissionsService, d => nameof(d.HasBackgroundLocationPermission),
                 EnableDisableLocationSubscriptions);
 
             Subscribe(settings.SignInService, d => nameof(d.State),
