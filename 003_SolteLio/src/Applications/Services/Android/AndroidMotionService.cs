@@ -111,7 +111,7 @@ namespace SolteLio.Applications.Services.Android
 
 			// We use FLAG_UPDATE_CURRENT so that we get the same pending intent back when
 			// calling requestActivityUpdates() and removeActivityUpdates()
-			const PendingIntentFlags Flags = PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent;
+			const PendingIntentFlags Flags = PendingIntentFlags.Mutable | PendingIntentFlags.UpdateCurrent;
 
 			return PendingIntent.GetService(Application.Context, 0, intent, Flags);
 		}
