@@ -65,9 +65,10 @@ namespace SolteLio.Forms
 
                         var alert = builder.Create();
                         alert.OwnerActivity = this;
-                        // Touching outside is disabled because that would close the dialog without
-                        // completing the task, leaving the awaiting caller hanging.
+                        // Touching outside cannot close the dialog; the back key cancels it, and a
+                        // cancel completes the task too, so the awaiting caller never hangs.
                         alert.SetCanceledOnTouchOutside(false);
+                        alert.CancelEvent += (_, __) => tcs.TrySetResult();
                         alert.Show();
 
                         return tcs.Task;
