@@ -34,7 +34,7 @@ namespace SolteLio.Galraria.Nao
             var geoLocationBuilder = new GeoLocationBuilder(
                 baseline)
             {
-                Level = location.Extras!.ContainsKey("CA_EXTRAS_FLOOR_LEVEL") ? location.Extras!.GetInt("CA_EXTRAS_FLOOR_LEVEL") : (int?)null
+                Level = location.Extras?.ContainsKey("CA_EXTRAS_FLOOR_LEVEL") == true ? location.Extras!.GetInt("CA_EXTRAS_FLOOR_LEVEL") : (int?)null
             };
 
             return geoLocationBuilder.ToLocation();
