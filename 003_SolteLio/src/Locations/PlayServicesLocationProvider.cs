@@ -57,6 +57,18 @@ namespace SolteLio.Locations
         }
         protected override void OnDisposing()
         {
+            _started = false;
+
+            try
+            {
+                _callbackLocationClient.RemoveLocationUpdatesAsync( _locationCallbacks );
+                _pendingIntentLocationClient.RemoveLocationUpdatesAsync( _pendingIntent );
+            }
+            catch ( Exception ex )
+            {
+                Tracer.For( this ).With( ex ).Error( "Failed to remove play services location updates." );
+            }
+
             using ( _locationCallbacks )
             using ( _callbackLocationClient )
             using ( _pendingIntentLocationClient )
