@@ -63,7 +63,8 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
         if (ViewModel is IDisplayPageDialogs displayPageDialogs)
         {
             // Each dialog shows its title and message with a single button, can't be dismissed by
-            // touching outside, and completes its task only when that button is pressed.
+            // touching outside, and completes its task when that button is pressed or the dialog
+            // is cancelled.
             displayPageDialogs.SetPageDialogService(new PageDialogService((id, title, ok) =>
             {
                 using var dialogBuilder = new AlertDialog.Builder(this);
@@ -74,6 +75,7 @@ public abstract class MauiHostActivity<TViewModel> : SolteLioActivity<TViewModel
                 var dialog = dialogBuilder.Create()!;
                 dialog.OwnerActivity = this;
                 dialog.SetCanceledOnTouchOutside(false);
+                dialog.CancelEvent += (_, _) => tcs.TrySetResult();
                 dialog.Show();
 
                 return tcs.Task;
