@@ -24,6 +24,11 @@ public static class ArraySegmentExtensions
     /// <inheritdoc cref="ToArray{T}(ArraySegment{T})"/>
     public static T[] ToArray<T>(this ArraySegment<T> value, bool copy) where T : struct
     {
+        if (value.Array == null)
+        {
+            return new T[0];
+        }
+
         // Returning the underlying array shares it with the segment, so writes through either are
         // seen by both.
         if (!copy && (value.Offset == 0) && (value.Count == value.Array!.Length))
