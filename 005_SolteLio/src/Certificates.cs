@@ -57,7 +57,7 @@ namespace SolteLio
 						// chain.
 						if (status.Status == X509ChainStatusFlags.UntrustedRoot)
 						{
-							if (SafeZoneAuthorities.Any(x => element.Certificate.Equals(x))) continue;
+							if (SafeZoneAuthorities.Any(x => element.Certificate.RawData.SequenceEqual(x.RawData))) continue;
 						}
 						if (status.Status != X509ChainStatusFlags.NoError)
 						{
