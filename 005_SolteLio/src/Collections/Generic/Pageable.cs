@@ -547,9 +547,10 @@ namespace SolteLio.Collections.Generic
                 {
                     // The request is capped by both the remaining allowance and the room left in
                     // this page. For example, with a limit of 5, count 10 and 2 items already
-                    // gathered, Min(5, 10) - 2 = 3 items are requested. Because prefixIndex is
-                    // decremented as items are added, this sum shrinks on each loop.
-                    var granularCount = Compare.Min(prefixIndex, count) - items.Count;
+                    // gathered, prefixIndex is 3 and Min(3, 10 - 2) = 3 items are requested.
+                    // Because prefixIndex is decremented as items are added, it already reflects
+                    // the gathered items.
+                    var granularCount = Compare.Min(prefixIndex, count - items.Count);
 
                     var page = await _source.GetNextPageAsync(
                         continuation, granularCount, asyncOptions);
@@ -762,9 +763,13 @@ namespace SolteLio.Collections.Generic
                     var sourcePage = await _source.GetNextPageAsync(
                         continuation, granularCount, asyncOptions);
 
-                    foreach (var sourceItem in sourcePage.Items)
+                    var sourceItems = sourcePage.Items.ToArray();
+                    var sourceIndex = 0;
+                    foreach (var sourceItem in sourceItems)
                     {
+                        sourceIndex++;
                         var nestedItems = (await _selector(sourceItem, asyncOptions)).ToArray();
+                        var nestedIndex = 0;
                         foreach (var nestedItem in nestedItems)
                         {
                             if (prefixIndex == 0)
@@ -773,14 +778,14 @@ namespace SolteLio.Collections.Generic
                                 prefixIndex--;
 
                             // lastItemIndex counts across every nested item of the whole source
-                            // page, while nestedItems.Length is the count for one source item
-                            // only. So the end-of-page check compares against the results of the
-                            // current source item alone.
+                            // page. The end-of-page check requires both the last source item and
+                            // its last nested result.
                             lastItemIndex++;
+                            nestedIndex++;
 
                             if (items.Count == count)
                             {
-                                if (lastItemIndex == nestedItems.Length)
+                                if (sourceIndex == sourceItems.Length && nestedIndex == nestedItems.Length)
                                 {
                                     if (sourcePage.ContinuationToken == null)
                                         return new Page<TResult>(items);
