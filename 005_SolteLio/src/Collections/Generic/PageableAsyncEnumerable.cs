@@ -66,8 +66,8 @@ namespace SolteLio.Collections.Generic
                     // so a failed fetch leaves it in place for DisposeAsync.
                     _currentPageEnumerator?.Dispose();
                     _currentPageEnumerator = _currentPage.Items.GetEnumerator();
-                    // An empty page ends enumeration here even if it carries a continuation token.
-                    return _currentPageEnumerator.MoveNext();
+                    // An empty page moves on to the next page while it carries a continuation token.
+                    return _currentPageEnumerator.MoveNext() || await MoveNextAsync();
                 }
 
                 return true;
