@@ -58,9 +58,9 @@ namespace SolteLio.Collections.Generic
 
         public override int GetHashCode()
         {
-            // Hashes are combined in enumeration order, so two set-equal sequences can hash
-            // differently when their order differs.
-            return Equatable.CombineHashCodes(_inner.Select(x => x.GetHashCode()).ToArray());
+            // Distinct hashes are combined in sorted order, so set-equal sequences hash alike
+            // regardless of order or duplicates.
+            return Equatable.CombineHashCodes(_inner.Select(x => x.GetHashCode()).Distinct().OrderBy(h => h).ToArray());
         }
 
         [Pure]
