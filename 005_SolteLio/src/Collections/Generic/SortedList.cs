@@ -128,7 +128,7 @@ namespace SolteLio.Collections.Generic
 
         public int Count => _list.Count;
 
-        bool ICollection<T>.IsReadOnly => ((ICollection<T>) _list).IsReadOnly;
+        bool ICollection<T>.IsReadOnly => ((ICollection<KeyValuePair<T, T>>) _list).IsReadOnly;
 
         IEnumerator IEnumerable.GetEnumerator()
         {
