@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Linq;
 using PostSharp.Patterns.Contracts;
 using SolteLio.Collections.Generic;
@@ -38,6 +39,9 @@ namespace SolteLio.Collections.ObjectModel
 
 			Items.AddRange(itemsArray);
 
+			OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+			OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+
 			OnCollectionChanged(
 				new NotifyCollectionChangedEventArgs(
 					NotifyCollectionChangedAction.Add,
@@ -56,6 +60,9 @@ namespace SolteLio.Collections.ObjectModel
 			// Each item goes after the one before it, so the order is kept; for index 2 and items
 			// [a,b], a lands at 2 and b at 3.
 			itemsArray.ForEach(x => Items.Insert(index + count++, x));
+
+			OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+			OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
 
 			OnCollectionChanged(
 				new NotifyCollectionChangedEventArgs(
@@ -106,13 +113,13 @@ namespace SolteLio.Collections.ObjectModel
 				movedItems.Add(item);
 			}
 
-			// All moved items go into one Move event; listeners get the new and old start indexes
-			// as passed in.
+			// All moved items go into one Move event; listeners get the start index where the
+			// items now sit and the old start index.
 			OnCollectionChanged(
 				new NotifyCollectionChangedEventArgs(
 					NotifyCollectionChangedAction.Move,
 					movedItems.ToArray(),
-					newIndex,
+					newIndex <= oldIndex ? newIndex : newIndex - count,
 					oldIndex));
 		}
 
@@ -133,6 +140,9 @@ namespace SolteLio.Collections.ObjectModel
 				removedItems.Add(Items[index + j]);
 
 			Items.RemoveRange(index, count);
+
+			OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+			OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
 
 			OnCollectionChanged(
 				new NotifyCollectionChangedEventArgs(
@@ -164,6 +174,9 @@ namespace SolteLio.Collections.ObjectModel
 			var bump = 0;
 
 			itemsArray.ForEach(x => Items.Insert(index + bump++, x));
+
+			OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+			OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
 
 			OnCollectionChanged(
 				new NotifyCollectionChangedEventArgs(

@@ -52,9 +52,12 @@ public static class IRxReadOnlyObservableCollectionExtensions
                 break;
             case NotifyCollectionChangedAction.Move:
                 // Both positions are mirrored using the block length, since a block's start in the
-                // view is its end in the source.
-                Collection.MoveRange(Reverse(e.OldStartingIndex, e.OldItems.Count),
-                                     Reverse(e.NewStartingIndex, e.OldItems.Count), e.OldItems.Count);
+                // view is its end in the source. The event gives where the block now starts, while
+                // MoveRange moving forward takes the index it goes before, a block further on.
+                var oldStart = Reverse(e.OldStartingIndex, e.OldItems.Count);
+                var newStart = Reverse(e.NewStartingIndex, e.OldItems.Count);
+                Collection.MoveRange(oldStart, newStart > oldStart ? newStart + e.OldItems.Count : newStart,
+                                     e.OldItems.Count);
                 break;
             case NotifyCollectionChangedAction.Remove:
                 Collection.RemoveRange(Reverse(e.OldStartingIndex, e.OldItems.Count), e.OldItems.Count);
@@ -101,8 +104,11 @@ public static class IRxReadOnlyObservableCollectionExtensions
                 Collection.InsertRange(e.NewStartingIndex, e.NewItems.Cast<TSource>().Select(_selector));
                 break;
             case NotifyCollectionChangedAction.Move:
-                // The count comes from NewItems; in a move it holds the same items as OldItems.
-                Collection.MoveRange(e.OldStartingIndex, e.NewStartingIndex, e.NewItems.Count);
+                // The count comes from NewItems; in a move it holds the same items as OldItems. As
+                // in the reversed view, a forward move goes before the index one block further on.
+                Collection.MoveRange(e.OldStartingIndex,
+                                     e.NewStartingIndex > e.OldStartingIndex ? e.NewStartingIndex + e.NewItems.Count : e.NewStartingIndex,
+                                     e.NewItems.Count);
                 break;
             case NotifyCollectionChangedAction.Remove:
                 Collection.RemoveRange(e.OldStartingIndex, e.OldItems.Count);
