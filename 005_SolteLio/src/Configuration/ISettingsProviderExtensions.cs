@@ -344,9 +344,9 @@ namespace SolteLio.Configuration
             }
             else
             {
-                // The member name is stored rather than the number, which matches the
-                // case-insensitive Enum.Parse used by GetEnum.
-                provider.SetValue(name, Enum.GetName(typeof(T), value));
+                // The member name, or names joined by commas, is stored, and the number only when
+                // no member matches; both forms suit the case-insensitive Enum.Parse used by GetEnum.
+                provider.SetValue(name, value.ToString());
             }
         }
 
