@@ -141,7 +141,7 @@ namespace SolteLio.Configuration
 		public override bool TryGetValue(string name, out DateTime value)
 		{
 			if ((TryGetValue(name, out string stringValue)) 
-				&& DateTime.TryParse(stringValue, _formatProvider, DateTimeStyles.None, out value))
+				&& DateTime.TryParse(stringValue, _formatProvider, DateTimeStyles.RoundtripKind, out value))
 			{
 				return true;
 			}
