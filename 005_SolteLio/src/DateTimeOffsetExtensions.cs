@@ -15,6 +15,6 @@ namespace SolteLio
 		/// <summary>
 		/// Null input gives a null string.
 		/// </summary>
-		public static string ToIsoUtcString([NotNull] this DateTimeOffset? datetime) => datetime?.UtcDateTime.ToStringInvariant("O");
+		public static string ToIsoUtcString(this DateTimeOffset? datetime) => datetime?.UtcDateTime.ToStringInvariant("O");
 	}
 }
