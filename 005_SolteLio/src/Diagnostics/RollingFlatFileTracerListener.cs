@@ -132,7 +132,7 @@ namespace SolteLio.Diagnostics
                 try
                 {
                     var directory = Path.GetDirectoryName(settings.FileName);
-                    if (directory != null)
+                    if (!string.IsNullOrEmpty(directory))
                     {
                         CreateDirectory(directory);
                     }
@@ -202,7 +202,8 @@ namespace SolteLio.Diagnostics
         {
             if (_settings.MaxArchivedFiles > 0)
             {
-                var directory = Path.GetDirectoryName(_settings.FileName);
+                // A bare file name has an empty directory name, so the full path is used.
+                var directory = Path.GetDirectoryName(Path.GetFullPath(_settings.FileName));
                 if (directory is null)
                 {
                     return;
@@ -246,7 +247,7 @@ namespace SolteLio.Diagnostics
             using (var scope = new DisposeScope())
             {
                 var directory = Path.GetDirectoryName(_settings.FileName);
-                if (directory != null)
+                if (!string.IsNullOrEmpty(directory))
                 {
                     CreateDirectory(directory);
                 }
@@ -258,6 +259,28 @@ namespace SolteLio.Diagnostics
             }
 
             _lastRollDateTime = Time.UtcNow;
+        }
+
+        private void ReopenIfRolledElsewhere()
+        {
+            // Another process that rolled the shared file recreated it with a newer creation time.
+            if (_mutex is null || GetCreationTime(_settings.FileName) <= _lastRollDateTime)
+            {
+                return;
+            }
+
+            _streamWriter.Dispose();
+            _stream.Dispose();
+
+            using (var scope = new DisposeScope())
+            {
+                _stream = scope.Add(() => OpenFile(_settings.FileName, _settings.MultiProcessWrites));
+                _streamWriter = scope.Add(() => new CountingStreamWriter(_stream));
+
+                scope.Complete();
+            }
+
+            _lastRollDateTime = GetCreationTime(_settings.FileName);
         }
 
         private void RollIfNecessary()
@@ -291,6 +314,7 @@ namespace SolteLio.Diagnostics
                 _mutex?.WaitOne();
                 try
                 {
+                    ReopenIfRolledElsewhere();
                     RollIfNecessary();
                     _streamWriter.WriteLine(formattedMessage);
                     // Flushing every line keeps the file current for readers in other processes
