@@ -154,7 +154,7 @@ namespace SolteLio.Diagnostics
                         // Text after the first colon in the hole is the format string, so {0:N2}
                         // formats argument 0 with N2 via the event's format provider.
                         var formatStringIndex = tokenString.IndexOfOrdinal(':');
-                        var formatString = formatStringIndex == -1 ? null : tokenString[(formatStringIndex + 1)..];
+                        var formatString = formatStringIndex == -1 ? null : tokenString[(formatStringIndex + 1)..^1];
 
                         builder.Append(Culture.Invariant($"{{x{position}}}"));
                         if (argument is IFormattable formattable)
