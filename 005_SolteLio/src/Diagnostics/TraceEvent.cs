@@ -72,7 +72,7 @@ namespace SolteLio.Diagnostics
         {
             if (Message is IFormattable formattableMessage)
             {
-                return formattableMessage.ToString(FormatProvider);
+                return formattableMessage.ToString(null, FormatProvider);
             }
             return Message.ToString()!;
         }
