@@ -757,6 +757,7 @@ namespace SolteLio.Diagnostics
 				Timestamp = previous.Timestamp;
 				TimestampReference = previous.TimestampReference;
 				SourceChain = previous.SourceChain;
+				TimeSource = previous.TimeSource;
 			}
 
 			public CausalChain CausalChain { get; set; }
