@@ -28,11 +28,8 @@ namespace SolteLio.Diagnostics
                 return traceEvent;
             }
 
-            // A plain string message skips redaction entirely, including its context chain.
-            if(traceEvent.Message is string)
-            {
-                return traceEvent;
-            }
+            // A plain string message is not redacted itself; its context chain still is.
+            var messageIsString = traceEvent.Message is string;
 
             var options = InformationSensitivity.None;
             if(OutputOptions.HasFlag(TracerOutputOptions.RedactPersonallyIdentifiableInformation))
@@ -48,7 +45,12 @@ namespace SolteLio.Diagnostics
             object message = traceEvent.Message;
             var  propertiesRedacted = false;
 
-            (var redacted, object value) = SensitiveInformation.Redact(traceEvent.Message, options);
+            bool redacted = false;
+            object value = null;
+            if(!messageIsString)
+            {
+                (redacted, value) = SensitiveInformation.Redact(traceEvent.Message, options);
+            }
             if(redacted)
             {
                 message =  value;
