@@ -190,13 +190,13 @@ namespace SolteLio.Geography
 
         /// <summary>
         /// Keeps the point's distance from center and adds degrees to its bearing from center,
-        /// wrapping past 360.
+        /// wrapped into 0 to 360.
         /// </summary>
         public GeoCoordinates2D Rotate([NotNull] GeoCoordinates2D center, double degrees)
         {
             double currentBearing = center.BearingTo(this);
             var distance = center.DistanceTo(this);
-            return center.CoordinatesAt((currentBearing + degrees) % 360.0d, distance);
+            return center.CoordinatesAt(((currentBearing + degrees) % 360.0d + 360.0d) % 360.0d, distance);
         }
 
         public string ToGpsString()

@@ -327,12 +327,12 @@ namespace SolteLio.Geography
             // bearing leaves it in place.
             if (Double.IsNaN(start1)) start1 = 0;
             var dist1 = center.DistanceTo(Coordinate1);
-            // % keeps the sign, so 10 + (-30) gives -20, not 340.
-            var rotated1 = center.CoordinatesAt((start1 + degrees) % 360.0, dist1);
+            // The bearing is wrapped into 0 to 360, so 10 + (-30) gives 340.
+            var rotated1 = center.CoordinatesAt(((start1 + degrees) % 360.0 + 360.0) % 360.0, dist1);
             var start2 = center.BearingTo(Coordinate2);
             if (Double.IsNaN(start2)) start2 = 0;
             var dist2 = center.DistanceTo(Coordinate2);
-            var rotated2 = center.CoordinatesAt((start2 + degrees) % 360.0, dist2);
+            var rotated2 = center.CoordinatesAt(((start2 + degrees) % 360.0 + 360.0) % 360.0, dist2);
             var retVal = new GeoLineSegment2D(rotated1, rotated2);
             return retVal;
         }

@@ -591,8 +591,8 @@ namespace SolteLio.Geography
                 var bearing = center.BearingTo(coordinate);
                 var distance = center.DistanceTo(coordinate);
                 // Each vertex keeps its distance from the centre and has its bearing shifted. The
-                // % keeps the bearing below 360 for non-negative inputs.
-                newCoordinates.Add(center.CoordinatesAt((bearing + degrees) % 360, distance));
+                // bearing is wrapped into 0 to 360, also for a negative sum.
+                newCoordinates.Add(center.CoordinatesAt(((bearing + degrees) % 360 + 360) % 360, distance));
             }
 
             return new GeoPolygon(newCoordinates);
