@@ -43,7 +43,7 @@ public class GeoCircle : IEquatableEx<GeoCircle>
     public bool Equals(GeoCircle other) => Equatable.Equals(this, other);
 
     /// <inheritdoc />
-    public override int GetHashCode() => Equatable.CombineHashCodes(Center.GetHashCode(), Radius.GetHashCode());
+    public override int GetHashCode() => Center.GetHashCode();
     #endregion
 
     #region Operators
@@ -80,8 +80,8 @@ public class GeoCircle : IEquatableEx<GeoCircle>
     #region IEquatableMembers<T> Members
 
     /// <summary>
-    /// Equality uses a radius tolerance while GetHashCode hashes the exact radius, so radii of
-    /// 100.0 and 100.0005 are equal but can hash differently.
+    /// Equality uses a radius tolerance, so GetHashCode leaves the radius out; radii of 100.0 and
+    /// 100.0005 are equal and hash alike.
     /// </summary>
     public bool EqualsMembers([NotNull] GeoCircle other)
     {

@@ -56,7 +56,7 @@ namespace SolteLio.Geography
         
         public override int GetHashCode()
         {
-            return Equatable.CombineHashCodes(Coordinates2D.GetHashCode(), Altitude.GetHashCode());
+            return Coordinates2D.GetHashCode();
         }
 
         public bool Equals(GeoCoordinates3D other)
