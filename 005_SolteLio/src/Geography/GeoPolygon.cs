@@ -357,9 +357,9 @@ namespace SolteLio.Geography
             get
             {
                 var bounds = Bounds;
-                // Takes the diagonal from the north-east corner to index 2. In the four-corner
-                // layout, index 2 is the south-west corner.
-                var line = new GeoLineSegment2D(bounds._coordinates[0], bounds._coordinates[2]);
+                // Takes the diagonal from the north-east corner to the south-west corner, which is
+                // index 2 in the four-corner layout and index 3 in the six-vertex layout.
+                var line = new GeoLineSegment2D(bounds._coordinates[0], bounds._coordinates[bounds._coordinates.Length / 2]);
                 return line.Middle;
             }
         }
