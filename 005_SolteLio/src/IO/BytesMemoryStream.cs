@@ -181,10 +181,11 @@ namespace SolteLio.IO
             if (remaining + position > Capacity)
                 Capacity = (int)(remaining + position);
 
-            var segment = GetBufferSegment();
-            Buffer.BlockCopy(segment.Array, segment.Offset + (int)Position, segment.Array, segment.Offset + (int)position, (int)remaining);
-            Position = position;
+            var current = Position;
             SetLength(remaining + position);
+            var segment = GetBufferSegment();
+            Buffer.BlockCopy(segment.Array, segment.Offset + (int)current, segment.Array, segment.Offset + (int)position, (int)remaining);
+            Position = position;
         }
 
         private void ThrowIfDisposed()
