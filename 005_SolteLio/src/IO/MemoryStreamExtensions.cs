@@ -120,6 +120,7 @@ namespace SolteLio.IO
             // case returns without changing length or capacity.
             if (memoryStream.Position == position) return;
             var remainingLength = memoryStream.Remaining();
+            var sourcePosition = memoryStream.Position;
             // Capacity has to grow before the copy because the destination can lie past the
             // current end; with 10 bytes remaining moved to position 20, capacity must reach at
             // least 30.
@@ -127,16 +128,17 @@ namespace SolteLio.IO
             {
                 memoryStream.Capacity = (int)(remainingLength + position);
             }
+            // The length is cut to the moved data's end, so bytes after it are dropped; it is set
+            // before the copy so that any zero-filled growth cannot overwrite the moved data.
+            memoryStream.SetLength(remainingLength + position);
             // The segment is fetched after any capacity change, because growing capacity replaces
             // the underlying array.
             var segment = memoryStream.GetBufferSegment();
             // BlockCopy handles overlapping source and destination, so moving data toward either
             // end of the same array is allowed.
-            Buffer.BlockCopy(segment.Array, segment.Offset + (int)memoryStream.Position, segment.Array, segment.Offset + (int)position, (int)remainingLength);
+            Buffer.BlockCopy(segment.Array, segment.Offset + (int)sourcePosition, segment.Array, segment.Offset + (int)position, (int)remainingLength);
+            // The position ends up at the start of the moved data.
             memoryStream.Position = position;
-            // The length is cut to the moved data's end, so bytes after it are dropped; the
-            // position ends up at the start of the moved data.
-            memoryStream.SetLength(remainingLength + position);
         }
 
         /// <summary>
