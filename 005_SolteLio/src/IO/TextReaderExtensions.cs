@@ -7,7 +7,7 @@ public static class TextReaderExtensions
 {
     public static void Expect([NotNull] this TextReader reader, [NotNull] string value)
     {
-        // A short read yields trailing NUL characters, so input that ends early fails the
+        // Input that ends early yields a shorter string, so it fails the
         // comparison.
         if (reader.Read(value.Length) != value)
             throw new InvalidDataException($"Expected '{value}'.");
@@ -34,10 +34,10 @@ public static class TextReaderExtensions
     public static string Read([NotNull] this TextReader reader, [GreaterThanOrEqualTo(0)] int count)
     {
         var buffer = new char[count];
-        // The return count is ignored; unread slots stay '\0', so the string is always count
-        // characters long.
-        reader.Read(buffer, 0, count);
-        return new string(buffer);
+        // Reads until count characters or end of input; the string is shorter than count only
+        // when input ends early.
+        var read = reader.ReadBlock(buffer, 0, count);
+        return new string(buffer, 0, read);
     }
 
     public static string ReadTo([NotNull] this TextReader reader, char c)
