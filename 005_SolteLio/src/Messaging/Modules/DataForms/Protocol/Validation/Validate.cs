@@ -183,9 +183,8 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol.Validation
 		{
 			get
 			{
-				// The method is the first child other than the list range, so a description
-				// element would be taken as the method when no method is present.
-				return Element.Elements().FirstOrDefault(x => x.Name != XDataValidateListRange.XName);
+				// The method is the first child other than the list range and the description.
+				return Element.Elements().FirstOrDefault(x => x.Name != XDataValidateListRange.XName && x.Name != DescriptionName);
 			}
 			set
 			{
