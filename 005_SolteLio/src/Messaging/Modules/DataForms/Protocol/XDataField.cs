@@ -189,23 +189,23 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol
 
 		public XDataField SetOption(object value)
 		{
-			// Only the values are cleared here, not the options, so the new options are added
-			// after any options already present.
-			Values = null;
+			// The options are cleared first, so the new options replace any options already
+			// present; the values are kept.
+			Options = null;
 			AddOption(value);
 			return this;
 		}
 
 		public XDataField SetOption([NotEmpty] string label, object value)
 		{
-			Values = null;
+			Options = null;
 			AddOption(label, value);
 			return this;
 		}
 
 		public XDataField SetOptions(params object[] values)
 		{
-			Values = null;
+			Options = null;
 			AddOption(values);
 			return this;
 		}
