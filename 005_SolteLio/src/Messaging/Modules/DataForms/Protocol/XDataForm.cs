@@ -410,9 +410,11 @@ namespace SolteLio.Messaging.Modules.DataForms.Protocol {
 		{
 			Validate.Argument.IsNotNull(field);
 
-			// Removal is by name, so the form's own field with that name goes, even when the
-			// argument is a different instance.
-			XDataField node = Field(field.Name);
+			// A named field is removed by name, so the form's own field with that name goes, even
+			// when the argument is a different instance; an unnamed field goes only if it is in the form.
+			XDataField node = field.Name != null
+				? Field(field.Name)
+				: Fields.FirstOrDefault(x => x.Element == field.Element);
 			node?.Remove();
 		}
 
