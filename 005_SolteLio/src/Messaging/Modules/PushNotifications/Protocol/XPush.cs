@@ -180,12 +180,11 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 		private static readonly XName StatusName = "status";
 
 		/// <summary>
-		/// Only the service id and the recipients are checked; expiry, status and the platform
+		/// Only the recipients are required; the service id, expiry, status and the platform
 		/// sections may be absent.
 		/// </summary>
 		public override void ArgumentValidate(string context)
 		{
-			Argument.IsNotNull(nameof(ServiceId), ServiceId);
 			Argument.IsValid(context, nameof(Recipients), Recipients);
 		}
 
