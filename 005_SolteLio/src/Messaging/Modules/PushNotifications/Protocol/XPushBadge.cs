@@ -41,9 +41,8 @@ namespace SolteLio.Messaging.Modules.PushNotifications.Protocol
 		/// </summary>
 		public int? Value
 		{
-			// An element with no content or with a non-numeric text cannot become an int; only
-			// empty content is handled by the setter below.
-			get => (int?) Element;
+			// An element with no content reads as null; a non-numeric text cannot become an int.
+			get => string.IsNullOrEmpty(Element?.Value) ? null : (int?) Element;
 			set
 			{
 				// Null clears the content but keeps the badge element itself.
