@@ -29,7 +29,6 @@ namespace SolteLio.Messaging.Modules.ResultSetManagement.Protocol
                 XValidate.Stanza.IsNull(value.First, error, () => value.First);
                 XValidate.Stanza.IsNull(value.Last, error, () => value.Last);
                 XValidate.Stanza.IsNull(() => value.Count, error, () => value.Count);
-                XValidate.Stanza.IsNull(value.Before, error, () => value.Before);
                 // Index may only be absent or zero at this point; a nonzero page index is
                 // rejected.
                 XValidate.Stanza.IsValid(() => value.Index, x => (x == null || x == 0), error, () => value.Index);
@@ -90,7 +89,6 @@ namespace SolteLio.Messaging.Modules.ResultSetManagement.Protocol
             XValidate.Stanza.IsNull(value.First, error, () => value.First);
             XValidate.Stanza.IsNull(value.Last, error, () => value.Last);
             XValidate.Stanza.IsNull(() => value.Count, error, () => value.Count);
-            XValidate.Stanza.IsNull(value.Before, error, () => value.Before);
             XValidate.Stanza.IsValid(() => value.Index, x => (x == null || x == 0), error, () => value.Index);
             XValidate.Stanza.IsValid(() => value.Max, x => x != 0, error, () => value.Max);
 
