@@ -54,7 +54,7 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Scram
             if (algorithmSuite == null)
                 throw new XSaslFailureException(XSaslErrors.InvalidMechanism);
 
-            ISaslResponder responder = new Responder(_settings, algorithmSuite);
+            ISaslResponder responder = new Responder(_settings, algorithmSuite) { MechanismName = mechanism };
             return responder;
         }
 
@@ -91,6 +91,8 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Scram
             }
 
             ScramAlgorithmSuite AlgorithmSuite { get; }
+
+            internal string MechanismName { get; set; }
 
             [Trace(SeverityLevel.Debug)]
             public Task<XElement> ProcessChallengeAsync([NotNull] XSaslChallenge challenge,
@@ -193,8 +195,8 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Scram
 
             public string Mechanism
             {
-                // This name is fixed whatever suite was chosen in CreateResponder.
-                get { return "SCRAM-SHA-1"; }
+                // This name is the mechanism whose suite was chosen in CreateResponder.
+                get { return MechanismName; }
             }
         }
     }
