@@ -7,10 +7,10 @@ namespace SolteLio.Messaging.Modules.Sasl.Protocol.Token
     public class ApiTokenFormFields : XDataFormFields
     {
         /// <summary>
-        /// Typed as ScramFormFields rather than this class, around a sealed empty form.
+        /// Typed as this class, around a sealed empty form.
         /// </summary>
-        public new static readonly Scram.ScramFormFields Empty =
-            new Scram.ScramFormFields(new XDataForm().AsSealed());
+        public new static readonly ApiTokenFormFields Empty =
+            new ApiTokenFormFields(new XDataForm().AsSealed());
 
         /// <summary>
         /// Null input gives null instead of throwing, for both conversions.
