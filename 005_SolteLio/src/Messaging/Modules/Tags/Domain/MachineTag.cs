@@ -141,8 +141,8 @@ namespace SolteLio.Messaging.Modules.Tags.Domain
         public override int GetHashCode()
         {
             // The operator is left out of the hash while Equals may compare it; equal tags still
-            // hash alike, but the ordinal hashes disagree with case-insensitive equality.
-            return Equatable.CombineHashCodes(_ns.GetHashCodeOrdinal(), _name.GetHashCodeOrdinal(), _value.GetHashCodeOrdinal());
+            // hash alike, and the parts are hashed with the same comparer that equality uses.
+            return Equatable.CombineHashCodes(TagComparer.Instance.GetHashCode(_ns), TagComparer.Instance.GetHashCode(_name), TagComparer.Instance.GetHashCode(_value));
         }
 
         /// <summary>   Value is match. </summary>
