@@ -47,7 +47,7 @@ namespace SolteLio.Messaging.Modules.Tags.Protocol
         public static explicit operator string(XTag value)
         {
             // A null tag converts to a null string instead of throwing.
-            return value?.Value;
+            return value?.Tag;
         }
 
         /// <summary>   Initializes a new instance of the SolteLio.Messaging.Modules.Tags.Protocol.XTag class. </summary>
