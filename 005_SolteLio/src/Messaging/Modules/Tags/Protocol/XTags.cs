@@ -94,7 +94,7 @@ namespace SolteLio.Messaging.Modules.Tags.Protocol
             {
                 // The element is inserted as given, so a tag already attached elsewhere may be
                 // copied by LINQ to XML rather than moved.
-                lastTag.Element.AddAfterSelf(value);
+                lastTag.Element.AddAfterSelf(value.Element);
             }
             else
             {

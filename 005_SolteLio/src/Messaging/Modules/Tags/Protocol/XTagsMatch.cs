@@ -68,7 +68,7 @@ namespace SolteLio.Messaging.Modules.Tags.Protocol
 
             if (lastTag != null)
             {
-                lastTag.Element.AddAfterSelf(value);
+                lastTag.Element.AddAfterSelf(value.Element);
             }
             else
             {

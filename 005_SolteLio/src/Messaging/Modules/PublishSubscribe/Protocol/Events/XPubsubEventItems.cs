@@ -60,7 +60,7 @@ namespace SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events
 		{
 			if (value == null) return;
 			var last = Items.LastOrDefault();
-			if (last != null) last.Element.AddAfterSelf(value);
+			if (last != null) last.Element.AddAfterSelf(value.Element);
 			else Items = new[] {value};
 		}
 
@@ -72,7 +72,7 @@ namespace SolteLio.Messaging.Modules.PublishSubscribe.Protocol.Events
 		{
 			if (value == null) return;
 			var last = Retracts.LastOrDefault();
-			if (last != null) last.Element.AddAfterSelf(value);
+			if (last != null) last.Element.AddAfterSelf(value.Element);
 			else Retracts = new [] { value };
 		}
 
