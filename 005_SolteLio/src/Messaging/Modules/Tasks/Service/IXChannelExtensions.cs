@@ -168,12 +168,14 @@ namespace SolteLio.Messaging.Modules.Tasks.Service
                     // Cleared before sending, so a request flagged while this one is in flight is
                     // sent on the next pass.
                     requestProgress.Reset();
-                    try { await channel.AsTaskClient().ReportProgressAsync(task.Id, asyncOptions).ConfigureAwait(true); }
+                    try { await channel.AsTaskClient().ReportProgressAsync(task.Id, asyncOptions.With(CancellationToken.None)).ConfigureAwait(true); }
                     catch { queryResponse.SetError(XStanzaErrors.InternalServerError); return; }
                 }
 
-                // Wait for progress event
-                await resetEvent.WaitAsync(asyncOptions).ConfigureAwait(true);
+                // Wait for progress event; a cancellation wakes the loop through the registration
+                // above, so the wait and the progress request leave the caller's token out and the
+                // cancel request is still sent.
+                await resetEvent.WaitAsync(asyncOptions.With(CancellationToken.None)).ConfigureAwait(true);
             }
         }
     }
