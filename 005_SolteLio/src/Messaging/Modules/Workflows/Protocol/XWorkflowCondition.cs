@@ -74,12 +74,12 @@ namespace SolteLio.Messaging.Modules.Workflows.Protocol {
 		}
 
 		/// <summary>
-		/// Inverted default: an absent attribute reads as true. Setting true passes null and
-		/// setting false writes false, so IsNotSupported = false yields not-supported="false".
+		/// An absent attribute reads as false. Setting true writes true and
+		/// setting false removes the attribute.
 		/// </summary>
 		public bool IsNotSupported {
-			get { return Get<bool?>(IsNotSupportedName) ?? true; }
-			set { Set(IsNotSupportedName, value ? (bool?) null : false); }
+			get { return Get<bool?>(IsNotSupportedName) ?? false; }
+			set { Set(IsNotSupportedName, value ? true : (bool?) null); }
 		}
 
 		[CanBeNull]
