@@ -122,13 +122,13 @@ public static class XBuilderExtensions
         XServerId serviceId,
         XStringId id)
     {
-        // Unlike the other builders, this one uses a set query, and it passes null for the address
-        // instead of the service id, so the service id travels only inside the payload.
+        // Unlike the other builders, this one uses a set query; it is addressed to the service id,
+        // which also travels inside the payload.
         return XFragment<XQuery>.Build.SetRequest(new XWorkflowDeleteWorkflow
         {
             ServiceId = serviceId,
             Id = id
-        }, null, null);
+        }, serviceId, null);
     }
 
     /// <summary>
