@@ -30,18 +30,18 @@ namespace SolteLio.Messaging.Stanzas
         .Select(x => x.GetFragment<TFragment>());
 
     /// <summary>
-    /// Assumes every stanza has a From; a stanza without one throws inside the filter and ends the
-    /// sequence with an error.
+    /// A stanza without a From is not treated as coming from the server and is skipped by the
+    /// filter.
     /// </summary>
     public static IObservable<XMessage> OnServerMessage(
       [NotNull] this IObservable<XStanza> observable)
-      => observable.Where(stanza => stanza.From.IsServer && stanza.IsMessage)
+      => observable.Where(stanza => stanza.From?.IsServer == true && stanza.IsMessage)
         .Select(x => (XMessage)x);
 
     public static IObservable<TFragment> OnServerMessage<TFragment>(
       [NotNull] this IObservable<XStanza> observable)
       where TFragment : XFragment<TFragment>, new()
-      => observable.Where(stanza => stanza.From.IsServer && stanza.IsMessage)
+      => observable.Where(stanza => stanza.From?.IsServer == true && stanza.IsMessage)
         .Select(x => (XMessage)x)
         .Where(x => x.HasFragment<TFragment>())
         .Select(x => x.GetFragment<TFragment>());
