@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using SolteLio.Messaging;
@@ -41,6 +42,46 @@ namespace SolteLio.Tests.Messaging
 
             public Task<XAccountResourceId> BindAsync(XAccountId id, XServerId applicationId, string deviceId, IPAddress ipAddress, AsyncOptions asyncOptions)
                 => Task.FromResult(id.ToFull("phone"));
+        }
+
+        /// <summary>
+        /// An inner stream whose asynchronous writes wait until released, as a slow connection does.
+        /// </summary>
+        private sealed class SlowWriteStream : MemoryStream
+        {
+            private readonly TaskCompletionSource<bool> _started = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            private readonly TaskCompletionSource<bool> _release = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+            public Task WriteStarted => _started.Task;
+
+            public void Release() => _release.TrySetResult(true);
+
+            public override async Task WriteAsync(byte[] buffer, int offset, int count, CancellationToken cancellationToken)
+            {
+                var bytes = buffer.Skip(offset).Take(count).ToArray();
+                _started.TrySetResult(true);
+                await _release.Task;
+                Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        [Fact]
+        public async Task BufferedWritesReachTheConnectionInOrderWhenAFlushMeetsAnAsyncFlush()
+        {
+            var inner = new SlowWriteStream();
+            using var buffered = new XIOBufferedStream(inner, true);
+
+            buffered.Write(new byte[] { 1 }, 0, 1);
+            var asyncFlush = buffered.FlushAsync();
+            await inner.WriteStarted.WaitAsync(System.TimeSpan.FromSeconds(10));
+
+            buffered.Write(new byte[] { 2 }, 0, 1);
+            var flush = Task.Run(() => buffered.Flush());
+            await Task.WhenAny(flush, Task.Delay(200));
+            inner.Release();
+            await Task.WhenAll(asyncFlush, flush).WaitAsync(System.TimeSpan.FromSeconds(10));
+
+            Assert.Equal(new byte[] { 1, 2 }, inner.ToArray());
         }
 
         [Fact]

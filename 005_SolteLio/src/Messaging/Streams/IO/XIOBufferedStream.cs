@@ -20,6 +20,7 @@ namespace SolteLio.Messaging.Streams.IO
         private readonly Disposable _disposable;
         private readonly InterlockedInt64 _flushGeneration;
         private readonly InterlockedTask _flushTask;
+        private readonly SemaphoreSlim _innerWriteLock;
         private readonly Stream _innerStream;
         private readonly bool _leaveOpen;
         private readonly object _syncRoot;
@@ -35,6 +36,7 @@ namespace SolteLio.Messaging.Streams.IO
             _disposable = new Disposable();
             _flushGeneration = new InterlockedInt64();
             _flushTask = new InterlockedTask();
+            _innerWriteLock = new SemaphoreSlim(1, 1);
             _syncRoot = new object();
 
             _innerStream = innerStream;
@@ -102,18 +104,26 @@ namespace SolteLio.Messaging.Streams.IO
 
         public override void Flush()
         {
-            lock (_syncRoot.CheckLock())
+            _innerWriteLock.Wait();
+            try
             {
-                if (_bufferStream.Length > 0)
+                lock (_syncRoot.CheckLock())
                 {
-                    // Copy then clear, so the buffer is empty before the inner write; if that
-                    // write throws, the copied bytes are not retried.
-                    var buffer = _bufferStream.CloneBuffer(0, (int)_bufferStream.Length);
-                    _bufferStream.SetLength(0);
+                    if (_bufferStream.Length > 0)
+                    {
+                        // Copy then clear, so the buffer is empty before the inner write; if that
+                        // write throws, the copied bytes are not retried.
+                        var buffer = _bufferStream.CloneBuffer(0, (int)_bufferStream.Length);
+                        _bufferStream.SetLength(0);
 
-                    _innerStream.Write(buffer, 0, buffer.Length);
-                    _innerStream.Flush();
+                        _innerStream.Write(buffer, 0, buffer.Length);
+                        _innerStream.Flush();
+                    }
                 }
+            }
+            finally
+            {
+                _innerWriteLock.Release();
             }
         }
 
@@ -141,24 +151,32 @@ namespace SolteLio.Messaging.Streams.IO
             // taken a snapshot at or after their entry.
             _flushGeneration.Increment();
 
-            byte[] buffer = null;
-            // The snapshot and reset are done under the same lock as Write, so no bytes written in
-            // between are lost or sent twice.
-            lock (_syncRoot.CheckLock())
+            await _innerWriteLock.WaitAsync();
+            try
             {
-                if (_bufferStream.Length > 0)
+                byte[] buffer = null;
+                // The snapshot and reset are done under the same lock as Write, so no bytes written in
+                // between are lost or sent twice.
+                lock (_syncRoot.CheckLock())
                 {
-                    buffer = _bufferStream.CloneBuffer(0, (int)_bufferStream.Length);
-                    _bufferStream.SetLength(0);
+                    if (_bufferStream.Length > 0)
+                    {
+                        buffer = _bufferStream.CloneBuffer(0, (int)_bufferStream.Length);
+                        _bufferStream.SetLength(0);
+                    }
+                }
+
+                // The inner write happens outside the lock so writers are not blocked during slow I/O;
+                // new writes meanwhile go to the now-empty buffer.
+                if (buffer != null)
+                {
+                    await _innerStream.WriteAsync(buffer, 0, buffer.Length);
+                    await _innerStream.FlushAsync();
                 }
             }
-
-            // The inner write happens outside the lock so writers are not blocked during slow I/O;
-            // new writes meanwhile go to the now-empty buffer.
-            if (buffer != null)
+            finally
             {
-                await _innerStream.WriteAsync(buffer, 0, buffer.Length);
-                await _innerStream.FlushAsync();
+                _innerWriteLock.Release();
             }
         }
 
