@@ -74,6 +74,9 @@ namespace SolteLio.Messaging.Streams.WebSockets
 
             await CloseOutputAsync(closeStatus, statusDescription, cancellationToken);
 
+            if (_state == WebSocketState.Closed)
+                return;
+
             var buffer = new ArraySegment<byte>(new byte[4096]);
 
             while (true)
@@ -92,7 +95,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
 
             await SendCloseAsync(closeStatus, statusDescription, cancellationToken);
 
-            _state = WebSocketState.CloseSent;
+            _state = _state == WebSocketState.CloseReceived ? WebSocketState.Closed : WebSocketState.CloseSent;
         }
 
         [Trace]
@@ -442,10 +445,12 @@ namespace SolteLio.Messaging.Streams.WebSockets
                                 if (_header.PayloadLength <= _receiveBufferStream.Remaining())
                                 {
                                     // The payload length minus 2 is the description length,
-                                    // because the first two payload bytes hold the status code. A
-                                    // close frame with a payload shorter than 2 bytes is not
-                                    // handled here.
-                                    var close = Binary.Read(x => WebSocketClose.Read(x, (int)_header.PayloadLength - 2), _receiveBufferStream);
+                                    // because the first two payload bytes hold the status code. An
+                                    // empty close payload gives the Empty status; a 1-byte payload
+                                    // is not handled here.
+                                    var close = _header.PayloadLength == 0
+                                        ? new WebSocketClose(WebSocketCloseStatus.Empty, string.Empty)
+                                        : Binary.Read(x => WebSocketClose.Read(x, (int)_header.PayloadLength - 2), _receiveBufferStream);
 
                                     // A close we sent earlier and now answered by the peer
                                     // completes the closing handshake. A close that arrives first
@@ -909,7 +914,7 @@ namespace SolteLio.Messaging.Streams.WebSockets
             {
                 var headers = CreateHandshakeRequestHeaders(uri, key, forwardedFor);
 
-                streamWriter.Write("GET " + uri.AbsolutePath + " HTTP/1.1\r\n");
+                streamWriter.Write("GET " + uri.PathAndQuery + " HTTP/1.1\r\n");
 
                 headers.ForEach(x => streamWriter.Write(x.Key + ": " + x.Value + CrLf));
 
