@@ -362,8 +362,9 @@ namespace SolteLio.Messaging.Streams.WebSockets
                     throw new XStreamErrorException(XStreamErrors.Closed, true);
                 }
 
-                // An empty fragment is skipped before the debug write and the type check.
-                if(result.Count == 0)
+                // An empty fragment is skipped before the debug write and the type check, unless it
+                // ends a message that already holds data.
+                if(result.Count == 0 && (!result.EndOfMessage || stream.Length == 0))
                     continue;
 
                 WriteInputDebugStream(segment, result.Count);
