@@ -107,8 +107,8 @@ namespace SolteLio.Messaging.Validation
                     break;
 
                 case "xs:byte":
-                    // The value is read as a short first and then narrowed to a byte.
-                    Evaluate(field.Name, () => (byte)(short)value);
+                    // The value is read as a short first and then narrowed to a signed byte.
+                    Evaluate(field.Name, () => checked((sbyte)(short)value));
                     break;
 
                 case "xs:date":
@@ -228,7 +228,7 @@ namespace SolteLio.Messaging.Validation
             switch (field.Validate.DataType)
             {
                 case "xs:byte":
-                    ValidateRange(field, value, value1 => (byte)(short)value1);
+                    ValidateRange(field, value, value1 => checked((sbyte)(short)value1));
                     break;
                 case "xs:date":
                     ValidateRange(field, value, value1 => (DateTimeOffset)value1);
