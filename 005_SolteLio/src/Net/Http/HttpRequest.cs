@@ -226,7 +226,18 @@ namespace SolteLio.Net.Http
                 // Only reached after a 401; the challenge headers let the credentials renew
                 // themselves. If RefreshAsync returns false, the 401 response is returned to the
                 // caller.
-                shouldContinue = await credentials.RefreshAsync(response.WebResponse.Headers, asyncOptions);
+                shouldContinue = true;
+                try
+                {
+                    shouldContinue = await credentials.RefreshAsync(response.WebResponse.Headers, asyncOptions);
+                }
+                finally
+                {
+                    if (shouldContinue)
+                    {
+                        response.Dispose();
+                    }
+                }
             } while (shouldContinue);
             return response;
         }
