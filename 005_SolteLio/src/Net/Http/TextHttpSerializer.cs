@@ -71,9 +71,9 @@ namespace SolteLio.Net.Http
 
         protected override void SetContentCore(string value, [NotNull] HttpRequestMessage request)
         {
-            // StringContent here uses its own default encoding and media type, not _encoding or
-            // _contentType.
-            request.Content = new StringContent(value);
+            // StringContent here uses _encoding and _contentType; a null content type falls back
+            // to its default media type.
+            request.Content = new StringContent(value, _encoding, _contentType);
         }
 
         protected override async Task WriteContentAsyncCore(
