@@ -82,11 +82,11 @@ namespace SolteLio.Net.Ntp
         {
             var timeSpan = dateTime - ReferenceDateTime;
             // Truncates to whole seconds. The remainder becomes the 16-bit fraction.
-            var timeStamp = TimeSpan.FromSeconds((int)timeSpan.TotalSeconds);
+            var timeStamp = TimeSpan.FromSeconds((long)timeSpan.TotalSeconds);
             var fraction = timeSpan - timeStamp;
             // The uint shift drops all second bits above the low 16. The ushort cast truncates the
             // fraction: 0.5 s gives 32767.
-            return ((uint)timeStamp.TotalSeconds << 0x10) | (ushort)(fraction.TotalSeconds * 65535.0);
+            return ((uint)(long)timeStamp.TotalSeconds << 0x10) | (ushort)(fraction.TotalSeconds * 65535.0);
         }
 
         public NtpShortTimestamp(DateTime dateTime) => Timestamp = ToTimestamp(dateTime);
