@@ -62,12 +62,15 @@ namespace SolteLio.Net.Security.Tls
                 _certificateTypes[i] = (TlsClientCertificateType)reader.ReadByte();
 
             var supportedSignatureAlgorithmsByteLength = reader.ReadVectorLength(MaxSupportedSignatureAlgorithmsLength);
-            // Each pair is a signature byte and a hash byte; an odd byte length drops the last
+            // Each pair is a hash byte and a signature byte; an odd byte length drops the last
             // byte, which is then left unread and is read as part of the authorities length.
             var supportedSignatureAlgorithmsLength = supportedSignatureAlgorithmsByteLength / 2;
             _supportedSignatureAlgorithms = new Tuple<TlsSignatureAlgorithm, TlsHashAlgorithm>[supportedSignatureAlgorithmsLength];
             for (var i = 0; i < supportedSignatureAlgorithmsLength; ++i)
-                _supportedSignatureAlgorithms[i] = Tuple.Create((TlsSignatureAlgorithm)reader.ReadByte(), (TlsHashAlgorithm)reader.ReadByte());
+            {
+                var hashAlgorithm = (TlsHashAlgorithm)reader.ReadByte();
+                _supportedSignatureAlgorithms[i] = Tuple.Create((TlsSignatureAlgorithm)reader.ReadByte(), hashAlgorithm);
+            }
 
             var lengthRemaining = reader.ReadVectorLength(MaxCertificateAuthoritiesLength);
             var certificateAuthorities = new List<X500DistinguishedName>();
@@ -158,8 +161,8 @@ namespace SolteLio.Net.Security.Tls
                 writer.WriteVectorLength(_supportedSignatureAlgorithms.Length * 2, MaxSupportedSignatureAlgorithmsLength);
                 foreach (var supportedSignatureAlgorithm in _supportedSignatureAlgorithms)
                 {
-                    writer.Write((byte)supportedSignatureAlgorithm.Item1);
                     writer.Write((byte)supportedSignatureAlgorithm.Item2);
+                    writer.Write((byte)supportedSignatureAlgorithm.Item1);
                 }
 
                 // The outer length excludes its own prefix but includes each authority's two-byte
