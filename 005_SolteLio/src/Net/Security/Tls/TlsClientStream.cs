@@ -231,7 +231,8 @@ namespace SolteLio.Net.Security.Tls
                             X509ChainStatusFlags flags = certificateChain.ChainElements[i].ChainElementStatus[j].Status;
                             if (flags == X509ChainStatusFlags.UntrustedRoot)
                             {
-                                if (!trustedCertificates.Contains(certificateChain.ChainElements[i].Certificate))
+                                byte[] rootRawData = certificateChain.ChainElements[i].Certificate.RawData;
+                                if (!trustedCertificates.Any(x => x.RawData.SequenceEqual(rootRawData)))
                                 {
                                     sslPolicyErrors = SslPolicyErrors.RemoteCertificateChainErrors;
                                 }
