@@ -100,7 +100,7 @@ namespace SolteLio.Net.Security.Tls
                     var bigIntegerAgreement = basicAgreement.CalculateAgreement(remoteECPublicKey);
 
                     // Final pre-master secret
-                    PreMasterSecret = new Bytes(BigIntegers.AsUnsignedByteArray(bigIntegerAgreement));
+                    PreMasterSecret = new Bytes(BigIntegers.AsUnsignedByteArray(basicAgreement.GetFieldSize(), bigIntegerAgreement));
 
                     // The client sends only its encoded public point; the private key is dropped
                     // once the secret is derived.
@@ -201,7 +201,7 @@ namespace SolteLio.Net.Security.Tls
                     var bigIntegerAgreement    = basicAgreement.CalculateAgreement(clientEcPublicKey);
 
                     // Final pre-master secret
-                    return new Bytes(BigIntegers.AsUnsignedByteArray(bigIntegerAgreement));
+                    return new Bytes(BigIntegers.AsUnsignedByteArray(basicAgreement.GetFieldSize(), bigIntegerAgreement));
                 }
             }
 
