@@ -25,7 +25,7 @@ namespace SolteLio.Net.Security.Tls
         /// Asks whether a missing certificate would do: a method that accepts null needs no server
         /// certificate, one that rejects it does.
         /// </summary>
-        public bool IsServerCertificateRequired => IsServerCertificateCompatible(null);
+        public bool IsServerCertificateRequired => !IsServerCertificateCompatible(null);
 
         public ITlsClientKeyExchanger CreateClientKeyExchanger(X509Certificate2 clientCertificate, X509Certificate2 serverCertificate,
                    TlsServerKeyExchange serverKeyExchange, TlsRandom clientRandom, TlsRandom serverRandom, TlsCipherSuite suite,
