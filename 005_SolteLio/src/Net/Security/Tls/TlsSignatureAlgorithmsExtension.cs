@@ -42,9 +42,9 @@ namespace SolteLio.Net.Security.Tls
 
         public TlsSignatureAlgorithmsExtension([NotNull] IEnumerable<TlsSignatureAndHashAlgorithm> signatureAndHashAlgorithms)
         {
-            // At least two pairs are required when building one from code; a read list has no such
+            // At least one pair is required when building one from code; a read list has no such
             // check.
-            Validate.Argument.IsCountGreaterThanOrEqualTo(nameof(signatureAndHashAlgorithms), signatureAndHashAlgorithms, 2);
+            Validate.Argument.IsCountGreaterThanOrEqualTo(nameof(signatureAndHashAlgorithms), signatureAndHashAlgorithms, 1);
 
             _signatureAndHashAlgorithms = signatureAndHashAlgorithms.ToArray();
         }
