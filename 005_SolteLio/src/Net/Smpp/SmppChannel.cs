@@ -86,6 +86,7 @@ namespace SolteLio.Net.Smpp
                     if (_readBufferStream.Position > 32 * 1024) { _readBufferStream.MoveRemainingBuffer(0); }
 
                     var bytesRead = await Stream.ReadAsync(_readBuffer, 0, ReadBufferSize, asyncOptions.CancellationToken);
+                    if (bytesRead == 0) { throw new EndOfStreamException("SmppChannel stream was closed by the remote peer."); }
                     _readBufferStream.Append(_readBuffer, 0, bytesRead);
                 }
             }
