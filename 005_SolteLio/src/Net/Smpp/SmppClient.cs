@@ -305,6 +305,10 @@ namespace SolteLio.Net.Smpp
                 Tracer.For(this).With(ex).Error("Failed to send SMPP query, aborting.");
                 throw;
             }
+            catch (OperationCanceledException) when (asyncOptions.IsCancellationRequested)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 Tracer.For(this).With(ex).Error("Failed to send SMPP query, aborting.");
