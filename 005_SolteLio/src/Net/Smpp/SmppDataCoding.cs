@@ -39,7 +39,7 @@ namespace SolteLio.Net.Smpp
 
         public int CharacterSet { get; }
 
-        public bool IsDefault { get { return Equals(Default); } }
+        public bool IsDefault { get { return CharacterSet == Default.CharacterSet; } }
 
         public bool IsUcs2 { get { return CharacterSet == Ucs2.CharacterSet; } }
 
