@@ -88,21 +88,21 @@ namespace SolteLio.Net.Smpp
         {
             ThrowIfNotRequest();
 
-            return new SmppPacket(SmppCommandId.GenericAcknowledge, status);
+            return new SmppPacket(SequenceNumber, SmppCommandId.GenericAcknowledge, status, Bytes.Empty);
         }
 
         public SmppPacket ToResponse(SmppCommandStatus status)
         {
             ThrowIfNotRequest();
 
-            return new SmppPacket(CommandId.ToResponse(), status);
+            return new SmppPacket(SequenceNumber, CommandId.ToResponse(), status, Bytes.Empty);
         }
 
         public SmppPacket ToResponse([NotNull] Bytes body)
         {
             ThrowIfNotRequest();
 
-            return new SmppPacket(CommandId.ToResponse(), body);
+            return new SmppPacket(SequenceNumber, CommandId.ToResponse(), SmppCommandStatus.Success, body);
         }
 
         public SmppPacket ToResponse([NotNull] Commands.ISmppCommand command)
