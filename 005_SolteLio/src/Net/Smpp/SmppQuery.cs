@@ -33,6 +33,7 @@ namespace SolteLio.Net.Smpp
             ThrowIfHasResponse();
 
             _response = Request.ToGenericResponse(status);
+            _responseAction.Invoke(_response);
         }
 
         public void SetResponse(SmppCommandStatus status)
