@@ -42,7 +42,7 @@ namespace SolteLio.Net.Smpp
 
             lock (_syncRoot.CheckLock())
             {
-                _remaining = _remaining + Compare.Min(QuotaPerSecond, _stopwatch.Elapsed.TotalSeconds * QuotaPerSecond);
+                _remaining = Compare.Min(QuotaPerSecond, _remaining + _stopwatch.Elapsed.TotalSeconds * QuotaPerSecond);
                 _stopwatch.Restart();
 
                 if (_remaining >= quotaConsumed)
