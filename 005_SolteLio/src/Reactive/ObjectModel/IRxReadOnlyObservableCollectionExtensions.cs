@@ -60,7 +60,7 @@ public static class IRxReadOnlyObservableCollectionExtensions
                                      e.OldItems.Count);
                 break;
             case NotifyCollectionChangedAction.Remove:
-                Collection.RemoveRange(Reverse(e.OldStartingIndex, e.OldItems.Count), e.OldItems.Count);
+                Collection.RemoveRange(Collection.Count - e.OldStartingIndex - e.OldItems.Count, e.OldItems.Count);
                 break;
             case NotifyCollectionChangedAction.Replace:
                 Collection.ReplaceRange(Reverse(e.OldStartingIndex, e.OldItems.Count), e.OldItems.Count,
