@@ -140,9 +140,9 @@ namespace SolteLio.Reactive.ObjectModel
             if (oldIndex < 0)
                 throw new ArgumentException("Item does not exist in the collection");
 
-            // The search still sees the item at its old position, so the insertion point counts
+            // The search skips the item at its old position, but the insertion point counts
             // that slot.
-            var newIndex = BinarySearch(item, comparer);
+            var newIndex = BinarySearchExcept(item, oldIndex, comparer);
 
             if (newIndex < 0)
                 newIndex = ~newIndex;
@@ -158,6 +158,31 @@ namespace SolteLio.Reactive.ObjectModel
                 newIndex--;
 
             _innerCollection.Move(oldIndex, newIndex);
+        }
+
+        private int BinarySearchExcept(T item, int skipIndex, IComparer<T> comparer)
+        {
+            var lower = 0;
+            var upper = _innerCollection.Count - 2;
+
+            while (lower <= upper)
+            {
+                var middle = lower + ((upper - lower) >> 1);
+                var mc = comparer.Compare(_innerCollection[middle < skipIndex ? middle : middle + 1], item);
+
+                if (mc == 0)
+                {
+                    lower = middle;
+                    break;
+                }
+
+                if (mc < 0)
+                    lower = middle + 1;
+                else
+                    upper = middle - 1;
+            }
+
+            return lower > skipIndex ? lower + 1 : lower;
         }
 
         public void ReplaceRange(int index, int count, IEnumerable<T> items)
