@@ -20,6 +20,7 @@ public sealed class QueuedSubject<T> : DisposableObject, ISubject<T>
     private readonly InterlockedFlag        _dequeue       = new InterlockedFlag();
     private readonly InterlockedFlag        _dequeueing    = new InterlockedFlag();
     private readonly ConcurrentQueue<QueuedEvent> _queue = new ConcurrentQueue<QueuedEvent>();
+    private volatile bool                   _subjectDisposed;
 
     public QueuedSubject()
     {
@@ -65,6 +66,7 @@ public sealed class QueuedSubject<T> : DisposableObject, ISubject<T>
 
     protected override void OnDisposing()
     {
+        _subjectDisposed = true;
         using (_disposableSubject) { }
 
         base.OnDisposing();
@@ -87,7 +89,10 @@ public sealed class QueuedSubject<T> : DisposableObject, ISubject<T>
             _dequeue.Reset();
             try
             {
-                while (_queue.TryDequeue(out QueuedEvent value)) value.Notify(_subject);
+                while (!_subjectDisposed && _queue.TryDequeue(out QueuedEvent value)) value.Notify(_subject);
+            }
+            catch (ObjectDisposedException) when (_subjectDisposed)
+            {
             }
             finally
             {
