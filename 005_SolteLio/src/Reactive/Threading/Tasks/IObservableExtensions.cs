@@ -209,6 +209,11 @@ namespace SolteLio.Reactive.Threading.Tasks
                 taskCompletionSource.TrySetResult();
                 itemEvent.Dispose();
               }))
+        using (cancellationToken.RegisterSafe(() =>
+              {
+                try { itemEvent.Set(); }
+                catch (ObjectDisposedException) {}
+              }))
         {
           try
           {
@@ -219,6 +224,7 @@ namespace SolteLio.Reactive.Threading.Tasks
               // Reset happens before draining. An item added during the drain sets the event
               // again, so the await below returns at once instead of missing it.
               itemEvent.Reset();
+              cancellationToken.ThrowIfCancellationRequested();
               while (collection.TryTake(out TSource x))
                 await nextFunction(x);
               // Waits for the next Set, or throws ObjectDisposedException once the source has
