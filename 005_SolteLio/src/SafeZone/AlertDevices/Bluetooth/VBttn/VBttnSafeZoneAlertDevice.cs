@@ -464,12 +464,13 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth.VBttn
       _urgentAlertCharacteristic = _vsnService.Characteristics.FirstOrDefault(x => x.Id == VBttnBluetooth.Characteristics.UrgentAlert.Id);
       _acknowledgementCharacteristic = _vsnService.Characteristics.FirstOrDefault(x => x.Id == VBttnBluetooth.Characteristics.Acknowledgement.Id);
 
-      // Characteristics are rediscovered only when one of these four is missing. Capability checks
+      // Characteristics are rediscovered only when one of these five is missing. Capability checks
       // such as CanWrite and CanNotify run only on that path.
       if (_verificationCharacteristic == null ||
           _configurationCharacteristic == null ||
           _notificationsCharacteristic == null ||
-          _urgentAlertCharacteristic == null)
+          _urgentAlertCharacteristic == null ||
+          _acknowledgementCharacteristic == null)
       {
         await _vsnService.DiscoverAsync(
           new[]
@@ -477,7 +478,8 @@ namespace SolteLio.SafeZone.AlertDevices.Bluetooth.VBttn
             VBttnBluetooth.Characteristics.Verification.Id,
             VBttnBluetooth.Characteristics.DetectionConfiguration.Id,
             VBttnBluetooth.Characteristics.DetectionNotification.Id,
-            VBttnBluetooth.Characteristics.UrgentAlert.Id
+            VBttnBluetooth.Characteristics.UrgentAlert.Id,
+            VBttnBluetooth.Characteristics.Acknowledgement.Id
           },
           asyncOptions: asyncOptions);
 
