@@ -359,13 +359,27 @@ namespace SolteLio.SafeZone.AlertDevices
             // flag is left unchanged.
             ThrowIfNotConnected();
 
-            await ActivateAlertAsyncCore(asyncOptions);
+            Task activation = ActivateAlertAsyncCore(asyncOptions);
 
-            // Runs only after the device call has completed without throwing. A failed or
-            // not-connected activation never sets the alert flag, so subscribers never see an
-            // activated signal for it. The device call may not complete until emergency mode ends,
-            // so this line can run late.
-            OnActivated();
+            // The device call may not complete until emergency mode ends, so the alert is marked
+            // active once the call has started without failing. A not-connected activation or one
+            // that fails at once never sets the alert flag, so subscribers never see an activated
+            // signal for it. A call that fails later clears the flag again.
+            var started = !activation.IsFaulted && !activation.IsCanceled;
+            if (started)
+            {
+                OnActivated();
+            }
+
+            try
+            {
+                await activation;
+            }
+            catch when (started)
+            {
+                OnCanceled();
+                throw;
+            }
         }
 
         /// <summary>
