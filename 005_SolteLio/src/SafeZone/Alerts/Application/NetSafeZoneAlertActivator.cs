@@ -208,7 +208,8 @@ public class NetSafeZoneAlertActivator : SafeZoneAlertActivator
                         // Only after a successful send does the location become the filter
                         // baseline; on failure it stays pending for the next signal.
                         _lastUpdatedLocation = location;
-                        _pendingLocation = null;
+                        if (ReferenceEquals(_pendingLocation, location))
+                            _pendingLocation = null;
                     }
 
                     OnLocationUpdated(location);
