@@ -92,9 +92,11 @@ namespace SolteLio.SafeZone.Alerts.Application
         [Trace]
         public async Task CancelAsync(AsyncOptions asyncOptions)
         {
+            SafeZoneAlertState state;
             lock (SyncRoot.CheckLock())
             {
                 ThrowIfNotCancelable();
+                state = StateInternal;
                 StateInternal = SafeZoneAlertState.Canceling;
             }
             OnPropertyChanged(nameof(State));
@@ -111,9 +113,8 @@ namespace SolteLio.SafeZone.Alerts.Application
                 // Inactive, so there is nothing left to cancel.
                 return;
             }
-            // The state is captured before undoing, so a failed CancelAsyncCore can restore it and
-            // leave the alert cancelable.
-            var state = State;
+            // The state was captured before Canceling was set, so a failed CancelAsyncCore can
+            // restore it and leave the alert cancelable.
             try
             {
                 await CancelAsyncCore(asyncOptions);
