@@ -129,15 +129,15 @@ namespace SolteLio.SafeZone.Alerts.Service
 		}
 
 		/// <summary>
-		/// Despite its name this overload wraps the fragment with GetRequest, so it sends a get
-		/// query; the other SetRequest sends a set query.
+		/// This overload wraps the prepared fragment with SetRequest, so it sends a set query,
+		/// as the other SetRequest does.
 		/// </summary>
 		public static XQuery SetRequest
 		(
 			this XBuilder<XSafeZoneAlertCategories> builder,
 			[NotNull] XSafeZoneAlertCategories alertCategories, XId to = default(XId), XId from = default(XId))
 		{
-			return XFragment<XQuery>.Build.GetRequest(alertCategories, to, from);
+			return XFragment<XQuery>.Build.SetRequest(alertCategories, to, from);
 		}
 
 		#endregion
