@@ -48,7 +48,8 @@ namespace SolteLio.SafeZone.Core.Application
                         var polygon = region.Polygon.ToPolygon();
                         var coordinates2D = geoLocation.ToCoordinates2D();
                         // The cheap bounds distance is tried first. Only when the point lies
-                        // within the bounds is the exact polygon distance computed. Zero from the
+                        // within the bounds, or within the accuracy tolerance of them, is the
+                        // exact polygon distance computed. Zero from the
                         // polygon means the point is on or within the boundary.
                         distance = polygon.Bounds.DistanceTo(coordinates2D);
                         if (distance == 0)
@@ -78,7 +79,11 @@ namespace SolteLio.SafeZone.Core.Application
                             // outside does not. A wide reading is capped at the max accuracy.
                             if (effectiveAccuracy > 0 && distance <= effectiveAccuracy)
                             {
-                                return true;
+                                distance = polygon.DistanceTo(coordinates2D);
+                                if (distance <= effectiveAccuracy)
+                                {
+                                    return true;
+                                }
                             }
                         }
 
