@@ -306,7 +306,6 @@ namespace SolteLio.SafeZone.Core.Domain
 			// because of the way DataForm is merged
 			// with the region group
 			activeTagOverrides
-				.Reverse()
 				.ForEach(x => ApplyTo(x, overridden));
 
 			overridden.Features = overridden
@@ -363,7 +362,6 @@ namespace SolteLio.SafeZone.Core.Domain
 			var overridden = feature.DeepClone();
 			
 			activeTagOverrides
-				.Reverse()
 				.ForEach(x => ApplyTo(x, overridden));
 						
 			overridden.Overrides = Enumerable.Empty<XSafeZoneOverride>();
