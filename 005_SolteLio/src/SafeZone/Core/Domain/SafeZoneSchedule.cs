@@ -382,7 +382,7 @@ namespace SolteLio.SafeZone.Core.Domain
 			var nextStartWithoutRepeat = ChangeTimeOfDay(ChangeDayOfWeekForward(reference, nextDay, tz), localStart.TimeOfDay, tz);
 			var nextUnadjustedDiff = DaysBetween(initialStart, nextStartWithoutRepeat, tz) / DaysInWeek % repeatWeeks;
 			var nextDiffIsUnadjusted = nextUnadjustedDiff == 0;
-			var nextStart = nextDiffIsUnadjusted ? nextStartWithoutRepeat : Add(nextStartWithoutRepeat, TimeSpan.FromDays(DaysInWeek * nextUnadjustedDiff), tz);
+			var nextStart = nextDiffIsUnadjusted ? nextStartWithoutRepeat : Add(nextStartWithoutRepeat, TimeSpan.FromDays(DaysInWeek * (repeatWeeks - nextUnadjustedDiff)), tz);
 
 			// before prevStart
 			if (prevStart < start)
