@@ -115,7 +115,7 @@ namespace SolteLio.SafeZone.Core.Protocol
         [JsonProperty("x.fields")]
         public XSafeZoneConfigFormFields ConfigFields
         {
-            get => IsSealed ? Config ?? XSafeZoneConfigFormFields.Empty : (Config ??= new XSafeZoneConfig());
+            get => IsSealed ? Config?.Fields ?? XSafeZoneConfigFormFields.Empty : (Config ??= new XSafeZoneConfig()).Fields;
             set => (Config ??= new XSafeZoneConfig()).Fields = value;
         }
 
