@@ -82,7 +82,10 @@ namespace SolteLio.SafeZone.Core.Protocol
         {
             // Enumerating the nearby result enumerates its SafeZones list, so foreach works
             // directly on this fragment.
-            return SafeZones.GetEnumerator();
+            var safeZones = SafeZones;
+            if (safeZones == null)
+                return ((IEnumerable<XSafeZone>)Array.Empty<XSafeZone>()).GetEnumerator();
+            return safeZones.GetEnumerator();
         }
 
         private static readonly XName DistanceName = "dist";
