@@ -52,7 +52,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 			if (value == null) return;
 			var last = RegionGroups.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else
 				RegionGroups = new[] { value };
 		}

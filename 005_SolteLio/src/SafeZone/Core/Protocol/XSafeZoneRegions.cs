@@ -53,7 +53,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 			if (value == null) return;
 			var last = Regions.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else
 				Regions = new[] { value };
 		}

@@ -52,7 +52,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 			if (value == null) return;
 			var last = Schedules.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else
 				Schedules = new[] { value };
 		}

@@ -97,7 +97,7 @@ namespace SolteLio.SafeZone.Core.Protocol
 			if (value == null) return;
 			var last = SafeZones.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else
 				SafeZones = new[] { value };
 		}

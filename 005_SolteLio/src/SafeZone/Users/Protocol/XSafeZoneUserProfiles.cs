@@ -71,7 +71,7 @@ namespace SolteLio.SafeZone.Users.Protocol
                 // Inserting directly after the last profile keeps the profiles together and in
                 // order, without rewriting the others. Note that Add scans the whole collection on
                 // each call, so adding n items costs O(n²).
-                last.Element.AddAfterSelf(value);
+                last.Element.AddAfterSelf(value.Element);
                 return;
             }
 

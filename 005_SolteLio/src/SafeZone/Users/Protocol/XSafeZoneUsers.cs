@@ -224,7 +224,7 @@ namespace SolteLio.SafeZone.Users.Protocol
                 // Appending directly after the last user keeps the users contiguous, ahead of the
                 // tags and result-set elements that ElementOrder places after them. Each call
                 // scans the whole collection.
-                last.Element.AddAfterSelf(value);
+                last.Element.AddAfterSelf(value.Element);
                 return;
             }
 
