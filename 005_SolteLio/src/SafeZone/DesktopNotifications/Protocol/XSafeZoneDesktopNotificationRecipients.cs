@@ -49,7 +49,7 @@ namespace SolteLio.SafeZone.DesktopNotifications.Protocol
 			// go right after it to keep recipients contiguous and in insertion order.
 			var last = Recipients.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else Recipients = new[] {value};
 		}
 

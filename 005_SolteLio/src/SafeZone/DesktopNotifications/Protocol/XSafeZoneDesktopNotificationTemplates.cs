@@ -44,7 +44,7 @@ namespace SolteLio.SafeZone.DesktopNotifications.Protocol
 			// template keeps templates together and in order.
 			var last = Templates.LastOrDefault();
 			if (last != null)
-				last.Element.AddAfterSelf(value);
+				last.Element.AddAfterSelf(value.Element);
 			else Templates = new[] {value};
 		}
 
