@@ -128,7 +128,7 @@ namespace SolteLio.SafeZone.Maps.Domain
                     // The entry is removed only after its stop request was sent without an
                     // exception. A failed request is not put back, so the slot stays empty until a
                     // later pan/zoom or reconnect rebuilds it.
-                    if (streamToSend.Stop)
+                    if (streamToSend.Stop && stream.Value == null)
                         _streams.Remove(streamDatum.Key);
                 }
                 catch (XStanzaErrorException e)
