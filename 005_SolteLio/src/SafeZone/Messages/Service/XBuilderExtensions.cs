@@ -155,9 +155,9 @@ namespace SolteLio.SafeZone.Messages.Service
         public static XSafeZoneMessageParticipants Get(this XBuilder<XSafeZoneMessageParticipants> builder,
             XServerId safeZoneId, XStringId roomId, XRsmSet set = null)
         {
-            // The set argument is not copied into the fragment, so paging passed here has no
-            // effect on the request.
-            return new XSafeZoneMessageParticipants {SafeZoneId = safeZoneId, RoomId = roomId};
+            // The set argument is copied into the fragment, so paging passed here is carried on
+            // the request.
+            return new XSafeZoneMessageParticipants {SafeZoneId = safeZoneId, RoomId = roomId, RsmSet = set};
         }
 
         /// <summary>
