@@ -114,10 +114,11 @@ namespace SolteLio.SafeZone.Streams.Domain
                         {
                             await _streamClient.StreamAsync(pendingStream, asyncOptions);
 
-                            if (pendingStream.Stop)
+                            if (pendingStream.Stop && stream.Value == null)
                             {
-                                // The entry is dropped only after the stop was sent without error;
-                                // a failed stop is logged and the entry stays.
+                                // The entry is dropped only after the stop was sent without error
+                                // and no newer request was queued meanwhile; a failed stop is
+                                // logged and the entry stays.
                                 _streams.Remove(kv.Key);
                             }
                         }
