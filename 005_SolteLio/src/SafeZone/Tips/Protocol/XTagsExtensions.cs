@@ -40,11 +40,12 @@ namespace SolteLio.SafeZone.Tips.Protocol
 		{
 			Argument.IsNotNull("tags", tags);
 
-			// Region groups drop the tag wildcard value instead of "none", so a wildcard tag
+			// Region groups drop the tag wildcard value as well as "none", so a wildcard tag
 			// yields no ids rather than a literal "*"-style id.
 			return tags.Matching("safezone_tip", "region_group")
 				.Select(x => x.Value)
 				.Except(XTag.WildcardValue)
+				.Except("none")
 				.Select(x => (XStringId)x)
 				.ToArray();
 		}
