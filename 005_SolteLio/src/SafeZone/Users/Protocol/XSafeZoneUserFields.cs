@@ -532,8 +532,8 @@ namespace SolteLio.SafeZone.Users.Protocol
 		};
 
 		public static IEnumerable<XDataField> All { get; } = typeof(XSafeZoneUserFields)
-			.GetProperties(BindingFlags.Public | BindingFlags.Static)
-			.Where(x => x.PropertyType.IsAssignableTo(typeof(XDataField)))
+			.GetFields(BindingFlags.Public | BindingFlags.Static)
+			.Where(x => x.FieldType.IsAssignableTo(typeof(XDataField)))
 			.Select(x => (XDataField)x.GetValue(null)!);
 	}
 }
