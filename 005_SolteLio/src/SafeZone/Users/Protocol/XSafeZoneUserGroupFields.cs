@@ -54,12 +54,12 @@ namespace SolteLio.SafeZone.Users.Protocol
         }).AsSealed();
 
         /// <summary>
-        /// Declared as a boolean field although the value is read as a nullable integer.
+        /// Declared as a text field whose value is read as a nullable integer.
         /// </summary>
         public static readonly XDataField<int?> TeltavioArea = (new XDataField<int?>
         {
             Name = "teltavio_area",
-            Type = "boolean",
+            Type = "text-single",
             Label = "Teltavio Area",
             Description = "The Area code that will be assigned to alerts dispatched to Teltavio for users in this group",
             Converter = values => values.FirstOrDefault()
