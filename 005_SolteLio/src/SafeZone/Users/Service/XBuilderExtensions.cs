@@ -70,7 +70,7 @@ namespace SolteLio.SafeZone.Users.Service
 			XServerId safeZoneId, XAccountId userId, EmailAddress newEmailAddress, XId to = null,
 			XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(Set(XFragment<XSafeZoneUserChangeEmail>.Build, safeZoneId, userId, newEmailAddress));
+			return XFragment<XQuery>.Build.SetRequest(Set(XFragment<XSafeZoneUserChangeEmail>.Build, safeZoneId, userId, newEmailAddress), to, from);
 		}
 
 		/// <summary>
@@ -92,7 +92,7 @@ namespace SolteLio.SafeZone.Users.Service
 			XServerId safeZoneId, EmailAddress oldEmailAddress, EmailAddress newEmailAddress, XId to = null,
 			XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(Set(XFragment<XSafeZoneUserChangeEmail>.Build, safeZoneId, oldEmailAddress, newEmailAddress));
+			return XFragment<XQuery>.Build.SetRequest(Set(XFragment<XSafeZoneUserChangeEmail>.Build, safeZoneId, oldEmailAddress, newEmailAddress), to, from);
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace SolteLio.SafeZone.Users.Service
 		/// </summary>
 		public static XQuery SetRequest(this XBuilder<XSafeZoneUserChangePassword> builder, XSafeZoneUserChangePassword password, XId to = null, XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(password);
+			return XFragment<XQuery>.Build.SetRequest(password, to, from);
 		}
 
 		public static XSafeZoneUserDeleteForm Delete(this XBuilder<XSafeZoneUserDeleteForm> builder, XServerId safeZoneId, XStringId formId)
@@ -890,7 +890,7 @@ namespace SolteLio.SafeZone.Users.Service
 
 		public static XQuery ResetRequest(this XBuilder<XSafeZoneUserResetPassword> builder, EmailAddress emailAddress, XId to = null, XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(Reset(XFragment<XSafeZoneUserResetPassword>.Build, emailAddress));
+			return XFragment<XQuery>.Build.SetRequest(Reset(XFragment<XSafeZoneUserResetPassword>.Build, emailAddress), to, from);
 		}
 
 		public static XSafeZoneUserRestore Restore(this XBuilder<XSafeZoneUserRestore> builder, XServerId safeZoneId, XAccountId userId)
@@ -1001,7 +1001,7 @@ namespace SolteLio.SafeZone.Users.Service
 
 		public static XQuery SendVerifyRequest(this XBuilder<XSafeZoneUserSendVerifyEmail> builder, EmailAddress emailAddress, XId to = null, XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(SendVerify(XFragment<XSafeZoneUserSendVerifyEmail>.Build, emailAddress));
+			return XFragment<XQuery>.Build.SetRequest(SendVerify(XFragment<XSafeZoneUserSendVerifyEmail>.Build, emailAddress), to, from);
 		}
 
 		public static XSafeZoneUserSignInInfo Get(this XBuilder<XSafeZoneUserSignInInfo> builder, EmailAddress emailAddress)
@@ -1273,7 +1273,7 @@ namespace SolteLio.SafeZone.Users.Service
 
 		public static XQuery VerifyRequest(this XBuilder<XSafeZoneUserVerifyEmail> builder, string emailToken, XId to = null, XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(Verify(XFragment<XSafeZoneUserVerifyEmail>.Build, emailToken));
+			return XFragment<XQuery>.Build.SetRequest(Verify(XFragment<XSafeZoneUserVerifyEmail>.Build, emailToken), to, from);
 		}
 
 		/// <summary>
@@ -1289,7 +1289,7 @@ namespace SolteLio.SafeZone.Users.Service
 		}
 		public static XQuery VerifyRequest(this XBuilder<XSafeZoneUserVerifyEmail> builder, XServerId safeZoneId, XAccountId userId, XId to = null, XId from = null)
 		{
-			return XFragment<XQuery>.Build.SetRequest(Verify(XFragment<XSafeZoneUserVerify>.Build, safeZoneId, userId));
+			return XFragment<XQuery>.Build.SetRequest(Verify(XFragment<XSafeZoneUserVerify>.Build, safeZoneId, userId), to, from);
 		}
 	}
 }
