@@ -26,7 +26,7 @@ namespace SolteLio.SafeZone.Users.Service
       {
         return _channel
           .QueryAsync(XQuery.Build.SetRequest(request), asyncOptions)
-          .ToResult(static x => (XSafeZoneUserCreate)x.RequestOrResponse);
+          .ToResult(static x => x.RequestOrResponse);
       }
 
       public Task InviteAsync([NotNull] XSafeZoneUserInvites request, AsyncOptions<XTaskProgress> asyncOptions)
