@@ -57,12 +57,16 @@ namespace SolteLio
 		/// <returns>The <see cref="StringComparison"/> enumeration value that is equivalent to <paramref name="comparer"/>.</returns>
 		[PublicAPI]
 		public static StringComparison ToComparisonType([NotNull] this StringComparer comparer) =>
-			ReferenceEquals(comparer, StringComparer.CurrentCulture)
+			comparer.Equals(StringComparer.CurrentCulture)
 				? StringComparison.CurrentCulture
-				: ReferenceEquals(comparer, StringComparer.CurrentCultureIgnoreCase)
+				: comparer.Equals(StringComparer.CurrentCultureIgnoreCase)
 					? StringComparison.CurrentCultureIgnoreCase
-					: ReferenceEquals(comparer, StringComparer.Ordinal)
-						? StringComparison.Ordinal
-						: StringComparison.OrdinalIgnoreCase;
+					: comparer.Equals(StringComparer.InvariantCulture)
+						? StringComparison.InvariantCulture
+						: comparer.Equals(StringComparer.InvariantCultureIgnoreCase)
+							? StringComparison.InvariantCultureIgnoreCase
+							: comparer.Equals(StringComparer.Ordinal)
+								? StringComparison.Ordinal
+								: StringComparison.OrdinalIgnoreCase;
 	}
 }
