@@ -217,14 +217,16 @@ namespace SolteLio.Telephony
 
                 // If NationalPrefixTransformRule is specified within Territory we return
                 // national number captured within result. This will happen for BR for example
-                if (string.IsNullOrEmpty(transformRule) || match.Captures.Count == 0)
+                if (string.IsNullOrEmpty(transformRule) || match.Groups.Count <= 1 || !match.Groups[match.Groups.Count - 1].Success)
                 {
                     // Return the national number without NationalPrefixForParsing or NationalPrefix characters at the beginning
                     var stripped = number.Remove(match.Index, match.Length);
                     if (!numberPattern.IsMatch(stripped))
+                        stripped = number;
+                    if (!numberPattern.IsMatch(stripped))
                         return null;
-                    // Clearing the buffer on success means a later territory in TryParse's loop
-                    // sees an empty number and can only match an empty national pattern.
+                    // Clearing the buffer on success empties only the copy passed in by
+                    // TryParse's loop, so later territories still see the full number.
                     normalizedNumber.Clear();
                     return stripped;
                 }
@@ -576,7 +578,7 @@ namespace SolteLio.Telephony
                     var nationalPrefixOptional = territory.NationalPrefixOptionalWhenFormatting == TerritoryNationalPrefixOptionalWhenFormatting.True;
 
                     // Attempt to parse the first digits as the national number and attach a PhoneNumber to it.
-                    var nationalWithoutPrefix = ExtractNationalNumber(normalizedNumber, territory);
+                    var nationalWithoutPrefix = ExtractNationalNumber(new StringBuilder(normalizedNumber.ToString()), territory);
                     if (nationalWithoutPrefix != null)
                     {
                         // for fixed line numbers we need to disable IDD
@@ -836,12 +838,12 @@ namespace SolteLio.Telephony
             {
                 if (availableFormat.LeadingDigitsSpecified)
                 {
-                    // Only the last leading-digits pattern is checked, and only the first format
-                    // that declares leading digits is used; a mismatch returns the original text.
+                    // Only the last leading-digits pattern is checked; a mismatch moves on to the
+                    // next format that declares leading digits.
                     var leadingDigitsPattern = GetPrefixPatternRegex(availableFormat.LeadingDigits.Last());
                     if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix))
                     {
-                        return Original;
+                        continue;
                     }
 
                     var numberFormatRule = availableFormat.Format;

@@ -17,6 +17,14 @@ namespace SolteLio.Tests.Telephony
         }
 
         [Fact]
+        public void ANumberOfASharedCountryCodeTakesTheRegionWhoseNumbersItFits()
+        {
+            var number = PhoneNumber.Parse("+1 506 234 5678");
+
+            Assert.Equal("CA", number.RegionCode);
+        }
+
+        [Fact]
         public void TooShortANumberIsRefused()
         {
             Assert.False(PhoneNumber.TryParse("+41 12", out _));
