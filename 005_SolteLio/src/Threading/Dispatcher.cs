@@ -237,7 +237,7 @@ namespace SolteLio.Threading
         {
             try
             {
-                Invoke(function);
+                Invoke(function).GetAwaiter().GetResult();
             }
             catch (Exception e)
             {
