@@ -84,10 +84,10 @@ namespace SolteLio.Threading.Tasks
                             if (source.TryDequeue(out var sourceItem))
                                 sourceBuffer.Add(sourceItem);
 
-                        // If the wait returned but every TryDequeue failed, there is nothing to
-                        // start. The loop restarts without awaiting WhenAny, so it goes back to
-                        // waiting on the queue.
-                        if (sourceBuffer.IsEmpty())
+                        // If the wait returned but every TryDequeue failed and nothing is running,
+                        // there is nothing to start or await. The loop restarts without awaiting
+                        // WhenAny, so it goes back to waiting on the queue.
+                        if (sourceBuffer.IsEmpty() && runningTasks.IsEmpty())
                             continue;
                         foreach (var item in sourceBuffer)
                         {
