@@ -158,8 +158,9 @@ namespace SolteLio.Threading.Tasks
         
             // Rechecks the queue after each wake, since items added after Set leave the queue
             // non-empty and the worker resets the event on its next pass.
-            while (!_queue.IsEmpty)
+            do
                 await _emptyEvent.WaitAsync(asyncOptions);
+            while (!_queue.IsEmpty);
         }
     }
 }
