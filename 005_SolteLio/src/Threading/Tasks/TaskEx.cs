@@ -79,7 +79,7 @@ namespace SolteLio.Threading.Tasks
 
                 // Awaiting inside the using blocks keeps the timer and registration alive until
                 // the delay ends; both are then disposed on every path, including cancellation.
-                await tcs;
+                await tcs.Task;
             }
         }
 
@@ -202,10 +202,10 @@ namespace SolteLio.Threading.Tasks
             }
             catch (OperationCanceledException ex)
             {
-                // The token from the exception is passed on as it is. Task.FromCanceled requires a
-                // cancelled token, so an OperationCanceledException carrying an uncancelled token
-                // makes this line throw instead of returning a task.
-                return Task.FromCanceled(ex.CancellationToken);
+                // The token from the exception is passed on as it is. The FromCanceled helper in
+                // this class also accepts an uncancelled token, so a cancelled task is always
+                // returned.
+                return FromCanceled(ex.CancellationToken);
             }
             catch (Exception ex)
             {
@@ -231,9 +231,9 @@ namespace SolteLio.Threading.Tasks
             }
             catch (OperationCanceledException ex)
             {
-                // Same rule as the Action overload: the caught exception's token must already be
+                // Same rule as the Action overload: the caught exception's token need not be
                 // cancelled.
-                return Task.FromCanceled<TResult>(ex.CancellationToken);
+                return FromCanceled<TResult>(ex.CancellationToken);
             }
             catch (Exception ex)
             {
