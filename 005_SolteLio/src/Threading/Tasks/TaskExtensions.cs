@@ -30,15 +30,15 @@ namespace SolteLio.Threading.Tasks
             try
             {
                 await task;
-                continuationAction(task);
             }
             catch (Exception)
             {
                 // The exception is swallowed here. The continuation can inspect it through the
-                // task. If the continuation itself throws in the try block, it runs a second time
-                // from here, and an exception thrown from here escapes the async void method.
+                // task. An exception thrown by the continuation escapes the async void method.
                 continuationAction(task);
+                return;
             }
+            continuationAction(task);
         }
 
         /// <summary>
@@ -54,12 +54,13 @@ namespace SolteLio.Threading.Tasks
             try
             {
                 await task;
-                continuationAction(task);
             }
             catch (Exception)
             {
                 continuationAction(task);
+                return;
             }
+            continuationAction(task);
         }
 
         /// <summary>
