@@ -82,6 +82,15 @@ namespace SolteLio.Tests.Threading
 			Assert.True(wait.IsCompleted);
 		}
 
+		[Fact]
+		public async Task QueuedItemThatThrowsAtOnceFaultsItsTask()
+		{
+			using var queue = TaskQueue.StartNew();
+			var task = queue.EnqueueAsync<int>(() => throw new InvalidOperationException());
+
+			await Assert.ThrowsAsync<InvalidOperationException>(() => task.WaitAsync(TimeSpan.FromSeconds(5)));
+		}
+
 		private sealed class Progress : IProgress<int>
 		{
 			private readonly Action<int> _action;

@@ -128,7 +128,9 @@ namespace SolteLio.Threading.Tasks
       // the item to finish before running the next one.
       _queue.Enqueue(async () =>
       {
-        var t = item();
+        Task t;
+        try { t = item(); }
+        catch (Exception ex) { t = Task.FromException(ex); }
         tcs.CompleteWith(t);
 
         await t;
@@ -162,7 +164,9 @@ namespace SolteLio.Threading.Tasks
       // one at a time.
       _queue.Enqueue(async () =>
       {
-        var t = item();
+        Task<T> t;
+        try { t = item(); }
+        catch (Exception ex) { t = Task.FromException<T>(ex); }
         tcs.CompleteWith(t);
 
         await t;
