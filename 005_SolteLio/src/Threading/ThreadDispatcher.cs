@@ -34,8 +34,9 @@ namespace SolteLio.Threading
                     // joining first would hang.
                     _cts.Cancel();
                     // Join waits for the running action to finish, so the queue is disposed only
-                    // after the worker stops.
-                    _thread.Join();
+                    // after the worker stops; when the worker disposes itself, Join is skipped.
+                    if (!IsCurrentThread)
+                        _thread.Join();
                 }
             }
         }
