@@ -308,9 +308,9 @@ namespace SolteLio
                 return false;
             }
 
-            // The element type of this array is tested against the whole target array type, not
-            // its element type, so int[] against object[] checks int against object[].
-            return type.GetElementType().IsAssignableTo(value);
+            // The element type of this array is tested against the element type of the target
+            // array, so int[] against object[] checks int against object.
+            return type.GetElementType().IsAssignableTo(value.GetElementType());
         }
 
         /// <summary>
