@@ -164,10 +164,12 @@ namespace SolteLio
         {
             var builder = uri.ToString();
 
-            // A '?' is added only when the text doesn't already end with one. A relative URI that
-            // already has a query and doesn't end in '?' gets a second '?' rather than an '&'.
-            if (builder.LastOrDefault() != '?')
+            // A '?' is added only when the text has none yet. A relative URI that already has a
+            // query and doesn't end in '?' or '&' gets an '&' before the new parameters.
+            if (builder.IndexOf('?') < 0)
                 builder += "?";
+            else if (builder.LastOrDefault() != '?' && builder.LastOrDefault() != '&')
+                builder += "&";
 
             return new Uri(builder + HttpUtilityEx.ToQueryString(query), UriKind.Relative);
         }
