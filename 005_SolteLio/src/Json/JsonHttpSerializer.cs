@@ -90,7 +90,7 @@ namespace SolteLio.Json
         {
             Guard.New(() => new MemoryStream())
                  .Do(x => { using (var sw = new StreamWriter(x)) using (var writer = new JsonTextWriter(sw)) { writer.Formatting = _serializer.Formatting; _serializer.Serialize(writer, value, typeof(T)); writer.Flush(); } })
-                 .Put(x => MemoryStreamHttpSerializer.Any.SetContent(x, request));
+                 .Put(x => MemoryStreamHttpSerializer.Any.SetContent(new MemoryStream(x.ToArray()), request));
         }
 
         protected override async Task WriteContentAsyncCore(T value, [NotNull] HttpWebRequest request, AsyncOptions asyncOptions)

@@ -103,13 +103,13 @@ public class XmlHttpSerializer<T> : HttpSerializer<T>
                  using (var textWriter = new XmlTextWriter(x, _encoding))
                  using (var xmlWriter = XmlWriter.Create(textWriter, _settings))
                  {
-                     _serializer.Serialize(textWriter, value, _namespaces);
+                     _serializer.Serialize(xmlWriter, value, _namespaces);
                      // Flush before the writers are disposed so that every serialized byte reaches
                      // the MemoryStream before Put hands it to the request.
-                     textWriter.Flush();
+                     xmlWriter.Flush();
                  }
              })
-             .Put(x => MemoryStreamHttpSerializer.Any.SetContent(x, request));
+             .Put(x => MemoryStreamHttpSerializer.Any.SetContent(new MemoryStream(x.ToArray()), request));
     }
 
     protected override async Task WriteContentAsyncCore(T value, [NotNull] HttpWebRequest request, AsyncOptions asyncOptions)
