@@ -35,6 +35,7 @@ namespace SolteLio.Applications.SafeZoneApp.Screens.AlertDevices
             this.UIHelper.Link(_settings.Device, x => nameof(x.State), nameof(ConnectedLabelText));
             this.UIHelper.Link(_settings.Device, x => nameof(x.Name), nameof(DeviceName));
             this.UIHelper.Link(_settings.Device, x => nameof(x.BatteryLevel), nameof(BatteryIndicatorLabelText));
+            this.UIHelper.Link(_settings.Device, x => nameof(x.IsBatteryLevelAccurate), nameof(BatteryIndicatorLabelText));
             this.UIHelper.Link(_settings.Device, x => nameof(x.BatteryGrade), nameof(BatteryIcon));
             this.UIHelper.Link(_settings.Device, x => nameof(x.Proximity), nameof(Proximity));
             this.UIHelper.Link(_settings.Device, x => nameof(x.Proximity), nameof(ProximityIcon));
