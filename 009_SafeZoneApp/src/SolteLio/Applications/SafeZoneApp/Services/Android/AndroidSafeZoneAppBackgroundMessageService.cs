@@ -210,7 +210,7 @@ namespace SolteLio.Applications.SafeZoneApp.Services.Android
             // condition added there needs its own subscription, or the notification will not
             // refresh when it changes.
             Subscribe(_settings.SignInService, x => nameof(x.State), UpdateNotification);
-            Subscribe(_settings.AlertService, x => nameof(x.State), UpdateNotification);
+            Subscribe(_settings.AlertService, x => nameof(x.AlertState), UpdateNotification);
             Subscribe(_settings.CheckInService, x => nameof(x.State), UpdateNotification);
             Subscribe(_settings.CheckInService, x => nameof(x.IsAutoEnabled), UpdateNotification);
             Subscribe(_settings.AlertDeviceService, x => nameof(x.HasConnectedDevices), UpdateNotification);
