@@ -247,12 +247,7 @@ namespace SafeZoneApp.UI.Alerts
                 else
                 {
                     //Show default content description.
-                    var cancelAction = info.ActionList.FirstOrDefault(x => x.Id == 16 /* Click */);
-                    // When not animating, any click action is removed from the list.
-                    if (cancelAction != null)
-                    {
-                        info.ActionList.Remove(cancelAction);
-                    }
+                    // When not animating, the view's own click action is left in place.
                 }
             }
 
