@@ -101,6 +101,7 @@ namespace SafeZoneApp.UI
 
       //No need to touch outside
       _dialog.SetCanceledOnTouchOutside( false );
+      _dialog.SetCancelable( false );
 
       //Finally, show dialog
       _dialog.Show();
