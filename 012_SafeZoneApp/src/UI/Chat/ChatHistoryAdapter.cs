@@ -86,7 +86,8 @@ namespace SafeZoneApp.UI.Chat
 
 		public override Java.Lang.Object GetItem(int position)
 		{
-			return (Java.Lang.Object) GetRowModel(position);
+			var model = GetRowModel(position);
+			return model as Java.Lang.Object ?? (model is string text ? new Java.Lang.String(text) : null);
 		}
 
 		public override long GetItemId(int position)
