@@ -106,6 +106,7 @@ namespace SafeZoneApp.UI.DataForm
                 _dataField = value;
                 Label.Text = value.Label;
 
+                var wasChanged = IsChanged;
                 var fieldValue = value.Values.FirstOrDefault();
                 if (fieldValue != null)
                 {
@@ -122,6 +123,7 @@ namespace SafeZoneApp.UI.DataForm
                     // A field with no values shows the default option.
                     Value.Check(Resource.Id.DataFormBoolInput_OptionDefault);
                 }
+                IsChanged = wasChanged;
             }
         }
 

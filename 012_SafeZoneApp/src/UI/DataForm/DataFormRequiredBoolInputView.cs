@@ -97,9 +97,11 @@ namespace SafeZoneApp.UI.DataForm
                     switchValue = false;
                 }
 
-                // Setting Checked raises CheckedChange, so assigning the field can set IsChanged
-                // to true.
+                // Setting Checked raises CheckedChange, so IsChanged is put back afterwards and
+                // assigning the field does not mark it changed.
+                var wasChanged = IsChanged;
                 Value.Checked = switchValue;
+                IsChanged = wasChanged;
             }
         }
 
