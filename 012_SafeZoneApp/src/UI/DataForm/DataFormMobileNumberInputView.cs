@@ -357,14 +357,19 @@ namespace SafeZoneApp.UI.DataForm
         }
 
         /// <summary>
-        /// Parses the current text and stores it in the field; returns true only when a mobile
-        /// number was parsed, so an empty optional field also returns false here.
+        /// Parses the current text and stores it in the field; returns true when a mobile number
+        /// was parsed or an optional field is left empty.
         /// </summary>
         public bool ValidateAndStore(bool showFieldErrors)
         {
-            Synchronize(SelectedCountryCode, TextField.Text, showFieldErrors, showFieldErrors);
+            Synchronize(SelectedCountryCode, TextField.Text, false, false);
 
-            return _mobileNumber != null;
+            if (showFieldErrors)
+            {
+                ShowValidation();
+            }
+
+            return _mobileNumber != null || (!_dataField.IsRequired && string.IsNullOrEmpty(TextField.Text));
         }
 
         /// <summary>
