@@ -1005,10 +1005,17 @@ namespace SafeZoneApp.UI.Main
                 // Cancelling the progress dialog cancels the wait with an exception, so
                 // credentials are kept and the welcome screen is not shown.
                 service.SignOut();
-                await service
-                        .When(x => x.State, SolteLio.Applications.Services.SignInState.SignedOut)
-                        .NextAsync()
-                        .WaitAsync(progress.CancellationToken);
+                try
+                {
+                    await service
+                            .When(x => x.State, SolteLio.Applications.Services.SignInState.SignedOut)
+                            .NextAsync()
+                            .WaitAsync(progress.CancellationToken);
+                }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
                         
                 service.ClearCredentials();
             }
