@@ -30,6 +30,10 @@ namespace SafeZoneApp.UI.Map
 
         private bool _active;
 
+        // Guards the animation state so only one frame loop runs at a time.
+        private readonly object _animationLock = new object();
+        private bool _animating;
+
         /// <summary>
         /// Steps current by factor but snaps to goal once within one step, so the last frame lands
         /// exactly on the target instead of overshooting. Example: current 0.95, factor 0.1, goal
@@ -118,22 +122,30 @@ namespace SafeZoneApp.UI.Map
                 return;
             Location loc;
             loc = CreateLocation(location);
-            // The animation restarts from wherever the marker currently is, so a new fix
-            // mid-animation bends the path smoothly instead of jumping.
-            _fromLocation = _currentLocation ?? loc;
-            _toLocation = loc;
-
-            // if CurrentLocation equals nothing, use _toLocation, and call OnLocationChanged
-            if (_currentLocation == null)
+            lock (_animationLock)
             {
-                // The first fix is delivered immediately with no animation.
-                _currentLocation = _fromLocation; 
-                _listener?.OnLocationChanged(_currentLocation);
-            }
+                // The animation restarts from wherever the marker currently is, so a new fix
+                // mid-animation bends the path smoothly instead of jumping.
+                _fromLocation = _currentLocation ?? loc;
+                _toLocation = loc;
 
-            // check equality on the location
-            if (_currentLocation.ToString() == _toLocation.ToString())
-                return;
+                // if CurrentLocation equals nothing, use _toLocation, and call OnLocationChanged
+                if (_currentLocation == null)
+                {
+                    // The first fix is delivered immediately with no animation.
+                    _currentLocation = _fromLocation; 
+                    _listener?.OnLocationChanged(_currentLocation);
+                }
+
+                // check equality on the location
+                if (_currentLocation.ToString() == _toLocation.ToString())
+                    return;
+
+                // A running frame loop picks up the new target on its next frame.
+                if (_animating)
+                    return;
+                _animating = true;
+            }
 
             OnLocationChanged(loc);
         }
@@ -146,13 +158,22 @@ namespace SafeZoneApp.UI.Map
         {
             // Stops the frame loop once the current location reaches the target, or after
             // deactivation.
-            if (_currentLocation.ToString() == _toLocation.ToString())
-                return;
-            else if (!_active)
-                return;
+            lock (_animationLock)
+            {
+                if (_currentLocation.ToString() == _toLocation.ToString())
+                {
+                    _animating = false;
+                    return;
+                }
+                else if (!_active)
+                {
+                    _animating = false;
+                    return;
+                }
 
-            // Interpolate between the current coordinates and the target coordinates
-            AnimateBetweenLocations();
+                // Interpolate between the current coordinates and the target coordinates
+                AnimateBetweenLocations();
+            }
 
             // Notify the listener of the location change
             _listener?.OnLocationChanged(_currentLocation);
