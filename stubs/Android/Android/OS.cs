@@ -29,7 +29,8 @@ namespace Android.OS
 		public void PutString (string key, string value) => values [key] = value;
 		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
 		public void PutInt (string key, int value) => values [key] = value;
-		public int GetInt (string key) => values.TryGetValue (key, out var value) && value is int i ? i : 0;
+		public int GetInt (string key) => GetInt (key, 0);
+		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var value) && value is int i ? i : defaultValue;
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public bool GetBoolean (string key) => values.TryGetValue (key, out var value) && value is bool b && b;
 		public void PutBundle (string key, Bundle value) => values [key] = value;

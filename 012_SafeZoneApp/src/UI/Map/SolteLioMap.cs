@@ -93,7 +93,7 @@ namespace SafeZoneApp.UI.Map
         public void AfterOnCreate(AndroidBundle savedInstanceState)
         {
             if (savedInstanceState != null)
-                _mapType = savedInstanceState.GetInt(MapTypeName);
+                _mapType = savedInstanceState.GetInt(MapTypeName, _mapType);
 
             _mapFragment.GetMapAsync(new OnMapReadyCallBack(this));
         }
@@ -208,8 +208,8 @@ namespace SafeZoneApp.UI.Map
 
         public void OnSaveInstanceState([NotNull] AndroidBundle outState)
         {
-            // Writes nothing until the map is set, so a restore before then falls back to the
-            // default of 0 from GetInt.
+            // Writes nothing until the map is set, so a restore before then keeps the current
+            // map type.
             if (_map != null)
                 outState.PutInt(MapTypeName, _mapType);
         }
