@@ -24,6 +24,9 @@ namespace SafeZoneApp.UI.Notification
         ICheckInService CheckInService => Resolve<ICheckInService>();
         IAlertService AlertService => Resolve<IAlertService>();
 
+        // The intent whose dialog has already been shown by this instance.
+        Intent handledIntent;
+
         void ClearNotification(int notificationId)
         {
             var notificationManager = (NotificationManager) GetSystemService(NotificationService);
@@ -86,6 +89,10 @@ namespace SafeZoneApp.UI.Notification
         protected override void OnResume()
         {
             base.OnResume();
+
+            if (Intent == handledIntent)
+                return;
+            handledIntent = Intent;
 
             var message = Intent.GetStringExtra("message");
             var url = Intent.GetStringExtra("url");
