@@ -451,9 +451,19 @@ namespace SafeZoneApp.UI.PhotoTaking
             }
             else
             {
-                // Create the resized version of the captured file for Issues
-                ResizeAndRotateImage(_capturedImagePath, null);
-                ReturnImage(_capturedImagePath);
+                try
+                {
+                    // Create the resized version of the captured file for Issues
+                    ResizeAndRotateImage(_capturedImagePath, null);
+                    ReturnImage(_capturedImagePath);
+                }
+                catch (Exception err)
+                {
+                    Tracer.For(this).With(err).Error("Exception resizing captured image.");
+                    Toast.MakeText(this, Resources.GetString(Resource.String.GenericPhotoErrorText), ToastLength.Long)
+                        .Show();
+                    Finish();
+                }
             }
         }
 
