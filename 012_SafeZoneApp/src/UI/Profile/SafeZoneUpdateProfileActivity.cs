@@ -118,7 +118,7 @@ namespace SafeZoneApp.UI.Profile {
 
 			// Set the initial photo, if possible
 			var photoView = PhotoView;
-			// The cached profile photo is set only if it loaded before the views were built; a
+			// The cached profile photo is set here if it loaded before the views were built; a
 			// photo chosen later comes in through Filename instead.
 			if(photoView != default && _profileDrawable != default) photoView.Drawable = _profileDrawable;
 			
@@ -169,7 +169,12 @@ namespace SafeZoneApp.UI.Profile {
 		/// <summary>Handles the <see cref="Task{T}">Task</see> that gets the profile image for cropping.</summary>
 		/// <param name="task">the <see cref="Task">Task</see> that got the profile image for cropping.</param>
 		private void OnGetProfileImageCompleted(Task<NImage> task) {
-			if(task.IsRanToCompletion()) _profileDrawable = task.Result.GetDrawable();
+			if(task.IsRanToCompletion()) {
+				_profileDrawable = task.Result.GetDrawable();
+				var photoView = PhotoView;
+				// A photo the user already chose (Filename set) is not replaced by the old one.
+				if(photoView != default && string.IsNullOrEmpty(photoView.Filename)) photoView.Drawable = _profileDrawable;
+			}
 			else if(task.IsFaulted) Tracer.For(this).With(task.Exception).Error("An error occurred while loading the cached profile photo.");
 		}
 
@@ -205,8 +210,8 @@ namespace SafeZoneApp.UI.Profile {
 				
 				// Get the photo
 				var photo = XSafeZoneUserFields.PhotoUrl.GetValueOrDefault(profiles.Select(x => x.DataForm));
-				// The photo loads after the views exist, so it is set on _profileDrawable only;
-				// the photo view only picks it up when CreateViews runs again, as after a restore.
+				// The photo loads after the views exist, so it is kept in _profileDrawable and set
+				// on the photo view when it arrives.
 				if(photo != null) UIHelper.ContinueOnContextSafe(ImageCacheService.GetImageAsync(photo,AsyncOptions),OnGetProfileImageCompleted);
 			}
 			else HandleNonCompletion(task);
