@@ -60,6 +60,7 @@ namespace SafeZoneApp.UI.SignUp
         private PleaseWaitDialog _pleaseWaitDialog;
         private XSafeZoneUserSignUpInfo _signUpInfo;
         private string _signUpToken;
+        private string _signUpPassword;
 
         /// <summary>
         /// The sign-up info is sent as its string form. OnCreate parses it back and closes the
@@ -212,7 +213,8 @@ namespace SafeZoneApp.UI.SignUp
                 // NOTE E-mail + passwords no longer sent
                 signUpRequest.Fields.EmailAddress = null;
                 // Clears the same Fields object held by _signUpInfo. A second submit sends null
-                // for both. OnSignUpCompleted reads the password from this same object.
+                // for both. OnSignUpCompleted reads the password kept in _signUpPassword.
+                _signUpPassword = signUpRequest.Fields.Password ?? _signUpPassword;
                 signUpRequest.Fields.Password = null;
 
                 // Strip the metadata from the data form to reduce bandwidth
@@ -401,7 +403,7 @@ namespace SafeZoneApp.UI.SignUp
                     else
                     {
                         // 'Login' to ourselves as the user
-                        SignInService.SetCredentialsPassword(task.Result.UserId, _signUpInfo.Fields.Password);
+                        SignInService.SetCredentialsPassword(task.Result.UserId, _signUpPassword);
                         UIHelper.ContinueOnContextSafe(
                             UserClientService.UserClient.GetTokenAsync(ApplicationIds.SafeZoneAppId, HardwareInfoService.DeviceId, AsyncOptions),
                             OnGetTokenCompleted);
