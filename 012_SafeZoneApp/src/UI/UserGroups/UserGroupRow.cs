@@ -77,7 +77,8 @@ namespace SafeZoneApp.UI.UserGroups
         /// </summary>
         public void AttachView([NotNull] UserGroupViewHolder viewHolder)
         {
-            viewHolder.CurrentRow?.DetatchView();
+            if (viewHolder.CurrentRow?._viewHolder == viewHolder)
+                viewHolder.CurrentRow.DetatchView();
             _viewHolder = viewHolder;
             _viewHolder.CurrentRow = this;
 
