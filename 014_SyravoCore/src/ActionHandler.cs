@@ -67,7 +67,7 @@ namespace Syravo.Core {
 		{
 			// Promotes the class to a global reference so it outlives the current JNI frame; the
 			// local one is freed straight away.
-			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -98,7 +98,7 @@ namespace Syravo.Core {
 				if (id_getActionDescription == IntPtr.Zero)
 					id_getActionDescription = JNIEnv.GetMethodID (class_ref, "getActionDescription", "()Lsyravo/core/ActionDescription;");
 				// TransferLocalRef lets the wrapper free the returned local reference.
-				return global::Java.Lang.Object.GetObject<global::Syravo.Core.ActionDescription> (JNIEnv.CallObjectMethod  (Handle, id_getActionDescription), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Syravo.Core.ActionDescription> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getActionDescription), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace Syravo.Core {
 			get {
 				if (id_getPriority == IntPtr.Zero)
 					id_getPriority = JNIEnv.GetMethodID (class_ref, "getPriority", "()I");
-				return JNIEnv.CallIntMethod  (Handle, id_getPriority);
+				return JNIEnv.CallIntMethod  (((global::Java.Lang.Object) this).Handle, id_getPriority);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace Syravo.Core {
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			bool __rm = JNIEnv.CallBooleanMethod (Handle, id_canHandle_Ljava_lang_String_, __args);
+			bool __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_canHandle_Ljava_lang_String_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __rm;
 		}
@@ -192,7 +192,7 @@ namespace Syravo.Core {
 			__args [0] = new JValue (native_p0);
 			// A null context is sent as a Java null rather than being checked.
 			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			JNIEnv.CallVoidMethod (Handle, id_handle_Ljava_util_Map_Landroid_content_Context_, __args);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_handle_Ljava_util_Map_Landroid_content_Context_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
@@ -223,7 +223,7 @@ namespace Syravo.Core {
 			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, global::GoogleGson.JsonElement>.ToLocalJniHandle (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (Handle, id_updateSettings_Ljava_util_Map_, __args);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_updateSettings_Ljava_util_Map_, __args);
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
