@@ -94,8 +94,10 @@ namespace SafeTrans.UI.SignIn
             // The views inside the dialog exist only after it has been shown. That is why they are
             // looked up in the show listener and not here.
             _dialog.SetOnShowListener(new OnShowListener(this, viewModel));
-            // Touching outside cannot close the dialog, which keeps the operation blocking.
+            // Neither touching outside nor the back key can close the dialog, which keeps the
+            // operation blocking.
             _dialog.SetCanceledOnTouchOutside(false);
+            _dialog.SetCancelable(false);
             _dialog.Show();
         }
 
