@@ -81,6 +81,9 @@ public class SamlActivity : SafeTransWebViewActivity<SamlViewModel>
         
         if (string.IsNullOrEmpty(signInUrl) || string.IsNullOrEmpty(emailAddress))
         {
+            _blockingOperationDialog = new BlockingOperationDialog(this, this);
+            _failedOperationDialog = new FailedOperationDialog(this, this);
+            base.OnCreate(savedInstanceState);
             Toast.MakeText(this, Resource.String.saml_failure_message, ToastLength.Short).Show();
             Finish();
             return;
