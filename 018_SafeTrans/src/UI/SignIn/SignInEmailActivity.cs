@@ -209,6 +209,10 @@ namespace SafeTrans.UI.SignIn
                 // rather than one already cancelled.
                 PleaseWaitDialog.Reset();
                 _nextButton.Enabled = true;
+                if (!IsAlive)
+                {
+                    return;
+                }
                 var title = GetString(Resource.String.signin_failed_title);
                 var body = GetString(Resource.String.signin_failed_body);
                 ShowFailedDialog(this, title, body);
@@ -219,6 +223,10 @@ namespace SafeTrans.UI.SignIn
                 PleaseWaitDialog.Dismiss();
                 PleaseWaitDialog.Reset();
                 _nextButton.Enabled = true;
+                if (!IsAlive)
+                {
+                    return;
+                }
                 var title = GetString(Resource.String.signin_failed_title);
                 var body = GetString(Resource.String.signin_failed_body);
                 ShowFailedDialog(this, title, body);
