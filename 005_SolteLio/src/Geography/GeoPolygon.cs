@@ -357,9 +357,9 @@ namespace SolteLio.Geography
             get
             {
                 var bounds = Bounds;
-                // Takes the diagonal from the north-east corner to index 2. In the four-corner
-                // layout, index 2 is the south-west corner.
-                var line = new GeoLineSegment2D(bounds._coordinates[0], bounds._coordinates[2]);
+                // Takes the diagonal from the north-east corner to the south-west corner, which is
+                // index 2 in the four-corner layout and index 3 in the six-vertex layout.
+                var line = new GeoLineSegment2D(bounds._coordinates[0], bounds._coordinates[bounds._coordinates.Length / 2]);
                 return line.Middle;
             }
         }
@@ -591,8 +591,8 @@ namespace SolteLio.Geography
                 var bearing = center.BearingTo(coordinate);
                 var distance = center.DistanceTo(coordinate);
                 // Each vertex keeps its distance from the centre and has its bearing shifted. The
-                // % keeps the bearing below 360 for non-negative inputs.
-                newCoordinates.Add(center.CoordinatesAt((bearing + degrees) % 360, distance));
+                // bearing is wrapped into 0 to 360, also for a negative sum.
+                newCoordinates.Add(center.CoordinatesAt(((bearing + degrees) % 360 + 360) % 360, distance));
             }
 
             return new GeoPolygon(newCoordinates);
