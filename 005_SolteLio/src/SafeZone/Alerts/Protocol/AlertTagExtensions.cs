@@ -5,8 +5,7 @@ using SolteLio.Messaging;
 using SolteLio.Messaging.Modules.Tags.Protocol;
 using static Validate;
 
-namespace // ReSharper disable once CheckNamespace
-    SolteLio.SafeZone.Alerts.Protocol
+namespace SolteLio.SafeZone.Alerts.Protocol
 {
     /// <summary>
     /// Builds the "safezone_alert" tags that label an alert. Each method takes the builder only as

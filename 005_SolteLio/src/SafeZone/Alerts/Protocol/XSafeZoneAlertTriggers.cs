@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
-namespace // ReSharper disable once CheckNamespace
-    SolteLio.SafeZone.Alerts.Protocol
+namespace SolteLio.SafeZone.Alerts.Protocol
 {
     /// <summary>
     /// Names of what raised an alert. The values are wire strings, so renaming one breaks messages

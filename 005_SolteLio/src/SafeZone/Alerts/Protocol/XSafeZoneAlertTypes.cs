@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
-namespace // ReSharper disable once CheckNamespace
-    SolteLio.SafeZone.Alerts.Protocol
+namespace SolteLio.SafeZone.Alerts.Protocol
 {
     /// <summary>
     /// Names of alert kinds sent on the wire. The constant name and its value can differ, as with

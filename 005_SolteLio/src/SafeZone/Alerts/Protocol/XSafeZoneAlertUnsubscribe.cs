@@ -3,8 +3,7 @@ using SolteLio.Messaging.Modules.Tags.Protocol;
 using System.Xml.Linq;
 using SolteLio.Annotations;
 
-namespace // ReSharper disable once CheckNamespace
-    SolteLio.SafeZone.Alerts.Protocol
+namespace SolteLio.SafeZone.Alerts.Protocol
 {
     /// <summary>
     /// Message that stops alert updates for one user in one safe zone, narrowed by its tags.
