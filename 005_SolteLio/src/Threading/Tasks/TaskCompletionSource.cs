@@ -26,7 +26,7 @@ namespace SolteLio.Threading.Tasks
 
         /// <summary>
         /// Completing a source that is already complete does nothing: the client's queue completes
-        /// a write or query whose caller's token has already cancelled it (XClient.7's cancelled items).
+        /// a write or query whose caller's token has already cancelled it (the cancelled items in XClient.Writing.cs).
         /// </summary>
         public new void SetResult() => TrySetResult();
 
