@@ -39,9 +39,7 @@ namespace SolteLio.Gozio
             if (locationObject is null) return null;
 
             var buildingIdToken = locationObject["map_building_id"];
-            var buildingIdToken2 = buildingIdToken?.Value<int>();
-
-            var buildingId = buildingIdToken2;
+            var buildingId = buildingIdToken?.Value<int>();
 
             if (buildingId is null) return null;
             b.BuildingId = buildingId.Value;
@@ -61,29 +59,19 @@ namespace SolteLio.Gozio
                 if (floorObject is null) continue;
 
                 var floorIdToken = floorObject["map_floor_id"];
-                var floorIdToken2 = floorIdToken?.Value<int>();
-
-                var floorId = floorIdToken2;
+                var floorId = floorIdToken?.Value<int>();
 
                 var nameToken = floorObject["name"];
-                var nameToken2 = nameToken?.Value<string>();
-
-                var name = nameToken2;
+                var name = nameToken?.Value<string>();
 
                 var shortNameToken = floorObject["short_name"];
-                var shortNameToken2 = shortNameToken?.Value<string>();
-
-                var shortName = shortNameToken2;
+                var shortName = shortNameToken?.Value<string>();
 
                 var floorToken = floorObject["map_enabled"];
-                var floorToken2 = floorToken?.Value<bool>();
-
-                var mapEnabled = floorToken2;
+                var mapEnabled = floorToken?.Value<bool>();
 
                 var navigationEnabledToken = floorObject["navigation_enabled"];
-                var navigationEnabledToken2 = navigationEnabledToken?.Value<bool>();
-
-                var navigationEnabled = navigationEnabledToken2;
+                var navigationEnabled = navigationEnabledToken?.Value<bool>();
 
                 // A floor needs an id and both enabled flags; name and short name may be null.
                 if (floorId is null || mapEnabled is null || navigationEnabled is null) continue;

@@ -491,7 +491,7 @@ namespace SolteLio.Applications.Services
             }
 
             // Unlike the other factories, the result is not sealed and carries no user note.
-            var result4 = new AlertSettings
+            return new AlertSettings
             {
                 // Alert Settings
                 Type = "responder-duress",
@@ -509,8 +509,6 @@ namespace SolteLio.Applications.Services
                 CanRaiseGlobalEmergencyAlert = false,
                 DevicePhoneNumber = devicePhoneNumber
             };
-
-            return result4;
         }
 
         /// <summary>

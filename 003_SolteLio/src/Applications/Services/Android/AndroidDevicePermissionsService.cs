@@ -591,8 +591,7 @@ public class AndroidDevicePermissionsService : SolteLio.UI.Service, IDevicePermi
 
         // first ask - no context about denied permissions if we get there            
         Array.ForEach(permissions, SetPermissionRequested);
-        var result2 = await ShowPermissionsExplanationDialogAsync(activity, explanation, permissions, permissionsActivity);
-        return result2;
+        return await ShowPermissionsExplanationDialogAsync(activity, explanation, permissions, permissionsActivity);
     }
 
     static readonly string[] DangerousPermissions =
