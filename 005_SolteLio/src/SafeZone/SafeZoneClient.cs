@@ -66,7 +66,7 @@ namespace SolteLio.SafeZone
             
             // With no port given, UriBuilder uses the scheme's default port, so wss resolves to
             // 443.
-            var webSocketConnectorUri = isLocalDevelopment ? new UriBuilder("ws", settings.ServerHostname, 5080) : new UriBuilder("wss", settings.ServerHostname);
+            var webSocketConnectorUri = isLocalDevelopment ? new UriBuilder("ws", settings.ServerHostname, XConstants.HttpClientPort) : new UriBuilder("wss", settings.ServerHostname);
             webSocketConnectorUri.Path = "/api/ws";
             
 	        var webSocketConnectorSettings = new XWebSocketConnectorSettings(webSocketConnectorUri.Uri)
@@ -82,7 +82,7 @@ namespace SolteLio.SafeZone
 		        new XFailoverConnectorSettings(new IXConnector[] { tcpConnector, webSocketConnector });
 	        var connector = new XFailoverConnector(connectorSettings);
 
-	        var httpUri = isLocalDevelopment ? new UriBuilder("http", settings.ServerHostname, 5080) : new UriBuilder("https", settings.ServerHostname);
+	        var httpUri = isLocalDevelopment ? new UriBuilder("http", settings.ServerHostname, XConstants.HttpClientPort) : new UriBuilder("https", settings.ServerHostname);
 	        var httpCredentials = new BasicHttpCredentials(settings.UserName, settings.Password);
 
 	        var httpClientSettings = new XHttpClientSettings(httpUri.Uri, httpCredentials);

@@ -1,4 +1,5 @@
 using System;
+using SolteLio.Messaging;
 using SolteLio.Net;
 using SolteLio.UI;
 using PostSharp.Patterns.Contracts;
@@ -42,7 +43,7 @@ namespace SolteLio.Applications.Services
         public IReachabilityService ReachabilityService { get; }
 
         [Bounded(min: 0, max: 0xffff)]
-        public int TcpPort { get; set; } = 5222;
+        public int TcpPort { get; set; } = XConstants.TcpClientPort;
 
         #endregion
     }

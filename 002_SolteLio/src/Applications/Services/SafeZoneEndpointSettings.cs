@@ -124,7 +124,7 @@ namespace SolteLio.Applications.Services
             {
                 if (IsLocalEnvironment)
                 {
-                    return 5080;
+                    return XConstants.HttpClientPort;
                 }
 
                 return 443;

@@ -319,12 +319,12 @@ public class XTcpConnector : IXConnector
 					if (ipEndPoint != null)
 					{
 						host = ipEndPoint.Address.ToString();
-						port = ipEndPoint.Port == 0 ? 5222 : ipEndPoint.Port;
+						port = ipEndPoint.Port == 0 ? XConstants.TcpClientPort : ipEndPoint.Port;
 					}
 					else
 					{
 						host = dnsEndPoint.Host;
-						port = dnsEndPoint.Port == 0 ? 5222 : dnsEndPoint.Port;
+						port = dnsEndPoint.Port == 0 ? XConstants.TcpClientPort : dnsEndPoint.Port;
 					}
 
 					// Only opening reconnects in place. A redirect during read or write just

@@ -17,7 +17,7 @@ public class XTcpConnectorSettings
 {
 	public XTcpConnectorSettings( String hostName )
 	:
-		this( hostName, 5222 )
+		this( hostName, XConstants.TcpClientPort )
 	{
 	}
 
