@@ -15,60 +15,60 @@ namespace SolteLio.Messaging.Modules.SoftwareInformation.Protocol
 	/// </summary>
 	public static class XSoftwareInfoFields
 	{
-		public static readonly XDataField<string> Hardware = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> Hardware = (new XDataField<string>
 		{
 			Name = (XDataName)"hardware",
 			Type = "text-single",
 			Label = "The hardware on which the XMPP software is running",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<string> HardwareRevision = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> HardwareRevision = (new XDataField<string>
 		{
 			Name = (XDataName)"hardware_revision",
 			Type = "text-single",
 			Label = "The hardware revision",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<string> OperatingSystem = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> OperatingSystem = (new XDataField<string>
 		{
 			Name = (XDataName)"os",
 			Type = "text-single",
 			Label = "The operating system on which the XMPP software is running",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<string> OperatingSystemVersion = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> OperatingSystemVersion = (new XDataField<string>
 		{
 			Name = (XDataName)"os_version",
 			Type = "text-single",
 			Label = "The operating system version",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<string> Software = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> Software = (new XDataField<string>
 		{
 			Name = (XDataName)"software",
 			Type = "text-single",
 			Label = "The XMPP software running at the entity",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<XStringId> SoftwareId = ((XDataField<XStringId>)new XDataField<XStringId>
+		public static readonly XDataField<XStringId> SoftwareId = (new XDataField<XStringId>
 		{
 			Name = (XDataName)"software_id",
 			Type = "text-single",
 			Label = "The software identifier that distinguishes this software information bundle from others from the same user",
-			Converter = (Func<IEnumerable<XDataValue>, XStringId>)((IEnumerable<XDataValue> values) => (XStringId)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (XStringId)values.FirstOrDefault()
 		}).AsSealed();
 
-		public static readonly XDataField<string> SoftwareVersion = ((XDataField<string>)new XDataField<string>
+		public static readonly XDataField<string> SoftwareVersion = (new XDataField<string>
 		{
 			Name = (XDataName)"software_version",
 			Type = "text-single",
 			Label = "The XMPP software version",
-			Converter = (Func<IEnumerable<XDataValue>, string>)((IEnumerable<XDataValue> values) => (string)values.FirstOrDefault())
+			Converter = (IEnumerable<XDataValue> values) => (string)values.FirstOrDefault()
 		}).AsSealed();
 	}
 	public static class XSoftwareInfoNames
