@@ -19,9 +19,9 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
     /// </summary>
     public static explicit operator XSafeZoneCheckInFormFields(XFragment parent)
     {
-      if ((object) parent != null)
+      if (parent != null)
         return new XSafeZoneCheckInFormFields(parent);
-      return (XSafeZoneCheckInFormFields) null;
+      return null;
     }
 
     /// <summary>
@@ -29,9 +29,9 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
     /// </summary>
     public static explicit operator XSafeZoneCheckInFormFields(XDataForm dataForm)
     {
-      if (!((XFragment<XDataForm>) dataForm == (XFragment<XDataForm>) null))
+      if (!(dataForm == null))
         return new XSafeZoneCheckInFormFields(dataForm);
-      return (XSafeZoneCheckInFormFields) null;
+      return null;
     }
 
     public XSafeZoneCheckInFormFields()
@@ -56,15 +56,15 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
         // Reads without creating the form (false), so a missing form or field gives null.
         IEnumerable<string> userNote = XSafeZoneCheckInFields.UserNote.GetValueOrDefault(this.GetDataForm(false));
         if (userNote == null)
-          return (string) null;
+          return null;
         // Lines are joined with "\n"; a note saved as "a\r\nb" reads back as "a\nb".
-        return ToExtension.To<IEnumerable<string>, string>(userNote, (System.Func<IEnumerable<string>, string>) (x => string.Join("\n", x)));
+        return ToExtension.To<IEnumerable<string>, string>(userNote, (x => string.Join("\n", x)));
       }
       set
       {
         // Splits on both "\r\n" and "\n", keeping empty lines; null clears the field. The form is
         // created if absent (true).
-        XSafeZoneCheckInFields.UserNote.SetValue(this.GetDataForm(true), value != null ? ToExtension.To<string, string[]>(value, (System.Func<string, string[]>) (x => x.Split(new string[2]{ "\r\n", "\n" }, System.StringSplitOptions.None))) : (string[]) null, true, true);
+        XSafeZoneCheckInFields.UserNote.SetValue(this.GetDataForm(true), value != null ? ToExtension.To<string, string[]>(value, (x => x.Split(new string[2]{ "\r\n", "\n" }, System.StringSplitOptions.None))) : null, true, true);
       }
     }
   }
