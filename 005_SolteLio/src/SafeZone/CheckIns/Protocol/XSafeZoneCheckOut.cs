@@ -23,7 +23,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
 		{
 			get
 			{
-				if ((XId)SafeZoneId == (XId)null || (XId)UserId == (XId)null)
+				if (SafeZoneId == null || UserId == null)
 					throw new InvalidOperationException();
 				return (XStringId)$"{SafeZoneId}/{UserId}";
 			}
@@ -37,9 +37,9 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
 		{
 			get
 			{
-				if ((XId)UserId == (XId)null)
+				if (UserId == null)
 					throw new InvalidOperationException();
-				return (XStringId)(XId)UserId;
+				return (XStringId)UserId;
 			}
 		}
 
