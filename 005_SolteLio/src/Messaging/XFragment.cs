@@ -102,7 +102,7 @@ namespace SolteLio.Messaging
 			// overload so the new child lands in its declared position; without it the base class
 			// places the element by its own rule and the schema order can break.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set<T1>((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, value);
+				Set<T1>(XFragmentInfo<T>.ElementOrder, value);
 			else
 				base.Set<T1>(value);
 		}
@@ -117,7 +117,7 @@ namespace SolteLio.Messaging
 			// whole group is placed at its assigned position in the sequence rather than where the
 			// base class would put it.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set<T1>((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, value);
+				Set<T1>(XFragmentInfo<T>.ElementOrder, value);
 			else
 				base.Set<T1>(value);
 		}
@@ -132,7 +132,7 @@ namespace SolteLio.Messaging
 			// Named group updates follow the declared order too, so the replacement elements for
 			// this name sit between the neighbours the order lists before and after it.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set<T1>((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, name, value);
+				Set<T1>(XFragmentInfo<T>.ElementOrder, name, value);
 			else
 				base.Set<T1>(name, value);
 		}
@@ -146,7 +146,7 @@ namespace SolteLio.Messaging
 			// The params array is handed on unchanged; the ordered path decides where the named
 			// group goes, and the base path is used only for kinds with no declared order.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, name, elements);
+				Set(XFragmentInfo<T>.ElementOrder, name, elements);
 			else
 				base.Set(name, elements);
 		}
@@ -161,7 +161,7 @@ namespace SolteLio.Messaging
 			// update could put elements in different places depending on which overload a caller
 			// picks.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, name, elements);
+				Set(XFragmentInfo<T>.ElementOrder, name, elements);
 			else
 				base.Set(name, elements);
 		}
@@ -176,7 +176,7 @@ namespace SolteLio.Messaging
 			// A single named element is routed to the ordered group setter when an order exists,
 			// so single and multi-element writes share one placement rule.
 			if (XFragmentInfo<T>.HasElementOrder)
-				Set<T1>((IEnumerable<XName>)XFragmentInfo<T>.ElementOrder, name, value);
+				Set<T1>(XFragmentInfo<T>.ElementOrder, name, value);
 			else
 				base.SetElem<T1>(name, value);
 		}
