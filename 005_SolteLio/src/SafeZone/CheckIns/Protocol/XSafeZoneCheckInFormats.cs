@@ -12,7 +12,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
     public const string List = "list";
     public const string Map = "map";
     public const string Raw = "raw";
-    public static readonly IEnumerable<string> All = (IEnumerable<string>) new string[3]
+    public static readonly IEnumerable<string> All = new string[3]
     {
       "list",
       "map",
@@ -52,7 +52,7 @@ namespace SolteLio.SafeZone.CheckIns.Protocol
           EscalateTimestamp = checkIn.EscalateTimestamp,
           EscalatedTimestamp = checkIn.EscalatedTimestamp,
           StaleInMinutes = checkIn.StaleInMinutes,
-          Location = (object) checkIn.Location == null ? null : ToExtension.To<SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation, SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation>(checkIn.Location, (System.Func<SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation, SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation>) (x => new SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation
+          Location = (object) checkIn.Location == null ? null : ToExtension.To<SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation, SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation>(checkIn.Location, (x => new SolteLio.Messaging.Modules.UserLocation.Protocol.XGeoLocation
           {
             Timestamp = x.Timestamp,
             Latitude = x.Latitude,
