@@ -67,16 +67,16 @@ namespace SolteLio.SafeZone.Alerts.Protocol
         {
             Argument.IsNotNull("value", value);
 
-            // Converts through XId so the bare id is written in the same string form as the raiser
+            // XId's string conversion writes the bare id in the same string form as the raiser
             // tag.
-            return XTag.Build.Tag("safezone_alert", "acknowledger", (string) (XId) value);
+            return XTag.Build.Tag("safezone_alert", "acknowledger", (string) value);
         }
 
         public static XTag AlertResolverIdTag(this XBuilder<XTag> builder, [NotNull] XBareId value)
         {
             Argument.IsNotNull("value", value);
 
-            return XTag.Build.Tag("safezone_alert", "resolver", (string) (XId) value);
+            return XTag.Build.Tag("safezone_alert", "resolver", (string) value);
         }
 
         public static XTag AlertRegionGroupTag(this XBuilder<XTag> builder, [NotNull] string value)
@@ -125,7 +125,7 @@ namespace SolteLio.SafeZone.Alerts.Protocol
         {
             Argument.IsNotNull("value", value);
 
-            return XTag.Build.Tag("safezone_alert", "sender", (string) (XId) value);
+            return XTag.Build.Tag("safezone_alert", "sender", (string) value);
         }
 
         public static XTag AlertStateTag(this XBuilder<XTag> builder, [NotNull] string value)
