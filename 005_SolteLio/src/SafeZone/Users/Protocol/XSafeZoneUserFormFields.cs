@@ -72,7 +72,7 @@ namespace SolteLio.SafeZone.Users.Protocol
         /// Tests whether the field is present without creating a form, because GetDataForm(false)
         /// is used. This can be true while the value itself is null.
         /// </summary>
-        public bool HasEmailAddress => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.EmailAddress);
+        public bool HasEmailAddress => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.EmailAddress);
 
         [JsonProperty("email")]
         public EmailAddress EmailAddress
@@ -103,7 +103,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.Password.SetValue(GetDataForm(true), value, false, false);
         }
 
-        public bool HasDisplayName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.DisplayName);
+        public bool HasDisplayName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.DisplayName);
 
         [JsonProperty("display_name")]
         public string DisplayName
@@ -112,7 +112,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.DisplayName.SetValue(GetDataForm(true), value, true, true);
         }
 
-        public bool HasFamilyName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.FamilyName);
+        public bool HasFamilyName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.FamilyName);
 
         [JsonProperty("family_name")]
         public string FamilyName
@@ -121,7 +121,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.FamilyName.SetValue(GetDataForm(true), value, true, true);
         }
 
-        public bool HasGivenName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.GivenName);
+        public bool HasGivenName => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.GivenName);
 
         [JsonProperty("given_name")]
         public string GivenName
@@ -140,7 +140,7 @@ namespace SolteLio.SafeZone.Users.Protocol
                 ? Culture.Invariant($"{givenName} {familyName}")
                 : this.GivenName ?? this.FamilyName;
 
-        public bool HasMobilePhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.MobilePhone);
+        public bool HasMobilePhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.MobilePhone);
 
         [JsonProperty("mobile_phone")]
         public PhoneNumber MobilePhone
@@ -160,7 +160,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.MobilePhoneRaw.SetValue(GetDataForm(true), value, true, true);
         }
 
-        public bool HasAltMobilePhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.AltMobilePhone);
+        public bool HasAltMobilePhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.AltMobilePhone);
 
         [JsonProperty("alt_mobile_phone")]
         public PhoneNumber AltMobilePhone
@@ -176,7 +176,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.AltMobilePhoneRaw.SetValue(GetDataForm(true), value, true, true);
         }
 
-        public bool HasFixedPhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.FixedPhone);
+        public bool HasFixedPhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.FixedPhone);
 
         [JsonProperty("fixed_phone")]
         public PhoneNumber FixedPhone
@@ -192,7 +192,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.FixedPhoneRaw.SetValue(GetDataForm(true), value, true, true);
         }
 
-        public bool HasAltFixedPhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.AltFixedPhone);
+        public bool HasAltFixedPhone => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.AltFixedPhone);
 
         [JsonProperty("alt_fixed_phone")]
         public PhoneNumber AltFixedPhone
@@ -269,7 +269,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             }
         }
 
-        public bool HasPhotoUrl => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.PhotoUrl);
+        public bool HasPhotoUrl => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.PhotoUrl);
 
         [JsonProperty("photo_url")]
         public Uri PhotoUrl
@@ -287,7 +287,7 @@ namespace SolteLio.SafeZone.Users.Protocol
             set => XSafeZoneUserFields.PhotoUrlRaw.SetValue(GetDataForm(true), value, false, false);
         }
 
-        public bool HasPhotoHash => GetDataForm(false) is XDataForm dataForm && dataForm.Contains((XDataField)XSafeZoneUserFields.PhotoHash);
+        public bool HasPhotoHash => GetDataForm(false) is XDataForm dataForm && dataForm.Contains(XSafeZoneUserFields.PhotoHash);
 
         [JsonProperty("photo_hash")]
         public string PhotoHash
