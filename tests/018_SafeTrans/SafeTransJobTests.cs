@@ -1,4 +1,4 @@
-// The SafeTrans jobs (../shared/JOBS.md 21-27), each run as a user does it: the app started as Android starts it,
+// The SafeTrans jobs, each run as a user does it: the app started as Android starts it,
 // against the message-server stand-in, driven through the start example's commands.
 namespace SafeTrans.Tests
 {
@@ -43,7 +43,7 @@ namespace SafeTrans.Tests
 			return screen;
 		}
 
-		// Job 21: a new install starts on the e-mail screen with the initial permission prompt; once signed in, a new start goes to the main screen.
+		// A new install starts on the e-mail screen with the initial permission prompt; once signed in, a new start goes to the main screen.
 		[Fact]
 		public void StartShowsTheEmailScreenWithThePermissionPromptAndTheMainScreenWithSavedCredentials()
 		{
@@ -69,7 +69,7 @@ namespace SafeTrans.Tests
 			Assert.DoesNotContain("DevicePermissionsInitialPermissionsPreludeTitle", Screen(run));
 		}
 
-		// Job 22: the e-mail, then the password screen (forgot password sends the reset; a wrong password shows the app's error), then the main screen.
+		// The e-mail, then the password screen (forgot password sends the reset; a wrong password shows the app's error), then the main screen.
 		[Fact]
 		public void SignInTakesTheEmailThenThePasswordToTheMainScreenAndForgotPasswordSendsTheReset()
 		{
@@ -102,7 +102,7 @@ namespace SafeTrans.Tests
 			Assert.IsType<SafeTransMainActivity>(Assert.Single(Activity.StartedActivities));
 		}
 
-		// Job 23: an address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); a sign-up token
+		// An address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); a sign-up token
 		// shows the app's "not registered" dialog; the token the page hands back for an account signs in, without a password, up to the
 		// main screen with the account's profile.
 		[Fact]
@@ -128,7 +128,7 @@ namespace SafeTrans.Tests
 			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
 		}
 
-		// Job 24: the privacy policy; the EULA prompt of a signed-in user defers, then (deferral used) accepts; then terms shows the EULA.
+		// The privacy policy; the EULA prompt of a signed-in user defers, then (deferral used) accepts; then terms shows the EULA.
 		[Fact]
 		public void TheEulaPromptDefersThenAcceptsAndTermsThenShowsTheEula()
 		{
@@ -157,7 +157,7 @@ namespace SafeTrans.Tests
 			Assert.Equal("http://localhost/eula.html", run.App.FrontActivity.Intent.DataString);
 		}
 
-		// Job 25: the drawer shows the profile and version; profile, support and version leave the main screen; sign out goes back to the e-mail screen.
+		// The drawer shows the profile and version; profile, support and version leave the main screen; sign out goes back to the e-mail screen.
 		[Fact]
 		public void TheDrawerShowsTheProfileAndSignOutGoesBackToTheEmailScreen()
 		{
@@ -180,7 +180,7 @@ namespace SafeTrans.Tests
 			Assert.Single(Requests(run, XSafeZoneUserInvalidateTokens.XName));
 		}
 
-		// Job 27: with saved credentials the workers are scheduled and publish the software; boot starts the boot worker; in service the
+		// With saved credentials the workers are scheduled and publish the software; boot starts the boot worker; in service the
 		// "active" notification shows and the asset reports its status and the places it moves to.
 		[Fact]
 		public void SignedInTheWorkersRunAndInServiceTheAssetReportsItsPlaces()

@@ -10,7 +10,7 @@ namespace SolteLio.Tests.Jobs
 		const string VBttn = "00001802-0000-1000-8000-00805F9B34FB/00002A06-0000-1000-8000-00805F9B34FB "
 			+ "FFFFFFF0-00F7-4000-B000-000000000000/FFFFFFF5-00F7-4000-B000-000000000000,FFFFFFF2-00F7-4000-B000-000000000000,FFFFFFF3-00F7-4000-B000-000000000000,FFFFFFF4-00F7-4000-B000-000000000000";
 
-		// Job 13: a V.BTTN comes in range; refresh lists it by its name (a button of another service is not listed); its row enables it, then disables it.
+		// A V.BTTN comes in range; refresh lists it by its name (a button of another service is not listed); its row enables it, then disables it.
 		[Fact]
 		public void ADiscoveredButtonIsListedAndItsRowEnablesAndDisablesIt()
 		{

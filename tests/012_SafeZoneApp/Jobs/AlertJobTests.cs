@@ -61,7 +61,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal("duress", Assert.Single(run.Server.Alerts.Raised).Type);
 		}
 
-		// Job 6: the responder acknowledges the raised alert; the user calls the responders, then cancels the alert, confirming.
+		// The responder acknowledges the raised alert; the user calls the responders, then cancels the alert, confirming.
 		[Fact]
 		public void AnAcknowledgedAlertShowsSoAndTheUserCallsThenCancelsIt()
 		{
@@ -83,7 +83,7 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => run.App.Screen().Contains("TitleView (TextView) \"Alert default help\""));
 		}
 
-		// Job 6: a responder writes in the user's room; the user opens the chat from the alert, reads the history and answers.
+		// A responder writes in the user's room; the user opens the chat from the alert, reads the history and answers.
 		[Fact]
 		public void DuringAnAlertTheUserChatsWithTheResponder()
 		{
@@ -118,7 +118,7 @@ namespace SolteLio.Tests.Jobs
 			run.Until(() => room.Events.Any(e => e.IsImage && e.ParticipantId == (XAccountId)JobRun.Email));
 		}
 
-		// Job 18: a tap on the Quick Settings tile raises the alert at once, with no countdown; before the sign-in
+		// A tap on the Quick Settings tile raises the alert at once, with no countdown; before the sign-in
 		// it raises nothing (as an alert device's button), so the signed-in user meets the EULA prompt as ever.
 		[Fact]
 		public void TheQuickSettingsTileRaisesTheAlert()

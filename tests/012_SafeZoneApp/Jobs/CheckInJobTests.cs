@@ -6,7 +6,7 @@ namespace SolteLio.Tests.Jobs
 	using static AlertJobTests;
 	using static ScreenJobSteps;
 
-	// Job 7: check in and out on the main screen (the device walks inside the campus region as it does so); job 20's low-battery warning while checked in.
+	// Check in and out on the main screen (the device walks inside the campus region as it does so); the low-battery warning while checked in.
 	[Collection("Dispatchers.Main")]
 	public class CheckInJobTests
 	{
@@ -24,7 +24,7 @@ namespace SolteLio.Tests.Jobs
 			Assert.Equal(51.5, checkIn.Location.Latitude.Value, 2);
 			Assert.Null(checkIn.EscalateTimestamp);
 			run.Until(() => run.App.Screen().Contains("dialog: title \"Datacheckedin\""));
-			// Job 20: checked in, the background service runs in the foreground with its notification.
+			// Checked in, the background service runs in the foreground with its notification.
 			run.Until(() => run.Run("notifications").Contains("notification: title \"Checked in notification\""));
 			run.Run("tap Ok");
 

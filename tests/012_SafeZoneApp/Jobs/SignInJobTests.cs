@@ -1,4 +1,4 @@
-// The SafeZone jobs of signing in and out (JOBS.md 2, 3 and 16; job 1 is the start test), each run as a user does it against the message-server stand-in.
+// The SafeZone jobs of signing in and out, each run as a user does it against the message-server stand-in.
 namespace SafeZoneApp.Tests.Jobs
 {
 	using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The SafeZone job of signing up (JOBS.md 4), run as a user does it against the message-server stand-in: an unknown e-mail, the organisation,
+// The SafeZone job of signing up, run as a user does it against the message-server stand-in: an unknown e-mail, the organisation,
 // the data form (an empty required field refused once; a photo picked in the gallery, then cropped), the EULA, a user group, then the verify
 // e-mail screen.
 namespace SafeZoneApp.Tests.Jobs
