@@ -436,8 +436,8 @@ namespace SolteLio.SafeZone.Users.Protocol
         {
             // Integration fields come from per-integration field sets, but they are stored in this
             // same form.
-            get => XSafeZoneMastermindUserFields.AccountNumberFormat.GetValueOrDefault(GetDataForm(false));
-            set => XSafeZoneMastermindUserFields.AccountNumberFormat.SetValue(GetDataForm(true), value, true, true);
+            get => XSafeZoneMastermindUserFields.AccountNumber.GetValueOrDefault(GetDataForm(false));
+            set => XSafeZoneMastermindUserFields.AccountNumber.SetValue(GetDataForm(true), value, true, true);
         }
 
         [JsonProperty("azursoft_pfig_transmitter_id")]

@@ -9,7 +9,7 @@ namespace SolteLio.SafeZone.Integrations.Mastermind.Protocol
     /// </summary>
     public class XSafeZoneMastermindUserFields
     {
-        public static readonly XDataField<string> AccountNumberFormat =
+        public static readonly XDataField<string> AccountNumber =
             XSafeZoneMastermindFeatureFields.AccountNumberFormat.DeepClone(x =>
             {
                 // The write-privileged prefix sits in the field name itself, so renaming it may
