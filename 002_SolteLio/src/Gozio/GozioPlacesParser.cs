@@ -67,8 +67,8 @@ namespace SolteLio.Gozio
                 var shortNameToken = floorObject["short_name"];
                 var shortName = shortNameToken?.Value<string>();
 
-                var floorToken = floorObject["map_enabled"];
-                var mapEnabled = floorToken?.Value<bool>();
+                var mapEnabledToken = floorObject["map_enabled"];
+                var mapEnabled = mapEnabledToken?.Value<bool>();
 
                 var navigationEnabledToken = floorObject["navigation_enabled"];
                 var navigationEnabled = navigationEnabledToken?.Value<bool>();
