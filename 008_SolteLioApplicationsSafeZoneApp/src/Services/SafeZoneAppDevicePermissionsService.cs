@@ -318,8 +318,8 @@ namespace SolteLio.Applications.SafeZoneApp.Services
             }
             else if (requestPermissions)
             {
-                _permissionsPromptedForeground = isForeground;
-                _permissionsPromptedBackground = !isForeground;
+                _permissionsPromptedForeground |= isForeground;
+                _permissionsPromptedBackground |= !isForeground;
             }
         }
         #endregion
