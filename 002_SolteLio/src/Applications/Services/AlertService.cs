@@ -101,6 +101,12 @@ namespace SolteLio.Applications.Services
                          AlertSettings = settings.SettingsService.UpdateForLocation(AlertSettings);
                      }
                  });
+            // Entering a site need not change the nearest one (a site is nearest from outside too),
+            // and the site's numbers are read from the nearest inside, so its change refreshes them as well.
+            Bind(settings.SafeZoneService.TransitionMonitor,
+                 x => nameof(x.NearestInside),
+                 x => x.NearestInside,
+                 x => { if (State != AlertServiceState.Inactive) AlertSettings = settings.SettingsService.UpdateForLocation(AlertSettings); });
 
             Listen<AlertDevicesActivationRequested>(_settings.EventBrokerService.EventBroker,
                                                     () =>

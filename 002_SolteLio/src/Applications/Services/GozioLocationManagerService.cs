@@ -118,8 +118,9 @@ namespace SolteLio.Applications.Services
             string data;
             lock (SyncRoot.CheckLock())
             {
-                // Nothing to do when the data already in use matches the requested data.
-                if (_currentData == _pendingData)
+                // Nothing to do when the data already in use matches the requested data and a
+                // provider is attached only when one can be.
+                if (_currentData == _pendingData && (_currentProvider != null) == (!String.IsNullOrEmpty(_pendingData) && IsAvailable))
                     return;
 
                 data = _pendingData;

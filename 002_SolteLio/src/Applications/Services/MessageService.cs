@@ -33,6 +33,8 @@ namespace SolteLio.Applications.Services
             _rooms = new ConcurrentDictionary<(XServerId, XAccountId, XStringId), ISafeZoneMessageRoom>();
             _settings = settings.AsSealed();
             Link(_settings.SafeZoneService, x => "SafeZones", nameof(IsDisabled));
+            // IsDisabled is read from the zones the user is inside, so entering or leaving one changes it too.
+            Link(_settings.SafeZoneService.TransitionMonitor, x => nameof(x.Inside), nameof(IsDisabled));
             // Rooms are bound to the current user id, so a credential change must drop them.
             Subscribe(_settings.SignInService.CredentialsChanged, OnCredentialsChanged);
         }
