@@ -243,7 +243,13 @@ namespace SolteLio.Diagnostics
             DeleteFile(rollingFile);
             MoveFile(_settings.FileName, rollingFile);
             CreateFile(_settings.FileName);
+            OpenStream();
 
+            _lastRollDateTime = Time.UtcNow;
+        }
+
+        private void OpenStream()
+        {
             using (var scope = new DisposeScope())
             {
                 var directory = Path.GetDirectoryName(_settings.FileName);
@@ -257,8 +263,6 @@ namespace SolteLio.Diagnostics
 
                 scope.Complete();
             }
-
-            _lastRollDateTime = Time.UtcNow;
         }
 
         private void ReopenIfRolledElsewhere()
@@ -271,14 +275,7 @@ namespace SolteLio.Diagnostics
 
             _streamWriter.Dispose();
             _stream.Dispose();
-
-            using (var scope = new DisposeScope())
-            {
-                _stream = scope.Add(() => OpenFile(_settings.FileName, _settings.MultiProcessWrites));
-                _streamWriter = scope.Add(() => new CountingStreamWriter(_stream));
-
-                scope.Complete();
-            }
+            OpenStream();
 
             _lastRollDateTime = GetCreationTime(_settings.FileName);
         }
