@@ -89,24 +89,26 @@ namespace SolteLio.Applications.Services
             Subscribe(_activator.LocationUpdated,
                       x => _settings.EventBrokerService.EventBroker.Raise(new AlertLocationUpdated(x)));
 
+            void UpdateSettingsForLocation()
+            {
+                // While Inactive, settings are left alone; Activate refreshes them for the
+                // current location anyway.
+                if (State != AlertServiceState.Inactive)
+                {
+                    AlertSettings = settings.SettingsService.UpdateForLocation(AlertSettings);
+                }
+            }
+
             Bind(settings.SafeZoneService.TransitionMonitor,
                  x => nameof(x.Nearest),
                  x => x.Nearest,
-                 x =>
-                 {
-                     // While Inactive, settings are left alone; Activate refreshes them for the
-                     // current location anyway.
-                     if (State != AlertServiceState.Inactive)
-                     {
-                         AlertSettings = settings.SettingsService.UpdateForLocation(AlertSettings);
-                     }
-                 });
+                 x => UpdateSettingsForLocation());
             // Entering a site need not change the nearest one (a site is nearest from outside too),
             // and the site's numbers are read from the nearest inside, so its change refreshes them as well.
             Bind(settings.SafeZoneService.TransitionMonitor,
                  x => nameof(x.NearestInside),
                  x => x.NearestInside,
-                 x => { if (State != AlertServiceState.Inactive) AlertSettings = settings.SettingsService.UpdateForLocation(AlertSettings); });
+                 x => UpdateSettingsForLocation());
 
             Listen<AlertDevicesActivationRequested>(_settings.EventBrokerService.EventBroker,
                                                     () =>
