@@ -17,7 +17,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 		[PublicAPI]
 		public static Task AddRoleAsync([NotNull] this IAccessControlClient client, [NotNull] XAccountId id, AsyncOptions asyncOptions = null)
 		{
-			return client.AddAsync(XFragment<XAccessControlAdd>.Build.AddRole(id), asyncOptions);
+			return client.AddAsync(XFragment<XAccessControlAdd>.Build.AddRole(id), asyncOptions ?? AsyncOptions.None);
 		}
 
 		[PublicAPI]
@@ -29,7 +29,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 		{
 			// Argument order is subject first, then role, which is the reverse of
 			// ContainsSubjectAsync.
-			return client.AddAsync(XFragment<XAccessControlAdd>.Build.AddSubjectToRole(subjectId, roleId), asyncOptions);
+			return client.AddAsync(XFragment<XAccessControlAdd>.Build.AddSubjectToRole(subjectId, roleId), asyncOptions ?? AsyncOptions.None);
 		}
 
 		[PublicAPI]
@@ -41,7 +41,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 		{
 			// A missing Contains value in the reply reads as false, so "no answer" and "not a
 			// member" look the same to callers.
-			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.ContainsGroup(groupId, userId), asyncOptions)
+			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.ContainsGroup(groupId, userId), asyncOptions ?? AsyncOptions.None)
 						.ToResult(x => x.Contains.GetValueOrDefault());
 		}
 
@@ -54,14 +54,14 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 		{
 			// Role comes first here, the reverse of AddSubjectToRoleAsync and
 			// RemoveSubjectFromRoleAsync.
-			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.ContainsSubject(roleId, subjectId), asyncOptions)
+			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.ContainsSubject(roleId, subjectId), asyncOptions ?? AsyncOptions.None)
 						.ToResult(x => x.Contains.GetValueOrDefault());
 		}
 
 		[PublicAPI]
 		public static Task<bool> IsRoleInheritedAsync([NotNull] this IAccessControlClient client, [NotNull] XAccountId roleId, [NotNull] XAccountId subjectId, AsyncOptions asyncOptions = null)
 		{
-			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.IsRoleInherited(roleId, subjectId), asyncOptions)
+			return client.ContainsAsync(XFragment<XAccessControlContains>.Build.IsRoleInherited(roleId, subjectId), asyncOptions ?? AsyncOptions.None)
 						.ToResult(x => x.Contains.GetValueOrDefault());
 		}
 
@@ -87,7 +87,7 @@ namespace SolteLio.Messaging.Modules.AccessControl.Service
 			AsyncOptions asyncOptions = null)
 		{
 			// Subject comes first, then role, matching AddSubjectToRoleAsync.
-			return client.RemoveAsync(XFragment<XAccessControlRemove>.Build.RemoveSubjectToRole(subjectId, roleId), asyncOptions);
+			return client.RemoveAsync(XFragment<XAccessControlRemove>.Build.RemoveSubjectToRole(subjectId, roleId), asyncOptions ?? AsyncOptions.None);
 		}
 	}
 }
