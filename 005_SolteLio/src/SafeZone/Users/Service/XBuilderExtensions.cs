@@ -1287,7 +1287,7 @@ namespace SolteLio.SafeZone.Users.Service
 				UserId = userId
 			};
 		}
-		public static XQuery VerifyRequest(this XBuilder<XSafeZoneUserVerifyEmail> builder, XServerId safeZoneId, XAccountId userId, XId to = null, XId from = null)
+		public static XQuery VerifyRequest(this XBuilder<XSafeZoneUserVerify> builder, XServerId safeZoneId, XAccountId userId, XId to = null, XId from = null)
 		{
 			return XFragment<XQuery>.Build.SetRequest(Verify(XFragment<XSafeZoneUserVerify>.Build, safeZoneId, userId), to, from);
 		}
