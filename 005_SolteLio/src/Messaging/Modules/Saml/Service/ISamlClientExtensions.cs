@@ -18,16 +18,16 @@ namespace SolteLio.Messaging.Modules.Saml.Service
             return client.GetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Get(serviceId, providerId), asyncOptions);
         }
 
-        public static Task<XSamlEntityDescriptor> SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, AsyncOptions asyncOptions)
+        public static Task SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, AsyncOptions asyncOptions)
         {
-            return client.GetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor, null, null), asyncOptions);
+            return client.SetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor, null, null), asyncOptions);
         }
 
-        public static Task<XSamlEntityDescriptor> SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, string idAttribute, string emailAttribute, AsyncOptions asyncOptions)
+        public static Task SetEntityDescriptorAsync([NotNull] this ISamlClient client, [NotNull] XServerId serviceId, [NotEmpty] string providerId, [NotEmpty] string descriptor, string idAttribute, string emailAttribute, AsyncOptions asyncOptions)
         {
             // A null idAttribute or emailAttribute is not rejected here, and is passed on as
             // given.
-            return client.GetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor, idAttribute: idAttribute, emailAttribute: emailAttribute), asyncOptions);
+            return client.SetEntityDescriptorAsync(XSamlEntityDescriptor.Build.Set(serviceId, providerId, descriptor, idAttribute: idAttribute, emailAttribute: emailAttribute), asyncOptions);
         }
 
         public static Task DeleteDomainAsync([NotNull] this ISamlClient client, [NotNull] DomainName domainName, AsyncOptions asyncOptions)
