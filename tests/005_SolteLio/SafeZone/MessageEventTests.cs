@@ -1,8 +1,11 @@
 using System;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using SolteLio.Messaging;
 using SolteLio.SafeZone.Messages.Application;
 using SolteLio.SafeZone.Messages.Protocol;
+using SolteLio.SafeZone.Messages.Service;
+using SolteLio.Threading.Tasks;
 using Xunit;
 
 namespace SolteLio.Tests.SafeZone
@@ -50,6 +53,27 @@ namespace SolteLio.Tests.SafeZone
             Assert.True(Said("zed@zone.example", 1).CompareTo(Said("ann@zone.example", 2)) < 0);
             Assert.True(Said("zed@zone.example", 2).CompareTo(Said("ann@zone.example", 2)) > 0);
             Assert.Equal(0, Said("ann@zone.example", 2).CompareTo(Said("ann@zone.example", 2)));
+        }
+
+        private sealed class Clock : ITimeSource
+        {
+            public DateTimeOffset UtcNow { get; set; } = DateTimeOffset.UtcNow;
+        }
+
+        [Fact]
+        public async Task AMessageLeftAnHourWithoutItsEchoIsStillSentFromTheHistory()
+        {
+            var clock = new Clock();
+            TimeSource.Ambient = clock;
+            var client = Fake<ISafeZoneMessageClient>.Deep();
+            var room = new SafeZoneMessageRoomState(XId.GetServer("zone.example"), "lobby", XId.GetAccount("ann@zone.example"));
+            room.QueueMessage("hi");
+            clock.UtcNow = clock.UtcNow.AddHours(2);
+
+            await room.ProcessServerEventAsync(client, new XSafeZoneMessageEvent { AlertState = new XSafeZoneMessageAlertState() }, AsyncOptions.None);
+            await room.DispatchQueuedEventsAsync(client, AsyncOptions.None);
+
+            Assert.Contains(room.SnapshotEvents(), x => x.State == SafeZoneMessageEventState.Sent);
         }
     }
 }

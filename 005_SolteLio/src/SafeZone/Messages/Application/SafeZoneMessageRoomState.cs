@@ -367,15 +367,14 @@ namespace SolteLio.SafeZone.Messages.Application
                 }
 
                 // Client entries are visited oldest first. The loop stops at the first one younger
-                // than the threshold, so only entries older than one hour are disposed and
-                // dropped.
+                // than the threshold, so only entries older than one hour stop awaiting their
+                // echo; they stay in the history, which disposes them when they leave it.
                 foreach (var clientEvent in _clientEvents.OrderBy(x => x.Key))
                 {
                     if (clientEvent.Key > Time.UtcNow - OrphanedClientEventThreshold)
                         break;
 
-                    using (clientEvent.Value)
-                        ImmutableInterlocked.TryRemove(ref _clientEvents, clientEvent.Key, out _);
+                    ImmutableInterlocked.TryRemove(ref _clientEvents, clientEvent.Key, out _);
                 }
             }
             catch (XStanzaErrorException ex)
