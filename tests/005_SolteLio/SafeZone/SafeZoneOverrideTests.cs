@@ -26,5 +26,14 @@ namespace SolteLio.Tests.SafeZone
             Assert.Equal("Lobby", zone.WithOverridesApplied(start.AddHours(3)).Region("r1").DisplayNameOrId);
             Assert.Equal("Lobby", zone.Region("r1").DisplayNameOrId);
         }
+
+        [Fact]
+        public void AnAllianceTypeSubmittedInTheConfigFormIsOneOfItsOptions()
+        {
+            var form = new XDataForm("submit");
+            XSafeZoneConfigFields.AllianceType.SetValue(form, XSafeZoneAllianceTypes.Open);
+
+            Assert.Equal(XSafeZoneAllianceTypes.Open, XValidate.DataForm.IsValid(XSafeZoneConfigFields.AllianceType, form));
+        }
     }
 }

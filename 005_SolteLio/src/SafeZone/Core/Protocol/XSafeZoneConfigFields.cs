@@ -24,7 +24,7 @@ public static class XSafeZoneConfigFields
 	public static readonly XDataField<string> AllianceType = new XDataField<string>()
 	{
 		Name = "alliance_type",
-		Type = XDataFieldTypes.Boolean,
+		Type = XDataFieldTypes.ListSingle,
 		Label = "Alliance Type",
 		Description = "The Alliance type (Open or Closed)",
 		Options = new[]
