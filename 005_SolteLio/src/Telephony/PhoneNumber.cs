@@ -865,7 +865,9 @@ namespace SolteLio.Telephony
 
                     if (!formatInternational)
                     {
-                        return leadingDigitsPattern.Replace(National, numberFormatRule);
+                        // The format's own pattern groups the digits after the prefix National carries.
+                        return National.Substring(0, National.Length - NationalWithoutPrefix.Length)
+                            + GetNumberPatternRegex(availableFormat.Pattern).Replace(NationalWithoutPrefix, numberFormatRule);
                     }
                     else
                     {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using SolteLio.Telephony;
 using Xunit;
 
@@ -22,6 +23,14 @@ namespace SolteLio.Tests.Telephony
             var number = PhoneNumber.Parse("+1 506 234 5678");
 
             Assert.Equal("CA", number.RegionCode);
+        }
+
+        [Fact]
+        public void ANationalNumberFormatsInItsRegionsLayout()
+        {
+            var number = PhoneNumber.Parse("0446681800", "CH");
+
+            Assert.Equal("044 668 18 00", number.ToString("f", new CultureInfo("de-CH")));
         }
 
         [Fact]
