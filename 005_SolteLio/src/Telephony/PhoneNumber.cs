@@ -838,10 +838,10 @@ namespace SolteLio.Telephony
             {
                 if (availableFormat.LeadingDigitsSpecified)
                 {
-                    // Only the last leading-digits pattern is checked; a mismatch moves on to the
-                    // next format that declares leading digits.
+                    // Only the last leading-digits pattern is checked; a mismatch, or a number the
+                    // format's pattern does not fit, moves on to the next format that declares leading digits.
                     var leadingDigitsPattern = GetPrefixPatternRegex(availableFormat.LeadingDigits.Last());
-                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix))
+                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix) || !GetNumberPatternRegex(availableFormat.Pattern).IsMatch(NationalWithoutPrefix))
                     {
                         continue;
                     }

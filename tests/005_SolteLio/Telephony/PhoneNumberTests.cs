@@ -31,6 +31,7 @@ namespace SolteLio.Tests.Telephony
             var number = PhoneNumber.Parse("0446681800", "CH");
 
             Assert.Equal("044 668 18 00", number.ToString("f", new CultureInfo("de-CH")));
+            Assert.Equal("1(201) 555-0123", PhoneNumber.Parse("2015550123", "US").ToString("f", new CultureInfo("en-US")));
         }
 
         [Fact]
