@@ -838,10 +838,10 @@ namespace SolteLio.Telephony
             {
                 if (availableFormat.LeadingDigitsSpecified)
                 {
-                    // Only the last leading-digits pattern is checked; a mismatch moves on to the
-                    // next format that declares leading digits.
+                    // Only the last leading-digits pattern is checked; a mismatch, or a number the
+                    // format's pattern does not fit, moves on to the next format that declares leading digits.
                     var leadingDigitsPattern = GetPrefixPatternRegex(availableFormat.LeadingDigits.Last());
-                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix))
+                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix) || !GetNumberPatternRegex(availableFormat.Pattern).IsMatch(NationalWithoutPrefix))
                     {
                         continue;
                     }
@@ -865,7 +865,9 @@ namespace SolteLio.Telephony
 
                     if (!formatInternational)
                     {
-                        return leadingDigitsPattern.Replace(National, numberFormatRule);
+                        // The format's own pattern groups the digits after the prefix National carries.
+                        return National.Substring(0, National.Length - NationalWithoutPrefix.Length)
+                            + GetNumberPatternRegex(availableFormat.Pattern).Replace(NationalWithoutPrefix, numberFormatRule);
                     }
                     else
                     {
