@@ -102,6 +102,22 @@ namespace SafeTrans.Tests
 			Assert.IsType<SafeTransMainActivity>(Assert.Single(Activity.StartedActivities));
 		}
 
+		// A pending account (signed up, not yet approved) is told so and gets no token.
+		[Fact]
+		public void APendingAccountIsToldItIsPendingAndGetsNoToken()
+		{
+			using var run = JobRun.Start("SafeTrans");
+			run.Server.Data.Accounts.Add(new global::MessageServer.ServerData.Account { Email = "pat@example.com", Password = "pat-password", Pending = true, Applications = { "com.soltelio.safetrans" } });
+			run.Run("type signInEmailEdit pat@example.com");
+			run.Run("tap nextButton");
+			run.Until(() => Front<SignInActivity>(run));
+			run.Run("type password pat-password");
+			run.Run("tap SignInButton");
+			run.Until(() => Android.Widget.Toast.Showing?.Text == "Your registration is pending approval.");
+			Screen(run, "wait 1");
+			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
+		}
+
 		// An address of a single sign-on domain opens SamlActivity on the identity provider's page (the stand-in's); a sign-up token
 		// shows the app's "not registered" dialog; the token the page hands back for an account signs in, without a password, up to the
 		// main screen with the account's profile.

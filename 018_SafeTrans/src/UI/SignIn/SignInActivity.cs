@@ -272,10 +272,10 @@ public class SignInActivity : SolteLioActivityLegacy
                     PleaseWaitDialog.Reset();
                     Toast.MakeText(this, GetString(Resource.String.Saml_login_failed), ToastLength.Long).Show();
                 }
-                else
+                else if (status.IsRegistered)
                 {
                     // The dialog is still open from LogIn; only its message changes for the token
-                    // step.
+                    // step. A pending account gets no token: the switch below tells it so.
                     PleaseWaitDialog.Message = PleaseWaitDialog.Message = Resources.GetString(Resource.String.getting_token_progress_message);
                     PleaseWaitDialog.Show();
                     var getTokenTask = UserClientService.UserClient.GetTokenAsync(ApplicationIds.SafeTransId, HardwareInfoService.DeviceId, AsyncOptions);
