@@ -102,9 +102,9 @@ namespace SafeTrans.Tests
 			Assert.IsType<SafeTransMainActivity>(Assert.Single(Activity.StartedActivities));
 		}
 
-		// A pending account (signed up, not yet approved) is told so and gets no token.
+		// A pending account (signed up, not yet approved) is told so and gets no token; the sign-in button takes a second try.
 		[Fact]
-		public void APendingAccountIsToldItIsPendingAndGetsNoToken()
+		public void APendingAccountIsToldItIsPendingAndGetsNoTokenAndMayTryAgain()
 		{
 			using var run = JobRun.Start("SafeTrans");
 			run.Server.Data.Accounts.Add(new global::MessageServer.ServerData.Account { Email = "pat@example.com", Password = "pat-password", Pending = true, Applications = { "com.soltelio.safetrans" } });
@@ -114,7 +114,7 @@ namespace SafeTrans.Tests
 			run.Run("type password pat-password");
 			run.Run("tap SignInButton");
 			run.Until(() => Android.Widget.Toast.Showing?.Text == "Your registration is pending approval.");
-			Screen(run, "wait 1");
+			Assert.DoesNotContain("SignInButton (Button) disabled", Screen(run, "wait 1"));
 			Assert.Empty(Requests(run, XSafeZoneUserToken.XName));
 		}
 

@@ -259,6 +259,9 @@ public class SignInActivity : SolteLioActivityLegacy
     /// </summary>
     private void OnGetSignInStatusCompleted(Task<XSafeZoneUserSignInStatus> task)
     {
+        // Re-enabled on every outcome, a failure or cancel too, so the user can retry.
+        _signInButton.Enabled = true;
+
         if (task.IsRanToCompletion())
         {
             var status = task.Result;
