@@ -53,6 +53,20 @@ namespace SolteLio.Tests.IncapacityDetection
 		}
 
 		[Fact]
+		public void AFallAtFiftyHertzIsDetected()
+		{
+			var p = DetectorParameters.Defaults;
+			var falls = new List<AccelerationVector>();
+			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
+			using var subscription = detector.FallDetected.Subscribe(falls.Add);
+			// Readings 0.02 s apart; in doubles some gaps, such as 0.20 - 0.18, come out a little above 0.02.
+			detector.ReadingChanged(At(0, 1));
+			for (var t = 2; t <= 16; t += 2) detector.ReadingChanged(At(t, 0.1));
+			for (var t = 18; t <= 22; t += 2) detector.ReadingChanged(At(t, t == 20 ? 3.5 : 1));
+			Assert.Equal(new[] { At(22, 1) }, falls);
+		}
+
+		[Fact]
 		public void HighGReportsOncePerCoolOffPeriod()
 		{
 			var events = new List<AccelerationVector>();

@@ -82,13 +82,14 @@ public class FallDetector : ObservablePropertyObject, IFallDetector
 		    return;
 	    }
 
-	    // This is null on the first reading, and the comparison with null is false, so the first
-	    // reading always passes.
+	    // This is null on the first reading, which counts as no gap, so the first reading always
+	    // passes.
 	    double? timestampDelta = currentTimestamp - _lastTimestamp;
 	    // If readings are more than 0.02s apart, the reading is dropped. Its timestamp is still
 	    // recorded, so the next reading is measured from this one. At exactly 50 Hz the gap is
-	    // 0.02s and passes.
-	    if(timestampDelta > _maximumEventTimeDelta.TotalSeconds)
+	    // 0.02s and passes: the gap is rounded to whole microseconds first, since the difference
+	    // of two timestamps in seconds can come out a little above 0.02.
+	    if(Math.Round(timestampDelta ?? 0, 6) > _maximumEventTimeDelta.TotalSeconds)
 	    {
 		    Tracer.For(this).Error($"Error: accelerometer too slow, delta was {timestampDelta}s {currentTimestamp} {_lastTimestamp}");
 		    _lastTimestamp = currentTimestamp;
