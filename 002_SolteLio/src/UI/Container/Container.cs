@@ -338,7 +338,8 @@ namespace SolteLio.UI.Container
 
             AddRegistration(registration);
 
-            // Supplied instances are always shared singletons that the container never disposes.
+            // Supplied instances are always shared singletons; unless External is set, the
+            // registration disposes the instance when the container disposes it.
             var result = new ContainerRegistrationBuilder(this, registration)
                 .Lifetime(Lifetime.SingletonRegisteredContainer);
 
