@@ -12,10 +12,10 @@ namespace SolteLio.Applications.Forms
     public sealed partial class Cancellable : ContentView, ICancellableUIOperationPresenter, IDisposable
     {
         /// <summary>
-        /// One source per view, so once cancelled the token stays cancelled for every later Start;
-        /// callers read it through CancellationToken.
+        /// One source per view until it is cancelled; the next Start then takes a new one, so a
+        /// cancel ends only its own operation. Callers read it through CancellationToken.
         /// </summary>
-        readonly CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
+        CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
 
         public Cancellable()
         {
@@ -25,7 +25,7 @@ namespace SolteLio.Applications.Forms
         public void Dispose()
         {
             // The using block only disposes the source, which stays null-safe because the field is
-            // readonly and set at construction.
+            // set at construction and only ever replaced by a new source.
             using (_cancellationTokenSource) {}
         }
 
@@ -83,6 +83,11 @@ namespace SolteLio.Applications.Forms
 
         public void Start(string description)
         {
+            if (_cancellationTokenSource.IsCancellationRequested)
+            {
+                _cancellationTokenSource = new CancellationTokenSource();
+            }
+
             Device.BeginInvokeOnMainThread(() =>
                                            {
                                               DescriptionLabel.Text          = description;
