@@ -91,6 +91,16 @@ namespace SolteLio.Tests.Threading
 			await Assert.ThrowsAsync<InvalidOperationException>(() => task.WaitAsync(TimeSpan.FromSeconds(5)));
 		}
 
+		[Fact]
+		public async Task QueueStartedAgainAfterStopRunsItsItems()
+		{
+			using var queue = TaskQueue.StartNew();
+			await Task.WhenAny(queue.StopAsync());
+			queue.Start();
+
+			Assert.Equal(1, await queue.EnqueueAsync(() => Task.FromResult(1)).WaitAsync(TimeSpan.FromSeconds(5)));
+		}
+
 		private sealed class Progress : IProgress<int>
 		{
 			private readonly Action<int> _action;

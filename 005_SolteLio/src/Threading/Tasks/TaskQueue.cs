@@ -19,7 +19,7 @@ namespace SolteLio.Threading.Tasks
     /// <summary>
     ///   The queue cancellation token source
     /// </summary>
-    private readonly CancellationTokenSource _cts;
+    private CancellationTokenSource _cts;
 
     /// <summary>
     ///   The asynchronous task queue where asynchronous work items are stored.
@@ -180,15 +180,16 @@ namespace SolteLio.Threading.Tasks
     /// </summary>
     public void Start()
     {
-      // GetOrSet keeps at most one consuming task, so a second Start before Stop does not begin a
-      // second consumer. MaxDegreeOfParallelism of 1 runs queued items one at a time, in the order
-      // they were dequeued, on the chosen scheduler.
+      // GetOrSet keeps at most one running consuming task, so a second Start before Stop does not
+      // begin a second consumer; a consumer that StopAsync ended is replaced, under a new source
+      // since the old one stays cancelled. MaxDegreeOfParallelism of 1 runs queued items one at a
+      // time, in the order they were dequeued, on the chosen scheduler.
       _task.GetOrSet(() => _queue.ConsumeAsync(new AsyncParallelOptions
       {
         MaxDegreeOfParallelism = 1,
         TaskScheduler = _scheduler,
-        CancellationToken = _cts.Token
-      }, x => x()))
+        CancellationToken = (_cts.IsCancellationRequested ? _cts = new CancellationTokenSource() : _cts).Token
+      }, x => x()), true, true, true)
         .IgnoreFaulted();
     }
 
