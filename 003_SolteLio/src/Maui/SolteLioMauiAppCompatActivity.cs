@@ -29,7 +29,7 @@ public class SolteLioMauiAppCompatActivity : MauiAppCompatActivity, IPermissions
     /// The callback is registered under its request code before the system request is made, so a
     /// result that arrives at once can still be matched.
     /// </summary>
-    public void RequestPermissions(string[] permissionNames, Action<IEnumerable<(string PermissionName, Permission Result)>> callback)
+    public void RequestPermissions(string[] permissionNames, Action<IEnumerable<(string Permission, Permission GrantResult)>> callback)
     {
         var requestCode = _permissionsCallbacks.NextRequestCode();
         _permissionsCallbacks.OnRequestPermissions(this, permissionNames, requestCode, callback);
