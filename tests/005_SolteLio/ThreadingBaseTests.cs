@@ -95,7 +95,7 @@ namespace SolteLio.Tests.Threading
 		public async Task QueueStartedAgainAfterStopRunsItsItems()
 		{
 			using var queue = TaskQueue.StartNew();
-			await Task.WhenAny(queue.StopAsync());
+			await queue.StopAsync();
 			queue.Start();
 
 			Assert.Equal(1, await queue.EnqueueAsync(() => Task.FromResult(1)).WaitAsync(TimeSpan.FromSeconds(5)));

@@ -200,12 +200,12 @@ namespace SolteLio.Threading.Tasks
     public async Task StopAsync()
     {
       // Cancelling first signals the consumer to stop. Awaiting the stored task then returns only
-      // after the item in progress has observed cancellation or finished. If Start was never
-      // called, nothing is awaited.
+      // after the item in progress has observed cancellation or finished; the consumer's own
+      // cancellation is not rethrown. If Start was never called, nothing is awaited.
       _cts.Cancel();
 
       if (_task.TryGet(out var task))
-        await task!;
+        await task!.IgnoreFaultedAsync();
     }
   }
 }
