@@ -19,7 +19,7 @@ namespace SolteLio.Threading.Tasks
     /// <summary>
     ///   The queue cancellation token source
     /// </summary>
-    private readonly CancellationTokenSource _cts;
+    private CancellationTokenSource _cts;
 
     /// <summary>
     ///   The asynchronous task queue where asynchronous work items are stored.
@@ -180,15 +180,16 @@ namespace SolteLio.Threading.Tasks
     /// </summary>
     public void Start()
     {
-      // GetOrSet keeps at most one consuming task, so a second Start before Stop does not begin a
-      // second consumer. MaxDegreeOfParallelism of 1 runs queued items one at a time, in the order
-      // they were dequeued, on the chosen scheduler.
+      // GetOrSet keeps at most one running consuming task, so a second Start before Stop does not
+      // begin a second consumer; a consumer that StopAsync ended is replaced, under a new source
+      // since the old one stays cancelled. MaxDegreeOfParallelism of 1 runs queued items one at a
+      // time, in the order they were dequeued, on the chosen scheduler.
       _task.GetOrSet(() => _queue.ConsumeAsync(new AsyncParallelOptions
       {
         MaxDegreeOfParallelism = 1,
         TaskScheduler = _scheduler,
-        CancellationToken = _cts.Token
-      }, x => x()))
+        CancellationToken = (_cts.IsCancellationRequested ? _cts = new CancellationTokenSource() : _cts).Token
+      }, x => x()), true, true, true)
         .IgnoreFaulted();
     }
 
@@ -199,12 +200,12 @@ namespace SolteLio.Threading.Tasks
     public async Task StopAsync()
     {
       // Cancelling first signals the consumer to stop. Awaiting the stored task then returns only
-      // after the item in progress has observed cancellation or finished. If Start was never
-      // called, nothing is awaited.
+      // after the item in progress has observed cancellation or finished; the consumer's own
+      // cancellation is not rethrown. If Start was never called, nothing is awaited.
       _cts.Cancel();
 
       if (_task.TryGet(out var task))
-        await task!;
+        await task!.IgnoreFaultedAsync();
     }
   }
 }
