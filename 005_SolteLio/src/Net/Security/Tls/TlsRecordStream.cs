@@ -299,11 +299,11 @@ namespace SolteLio.Net.Security.Tls
 			var remainingLength = plaintext.Fragment.Length;
 			var offset = 0;
 			// Pieces start at 0, M, 2M and so on, where M is MaximumFragmentLength. A fragment of
-			// 2M+5 bytes gives three pieces. remainingLength turns negative after the last piece,
-			// which ends the loop.
+			// 2M+5 bytes gives three pieces, the last of 5 bytes. remainingLength turns negative after
+			// the last piece, which ends the loop.
 			while (remainingLength > 0)
 			{
-				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, TlsRecord.MaxPlaintextFragmentLength));
+				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, Math.Min(remainingLength, TlsRecord.MaxPlaintextFragmentLength)));
 
 				offset += TlsRecord.MaxPlaintextFragmentLength;
 				remainingLength -= TlsRecord.MaxPlaintextFragmentLength;
