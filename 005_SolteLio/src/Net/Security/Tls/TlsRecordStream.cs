@@ -69,7 +69,7 @@ namespace SolteLio.Net.Security.Tls
 			get => _decryptor;
 			set
 			{
-				ThrowIfSendInProgress();
+				ThrowIfReceiveInProgress();
 
 				_decryptor = value;
 				// Reset to -1 so the next Increment yields 0: the new decryptor starts its record
