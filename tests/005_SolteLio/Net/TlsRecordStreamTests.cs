@@ -49,5 +49,17 @@ namespace SolteLio.Tests.Net.Security.Tls
             Assert.Throws<InvalidOperationException>(() => stream.Decryptor = TlsDecryptor.Null);
             Assert.False(receive.IsCompleted);
         }
+
+        [Fact]
+        public async Task TheEncryptorIsNotReplacedWhileASendWaits()
+        {
+            // One application-data record of one byte comes in.
+            using var stream = new TlsRecordStream(new StallingStream(true, 23, 3, 3, 0, 1, 0), false);
+            await stream.ReceiveAsync(AsyncOptions.None);
+            var send = stream.SendAsync(Data(1), AsyncOptions.None);
+
+            Assert.Throws<InvalidOperationException>(() => stream.Encryptor = TlsEncryptor.Null);
+            Assert.False(send.IsCompleted);
+        }
     }
 }

@@ -85,7 +85,7 @@ namespace SolteLio.Net.Security.Tls
 			get => _encryptor;
 			set
 			{
-				ThrowIfReceiveInProgress();
+				ThrowIfSendInProgress();
 
 				_encryptor = value;
 				// Reset to -1 so the first record sent under the new encryptor is numbered 0.
