@@ -196,7 +196,7 @@ namespace MessageServer
 		X509Certificate2 _certificate;
 		RSA _rsa;
 
-		// The receiver stream without STARTTLS: offered, the client declines it and the restart fails.
+		// The receiver stream without STARTTLS: offered, the client takes it and refuses this self-signed certificate.
 		class PlainReceiverStream : XIOReceiverStream
 		{
 			public PlainReceiverStream (Stream stream, XReceiverStreamSettings settings) : base (stream, true, settings) { }

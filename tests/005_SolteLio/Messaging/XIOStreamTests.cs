@@ -132,5 +132,42 @@ namespace SolteLio.Tests.Messaging
                 listener.Stop();
             }
         }
+
+        [Fact]
+        public async Task AnOptionalStarttlsOfferIsTakenThoughTheClientDoesNotRequireTls()
+        {
+            var server = (XServerId)"example.com";
+            using var rsa = RSA.Create(2048);
+            using var certificate = new CertificateRequest("CN=example.com", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+                .CreateSelfSigned(System.DateTimeOffset.UtcNow.AddDays(-1), System.DateTimeOffset.UtcNow.AddDays(1));
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                using var client = new TcpClient();
+                var accept = listener.AcceptTcpClientAsync();
+                await client.ConnectAsync(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                using var accepted = await accept;
+
+                // Neither side requires TLS; the receiver offers it.
+                using var initiator = new XIOInitiatorStream(client.GetStream(),
+                    new XInitiatorStreamSettings(server, new AnonymousCredentials()) { TrustedCertificates = new[] { certificate } });
+                using var receiver = new XIOReceiverStream(accepted.GetStream(),
+                    new XReceiverStreamSettings(server, certificate, new BindProvider(), new AnonymousAuthenticator(server)));
+
+                await Task.WhenAll(
+                    initiator.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)),
+                    receiver.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)))
+                    .WaitAsync(System.TimeSpan.FromSeconds(30));
+
+                Assert.Equal(XStreamState.Open, initiator.State);
+                Assert.True(initiator.Properties.GetValueOrDefault(XStreamProperties.IsTlsEnabled));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
     }
 }

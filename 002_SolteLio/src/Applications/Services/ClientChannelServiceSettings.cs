@@ -17,8 +17,8 @@ namespace SolteLio.Applications.Services
         [Preserve]
         public ClientChannelServiceSettings([NotNull] ICredentialsProviderService credentialsProviderService, [NotNull] IReachabilityService reachabilityService, [NotNull] IConnectorService connectorService, [NotNull] ICultureService cultureService, [NotNull] IHttpService httpService, [NotNull] IBatteryStatisticsService batteryStatisticsService, [NotNull] ISoftwareInfoService softwareInfoService, [NotNull] IPushStanzaService pushStanzaService)
         {
-            // TLS is on by default, and a caller has to set IsTlsRequired to false explicitly to
-            // turn it off.
+            // TLS is required by default, and a caller has to set IsTlsRequired to false explicitly
+            // to connect without it where the server does not offer it.
             _isTlsRequired = true;
             // The default server is resolved through XId.GetServer. Assign ServerId to point at a
             // different host before the settings are used.

@@ -206,8 +206,7 @@ namespace SolteLio.Messaging.Modules.Scar.Protocol
         return;
       }
 
-      Boolean requestTls = scarFeature.Starttls != null &&
-        (scarFeature.Starttls.IsRequired || this.Stream.Settings.IsTlsRequired);
+      Boolean requestTls = scarFeature.Starttls != null;
       IEnumerable<String> compressionMethods = Enumerable.Empty<String>();
 
       if (scarFeature.Compression != null)

@@ -45,12 +45,6 @@ namespace SolteLio.Messaging.Modules.Starttls.Protocol
 			if (!Stream.SupportsStarttls)
 				return false;
 
-			var starttls = (XStarttls)streamFeature;
-			// TLS is started only when the server marks it required or the local settings require
-			// it. Otherwise the offer is declined.
-			if (!starttls.IsRequired && !Stream.Settings.IsTlsRequired)
-				return false;
-
 			await Stream.WriteElementAsync(new XStarttls(), asyncOptions);
 
 			var element = await Stream.ReadElementAsync(asyncOptions);
