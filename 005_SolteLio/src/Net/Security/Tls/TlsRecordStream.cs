@@ -69,7 +69,7 @@ namespace SolteLio.Net.Security.Tls
 			get => _decryptor;
 			set
 			{
-				ThrowIfSendInProgress();
+				ThrowIfReceiveInProgress();
 
 				_decryptor = value;
 				// Reset to -1 so the next Increment yields 0: the new decryptor starts its record
@@ -85,7 +85,7 @@ namespace SolteLio.Net.Security.Tls
 			get => _encryptor;
 			set
 			{
-				ThrowIfReceiveInProgress();
+				ThrowIfSendInProgress();
 
 				_encryptor = value;
 				// Reset to -1 so the first record sent under the new encryptor is numbered 0.
@@ -299,11 +299,11 @@ namespace SolteLio.Net.Security.Tls
 			var remainingLength = plaintext.Fragment.Length;
 			var offset = 0;
 			// Pieces start at 0, M, 2M and so on, where M is MaximumFragmentLength. A fragment of
-			// 2M+5 bytes gives three pieces. remainingLength turns negative after the last piece,
-			// which ends the loop.
+			// 2M+5 bytes gives three pieces, the last of 5 bytes. remainingLength turns negative after
+			// the last piece, which ends the loop.
 			while (remainingLength > 0)
 			{
-				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, TlsRecord.MaxPlaintextFragmentLength));
+				var output = new TlsRecord(plaintext.Type, plaintext.ProtocolVersion, plaintext.Fragment.Range(offset, Math.Min(remainingLength, TlsRecord.MaxPlaintextFragmentLength)));
 
 				offset += TlsRecord.MaxPlaintextFragmentLength;
 				remainingLength -= TlsRecord.MaxPlaintextFragmentLength;
