@@ -841,7 +841,8 @@ namespace SolteLio.Telephony
                     // Only the last leading-digits pattern is checked; a mismatch, or a number the
                     // format's pattern does not fit, moves on to the next format that declares leading digits.
                     var leadingDigitsPattern = GetPrefixPatternRegex(availableFormat.LeadingDigits.Last());
-                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix) || !GetNumberPatternRegex(availableFormat.Pattern).IsMatch(NationalWithoutPrefix))
+                    var numberPattern = GetNumberPatternRegex(availableFormat.Pattern);
+                    if (!leadingDigitsPattern.IsMatch(NationalWithoutPrefix) || !numberPattern.IsMatch(NationalWithoutPrefix))
                     {
                         continue;
                     }
@@ -867,7 +868,7 @@ namespace SolteLio.Telephony
                     {
                         // The format's own pattern groups the digits after the prefix National carries.
                         return National.Substring(0, National.Length - NationalWithoutPrefix.Length)
-                            + GetNumberPatternRegex(availableFormat.Pattern).Replace(NationalWithoutPrefix, numberFormatRule);
+                            + numberPattern.Replace(NationalWithoutPrefix, numberFormatRule);
                     }
                     else
                     {
