@@ -1,5 +1,5 @@
 // What the tests share: the "Dispatchers.Main" collection, an inline dispatcher, the table fakes of
-// the services a test does not exercise (Fake<T>, F<T>) and a wait for a state (Until).
+// the services a test does not exercise (Fake<T>, F<T>), the query a client call sends (SentQueryAsync) and a wait for a state (Until).
 namespace SolteLio.Tests
 {
 	using System;
@@ -7,6 +7,9 @@ namespace SolteLio.Tests
 	using System.Reactive.Linq;
 	using System.Reflection;
 	using System.Threading.Tasks;
+	using SolteLio.Messaging;
+	using SolteLio.Messaging.Channels;
+	using SolteLio.Messaging.Stanzas;
 	using SolteLio.Threading;
 	using Xunit;
 
@@ -28,6 +31,20 @@ namespace SolteLio.Tests
 			var table = new Dictionary<string, Func<object[], object>> { ["PropertyChanged"] = _ => Observable.Never<string>() };
 			foreach (var (name, answer) in answers) table[name] = answer;
 			return Fake<T>.Create(table).Item1;
+		}
+
+		// The query a client call sends over a memory channel whose server end answers every query with an empty result.
+		internal static async Task<XQuery> SentQueryAsync(Func<IXChannel, Task> call)
+		{
+			using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");
+			XQuery received = null;
+			using var responder = channel.Endpoint2.AddResponder(_ => true, response =>
+			{
+				received = response.Request;
+				response.SetResult();
+			});
+			await call(channel.Endpoint1);
+			return received;
 		}
 
 		internal static async Task Until(Func<bool> condition)

@@ -17,17 +17,10 @@ namespace SolteLio.Tests.SafeZone
         [Fact]
         public async Task AcceptEulaSendsASetQueryToTheZoneNamingLinkAndTime()
         {
-            using var channel = new XMemoryChannel((XId)"alice@example.com/phone", (XId)"example.com");
-            XQuery received = null;
-            using var responder = channel.Endpoint2.AddResponder(_ => true, response =>
-            {
-                received = response.Request;
-                response.SetResult();
-            });
             var zone = (XServerId)"zone.example.com";
             var time = new DateTimeOffset(2026, 12, 1, 8, 30, 0, TimeSpan.Zero);
 
-            await channel.Endpoint1.AsSafeZoneUserClient().AcceptEulaAsync(zone, time, new Uri("https://example.com/eula/3"), AsyncOptions.None);
+            var received = await TestSupport.SentQueryAsync(channel => channel.AsSafeZoneUserClient().AcceptEulaAsync(zone, time, new Uri("https://example.com/eula/3"), AsyncOptions.None));
 
             var accept = (XSafeZoneUserEulaAccept)received.RequestOrResponse;
             Assert.Equal("set", received.Type);
