@@ -84,14 +84,16 @@ namespace SolteLio.Tests.Messaging
             Assert.Equal(new byte[] { 1, 2 }, inner.ToArray());
         }
 
-        [Fact]
-        public async Task StreamsOpenOverTcpAndAQueryGetsItsResult()
+        private static X509Certificate2 SelfSignedCertificate()
         {
-            var server = (XServerId)"example.com";
             using var rsa = RSA.Create(2048);
-            using var certificate = new CertificateRequest("CN=example.com", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+            return new CertificateRequest("CN=example.com", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
                 .CreateSelfSigned(System.DateTimeOffset.UtcNow.AddDays(-1), System.DateTimeOffset.UtcNow.AddDays(1));
+        }
 
+        // Runs the body on the two ends of a TCP connection over loopback: the client's stream and the accepted one.
+        private static async Task OverLoopbackAsync(System.Func<NetworkStream, NetworkStream, Task> body)
+        {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             try
@@ -100,15 +102,32 @@ namespace SolteLio.Tests.Messaging
                 var accept = listener.AcceptTcpClientAsync();
                 await client.ConnectAsync(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
                 using var accepted = await accept;
+                await body(client.GetStream(), accepted.GetStream());
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
 
-                using var initiator = new XIOInitiatorStream(client.GetStream(), new XInitiatorStreamSettings(server, new AnonymousCredentials()));
-                using var receiver = new PlainReceiverStream(accepted.GetStream(),
+        private static Task OpenAsync(XIOInitiatorStream initiator, XIOReceiverStream receiver) =>
+            Task.WhenAll(
+                initiator.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)),
+                receiver.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)))
+                .WaitAsync(System.TimeSpan.FromSeconds(30));
+
+        [Fact]
+        public async Task StreamsOpenOverTcpAndAQueryGetsItsResult()
+        {
+            var server = (XServerId)"example.com";
+            using var certificate = SelfSignedCertificate();
+            await OverLoopbackAsync(async (clientStream, acceptedStream) =>
+            {
+                using var initiator = new XIOInitiatorStream(clientStream, new XInitiatorStreamSettings(server, new AnonymousCredentials()));
+                using var receiver = new PlainReceiverStream(acceptedStream,
                     new XReceiverStreamSettings(server, certificate, new BindProvider(), new AnonymousAuthenticator(server)));
 
-                await Task.WhenAll(
-                    initiator.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)),
-                    receiver.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)))
-                    .WaitAsync(System.TimeSpan.FromSeconds(30));
+                await OpenAsync(initiator, receiver);
 
                 Assert.Equal(XStreamState.Open, initiator.State);
                 Assert.True(initiator.From.IsFull);
@@ -126,48 +145,27 @@ namespace SolteLio.Tests.Messaging
                 Assert.True(result.IsResponse);
                 Assert.Equal(query.Id, result.Id);
                 Assert.Equal("pong", result.RequestOrResponse.Name.LocalName);
-            }
-            finally
-            {
-                listener.Stop();
-            }
+            });
         }
 
         [Fact]
         public async Task AnOptionalStarttlsOfferIsTakenThoughTheClientDoesNotRequireTls()
         {
             var server = (XServerId)"example.com";
-            using var rsa = RSA.Create(2048);
-            using var certificate = new CertificateRequest("CN=example.com", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
-                .CreateSelfSigned(System.DateTimeOffset.UtcNow.AddDays(-1), System.DateTimeOffset.UtcNow.AddDays(1));
-
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
+            using var certificate = SelfSignedCertificate();
+            await OverLoopbackAsync(async (clientStream, acceptedStream) =>
             {
-                using var client = new TcpClient();
-                var accept = listener.AcceptTcpClientAsync();
-                await client.ConnectAsync(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
-                using var accepted = await accept;
-
                 // Neither side requires TLS; the receiver offers it.
-                using var initiator = new XIOInitiatorStream(client.GetStream(),
+                using var initiator = new XIOInitiatorStream(clientStream,
                     new XInitiatorStreamSettings(server, new AnonymousCredentials()) { TrustedCertificates = new[] { certificate } });
-                using var receiver = new XIOReceiverStream(accepted.GetStream(),
+                using var receiver = new XIOReceiverStream(acceptedStream,
                     new XReceiverStreamSettings(server, certificate, new BindProvider(), new AnonymousAuthenticator(server)));
 
-                await Task.WhenAll(
-                    initiator.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)),
-                    receiver.OpenAsync(new AsyncOptions<XStreamOpenProgressInfo>(AsyncOptions.None)))
-                    .WaitAsync(System.TimeSpan.FromSeconds(30));
+                await OpenAsync(initiator, receiver);
 
                 Assert.Equal(XStreamState.Open, initiator.State);
                 Assert.True(initiator.Properties.GetValueOrDefault(XStreamProperties.IsTlsEnabled));
-            }
-            finally
-            {
-                listener.Stop();
-            }
+            });
         }
     }
 }
