@@ -10,19 +10,26 @@ namespace SolteLio.Tests.IncapacityDetection
 	{
 		private static AccelerationVector At(int hundredths, double z) => new AccelerationVector(0, 0, z, hundredths / 100.0);
 
-		// Calibration at rest, then free fall from 0.01 s to 0.15 s, then level readings up to the impact.
-		private static List<AccelerationVector> Fall(int impactAt)
+		// The falls the detector, with the default parameters, reports from these readings.
+		private static List<AccelerationVector> Detect(IEnumerable<AccelerationVector> readings)
 		{
 			var p = DetectorParameters.Defaults;
 			var falls = new List<AccelerationVector>();
 			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
 			using var subscription = detector.FallDetected.Subscribe(falls.Add);
-			detector.ReadingChanged(At(0, 1));
-			for (var t = 1; t <= 15; t++) detector.ReadingChanged(At(t, 0.1));
-			for (var t = 16; t < impactAt; t++) detector.ReadingChanged(At(t, 1));
-			detector.ReadingChanged(At(impactAt, 3.5));
-			detector.ReadingChanged(At(impactAt + 1, 1));
+			foreach (var reading in readings) detector.ReadingChanged(reading);
 			return falls;
+		}
+
+		// Calibration at rest, then free fall from 0.01 s to 0.15 s, then level readings up to the impact.
+		private static List<AccelerationVector> Fall(int impactAt)
+		{
+			var readings = new List<AccelerationVector> { At(0, 1) };
+			for (var t = 1; t <= 15; t++) readings.Add(At(t, 0.1));
+			for (var t = 16; t < impactAt; t++) readings.Add(At(t, 1));
+			readings.Add(At(impactAt, 3.5));
+			readings.Add(At(impactAt + 1, 1));
+			return Detect(readings);
 		}
 
 		[Fact]
@@ -40,30 +47,17 @@ namespace SolteLio.Tests.IncapacityDetection
 		[Fact]
 		public void ReadingsTooFarApartAreDropped()
 		{
-			var p = DetectorParameters.Defaults;
-			var falls = new List<AccelerationVector>();
-			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
-			using var subscription = detector.FallDetected.Subscribe(falls.Add);
-			detector.ReadingChanged(At(0, 1));
-			detector.ReadingChanged(At(1, 0.1));
-			detector.ReadingChanged(At(20, 0.1));
-			detector.ReadingChanged(At(21, 3.5));
-			detector.ReadingChanged(At(22, 1));
-			Assert.Empty(falls);
+			Assert.Empty(Detect(new[] { At(0, 1), At(1, 0.1), At(20, 0.1), At(21, 3.5), At(22, 1) }));
 		}
 
 		[Fact]
 		public void AFallAtFiftyHertzIsDetected()
 		{
-			var p = DetectorParameters.Defaults;
-			var falls = new List<AccelerationVector>();
-			var detector = new FallDetector(p.FreeFallMaximumThreshold, p.FreeFallMinimumDuration, p.FreeFallImpactMinimumThreshold, p.FreeFallImpactMaximumDelay);
-			using var subscription = detector.FallDetected.Subscribe(falls.Add);
 			// Readings 0.02 s apart; in doubles some gaps, such as 0.20 - 0.18, come out a little above 0.02.
-			detector.ReadingChanged(At(0, 1));
-			for (var t = 2; t <= 16; t += 2) detector.ReadingChanged(At(t, 0.1));
-			for (var t = 18; t <= 22; t += 2) detector.ReadingChanged(At(t, t == 20 ? 3.5 : 1));
-			Assert.Equal(new[] { At(22, 1) }, falls);
+			var readings = new List<AccelerationVector> { At(0, 1) };
+			for (var t = 2; t <= 16; t += 2) readings.Add(At(t, 0.1));
+			for (var t = 18; t <= 22; t += 2) readings.Add(At(t, t == 20 ? 3.5 : 1));
+			Assert.Equal(new[] { At(22, 1) }, Detect(readings));
 		}
 
 		[Fact]
