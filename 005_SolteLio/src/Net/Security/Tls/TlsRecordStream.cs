@@ -223,7 +223,7 @@ namespace SolteLio.Net.Security.Tls
 				}
 
 				var length = TlsRecord.GetLength(_receiveBuffer);
-				// Rejecting bodies longer than MaximumRecordLength - HeaderLength keeps header
+				// Rejecting bodies longer than MaxRecordLength - HeaderLength keeps header
 				// plus body inside _receiveBuffer, since the body is read in at offset
 				// HeaderLength.
 				if (length > TlsRecord.MaxRecordLength - TlsRecord.HeaderLength)
@@ -298,7 +298,7 @@ namespace SolteLio.Net.Security.Tls
 			}
 			var remainingLength = plaintext.Fragment.Length;
 			var offset = 0;
-			// Pieces start at 0, M, 2M and so on, where M is MaximumFragmentLength. A fragment of
+			// Pieces start at 0, M, 2M and so on, where M is MaxPlaintextFragmentLength. A fragment of
 			// 2M+5 bytes gives three pieces, the last of 5 bytes. remainingLength turns negative after
 			// the last piece, which ends the loop.
 			while (remainingLength > 0)
